@@ -1,0 +1,23 @@
+using System.Data;
+using Sage.AOF;
+namespace Sage.ELNETIA.PJMoveJobsBusiness
+{
+    /// <summary>
+    /// Passes "DataRow" to TransformFieldReportVisitor; silently skips the row when the row or
+    /// "IMoveData" is null.
+    /// </summary>
+    public class MoveJob_Transform_FieldReportVisitor : Agent
+    {
+        protected override void OnActivate()
+        {
+            DataRow transformDataRow = (DataRow)workingSet.GetValue("DataRow");
+            if (transformDataRow != null)
+            {
+                PJJobsMoveData moveData = (PJJobsMoveData)workingSet.GetValue("IMoveData");
+                if (moveData != null)
+                    moveData.TransformFieldReportVisitor(transformDataRow);
+            }
+
+        }
+    }
+}

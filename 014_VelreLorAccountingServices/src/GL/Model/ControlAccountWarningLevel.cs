@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace VelreLor.AccountingServices.GL.Model
+{
+    /// <summary>
+    /// The levels run from 1 to 3, with higher numbers giving stronger feedback.
+    /// </summary>
+    public enum ControlAccountWarningLevel
+    {
+        [Description("No Warning Message")]
+        NoWarningMessage = 1,
+        [Description("Warning Message")]
+        WarningMessage = 2,
+        [Description("Error Message")]
+        ErrorMessage = 3
+    }
+}

@@ -1,0 +1,49 @@
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess.DocumentContacts;
+using VelreLor.AccountingServices.PJ.DocumentContacts;
+
+namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess.DocumentContacts
+{
+    /// <summary>
+    /// The class represents a helper that can check whether a document exists.
+    /// </summary>
+    public class LaborDocumentTypeHelper : DocumentTypeHelperBase, IDocumentTypeHelper
+    {
+        // The repository for LaborDocument.
+        private readonly IPJFRLaborRepository _repository;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public LaborDocumentTypeHelper(IPJFRLaborRepository repository) : base(PJDocumentType.FRLabor) => this._repository = repository;
+
+        /// <summary>
+        /// Checks whether an instance of a document with the given index exists.
+        /// </summary>
+        public bool DoesIndexExist(double index) => this._repository.Exists(new PJFRLaborKey { Labor_Index = index });
+
+        /// <summary>
+        /// Provides the parent index.
+        /// </summary>
+        public override double GetParentIndex(double index) => this.GetParentIndex(index, () => this._repository.Get(new PJFRLaborKey { Labor_Index = index })?.Field_Report_Index);
+
+        /// <summary>
+        /// Indicates whether the contact usage is valid for the document type.
+        /// </summary>
+        public override bool IsContactUsageValidForType(PJDocumentContactUsage contactUsage)
+        {
+            // FRLabor is the only contact usage accepted for a labor entry. Every other usage,
+            // including new enum values, goes to the default branch and is rejected.
+            switch (contactUsage)
+            {
+                case PJDocumentContactUsage.FRLabor:
+                    return true;
+
+                default:
+                    return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace VelreLor.JC.Job
+{
+    /// <summary>
+    /// Interaction logic for JCJobSetupEstimateTotalsExtrasView.xaml
+    /// </summary>
+    public partial class JCJobSetupEstimateTotalsExtrasView : UserControl
+    {
+        /// <summary>
+        /// Null until OnLoaded runs and again if DataContext is not this view model type; the help
+        /// click reads it directly.
+        /// </summary>
+        private JCJobSetupEstimateTotalsExtrasPageViewModel _vm;
+
+        #region Methods
+
+        public JCJobSetupEstimateTotalsExtrasView()
+        {
+            InitializeComponent();
+        }
+
+        private void OnHelpClick(object sender, RoutedEventArgs e)
+        {
+            // Show the program help topic
+            var winHelp = new AccountingUI.WindowsHelp();
+            // The topic comes from the view model, so help depends on OnLoaded having set _vm.
+            var helpTopic = _vm.HelpTopic;
+            winHelp.ShowHelp(JCSetup.Properties.Resources.IDS_JC_HELP_FILE, helpTopic);
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            _vm = this.DataContext as JCJobSetupEstimateTotalsExtrasPageViewModel;
+        }
+
+        #endregion Methods
+    }
+}
