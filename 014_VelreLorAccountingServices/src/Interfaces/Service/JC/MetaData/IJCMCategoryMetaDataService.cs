@@ -1,0 +1,18 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingServices.Interfaces.Service.JC.MetaData
+{
+    /// <summary>
+    /// IJCMCategoryMetaDataService: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCMCategoryMetaDataService
+    {
+
+    }
+}

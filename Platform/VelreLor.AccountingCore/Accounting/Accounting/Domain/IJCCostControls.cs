@@ -1,0 +1,45 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.Accounting.Domain
+{
+    /// <summary>
+    /// IJCCostControls: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCCostControls
+    {
+        /// <summary>Member the callers use.</summary>
+        BillingLevels BillingLevel { get; set; }
+        /// <summary>Member the callers use.</summary>
+        BillingMethods BillingMethod { get; set; }
+        /// <summary>Member the callers use.</summary>
+        JCCategoryUsage CategoryUsage { get; set; }
+        /// <summary>Member the callers use.</summary>
+        GLRetrievalMethod GLRetrievalMethod { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool GLUsePrefix { get; set; }
+        /// <summary>Member the callers use.</summary>
+        PeriodSizes PeriodSize { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool ProhibitClosedJob { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool TrackEquipmentUnits { get; set; }
+        /// <summary>Member the callers use.</summary>
+        object TrackExtras { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool TrackingCostTypeUnits(int p0);
+        /// <summary>Member the callers use.</summary>
+        bool TrackingUnits { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool TrackLaborUnits { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool UseAlternateKey1 { get; set; }
+        /// <summary>Member the callers use.</summary>
+        bool UseAlternateKey2 { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.Accounting.Domain
+{
+    /// <summary>
+    /// IJobDetail: the members the services of part 014 call.
+    /// </summary>
+    public interface IJobDetail
+    {
+        /// <summary>Member the callers use.</summary>
+        object BillingLevel { get; set; }
+        /// <summary>Member the callers use.</summary>
+        short BillingMethod { get; set; }
+        /// <summary>Member the callers use.</summary>
+        short CostAccountGroup { get; set; }
+        /// <summary>Member the callers use.</summary>
+        object Job { get; set; }
+        /// <summary>Member the callers use.</summary>
+        object Status { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces
+{
+    /// <summary>
+    /// ITaskSecurityService: the members the services of part 014 call.
+    /// </summary>
+    public interface ITaskSecurityService
+    {
+        /// <summary>Member the callers use.</summary>
+        bool AccessAllowed(short p0, string p1);
+        /// <summary>Member the callers use.</summary>
+        object CurrentUserIdentifier();
+        /// <summary>Member the callers use.</summary>
+        bool CurrentUserIsApplicationAdministrator();
+    }
+}

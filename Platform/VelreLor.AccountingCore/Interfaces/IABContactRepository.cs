@@ -1,0 +1,35 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IABContactRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IABContactRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        bool Exists(ABContactKey p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(string p0);
+        /// <summary>Member the callers use.</summary>
+        ABContact Get(ABContactKey p0);
+        /// <summary>Member the callers use.</summary>
+        ABContact Get(string p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByContactIds(Collection<string> p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByContactIds(ICollection<string> p0);
+        /// <summary>Member the callers use.</summary>
+        void Add(object p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<ABContact> GetAllContacts();
+        /// <summary>Member the callers use.</summary>
+        ABContact GetContactByName(object p0);
+    }
+}

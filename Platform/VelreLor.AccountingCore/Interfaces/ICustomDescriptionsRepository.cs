@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// ICustomDescriptionsRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface ICustomDescriptionsRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        bool GetCapitals(short p0);
+        /// <summary>Member the callers use.</summary>
+        object GetFieldWidth(int p0);
+        /// <summary>Member the callers use.</summary>
+        object GetSectionDescription(int p0, int p1, null p2);
+        /// <summary>Member the callers use.</summary>
+        bool IsValidEntry(int p0, int p1, object p2, ref object p3);
+        /// <summary>Member the callers use.</summary>
+        string ReplaceCustomDescriptions(object p0);
+    }
+}

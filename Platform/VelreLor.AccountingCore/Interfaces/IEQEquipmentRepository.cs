@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IEQEquipmentRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IEQEquipmentRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        object GetFieldDef(string p0);
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IGLMBaseAccountRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IGLMBaseAccountRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(GLMBaseAccount p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(string p0);
+        /// <summary>Member the callers use.</summary>
+        GLMBaseAccount Get(string p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<GLMBaseAccount> GetAll();
+        /// <summary>Member the callers use.</summary>
+        object GetCustomFields(string p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(string p0);
+        /// <summary>Member the callers use.</summary>
+        void RemoveCustomFields(string p0);
+        /// <summary>Member the callers use.</summary>
+        void SetCustomFields(string p0, CustomFields p1);
+        /// <summary>Member the callers use.</summary>
+        void Update(GLMBaseAccount p0);
+    }
+}

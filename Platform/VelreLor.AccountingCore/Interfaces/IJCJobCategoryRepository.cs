@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IJCJobCategoryRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCJobCategoryRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(JCJobCategory p0);
+        /// <summary>Member the callers use.</summary>
+        JCJobCategory Get(JCJobCategoryKey p0);
+        /// <summary>Member the callers use.</summary>
+        object Initialize(JCJobCategory p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(JCJobCategoryKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(JCJobCategory p0);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IJCMCommitmentRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCMCommitmentRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        JCMCommitment Get(JCMCommitmentKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(object p0);
+        /// <summary>Member the callers use.</summary>
+        object GetFieldDef(string p0);
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IJCMCostCodeRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCMCostCodeRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        object GetFieldLength<T>(string p0);
+        /// <summary>Member the callers use.</summary>
+        void Add(JCMCostCode p0);
+        /// <summary>Member the callers use.</summary>
+        JCMCostCode Get(JCMCostCodeKey p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCostCode> GetListByJob(string p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCostCode> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2);
+        /// <summary>Member the callers use.</summary>
+        void Remove(JCMCostCodeKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(JCMCostCode p0);
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IJCMExtraRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCMExtraRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        object GetFieldLength<T>(string p0);
+        /// <summary>Member the callers use.</summary>
+        void Add(JCMExtra p0);
+        /// <summary>Member the callers use.</summary>
+        JCMExtra Get(JCMExtraKey p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMExtra> GetListByJob(string p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(JCMExtraKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(JCMExtra p0);
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IJCTransactionRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCTransactionRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(JCTransaction p0);
+        /// <summary>Member the callers use.</summary>
+        object ConvertAmountType(short):(cast JCAmountTypes p0);
+        /// <summary>Member the callers use.</summary>
+        object ConvertTranType(short):(cast JCTransactionTypes p0);
+        /// <summary>Member the callers use.</summary>
+        object ConvertTranTypeToUserFacingString(object p0);
+        /// <summary>Member the callers use.</summary>
+        object GetByBatchId(object p0);
+        /// <summary>Member the callers use.</summary>
+        object Initialize(JCTransaction p0);
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJChangeRequestDetailRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IPJChangeRequestDetailRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(PJChangeRequestDetail p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(PJChangeRequestDetailKey p0);
+        /// <summary>Member the callers use.</summary>
+        PJChangeRequestDetail Get(PJChangeRequestDetailKey p0);
+        /// <summary>Member the callers use.</summary>
+        object GetByChangeRequestIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(PJChangeRequestDetailKey p0);
+        /// <summary>Member the callers use.</summary>
+        void RemoveMany(object p0, object p1);
+        /// <summary>Member the callers use.</summary>
+        void RemoveMany(object p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(object p0);
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJChangeRequestRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IPJChangeRequestRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(PJChangeRequest p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(PJChangeRequestKey p0);
+        /// <summary>Member the callers use.</summary>
+        PJChangeRequest Get(PJChangeRequestKey p0);
+        /// <summary>Member the callers use.</summary>
+        object GetByJobIndexAndSequence(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetComboItems(string p0);
+        /// <summary>Member the callers use.</summary>
+        object GetLastNumber(double p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<PJChangeRequest> GetListByChangeOrderIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        PJChangeRequest GetWithLock(PJChangeRequestKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(PJChangeRequestKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(PJDChangeRequestDeleteDTO p0);
+        /// <summary>Member the callers use.</summary>
+        PJDCRChangeRequestNotesSaveOutputDTO SaveNotes(PJDCRChangeRequestNotesSaveDTO p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(PJChangeRequest p0);
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJDCommitmentChangeOrderRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IPJDCommitmentChangeOrderRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(PJDCommitmentChangeOrder p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(PJDCommitmentChangeOrderKey p0);
+        /// <summary>Member the callers use.</summary>
+        PJDCommitmentChangeOrder Get(PJDCommitmentChangeOrderKey p0);
+        /// <summary>Member the callers use.</summary>
+        object GetLastCCONumberByCommitmentCOIndex(object p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(PJDCommitmentChangeOrderKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(PJDCommitmentChangeOrder p0);
+    }
+}

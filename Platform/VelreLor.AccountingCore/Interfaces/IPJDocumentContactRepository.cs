@@ -1,0 +1,63 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJDocumentContactRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IPJDocumentContactRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(PJDocumentContact p0);
+        /// <summary>Member the callers use.</summary>
+        PJDocumentContact Get(PJDocumentContactKey p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactByEquipmentIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactByExtraIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactByFRID(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactByLaborIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactBySubcontractorIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactByWorkActivitiesIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByChangeRequest(double p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByChangeRequest(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByEventIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByFRID(double p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByFRID(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByMaterialIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByRFI(double p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByRFI(double p0);
+        /// <summary>Member the callers use.</summary>
+        object GetContactsByVisitorIndex(double p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<PJDocumentContact> GetList(object p0, short p1);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<PJDocumentContact> GetList(PJDocumentContactKey p0);
+        /// <summary>Member the callers use.</summary>
+        void Remove(PJDocumentContactKey p0);
+        /// <summary>Member the callers use.</summary>
+        void RemoveMany(double p0, short p1);
+        /// <summary>Member the callers use.</summary>
+        void RemoveMany(double p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(PJDocumentContact p0);
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IPJRFIRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IPJRFIRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        void Add(object p0);
+        /// <summary>Member the callers use.</summary>
+        bool Exists(PJRFIKey p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<PJRFI> Get(int p0);
+        /// <summary>Member the callers use.</summary>
+        PJRFI Get(PJRFIKey p0);
+        /// <summary>Member the callers use.</summary>
+        PJRFI Get(PJRFINumberKey p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<PJRFI> GetAll(int? p0, int p1, SortDirection p2, PJRFISortOptions p3);
+        /// <summary>Member the callers use.</summary>
+        void Remove(object p0);
+        /// <summary>Member the callers use.</summary>
+        void Update(object p0);
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces
+{
+    /// <summary>
+    /// IRolesProviderService: the members the services of part 014 call.
+    /// </summary>
+    public interface IRolesProviderService
+    {
+        /// <summary>Member the callers use.</summary>
+        bool AuthorizeForCurrentUser(string p0);
+    }
+}

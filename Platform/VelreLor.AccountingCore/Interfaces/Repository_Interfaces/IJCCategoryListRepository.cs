@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
+{
+    /// <summary>
+    /// IJCCategoryListRepository: the members the services of part 014 call.
+    /// </summary>
+    public interface IJCCategoryListRepository
+    {
+        /// <summary>Member the callers use.</summary>
+        JCCategoryList Get(JCCategoryListKey p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCCategoryList> GetAllJCCategoryList();
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCCategoryList> GetAllJCCategoryListGTKey(JCCategoryListKey p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCCategoryList> GetAllJCCategoryListLTKey(JCCategoryListKey p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        object GetJCCategoryListByJobExtraCostCode(string p0, string p1, string p2);
+    }
+}

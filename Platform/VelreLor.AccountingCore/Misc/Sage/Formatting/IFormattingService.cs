@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.DTO;
+
+namespace Sage.Formatting
+{
+    /// <summary>
+    /// IFormattingService: the members the services of part 014 call.
+    /// </summary>
+    public interface IFormattingService
+    {
+        /// <summary>Member the callers use.</summary>
+        object FormatText(string p0, string p1, string):(?? string p2);
+        /// <summary>Member the callers use.</summary>
+        int GetSectionCount(string p0, string p1);
+        /// <summary>Member the callers use.</summary>
+        int GetSectionLength(int p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        DataTable GetSectionsForFieldCode(int p0, int p1);
+        /// <summary>Member the callers use.</summary>
+        object UnformatText(string p0, string p1, string):(?? string p2);
+    }
+}
