@@ -1,0 +1,304 @@
+// The replica views of the SQL database (Sage.SUDA.dbo) over field reports and their
+// observations: one class per view, whose rows are read from the company store.
+
+using Sage.SQL;
+using System;
+
+namespace Sage.SUDA.dbo
+{
+    /// <summary>
+    /// A field report (replica of FIELDREPORTS.PJF).
+    /// </summary>
+    public class PJF_FIELDREPORTS__FIELD_REPORT_VIEW : GuidRecord<PJF_FIELDREPORTS__FIELD_REPORT_VIEW, PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Field Report Index column.
+        /// </summary>
+        public double? Field_Report_Index { get; set; }
+
+        /// <summary>
+        /// The FieldReportIndex column.
+        /// </summary>
+        public double? FieldReportIndex { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+            /// <summary>PJF FIELD REPORTS FIELD RPT  FR ID.</summary>
+            PJF_FIELD_REPORTS_FIELD_RPT__FR_ID = 4
+        }
+    }
+
+    /// <summary>
+    /// A field report with its job.
+    /// </summary>
+    public class FieldReportWithJobInfo : GuidRecord<FieldReportWithJobInfo, FieldReportWithJobInfo.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An equipment observation with its contact.
+    /// </summary>
+    public class PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT : GuidRecord<PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT, PJF_FIELDREPORTS__EQUIPMENT_WITH_CONTACT.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An equipment observation of the previous field report, for prefill.
+    /// </summary>
+    public class PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS, PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An event observation with its contacts.
+    /// </summary>
+    public class PJF_FIELDREPORTS__EVENT_WITH_CONTACTS : GuidRecord<PJF_FIELDREPORTS__EVENT_WITH_CONTACTS, PJF_FIELDREPORTS__EVENT_WITH_CONTACTS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An extra-work observation with its contact.
+    /// </summary>
+    public class PJF_FIELDREPORTS__EXTRA_WITH_CONTACT : GuidRecord<PJF_FIELDREPORTS__EXTRA_WITH_CONTACT, PJF_FIELDREPORTS__EXTRA_WITH_CONTACT.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A weather and site conditions observation for lists.
+    /// </summary>
+    public class PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST : GuidRecord<PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST, PJF_FIELDREPORTS__FR_WEATHER_SITE_CONDITIONS_FORLIST.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A journal entry observation for lists.
+    /// </summary>
+    public class PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST : GuidRecord<PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST, PJF_FIELDREPORTS__JOURNAL_ENTRY_FORLIST.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A labor observation with its contact.
+    /// </summary>
+    public class PJF_FIELDREPORTS__LABOR_WITH_CONTACT : GuidRecord<PJF_FIELDREPORTS__LABOR_WITH_CONTACT, PJF_FIELDREPORTS__LABOR_WITH_CONTACT.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A labor observation of the previous field report, for prefill.
+    /// </summary>
+    public class PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS, PJF_FIELDREPORTS__LABOR_PREFILL_PREVIOUS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Employee Contact ID column.
+        /// </summary>
+        public string Employee_Contact_ID { get; set; }
+
+        /// <summary>
+        /// The Employee Contact Name column.
+        /// </summary>
+        public string Employee_Contact_Name { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A material observation with its contacts.
+    /// </summary>
+    public class PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS : GuidRecord<PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS, PJF_FIELDREPORTS__MATERIAL_WITH_CONTACTS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A payroll time observation with its employee.
+    /// </summary>
+    public class PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE : GuidRecord<PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE, PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A payroll time observation of the previous field report, for prefill.
+    /// </summary>
+    public class PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS, PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A subcontractor observation for lists.
+    /// </summary>
+    public class PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST : GuidRecord<PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST, PJF_FIELDREPORTS__SUBCONTRACTOR_FORLIST.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A subcontractor observation of the previous field report, for prefill.
+    /// </summary>
+    public class PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS, PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A visitor observation with its contacts.
+    /// </summary>
+    public class PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS : GuidRecord<PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS, PJF_FIELDREPORTS__VISITOR_WITH_CONTACTS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A work activity observation with its contact and job cost data.
+    /// </summary>
+    public class PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO : GuidRecord<PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO, PJF_FIELDREPORTS__WORK_ACTIVITIES_WITH_CONTACT_AND_JC_INFO.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A work activity observation of the previous field report, for prefill.
+    /// </summary>
+    public class PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS, PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Extra column.
+        /// </summary>
+        public string Extra { get; set; }
+
+        /// <summary>
+        /// The Cost Code column.
+        /// </summary>
+        public string Cost_Code { get; set; }
+
+        /// <summary>
+        /// The Category column.
+        /// </summary>
+        public string Category { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Start Date column.
+        /// </summary>
+        public DateTime? Start_Date { get; set; }
+
+        /// <summary>
+        /// The End Date column.
+        /// </summary>
+        public DateTime? End_Date { get; set; }
+
+        /// <summary>
+        /// The Percent Complete column.
+        /// </summary>
+        public double? Percent_Complete { get; set; }
+
+        /// <summary>
+        /// The Production Units in Place column.
+        /// </summary>
+        public double? Production_Units_in_Place { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+}

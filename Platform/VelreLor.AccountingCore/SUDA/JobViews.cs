@@ -1,0 +1,238 @@
+// The replica views of the SQL database (Sage.SUDA.dbo) over jobs, contracts and lookup lists:
+// one class per view, whose rows are read from the company store the Pervasive stand-in keeps.
+
+using Sage.SQL;
+
+namespace Sage.SUDA.dbo
+{
+    /// <summary>
+    /// The project management settings of a job (replica of MASTER.PJM).
+    /// </summary>
+    public class PJM_MASTER__JOB_SETTINGS : GuidRecord<PJM_MASTER__JOB_SETTINGS, PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Job Index column.
+        /// </summary>
+        public double? Job_Index { get; set; }
+
+        /// <summary>
+        /// The DualJob column.
+        /// </summary>
+        public bool? DualJob { get; set; }
+
+        /// <summary>
+        /// The Job Status column.
+        /// </summary>
+        public string Job_Status { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+            /// <summary>Job.</summary>
+            Job = 2,
+
+            /// <summary>Job Index.</summary>
+            Job_Index = 3
+        }
+    }
+
+    /// <summary>
+    /// A spec section of a job (replica of MASTER.PJM).
+    /// </summary>
+    public class PJM_MASTER__JOB_SPEC_SECTION_VIEW : GuidRecord<PJM_MASTER__JOB_SPEC_SECTION_VIEW, PJM_MASTER__JOB_SPEC_SECTION_VIEW.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A job found by the advanced job search.
+    /// </summary>
+    public class PJJobAdvancedSearch : GuidRecord<PJJobAdvancedSearch, PJJobAdvancedSearch.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// The job cost settings of a job (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__JOB_SETTINGS : GuidRecord<JCM_MASTER__JOB_SETTINGS, JCM_MASTER__JOB_SETTINGS.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The BillingMethod column.
+        /// </summary>
+        public string BillingMethod { get; set; }
+
+        /// <summary>
+        /// The Billing Method column.
+        /// </summary>
+        public string Billing_Method { get; set; }
+
+        /// <summary>
+        /// The Extras column.
+        /// </summary>
+        public string Extras { get; set; }
+
+        /// <summary>
+        /// The UsePJChangeManagement column.
+        /// </summary>
+        public bool? UsePJChangeManagement { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A job with its address (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__JOB_Thin : GuidRecord<JCM_MASTER__JOB_Thin, JCM_MASTER__JOB_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An extra of a job (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__EXTRA_Thin : GuidRecord<JCM_MASTER__EXTRA_Thin, JCM_MASTER__EXTRA_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A category of a job cost code (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__CATEGORY_Thin : GuidRecord<JCM_MASTER__CATEGORY_Thin, JCM_MASTER__CATEGORY_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An active contract with its job (replica of ACTIVE.CNC).
+    /// </summary>
+    public class CNC_ACTIVE__CONTRACT_BY_JOB_VIEW : GuidRecord<CNC_ACTIVE__CONTRACT_BY_JOB_VIEW, CNC_ACTIVE__CONTRACT_BY_JOB_VIEW.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Contract column.
+        /// </summary>
+        public string Contract { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An item of an active contract (replica of ACTIVE.CNC).
+    /// </summary>
+    public class CNC_ACTIVE__CONTRACT_ITEM_Thin : GuidRecord<CNC_ACTIVE__CONTRACT_ITEM_Thin, CNC_ACTIVE__CONTRACT_ITEM_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The ContractItem column.
+        /// </summary>
+        public string ContractItem { get; set; }
+
+        /// <summary>
+        /// The BillingType column.
+        /// </summary>
+        public string BillingType { get; set; }
+
+        /// <summary>
+        /// The Status column.
+        /// </summary>
+        public string Status { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A piece of equipment for lists (replica of MASTER.EQM).
+    /// </summary>
+    public class EQM_MASTER__EQUIPMENT_FORLIST : GuidRecord<EQM_MASTER__EQUIPMENT_FORLIST, EQM_MASTER__EQUIPMENT_FORLIST.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An employee (replica of MASTER.PRM).
+    /// </summary>
+    public class PRM_MASTER__EMPLOYEE_Thin : GuidRecord<PRM_MASTER__EMPLOYEE_Thin, PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A pay ID (replica of SYSTEM.PRS).
+    /// </summary>
+    public class PRS_SYSTEM__PAY_Thin : GuidRecord<PRS_SYSTEM__PAY_Thin, PRS_SYSTEM__PAY_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+}
