@@ -159,7 +159,7 @@ namespace Sage.Data.ELNETIA
                 values[parameter.ParameterName] = parameter.Value;
             }
 
-            return CommandRunner.Run(Connection.Database, CommandType, CommandText, values, out recordsAffected);
+            return CommandRunner.Run(new DataBridge(Connection.Database, Connection), CommandType, CommandText, values, out recordsAffected);
         }
 
         /// <summary>Runs the command and gives the number of rows written.</summary>

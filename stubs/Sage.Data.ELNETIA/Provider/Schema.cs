@@ -1,0 +1,121 @@
+// Stand-in for the Pervasive engine's data dictionary: the columns and types of every table, read from the
+// schema file shipped beside this assembly (ELNETIA.schema.txt), and the rule that names a table's data file.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+
+namespace Sage.Data.ELNETIA.Provider
+{
+    /// <summary>The columns and types of the tables, and the data file each table lives in.</summary>
+    public static class Schema
+    {
+        /// <summary>The name of the schema file beside the assembly.</summary>
+        public const string FileName = "ELNETIA.schema.txt";
+
+        private static Dictionary<string, List<KeyValuePair<string, Type>>> _tables;
+
+        /// <summary>The names of the tables the schema lists.</summary>
+        public static IEnumerable<string> TableNames
+        {
+            get
+            {
+                return Tables.Keys;
+            }
+        }
+
+        private static Dictionary<string, List<KeyValuePair<string, Type>>> Tables
+        {
+            get
+            {
+                if (_tables == null)
+                {
+                    _tables = Load(Path.Combine(Path.GetDirectoryName(typeof(Schema).Assembly.Location), FileName));
+                }
+
+                return _tables;
+            }
+        }
+
+        /// <summary>A new empty table with the schema's columns (null when the schema does not list it).</summary>
+        public static DataTable CreateTable(string tableName)
+        {
+            List<KeyValuePair<string, Type>> columns;
+            if (!Tables.TryGetValue(tableName, out columns))
+            {
+                return null;
+            }
+
+            DataTable table = new DataTable(tableName.ToUpperInvariant());
+            foreach (KeyValuePair<string, Type> column in columns)
+            {
+                table.Columns.Add(column.Key, column.Value);
+            }
+
+            return table;
+        }
+
+        /// <summary>The data file a table lives in: <c>PFX_BASE_RECORD</c> lives in <c>base.pfx</c>.</summary>
+        public static string DataFileOf(string tableName)
+        {
+            string[] parts = tableName.Split('_');
+            if (parts.Length < 3 || parts[0].Length == 0 || parts[1].Length == 0)
+            {
+                throw new ArgumentException("Not a table name of the form PFX_BASE_RECORD: " + tableName);
+            }
+
+            return (parts[1] + "." + parts[0]).ToLowerInvariant();
+        }
+
+        /// <summary>The prefix of the tables a data file holds: <c>base.pfx</c> holds <c>PFX_BASE_</c>.</summary>
+        public static string TablePrefixOf(string fileName)
+        {
+            string name = Path.GetFileName(fileName);
+            int dot = name.LastIndexOf('.');
+            if (dot <= 0)
+            {
+                throw new ArgumentException("Not a data file name of the form base.pfx: " + fileName);
+            }
+
+            return (name.Substring(dot + 1) + "_" + name.Substring(0, dot) + "_").ToUpperInvariant();
+        }
+
+        /// <summary>The type a schema type name stands for (String, Double, Int16, UInt16, Int32, UInt32, Byte, Boolean, DateTime, Decimal).</summary>
+        public static Type TypeOf(string name)
+        {
+            Type type = Type.GetType("System." + name, false, true);
+            if (type == null || !(type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)))
+            {
+                throw new ArgumentException("Unknown column type " + name);
+            }
+
+            return type;
+        }
+
+        // Each line: TABLE_NAME COLUMN:Type COLUMN:Type ...; '#' starts a comment.
+        private static Dictionary<string, List<KeyValuePair<string, Type>>> Load(string path)
+        {
+            var tables = new Dictionary<string, List<KeyValuePair<string, Type>>>(StringComparer.OrdinalIgnoreCase);
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string text = line.Trim();
+                if (text.Length == 0 || text.StartsWith("#", StringComparison.Ordinal))
+                {
+                    continue;
+                }
+
+                string[] words = text.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                var columns = new List<KeyValuePair<string, Type>>();
+                for (int i = 1; i < words.Length; i++)
+                {
+                    int colon = words[i].IndexOf(':');
+                    columns.Add(new KeyValuePair<string, Type>(words[i].Substring(0, colon), TypeOf(words[i].Substring(colon + 1))));
+                }
+
+                tables[words[0]] = columns;
+            }
+
+            return tables;
+        }
+    }
+}
