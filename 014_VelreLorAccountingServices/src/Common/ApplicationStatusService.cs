@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.SetupInfrastructure.Services;

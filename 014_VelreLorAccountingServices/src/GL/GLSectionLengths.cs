@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.GL;
 using Sage.Formatting;

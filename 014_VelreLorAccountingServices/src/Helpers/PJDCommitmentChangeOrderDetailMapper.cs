@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;

@@ -6,7 +6,7 @@ namespace VelreLor.AccountingServices.PR
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AccountingServices.Helpers;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingSQLRepositories;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelreLor.AccountingServices.Services
 {

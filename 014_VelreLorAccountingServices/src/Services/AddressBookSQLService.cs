@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Validator;

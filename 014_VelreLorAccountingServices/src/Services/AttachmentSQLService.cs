@@ -1,6 +1,6 @@
 using System;
 using VelreLor.AccountingCore.DTO;
-using Microsoft.Practices.Unity;
+using Unity; using Unity.Resolution;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Common;
 using Sage.SUDA.dbo;

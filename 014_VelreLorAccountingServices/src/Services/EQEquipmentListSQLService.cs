@@ -2,7 +2,7 @@ using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 using Sage.SUDA.dbo;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.SecurityHelpers;
 using System.Collections.Generic;
 using VelreLor.AccountingCore.Models;

@@ -1,6 +1,6 @@
 using VelreLor.AccountingSQLRepositories;
 using Sage.SUDA.dbo;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using System.Collections.Generic;

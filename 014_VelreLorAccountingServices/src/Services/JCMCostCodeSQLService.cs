@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BCS = VelreLor.AccountingCore.BusinessEntity;
 using SVAccounting = VelreLor.AccountingSQLRepositories;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingCore.DTO;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingSQLRepositories;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingCore.DTO;
 using Sage.SUDA.dbo;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingCore.DTO;

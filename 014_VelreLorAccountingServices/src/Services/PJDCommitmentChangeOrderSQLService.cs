@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity; using Unity.Resolution;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Extensions;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;

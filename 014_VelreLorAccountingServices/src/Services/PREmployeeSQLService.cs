@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 using VelreLor.AccountingServices.Interfaces.Services;
 using Sage.SUDA.dbo;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;

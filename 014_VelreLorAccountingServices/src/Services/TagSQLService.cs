@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 using VelreLor.AccountingServices.Interfaces.Services;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingCore.Entities;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.TX;
 

@@ -3,7 +3,7 @@ namespace VelreLor.AccountingServices.Validator
     using System;
     using System.Collections.Generic;
     using System.Globalization;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Extensions;
     using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;

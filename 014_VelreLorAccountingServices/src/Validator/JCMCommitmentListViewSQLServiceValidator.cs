@@ -2,7 +2,7 @@ namespace VelreLor.AccountingServices.Validator
 {
     using System.Data;
     using System.Globalization;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Models;
     using VelreLor.AccountingServices.Interfaces.Validator;

@@ -3,7 +3,7 @@ namespace VelreLor.AccountingServices.Validator
     using System.Collections.Generic;
     using System.Globalization;
     using VelreLor.AccountingServices.Properties;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingServices.Interfaces.Validator;
     using VelreLor.AccountingSQLRepositories;

@@ -4,7 +4,7 @@ namespace VelreLor.AccountingServices.Validator
     using System.Collections.Generic;
     using System.Globalization;
     using System.Linq;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Models;
     using VelreLor.AccountingServices.Interfaces.Validator;

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IABCompanyPersonAddressRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IABCompanyPersonAddressRepository
+    public interface IABCompanyPersonAddressRepository : IEnhancedRepository<ABCompanyPersonAddress, ABCompanyPersonAddressKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

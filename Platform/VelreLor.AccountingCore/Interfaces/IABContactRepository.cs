@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IABContactRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IABContactRepository
+    public interface IABContactRepository : IEnhancedRepository<ABContact, ABContactKey>
     {
         /// <summary>Member the callers use.</summary>
         bool Exists(ABContactKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IABGroupRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IABGroupRepository
+    public interface IABGroupRepository : IEnhancedRepository<ABGroup, ABGroupKey>
     {
         /// <summary>Member the callers use.</summary>
         ABGroup Get(ABGroupKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// ICMTBatchRepository: the members the services of part 014 call.
     /// </summary>
-    public interface ICMTBatchRepository
+    public interface ICMTBatchRepository : IEnhancedRepository<CMTBatch, CMTBatchKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(CMTBatch p0);

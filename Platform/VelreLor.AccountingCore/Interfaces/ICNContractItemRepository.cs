@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// ICNContractItemRepository: the members the services of part 014 call.
     /// </summary>
-    public interface ICNContractItemRepository
+    public interface ICNContractItemRepository : IEnhancedRepository<CNContractItem, CNContractItemKey>
     {
         /// <summary>Member the callers use.</summary>
         CNContractItem Get(CNContractItemKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// ICtlFileLocationsRepository: the members the services of part 014 call.
     /// </summary>
-    public interface ICtlFileLocationsRepository
+    public interface ICtlFileLocationsRepository : IEnhancedRepository<CtlFileLocations, CtlFileLocationsKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(CtlFileLocations p0);

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         object GetFieldWidth(int p0);
         /// <summary>Member the callers use.</summary>
-        object GetSectionDescription(int p0, int p1, null p2);
+        string GetSectionDescription(int p0, int p1, object p2);
         /// <summary>Member the callers use.</summary>
         bool IsValidEntry(int p0, int p1, object p2, ref object p3);
         /// <summary>Member the callers use.</summary>

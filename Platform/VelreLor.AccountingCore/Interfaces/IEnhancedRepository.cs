@@ -1,23 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
-
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IEnhancedRepository: the members the services of part 014 call.
+    /// A repository that can also tell whether a record exists.
     /// </summary>
-    public interface IEnhancedRepository<TEntity, TEntityKey>
+    public interface IEnhancedRepository<TEntity, TEntityKey> : IRepository<TEntity, TEntityKey>
     {
-        /// <summary>Member the callers use.</summary>
-        bool Exists(TEntityKey p0);
-        /// <summary>Member the callers use.</summary>
-        PJRFI Get(PJRFIKey p0);
-        /// <summary>Member the callers use.</summary>
-        object Get(TEntityKey p0);
+        /// <summary>True when a record with the key exists.</summary>
+        bool Exists(TEntityKey key);
     }
 }

@@ -1,18 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
-
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IEntityBase: the members the services of part 014 call.
+    /// A record of a data file with its primary key.
     /// </summary>
-    public interface IEntityBase<TEntity>
+    public interface IEntityBase<TKey>
     {
-
+        /// <summary>The primary key of the record.</summary>
+        TKey PrimaryKey { get; }
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCJobCategoryRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCJobCategoryRepository
+    public interface IJCJobCategoryRepository : IEnhancedRepository<JCJobCategory, JCJobCategoryKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(JCJobCategory p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCJobCostCodeRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCJobCostCodeRepository
+    public interface IJCJobCostCodeRepository : IEnhancedRepository<JCJobCostCode, JCJobCostCodeKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(JCJobCostCode p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCJobExtraRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCJobExtraRepository
+    public interface IJCJobExtraRepository : IEnhancedRepository<JCJobExtra, JCJobExtraKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(JCJobExtra p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCJobThinRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCJobThinRepository
+    public interface IJCJobThinRepository : IEnhancedRepository<JCJobThin, JCJobThinKey>
     {
         /// <summary>Member the callers use.</summary>
         JCJobThin Get(JCJobThinKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMCategoryRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMCategoryRepository
+    public interface IJCMCategoryRepository : IEnhancedRepository<JCMCategory, JCMCategoryKey>
     {
         /// <summary>Member the callers use.</summary>
         object GetFieldDef(string p0);

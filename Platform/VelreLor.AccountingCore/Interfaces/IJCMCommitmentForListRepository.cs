@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCommitmentForListRepository
     {
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCMCommitmentForList> GetList():(cast List<JCMCommitmentForList> p0);
+        List<JCMCommitmentForList> GetList();
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMCommitmentItemRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMCommitmentItemRepository
+    public interface IJCMCommitmentItemRepository : IEnhancedRepository<JCMCommitmentItem, JCMCommitmentItemKey>
     {
         /// <summary>Member the callers use.</summary>
         JCMCommitmentItem Get(JCMCommitmentItemKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMCommitmentRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMCommitmentRepository
+    public interface IJCMCommitmentRepository : IEnhancedRepository<JCMCommitment, JCMCommitmentKey>
     {
         /// <summary>Member the callers use.</summary>
         JCMCommitment Get(JCMCommitmentKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMCostCodeRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMCostCodeRepository
+    public interface IJCMCostCodeRepository : IEnhancedRepository<JCMCostCode, JCMCostCodeKey>
     {
         /// <summary>Member the callers use.</summary>
         object GetFieldLength<T>(string p0);

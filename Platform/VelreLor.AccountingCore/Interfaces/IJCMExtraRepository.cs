@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMExtraRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMExtraRepository
+    public interface IJCMExtraRepository : IEnhancedRepository<JCMExtra, JCMExtraKey>
     {
         /// <summary>Member the callers use.</summary>
         object GetFieldLength<T>(string p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCMJobRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCMJobRepository
+    public interface IJCMJobRepository : IEnhancedRepository<JCMJob, JCMJobKey>
     {
         /// <summary>Member the callers use.</summary>
         JCMJob Get(JCMJobKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository
+    public interface IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository : IEnhancedRepository<JCPercentCompleteAndProductionUnitsInPlaceByCostCode, JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey>
     {
         /// <summary>Member the callers use.</summary>
         JCPercentCompleteAndProductionUnitsInPlaceByCostCode Get(JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey p0);

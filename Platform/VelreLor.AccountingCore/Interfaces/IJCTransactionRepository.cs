@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Enums.JC;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
@@ -16,9 +17,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCTransaction p0);
         /// <summary>Member the callers use.</summary>
-        object ConvertAmountType(short):(cast JCAmountTypes p0);
+        JCAmountTypes ConvertAmountType(short p0);
         /// <summary>Member the callers use.</summary>
-        object ConvertTranType(short):(cast JCTransactionTypes p0);
+        JCTransactionTypes ConvertTranType(short p0);
         /// <summary>Member the callers use.</summary>
         object ConvertTranTypeToUserFacingString(object p0);
         /// <summary>Member the callers use.</summary>

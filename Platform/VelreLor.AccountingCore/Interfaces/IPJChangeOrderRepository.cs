@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJChangeOrderRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJChangeOrderRepository
+    public interface IPJChangeOrderRepository : IEnhancedRepository<PJChangeOrder, PJChangeOrderKey>
     {
         /// <summary>Member the callers use.</summary>
         PJChangeOrder AddWithReturn(PJChangeOrder p0);

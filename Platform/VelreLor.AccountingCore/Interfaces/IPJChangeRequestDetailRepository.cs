@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJChangeRequestDetailRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJChangeRequestDetailRepository
+    public interface IPJChangeRequestDetailRepository : IEnhancedRepository<PJChangeRequestDetail, PJChangeRequestDetailKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequestDetail p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJChangeRequestRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJChangeRequestRepository
+    public interface IPJChangeRequestRepository : IEnhancedRepository<PJChangeRequest, PJChangeRequestKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequest p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJChangeRequestTotalRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJChangeRequestTotalRepository
+    public interface IPJChangeRequestTotalRepository : IEnhancedRepository<PJChangeRequestTotal, PJChangeRequestTotalKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequestTotal p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJCommitmentCoDetailRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJCommitmentCoDetailRepository
+    public interface IPJCommitmentCoDetailRepository : IEnhancedRepository<PJCommitmentCoDetail, PJCommitmentCoDetailKey>
     {
         /// <summary>Member the callers use.</summary>
         bool Exists(PJCommitmentCoDetailKey p0);

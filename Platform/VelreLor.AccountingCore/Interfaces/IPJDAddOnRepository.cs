@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDAddOnRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDAddOnRepository
+    public interface IPJDAddOnRepository : IEnhancedRepository<PJDAddOn, PJDAddOnKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJDAddOn p0);

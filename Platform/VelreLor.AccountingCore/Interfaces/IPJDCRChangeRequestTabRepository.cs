@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDCRChangeRequestTabRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDCRChangeRequestTabRepository
+    public interface IPJDCRChangeRequestTabRepository : IEnhancedRepository<PJDCRChangeRequestTab, PJDCRChangeRequestTabKey>
     {
         /// <summary>Member the callers use.</summary>
         bool Exists(PJDCRChangeRequestTabKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDCRDetailTabRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDCRDetailTabRepository
+    public interface IPJDCRDetailTabRepository : IEnhancedRepository<PJDCRDetailTab, PJDCRDetailTabKey>
     {
         /// <summary>Member the callers use.</summary>
         PJDCRDetailTab Get(PJDCRDetailTabKey p0);

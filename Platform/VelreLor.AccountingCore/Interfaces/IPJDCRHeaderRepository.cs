@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDCRHeaderRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDCRHeaderRepository
+    public interface IPJDCRHeaderRepository : IEnhancedRepository<PJDCRHeader, PJDCRHeaderKey>
     {
         /// <summary>Member the callers use.</summary>
         PJDCRHeader Get(PJDCRHeaderKey p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDCommitmentChangeOrderDetailRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDCommitmentChangeOrderDetailRepository
+    public interface IPJDCommitmentChangeOrderDetailRepository : IEnhancedRepository<PJDCommitmentChangeOrderDetail, PJDCommitmentChangeOrderDetailKey>
     {
         /// <summary>Member the callers use.</summary>
         PJDCommitmentChangeOrderDetail AddWithReturn(PJDCommitmentChangeOrderDetail p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDCommitmentChangeOrderRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDCommitmentChangeOrderRepository
+    public interface IPJDCommitmentChangeOrderRepository : IEnhancedRepository<PJDCommitmentChangeOrder, PJDCommitmentChangeOrderKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJDCommitmentChangeOrder p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJDocumentContactRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJDocumentContactRepository
+    public interface IPJDocumentContactRepository : IEnhancedRepository<PJDocumentContact, PJDocumentContactKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJDocumentContact p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFREquipmentRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFREquipmentRepository
+    public interface IPJFREquipmentRepository : IEnhancedRepository<PJFREquipment, PJFREquipmentKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFREventRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFREventRepository
+    public interface IPJFREventRepository : IEnhancedRepository<PJFREvent, PJFREventKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

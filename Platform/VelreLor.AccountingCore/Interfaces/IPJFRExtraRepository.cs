@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRExtraRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRExtraRepository
+    public interface IPJFRExtraRepository : IEnhancedRepository<PJFRExtra, PJFRExtraKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

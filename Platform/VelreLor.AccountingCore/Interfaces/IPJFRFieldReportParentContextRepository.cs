@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRFieldReportParentContextRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRFieldReportParentContextRepository
+    public interface IPJFRFieldReportParentContextRepository : IEnhancedRepository<PJFRFieldReportParentContext, PJFRFieldReportParentContextKey>
     {
         /// <summary>Member the callers use.</summary>
         PJFRFieldReportParentContext Get(PJFRFieldReportParentContextKey p0);

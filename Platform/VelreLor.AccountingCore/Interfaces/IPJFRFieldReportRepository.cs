@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRFieldReportRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRFieldReportRepository
+    public interface IPJFRFieldReportRepository : IEnhancedRepository<PJFRFieldReport, PJFRFieldReportKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

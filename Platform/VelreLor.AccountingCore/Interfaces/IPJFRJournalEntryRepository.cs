@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRJournalEntryRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRJournalEntryRepository
+    public interface IPJFRJournalEntryRepository : IEnhancedRepository<PJFRJournalEntry, PJFRJournalEntryKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

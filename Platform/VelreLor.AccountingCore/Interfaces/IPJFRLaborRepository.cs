@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRLaborRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRLaborRepository
+    public interface IPJFRLaborRepository : IEnhancedRepository<PJFRLabor, PJFRLaborKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

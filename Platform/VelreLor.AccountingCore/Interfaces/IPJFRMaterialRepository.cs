@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRMaterialRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRMaterialRepository
+    public interface IPJFRMaterialRepository : IEnhancedRepository<PJFRMaterial, PJFRMaterialKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

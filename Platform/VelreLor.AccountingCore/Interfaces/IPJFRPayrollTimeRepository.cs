@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRPayrollTimeRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRPayrollTimeRepository
+    public interface IPJFRPayrollTimeRepository : IEnhancedRepository<PJFRPayrollTime, PJFRPayrollTimeKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRSubcontractorHrsWorkedRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRSubcontractorHrsWorkedRepository
+    public interface IPJFRSubcontractorHrsWorkedRepository : IEnhancedRepository<PJFRSubcontractorHrsWorked, PJFRSubcontractorHrsWorkedKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

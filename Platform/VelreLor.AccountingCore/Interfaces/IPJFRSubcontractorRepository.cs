@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRSubcontractorRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRSubcontractorRepository
+    public interface IPJFRSubcontractorRepository : IEnhancedRepository<PJFRSubcontractor, PJFRSubcontractorKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

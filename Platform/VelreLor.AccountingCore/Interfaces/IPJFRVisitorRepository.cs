@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRVisitorRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRVisitorRepository
+    public interface IPJFRVisitorRepository : IEnhancedRepository<PJFRVisitor, PJFRVisitorKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRWeatherSiteConditionsRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRWeatherSiteConditionsRepository
+    public interface IPJFRWeatherSiteConditionsRepository : IEnhancedRepository<PJFRWeatherSiteConditions, PJFRWeatherSiteConditionsKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

@@ -13,6 +13,5 @@ namespace VelreLor.AccountingCore.Interfaces
     /// </summary>
     public interface IPJFRWorkActivitiesCountRepository
     {
-
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRWorkActivitiesRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRWorkActivitiesRepository
+    public interface IPJFRWorkActivitiesRepository : IEnhancedRepository<PJFRWorkActivities, PJFRWorkActivitiesKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJJobJCLIdRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJJobJCLIdRepository
+    public interface IPJJobJCLIdRepository : IEnhancedRepository<PJJobJCLId, PJJobJCLIdKey>
     {
         /// <summary>Member the callers use.</summary>
         PJJobJCLId Get(PJJobJCLIdKey p0);

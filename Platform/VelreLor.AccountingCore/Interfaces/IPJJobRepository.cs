@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJJobRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJJobRepository
+    public interface IPJJobRepository : IEnhancedRepository<PJJob, PJJobKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(PJJob p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJRFIRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJRFIRepository
+    public interface IPJRFIRepository : IEnhancedRepository<PJRFI, PJRFIKey>
     {
         /// <summary>Member the callers use.</summary>
         void Add(object p0);

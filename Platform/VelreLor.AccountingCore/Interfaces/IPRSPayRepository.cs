@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPRSPayRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPRSPayRepository
+    public interface IPRSPayRepository : IEnhancedRepository<PRSPay, PRSPayKey>
     {
         /// <summary>Member the callers use.</summary>
         PRSPay Get(PRSPayKey p0);

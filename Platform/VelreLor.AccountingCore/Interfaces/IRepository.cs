@@ -1,25 +1,20 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
-
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IRepository: the members the services of part 014 call.
+    /// Reads and writes the records of one table by their primary key.
     /// </summary>
     public interface IRepository<TEntity, TEntityKey>
     {
-        /// <summary>Member the callers use.</summary>
-        object Get(TEntityKey p0);
-        /// <summary>Member the callers use.</summary>
-        void Remove(TEntityKey p0);
-        /// <summary>Member the callers use.</summary>
-        void Update(T p0);
-        /// <summary>Member the callers use.</summary>
-        void Update(TEntityType p0);
+        /// <summary>The record with the key, or null when there is none.</summary>
+        TEntity Get(TEntityKey key);
+
+        /// <summary>Adds the record.</summary>
+        void Add(TEntity entity);
+
+        /// <summary>Writes the changed record back.</summary>
+        void Update(TEntity entity);
+
+        /// <summary>Removes the record with the key.</summary>
+        void Remove(TEntityKey key);
     }
 }

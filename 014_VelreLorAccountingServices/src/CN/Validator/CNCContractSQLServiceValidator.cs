@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Services.CN.Validator;
 using System.Globalization;

@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

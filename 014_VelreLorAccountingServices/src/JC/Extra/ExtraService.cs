@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingCore.Entities;

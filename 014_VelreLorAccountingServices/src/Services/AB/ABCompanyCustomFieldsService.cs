@@ -4,7 +4,7 @@ using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
 using VelreLor.AccountingServices.Helpers;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces.Service.AB;
 
 namespace VelreLor.AccountingServices.Services.AB

@@ -1,6 +1,6 @@
 namespace VelreLor.AccountingServices.Services.AB
 {
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Interfaces;

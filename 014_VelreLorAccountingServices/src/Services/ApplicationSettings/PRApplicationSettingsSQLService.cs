@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Interfaces.Services.ApplicationSettings;
 using VelreLor.AccountingSQLRepositories;
 using Sage.SQL;

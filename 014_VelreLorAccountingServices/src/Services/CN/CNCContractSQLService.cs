@@ -5,7 +5,7 @@ using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Services.CN;
 using VelreLor.AccountingServices.Interfaces.Services.CN.Validator;
 using VelreLor.AccountingServices.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingSQLRepositories;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.CN;
 using Sage.SUDA.dbo;

@@ -2,7 +2,7 @@ namespace VelreLor.AccountingServices.Services.CN
 {
     using System;
     using System.Collections.Generic;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Interfaces;
     using VelreLor.AccountingServices.Helpers;

@@ -5,7 +5,7 @@ namespace VelreLor.AccountingServices.Services.CN
     using System.Data;
     using System.Globalization;
     using System.Linq;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.DTO;
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingCore.Interfaces;

@@ -1,5 +1,5 @@
 using VelreLor.AccountingCore.DTO;
-using Microsoft.Practices.Unity;
+using Unity; using Unity.Resolution;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

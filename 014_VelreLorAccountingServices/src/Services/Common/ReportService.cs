@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using Sage.BISQL;
 using Sage.Business.Reporting;
 using VelreLor.AccountingCore.DTO;

@@ -11,7 +11,7 @@ using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.Entities;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Enums.JC;
 
 namespace VelreLor.AccountingServices.Services.JC

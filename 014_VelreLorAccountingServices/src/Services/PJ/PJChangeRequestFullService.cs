@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;

@@ -1,7 +1,7 @@
 using System;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelreLor.AccountingServices.Services.PJ
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.Accounting.Domain;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

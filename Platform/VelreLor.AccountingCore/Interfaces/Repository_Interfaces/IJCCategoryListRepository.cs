@@ -1,3 +1,4 @@
+using VelreLor.AccountingCore.Interfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,7 +12,7 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
     /// <summary>
     /// IJCCategoryListRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IJCCategoryListRepository
+    public interface IJCCategoryListRepository : IEnhancedRepository<JCCategoryList, JCCategoryListKey>
     {
         /// <summary>Member the callers use.</summary>
         JCCategoryList Get(JCCategoryListKey p0);

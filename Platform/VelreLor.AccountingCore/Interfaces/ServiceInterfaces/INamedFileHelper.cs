@@ -13,6 +13,5 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
     /// </summary>
     public interface INamedFileHelper
     {
-
     }
 }

@@ -3,7 +3,7 @@ namespace VelreLor.AccountingServices.Services.CN.MetaData
     using System;
     using System.Collections.Generic;
     using System.Reflection;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using VelreLor.AccountingCore.Metadata;
     using VelreLor.AccountingServices.Services.Common.MetaData;
     using Sage.Data.ELNETIA.Transactional;

@@ -4,7 +4,7 @@ namespace VelreLor.AccountingServices.Services.JC.Validator
     using AccountingCore.Interfaces;
     using AccountingServices.Properties;
     using Interfaces.Service.Common.MetaData;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using System.Collections.Generic;
     using System.Globalization;
 

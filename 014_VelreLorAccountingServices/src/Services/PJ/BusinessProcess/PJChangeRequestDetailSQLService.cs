@@ -1,7 +1,7 @@
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.PJ;
 using Sage.SUDA.dbo;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;

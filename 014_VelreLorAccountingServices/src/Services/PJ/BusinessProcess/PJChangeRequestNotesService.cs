@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces;

@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common.MetaData;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.MetaData;

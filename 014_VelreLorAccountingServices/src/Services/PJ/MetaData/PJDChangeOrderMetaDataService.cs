@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingServices.Helpers;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.MetaData;
 using VelreLor.AccountingServices.Services.Common.MetaData;

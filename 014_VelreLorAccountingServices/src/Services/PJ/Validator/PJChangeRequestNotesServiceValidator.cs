@@ -1,5 +1,5 @@
 using System.Globalization;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;

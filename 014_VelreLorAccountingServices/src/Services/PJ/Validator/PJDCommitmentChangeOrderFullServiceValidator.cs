@@ -11,7 +11,7 @@ using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.AccountingServices.Properties;
 using VelreLor.Mobile.RolesProviderService;
-using Microsoft.Practices.Unity;
+using Unity;
 using AcctCoreProperties = VelreLor.AccountingCore.Properties;
 
 using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;

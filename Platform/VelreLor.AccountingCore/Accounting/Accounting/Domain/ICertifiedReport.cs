@@ -14,6 +14,6 @@ namespace VelreLor.Accounting.Domain
     public interface ICertifiedReport
     {
         /// <summary>Member the callers use.</summary>
-        object Commitment { get; set; }
+        string Commitment { get; }
     }
 }

@@ -14,32 +14,32 @@ namespace VelreLor.Accounting.Domain
     public interface IJCCostControls
     {
         /// <summary>Member the callers use.</summary>
-        BillingLevels BillingLevel { get; set; }
+        BillingLevels BillingLevel { get; }
         /// <summary>Member the callers use.</summary>
-        BillingMethods BillingMethod { get; set; }
+        BillingMethods BillingMethod { get; }
         /// <summary>Member the callers use.</summary>
-        JCCategoryUsage CategoryUsage { get; set; }
+        JCCategoryUsage CategoryUsage { get; }
         /// <summary>Member the callers use.</summary>
-        GLRetrievalMethod GLRetrievalMethod { get; set; }
+        GLRetrievalMethod GLRetrievalMethod { get; }
         /// <summary>Member the callers use.</summary>
-        bool GLUsePrefix { get; set; }
+        bool GLUsePrefix { get; }
         /// <summary>Member the callers use.</summary>
-        PeriodSizes PeriodSize { get; set; }
+        PeriodSizes PeriodSize { get; }
         /// <summary>Member the callers use.</summary>
-        bool ProhibitClosedJob { get; set; }
+        bool ProhibitClosedJob { get; }
         /// <summary>Member the callers use.</summary>
-        bool TrackEquipmentUnits { get; set; }
+        bool TrackEquipmentUnits { get; }
         /// <summary>Member the callers use.</summary>
-        object TrackExtras { get; set; }
+        TrackingExtras TrackExtras { get; }
         /// <summary>Member the callers use.</summary>
         bool TrackingCostTypeUnits(int p0);
         /// <summary>Member the callers use.</summary>
-        bool TrackingUnits { get; set; }
+        bool TrackingUnits { get; }
         /// <summary>Member the callers use.</summary>
-        bool TrackLaborUnits { get; set; }
+        bool TrackLaborUnits { get; }
         /// <summary>Member the callers use.</summary>
-        bool UseAlternateKey1 { get; set; }
+        bool UseAlternateKey1 { get; }
         /// <summary>Member the callers use.</summary>
-        bool UseAlternateKey2 { get; set; }
+        bool UseAlternateKey2 { get; }
     }
 }

@@ -14,14 +14,14 @@ namespace VelreLor.Accounting.Domain
     public interface IJobDetail
     {
         /// <summary>Member the callers use.</summary>
-        object BillingLevel { get; set; }
+        BillingLevels BillingLevel { get; }
         /// <summary>Member the callers use.</summary>
-        short BillingMethod { get; set; }
+        short BillingMethod { get; }
         /// <summary>Member the callers use.</summary>
-        short CostAccountGroup { get; set; }
+        short CostAccountGroup { get; }
         /// <summary>Member the callers use.</summary>
-        object Job { get; set; }
+        string Job { get; }
         /// <summary>Member the callers use.</summary>
-        object Status { get; set; }
+        short Status { get; }
     }
 }

@@ -14,7 +14,7 @@ namespace Sage.Formatting
     public interface IFormattingService
     {
         /// <summary>Member the callers use.</summary>
-        object FormatText(string p0, string p1, string):(?? string p2);
+        string FormatText(string p0, string p1, string p2);
         /// <summary>Member the callers use.</summary>
         int GetSectionCount(string p0, string p1);
         /// <summary>Member the callers use.</summary>
@@ -22,6 +22,6 @@ namespace Sage.Formatting
         /// <summary>Member the callers use.</summary>
         DataTable GetSectionsForFieldCode(int p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object UnformatText(string p0, string p1, string):(?? string p2);
+        string UnformatText(string p0, string p1, string p2);
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
@@ -17,7 +17,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         /// Constructor to initialize PJDCRChangeRequestAuxiliaryService
         /// </summary>
         /// <param name="container">Unity container</param>
-        public PJDCRChangeRequestAuxiliaryService(Microsoft.Practices.Unity.IUnityContainer container)
+        public PJDCRChangeRequestAuxiliaryService(Unity.IUnityContainer container)
         {
             if (container == null)
             {

@@ -1,5 +1,5 @@
 using Microsoft.Practices.ObjectBuilder2;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using VelreLor.AccountingCore.Models;
