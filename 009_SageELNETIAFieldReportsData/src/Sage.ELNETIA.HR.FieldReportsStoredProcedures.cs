@@ -8,7 +8,7 @@ using Sage.Data.ELNETIA;
 
 namespace Sage.ELNETIA.FieldReportsData
 {
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         /// <summary>
         /// Inserts one equipment row for a field report. Returns the values the bridge reads back

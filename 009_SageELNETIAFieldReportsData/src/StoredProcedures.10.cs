@@ -11,7 +11,7 @@ namespace Sage.ELNETIA.FieldReportsData
     /// IDataBridge, and its attributes describe the equivalent procedure text, columns and call
     /// signature.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         [StoredProcedureOriginalQuery("CREATE PROCEDURE spPJFieldReportJournalEntry (@WhereClause String) AS SELECT JID,JFRID,JDESC,JCAT,JTIME,JCUST1,JCUST2,JCUST3,JCUST4,JSTAMP,JDSTAMP,JTSTAMP FROM PJF_FIELDREPORTS_JOURNAL_ENTRY")]
         [StoredProcedureColumns(new string[] { "JID", "JFRID", "JDESC", "JCAT", "JTIME", "JCUST1", "JCUST2", "JCUST3", "JCUST4", "JSTAMP", "JDSTAMP", "JTSTAMP" })]

@@ -8,7 +8,7 @@ namespace Sage.ELNETIA.FieldReportsData
 	/// lists, the alias arrays and the search columns added in the body in step. A column added to
 	/// one and not the others makes the declared shape differ from the rows actually returned.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
         /// <summary>
         /// This is the only procedure that lists MTRWID. The lookup procedures below return the

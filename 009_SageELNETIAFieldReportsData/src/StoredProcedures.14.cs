@@ -13,7 +13,7 @@ namespace Sage.ELNETIA.FieldReportsData
     /// method describe the call and its original query text, and the method body must ask the
     /// bridge for the same table, columns and filter.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         #region DataBridge calls
         [StoredProcedureOriginalQueryAttribute(@"CREATE PROCEDURE spPJFieldReportSubcontractor_SCHEMA () AS SELECT SUBID,SFRID,STRADE,SCUST1,SCUST2,SCUST3,SCUST4,SSTAMP,SDSTAMP,STSTAMP ,SRWID FROM PJF_FIELDREPORTS_SUBCONTRACTOR WHERE _RNF_=-1,-1")][StoredProcedureTableNameAttribute("PJF_FIELDREPORTS_SUBCONTRACTOR")][StoredProcedureCallAttribute(@"call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.StoredProcedures;spPJFieldReportSubcontractor_SCHEMA ")][StoredProcedureColumns(
@@ -161,7 +161,7 @@ new string[] {@"SUBID",@"SFRID",@"STRADE",@"SCUST1",@"SCUST2",@"SCUST3",@"SCUST4
               System.Data.DataTable dt = null;
               // The filter text is passed as written. The parameter values go in under the keys
               // added above.
-              dt = dbconnection.ExecuteScan(@"PJF_FIELDREPORTS_SUBCONTRACTOR", 			 @" SUBID = @ID ", paramHash, hash, retrieveColumns, conversionTable, LockAction.Read, @"");
+              dt = dbconnection.ExecuteScan(@"PJF_FIELDREPORTS_SUBCONTRACTOR", 			 @" SUBID = __paramId ", paramHash, hash, retrieveColumns, conversionTable, LockAction.Read, @"");
 
               ds.Tables.Add(dt);
               if (dt != null)

@@ -11,7 +11,7 @@ namespace Sage.ELNETIA.FieldReportsData
 	/// method name, the parameter list and the selected columns must stay in step with those
 	/// attributes.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		/// <summary>
 		/// Unlike the lookups below, this one also selects SHRWID. It filters only on _RNF_,

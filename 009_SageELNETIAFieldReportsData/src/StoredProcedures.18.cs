@@ -14,7 +14,7 @@ namespace Sage.ELNETIA.FieldReportsData
 	/// Each static method wraps one database bridge call for a field report table and returns its
 	/// result through a DataSet or an out count.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[StoredProcedureOriginalQuery("CREATE PROCEDURE spPJFieldReportWeatherSiteConditions_DELETE (@Original_WTID System.Double, @Original_WTFRID System.Double, @Original_WTFRTIM System.String, @Original_WTTOTIM System.String, @Original_WTWTHR System.String, @Original_WTPRCPT System.Double, @Original_WTPRUOM System.String, @Original_WTHMDTY System.String, @Original_WTWIND System.String, @Original_WTSKY System.String, @Original_WTTMP System.Double, @Original_WTTMUOM System.String, @Original_WTGDCDN System.String, @Original_WTCUST1 System.String, @Original_WTCUST2 System.DateTime, @Original_WTCUST3 System.Boolean, @Original_WTCUST4 System.Double, @Original_WTSTMP System.String, @Original_WTDSTMP System.DateTime, @Original_WTTSTMP System.DateTime) AS DELETE FROM PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS WHERE WTID=@Original_WTID and WTFRID=@Original_WTFRID and WTFRTIM=@Original_WTFRTIM and WTTOTIM=@Original_WTTOTIM and WTWTHR=@Original_WTWTHR and WTPRCPT=@Original_WTPRCPT and WTPRUOM=@Original_WTPRUOM and WTHMDTY=@Original_WTHMDTY and WTWIND=@Original_WTWIND and WTSKY=@Original_WTSKY and WTTMP=@Original_WTTMP and WTTMUOM=@Original_WTTMUOM and WTGDCDN=@Original_WTGDCDN and WTCUST1=@Original_WTCUST1 and WTCUST2=@Original_WTCUST2 and WTCUST3=@Original_WTCUST3 and WTCUST4=@Original_WTCUST4 and WTSTMP=@Original_WTSTMP and WTDSTMP=@Original_WTDSTMP and WTTSTMP=@Original_WTTSTMP")]		
 		[StoredProcedureTableName("PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS")]

@@ -11,7 +11,7 @@ namespace Sage.ELNETIA.FieldReportsData {
 	/// Each method wraps one stored procedure described in its attributes and runs it through the
 	/// IDataBridge. The record id is passed as a double, as the procedure signatures declare.
 	/// </summary>
-	public class StoredProcedures {
+	public partial class StoredProcedures {
 
 		#region Stored Procedure FieldReportPayrollTimeUpdateNotes
 		[StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.StoredProcedures;FieldReportPayrollTimeUpdateNotes [!Double:PRID:Default:@PRID], [!String:__NOTES__:Default:@__NOTES__]")]

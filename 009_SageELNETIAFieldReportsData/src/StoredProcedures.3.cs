@@ -10,7 +10,7 @@ namespace Sage.ELNETIA.FieldReportsData
     /// attributes on each method give the procedure signature, the SQL and the columns to read
     /// back, and the method bodies must keep the same names, types and order as those attributes.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         /// <summary>
         /// A call method to allow executing a query that doesn't return a rowset.

@@ -65,7 +65,7 @@ namespace Sage.ELNETIA.FieldReportsData {
                 "FRDSTMP",
                 "FRTSTMP",
                 "FRRWID"})]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByJobReportTypeReportDate [!String:Job:Default:@Jo" +
             "b], [!String:ReportType:Default:@ReportType], [!DateTime:ReportDate:Default:@Re" +
             "portDate], [!String:WhereClause:Default:@WhereClause]")]
@@ -140,7 +140,7 @@ namespace Sage.ELNETIA.FieldReportsData {
             ",FRCRDTE,FRCRTME,FRSTMP,FRDSTMP,FRTSTMP,FRRWID FROM PJF_FIELDREPORTS_FIELD_REPORT" +
             " WHERE FRJOB = @Job AND FRTYPE = @ReportType AND FRDATE = @ReportDate AND FRNUM " +
             "= @ReportNumber")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByJobReportTypeReportDateReportNumber [!String:Job" +
             ":Default:@Job], [!String:ReportType:Default:@ReportType], [!DateTime:ReportDate" +
             ":Default:@ReportDate], [!String:ReportNumber:Default:@ReportNumber], [!String:Wh" +
@@ -306,7 +306,7 @@ namespace Sage.ELNETIA.FieldReportsData {
                 "FRDSTMP",
                 "FRTSTMP",
                 "FRRWID"})]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByReportDate [!DateTime:ReportDate:Default:@ReportD" +
             "ate], [!String:WhereClause:Default:@WhereClause]")]
         public static DataSet spPJFieldReportByReportDate(object __paramReportDate, string __paramWhereClause, IDataBridge dbconnection, out int recordsaffected) {
@@ -416,7 +416,7 @@ namespace Sage.ELNETIA.FieldReportsData {
                 "FRDSTMP",
                 "FRTSTMP",
                 "FRRWID"})]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByReportNumber [!String:ReportNumber:Default:@Repor" +
             "tNumber], [!String:WhereClause:Default:@WhereClause]")]
         public static DataSet spPJFieldReportByReportNumber(string __paramReportNumber, string __paramWhereClause, IDataBridge dbconnection, out int recordsaffected) {
@@ -474,7 +474,7 @@ namespace Sage.ELNETIA.FieldReportsData {
             "ring) AS SELECT FRID,FRJOB,FRFIN,FRDESC,FRDATE,FRTYPE,FRNUM,FRLOG,FRCRBY,FRCRDTE,F" +
             "RCRTME,FRSTMP,FRDSTMP,FRTSTMP,FRRWID FROM PJF_FIELDREPORTS_FIELD_REPORT WHERE FRTY" +
             "PE = @ReportType")]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByReportType [!String:ReportType:Default:@ReportTyp" +
             "e], [!String:WhereClause:Default:@WhereClause]")]
         [StoredProcedureAliasInformationAttribute(new string[] {
@@ -634,7 +634,7 @@ namespace Sage.ELNETIA.FieldReportsData {
                 "FRDSTMP",
                 "FRTSTMP",
                 "FRRWID"})]
-        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Minovio" +
+        [StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.FieldReportsStoredProcedures.dll;Sage.ELNETIA.FieldReportsData.Sto" +
             "redProcedures;spPJFieldReportByJobReportTypeReportDateFieldReportId [!String:Jo" +
             "b:Default:@Job], [!String:ReportType:Default:@ReportType], [!DateTime:ReportDat" +
             "e:Default:@ReportDate], [!Double:FieldReportId:Default:@FieldReportId], [!String" +

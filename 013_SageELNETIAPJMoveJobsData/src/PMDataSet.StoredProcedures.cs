@@ -9,7 +9,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 
     // --- Begin generated code ---
 
-    public class StoredProcedures {
+    public partial class StoredProcedures {
         
         /// <summary>
         /// Query for Commitment CO's to the passed in Job ID. 

@@ -6,7 +6,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 	/// parameter tables and hands the table name and a filter string to IDataBridge, so the filter
 	/// strings must keep the same parameter names used as keys in __params.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		[Sage.Data.ELNETIA.StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.PJMoveJobsStoredProcedures.dll;Sage.ELNETIA.PJMoveJobsData.StoredProcedures;spAllSubcontractorSubcontractorHoursWorked_DELETE [!Double:SHWID:Original:@Original_SHWID], [!Double:SHSUBID:Original:@Original_SHSUBID], [!String:SHWCLS:Original:@Original_SHWCLS], [!UInt16:SHHDCNT:Original:@Original_SHHDCNT], [!Double:SHHRSWD:Original:@Original_SHHRSWD], [!String:SHSTMP:Original:@Original_SHSTMP], [!DateTime:SHDSTMP:Original:@Original_SHDSTMP], [!DateTime:SHTSTMP:Original:@Original_SHTSTMP]")]
 		[Sage.Data.ELNETIA.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spAllSubcontractorSubcontractorHoursWorked_DELETE (@Original_SHWID System.Double, @Original_SHSUBID System.Double, @Original_SHWCLS System.String, @Original_SHHDCNT System.UInt16, @Original_SHHRSWD System.Double, @Original_SHSTMP System.String, @Original_SHDSTMP System.DateTime, @Original_SHTSTMP System.DateTime) AS DELETE FROM PJF_FIELDREPORTS_SUBCONTRACTOR_HRS_WORKED WHERE SHWID=@Original_SHWID and SHSTMP=@Original_SHSTMP and SHDSTMP=@Original_SHDSTMP and SHTSTMP=@Original_SHTSTMP and _PUSHDOWN_=2")]

@@ -6,7 +6,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
     /// strings and hashtable keys must stay in step with the parameter names, because the data
     /// bridge resolves each __param token by looking it up as a key.
     /// </summary>
-    public class StoredProcedures {
+    public partial class StoredProcedures {
         
         /// <summary>
         /// Sets up the structures used by the spAllChangeRequestTotals_Delete procedure

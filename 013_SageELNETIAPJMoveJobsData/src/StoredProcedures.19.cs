@@ -9,7 +9,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
     /// attribute. The call attribute names this assembly, type and method by string, so renaming a
     /// method or changing its parameter list without updating that string breaks the lookup.
     /// </summary>
-    public class StoredProcedures {
+    public partial class StoredProcedures {
 
         [Sage.Data.ELNETIA.StoredProcedureOriginalQueryAttribute("CREATE PROCEDURE spAllCorrespondenceLogs_DELETE (@Original_CID System.Double, @Original_CJOB System.Double, @Original_CDATE System.DateTime, @Original_CTIME System.DateTime, @Original_CFILE System.String, @Original_CFROM System.String, @Original_CTO System.String, @Original_CCC System.String, @Original_CSUBJ System.String, @Original_CSTATUS System.String, @Original_CDUEBY System.DateTime, @Original_CURGEN System.String, @Original_CCOMPLE System.DateTime, @Original_CRESOL System.String, @Original_CCORTYP System.String, @Original_CSNTVIA System.String, @Original_CCOMM System.String, @Original_CSS System.String, @Original_CSRC System.Int16, @Original_CTOS System.String, @Original_CCCS System.String, @Original_CSUBJS System.String, @Original_CRESOLS System.String, @Original_CCOMMS System.String, @Original_COPSTP System.String, @Original_CDTSTP System.DateTime, @Original_CTMSTP System.DateTime) AS DELETE FROM PJC_CORRESPONDENCE_CORRESPONDENCE_LOG WHERE CID=@Original_CID and COPSTP=@Original_COPSTP and CDTSTP=@Original_CDTSTP and CTMSTP=@Original_CTMSTP and _PUSHDOWN_=2")]
         [Sage.Data.ELNETIA.StoredProcedureTableNameAttribute("PJC_CORRESPONDENCE_CORRESPONDENCE_LOG")]

@@ -12,7 +12,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 	/// both query attributes, the method signature, both hashtables and the where text together, or
 	/// they stop lining up.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		//spPJMSettings_UPDATE
 		[Sage.Data.ELNETIA.StoredProcedureCallAttribute(

@@ -10,7 +10,7 @@ using Sage.Data.ELNETIA;
 /// Each static method pairs attributes describing a procedure with code that runs it through
 /// IDataBridge. The attribute text and the filter strings must be changed together.
 /// </summary>
-public class StoredProcedures
+public partial class StoredProcedures
 {
 
     /// <summary>

@@ -9,7 +9,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 	/// <summary>
 	/// StoredProcedures stored procedure class.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 		/// <summary>
 		/// Provides an interface to query data using the spOneJob Parameterized Dataset

@@ -12,7 +12,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
     /// recordsaffected. Every method throws StoredProcedureException before touching anything when
     /// the connection is null.
     /// </summary>
-    public class StoredProcedures
+    public partial class StoredProcedures
     {
         
         #region  spTransmittalCustomFieldsForTransmittal

@@ -13,7 +13,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 /// query, so a signature change must be mirrored in its StoredProcedureCallAttribute, where
 /// parameters appear in the same order.
 /// </summary>
-public class StoredProcedures
+public partial class StoredProcedures
 {
 
 [Sage.Data.ELNETIA.StoredProcedureCallAttribute("call tspath://shared/Sage.ELNETIA.PJMoveJobsStoredProcedures.dll;Sage.ELNETIA.PJMoveJobsData.StoredProcedures;spAllSubmittalBySpecSection_DELETE [!Double:SSTNUM:Original:@Original_SSTNUM], [!String:SSTSS:Original:@Original_SSTSS], [!UInt32:SSTNOCL:Original:@Original_SSTNOCL], [!Boolean:SSTCMPL:Original:@Original_SSTCMPL], [!String:SSOSTMP:Original:@Original_SSOSTMP], [!DateTime:SSDSTMP:Original:@Original_SSDSTMP], [!DateTime:SSTSTMP:Original:@Original_SSTSTMP]")]

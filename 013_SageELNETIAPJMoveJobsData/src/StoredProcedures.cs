@@ -12,7 +12,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 	/// the tokens in its StoredProcedureCall attribute, with the connection and the out count
 	/// always last.
 	/// </summary>
-	public class StoredProcedures
+	public partial class StoredProcedures
 	{
 /************************ MACH5 CODE GENERATOR **************************/
 /********************** spCreatePJM ***************************/
