@@ -17,6 +17,11 @@ namespace Sage.SUDA.dbo
         public string Status { get; set; }
 
         /// <summary>
+        /// The Number column.
+        /// </summary>
+        public string Number { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns

@@ -31,6 +31,16 @@ namespace Sage.SUDA.dbo
         public string Job_Status { get; set; }
 
         /// <summary>
+        /// The RFIDaystoRespond column.
+        /// </summary>
+        public int? RFIDaystoRespond { get; set; }
+
+        /// <summary>
+        /// The RFIDefaultTo column.
+        /// </summary>
+        public string RFIDefaultTo { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
@@ -113,6 +123,16 @@ namespace Sage.SUDA.dbo
     public class JCM_MASTER__JOB_Thin : GuidRecord<JCM_MASTER__JOB_Thin, JCM_MASTER__JOB_Thin.IndexedSQLColumns>
     {
         /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
@@ -125,6 +145,16 @@ namespace Sage.SUDA.dbo
     /// </summary>
     public class JCM_MASTER__EXTRA_Thin : GuidRecord<JCM_MASTER__EXTRA_Thin, JCM_MASTER__EXTRA_Thin.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Extra column.
+        /// </summary>
+        public string Extra { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
@@ -155,6 +185,11 @@ namespace Sage.SUDA.dbo
         /// The Contract column.
         /// </summary>
         public string Contract { get; set; }
+
+        /// <summary>
+        /// The Use PJ Change Management column.
+        /// </summary>
+        public bool? Use_PJ_Change_Management { get; set; }
 
         /// <summary>
         /// The indexed columns of the view.
@@ -188,6 +223,11 @@ namespace Sage.SUDA.dbo
         /// The Status column.
         /// </summary>
         public string Status { get; set; }
+
+        /// <summary>
+        /// The UnitPrice column.
+        /// </summary>
+        public double? UnitPrice { get; set; }
 
         /// <summary>
         /// The indexed columns of the view.
@@ -228,6 +268,146 @@ namespace Sage.SUDA.dbo
     /// </summary>
     public class PRS_SYSTEM__PAY_Thin : GuidRecord<PRS_SYSTEM__PAY_Thin, PRS_SYSTEM__PAY_Thin.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A cost code of a job extra (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__COST_CODE_Thin : GuidRecord<JCM_MASTER__COST_CODE_Thin, JCM_MASTER__COST_CODE_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Extra column.
+        /// </summary>
+        public string Extra { get; set; }
+
+        /// <summary>
+        /// The CostCode column.
+        /// </summary>
+        public string CostCode { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The ProductionUnitDesc column.
+        /// </summary>
+        public string ProductionUnitDesc { get; set; }
+
+        /// <summary>
+        /// The AccumulateAs column.
+        /// </summary>
+        public string AccumulateAs { get; set; }
+
+        /// <summary>
+        /// The CostUnitDescription column.
+        /// </summary>
+        public string CostUnitDescription { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A standard category (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__STANDARD_CATEGORY_Thin : GuidRecord<JCM_MASTER__STANDARD_CATEGORY_Thin, JCM_MASTER__STANDARD_CATEGORY_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Category column.
+        /// </summary>
+        public string Category { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The AccumulateAs column.
+        /// </summary>
+        public string AccumulateAs { get; set; }
+
+        /// <summary>
+        /// The CostUnitDescription column.
+        /// </summary>
+        public string CostUnitDescription { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A standard cost code (replica of MASTER.JCM).
+    /// </summary>
+    public class JCM_MASTER__STANDARD_COST_CODE_Thin : GuidRecord<JCM_MASTER__STANDARD_COST_CODE_Thin, JCM_MASTER__STANDARD_COST_CODE_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// A vendor (replica of MASTER.APM).
+    /// </summary>
+    public class APM_MASTER__VENDOR_Thin : GuidRecord<APM_MASTER__VENDOR_Thin, APM_MASTER__VENDOR_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Vendor column.
+        /// </summary>
+        public string Vendor { get; set; }
+
+        /// <summary>
+        /// The Name column.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// The indexed columns of the view.
+        /// </summary>
+        public enum IndexedSQLColumns
+        {
+        }
+    }
+
+    /// <summary>
+    /// An active contract (replica of ACTIVE.CNC).
+    /// </summary>
+    public class CNC_ACTIVE__CONTRACT_Thin : GuidRecord<CNC_ACTIVE__CONTRACT_Thin, CNC_ACTIVE__CONTRACT_Thin.IndexedSQLColumns>
+    {
+        /// <summary>
+        /// The Contract column.
+        /// </summary>
+        public string Contract { get; set; }
+
+        /// <summary>
+        /// The UsePJChangeManagement column.
+        /// </summary>
+        public bool? UsePJChangeManagement { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
