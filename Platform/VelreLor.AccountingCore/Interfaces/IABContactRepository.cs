@@ -22,9 +22,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         ABContact Get(string p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByContactIds(Collection<string> p0);
+        IEnumerable<ABContact> GetContactsByContactIds(Collection<string> p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByContactIds(ICollection<string> p0);
+        IEnumerable<ABContact> GetContactsByContactIds(ICollection<string> p0);
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>

@@ -22,6 +22,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Remove(ABGroupMemberKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetByContactID(Guid p0);
+        IEnumerable<ABGroupMember> GetByContactID(Guid p0);
     }
 }

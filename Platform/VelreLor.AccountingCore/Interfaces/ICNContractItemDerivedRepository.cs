@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(CNContractItemDerived p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(CNContractItemDerived p0);
+        void Initialize(CNContractItemDerived p0);
     }
 }

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         CNContractItem GetPreviousContractItem(CNContractItemKey p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(CNContractItem p0);
+        void Initialize(CNContractItem p0);
         /// <summary>Member the callers use.</summary>
         void Remove(CNContractItemKey p0);
         /// <summary>Member the callers use.</summary>

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ICNContractRepository
     {
         /// <summary>Member the callers use.</summary>
-        object Get(string p0);
+        CNContract Get(string p0);
     }
 }

@@ -22,7 +22,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<GLMBaseAccount> GetAll();
         /// <summary>Member the callers use.</summary>
-        object GetCustomFields(string p0);
+        CustomFields GetCustomFields(string p0);
         /// <summary>Member the callers use.</summary>
         void Remove(string p0);
         /// <summary>Member the callers use.</summary>

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCBatch> GetAll(string p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(JCBatch p0);
+        void Initialize(JCBatch p0);
         /// <summary>Member the callers use.</summary>
         void Update(JCBatch p0);
     }

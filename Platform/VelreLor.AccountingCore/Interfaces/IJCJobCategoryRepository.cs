@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         JCJobCategory Get(JCJobCategoryKey p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(JCJobCategory p0);
+        void Initialize(JCJobCategory p0);
         /// <summary>Member the callers use.</summary>
         void Remove(JCJobCategoryKey p0);
         /// <summary>Member the callers use.</summary>

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         JCJobCostCode Get(JCJobCostCodeKey p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(JCJobCostCode p0);
+        void Initialize(JCJobCostCode p0);
         /// <summary>Member the callers use.</summary>
         void Remove(JCJobCostCodeKey p0);
         /// <summary>Member the callers use.</summary>

@@ -18,11 +18,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCMCommitmentItem p0);
         /// <summary>Member the callers use.</summary>
-        object GetByCommitmentItemDocIndex(double p0);
+        JCMCommitmentItem GetByCommitmentItemDocIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetCommitmentItems(string p0, string p1, string p2, string p3, string p4);
+        List<JCMCommitmentItem> GetCommitmentItems(string p0, string p1, string p2, string p3, string p4);
         /// <summary>Member the callers use.</summary>
-        object GetLastItemNumber(string p0);
+        string GetLastItemNumber(string p0);
         /// <summary>Member the callers use.</summary>
         void Update(JCMCommitmentItem p0);
     }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCStandardCategorySetupInitialListIndexRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetInitialIndexValue(string p0);
+        int GetInitialIndexValue(string p0);
     }
 }

@@ -21,10 +21,10 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         JCTransactionTypes ConvertTranType(short p0);
         /// <summary>Member the callers use.</summary>
-        object ConvertTranTypeToUserFacingString(object p0);
+        string ConvertTranTypeToUserFacingString(object p0);
         /// <summary>Member the callers use.</summary>
-        object GetByBatchId(object p0);
+        IEnumerable<JCTransaction> GetByBatchId(object p0);
         /// <summary>Member the callers use.</summary>
-        object Initialize(JCTransaction p0);
+        void Initialize(JCTransaction p0);
     }
 }

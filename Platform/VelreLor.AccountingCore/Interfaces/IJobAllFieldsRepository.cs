@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void AddAndIgnoreAuthFailure(JobAllFields p0);
         /// <summary>Member the callers use.</summary>
-        object EnableRLS(ArrayList p0);
+        void EnableRLS(ArrayList p0);
         /// <summary>Member the callers use.</summary>
         JobAllFields Get(string p0);
         /// <summary>Member the callers use.</summary>
-        object JobRLSAccessDenied(string p0);
+        bool JobRLSAccessDenied(string p0);
         /// <summary>Member the callers use.</summary>
         void Remove(string p0);
         /// <summary>Member the callers use.</summary>

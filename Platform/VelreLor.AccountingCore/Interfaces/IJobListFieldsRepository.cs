@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJobListFieldsRepository
     {
         /// <summary>Member the callers use.</summary>
-        object EnableRLS(ArrayList p0);
+        void EnableRLS(ArrayList p0);
         /// <summary>Member the callers use.</summary>
         JobListFields Get(string p0);
         /// <summary>Member the callers use.</summary>

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJChangeRequestDetail Get(PJChangeRequestDetailKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetByChangeRequestIndex(double p0);
+        IEnumerable<PJChangeRequestDetail> GetByChangeRequestIndex(double p0);
         /// <summary>Member the callers use.</summary>
         void Remove(PJChangeRequestDetailKey p0);
         /// <summary>Member the callers use.</summary>

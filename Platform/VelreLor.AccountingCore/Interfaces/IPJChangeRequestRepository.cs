@@ -20,11 +20,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJChangeRequest Get(PJChangeRequestKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetByJobIndexAndSequence(double p0);
+        IEnumerable<PJChangeRequest> GetByJobIndexAndSequence(double p0);
         /// <summary>Member the callers use.</summary>
         object GetComboItems(string p0);
         /// <summary>Member the callers use.</summary>
-        object GetLastNumber(double p0);
+        string GetLastNumber(double p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJChangeRequest> GetListByChangeOrderIndex(double p0);
         /// <summary>Member the callers use.</summary>

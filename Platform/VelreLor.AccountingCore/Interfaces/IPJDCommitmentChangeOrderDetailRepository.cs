@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJDCommitmentChangeOrderDetail Get(PJDCommitmentChangeOrderDetailKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetByCommitmentCOIndex(double p0);
+        IEnumerable<PJDCommitmentChangeOrderDetail> GetByCommitmentCOIndex(double p0);
         /// <summary>Member the callers use.</summary>
         void Remove(PJDCommitmentChangeOrderDetailKey p0);
         /// <summary>Member the callers use.</summary>

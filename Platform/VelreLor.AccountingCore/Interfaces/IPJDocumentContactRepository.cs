@@ -18,35 +18,35 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJDocumentContact Get(PJDocumentContactKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactByEquipmentIndex(double p0);
+        PJDocumentContact GetContactByEquipmentIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactByExtraIndex(double p0);
+        PJDocumentContact GetContactByExtraIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactByFRID(double p0);
+        PJDocumentContact GetContactByFRID(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactByLaborIndex(double p0);
+        PJDocumentContact GetContactByLaborIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactBySubcontractorIndex(double p0);
+        PJDocumentContact GetContactBySubcontractorIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactByWorkActivitiesIndex(double p0);
+        PJDocumentContact GetContactByWorkActivitiesIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByChangeRequest(double p0, int p1);
+        List<PJDocumentContact> GetContactsByChangeRequest(double p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByChangeRequest(double p0);
+        List<PJDocumentContact> GetContactsByChangeRequest(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByEventIndex(double p0);
+        List<PJDocumentContact> GetContactsByEventIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByFRID(double p0, int p1);
+        List<PJDocumentContact> GetContactsByFRID(double p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByFRID(double p0);
+        List<PJDocumentContact> GetContactsByFRID(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByMaterialIndex(double p0);
+        List<PJDocumentContact> GetContactsByMaterialIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByRFI(double p0, int p1);
+        List<PJDocumentContact> GetContactsByRFI(double p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByRFI(double p0);
+        List<PJDocumentContact> GetContactsByRFI(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetContactsByVisitorIndex(double p0);
+        List<PJDocumentContact> GetContactsByVisitorIndex(double p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJDocumentContact> GetList(object p0, short p1);
         /// <summary>Member the callers use.</summary>

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJFRHeaderJobRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetByJcJob(object p0);
+        PJJob GetByJcJob(object p0);
     }
 }

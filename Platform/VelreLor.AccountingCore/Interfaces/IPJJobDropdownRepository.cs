@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJJobDropdown Get(PJJobDropdownKey p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetByJCJob(object p0);
+        PJJobDropdown GetByJCJob(object p0);
     }
 }

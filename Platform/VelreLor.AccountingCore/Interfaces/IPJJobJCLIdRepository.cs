@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJJobJCLId Get(PJJobJCLIdKey p0);
         /// <summary>Member the callers use.</summary>
-        object GetByJobNumber(string p0);
+        PJJobJCLId GetByJobNumber(string p0);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJJobListRepository
     {
         /// <summary>Member the callers use.</summary>
-        object PJJobExists(string p0);
+        bool PJJobExists(string p0);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJTransmittalItemRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetByIndex(double p0);
+        List<PJTransmittalItem> GetByIndex(double p0);
     }
 }

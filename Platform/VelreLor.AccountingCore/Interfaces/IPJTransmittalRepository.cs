@@ -18,6 +18,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJTransmittal Get(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetNextTransmittalNumberByJob(object p0);
+        string GetNextTransmittalNumberByJob(object p0);
     }
 }

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PRSPay> GetList();
         /// <summary>Member the callers use.</summary>
-        object GetPayIDSelectList(bool p0);
+        IEnumerable<PRSPay> GetPayIDSelectList(bool p0);
         /// <summary>Member the callers use.</summary>
         void Remove(PRSPayKey p0);
         /// <summary>Member the callers use.</summary>

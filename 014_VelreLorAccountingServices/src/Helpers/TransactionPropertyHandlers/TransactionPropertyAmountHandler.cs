@@ -33,7 +33,7 @@ namespace VelreLor.AccountingServices.Helpers.TransactionPropertyHandlers
 
 			// Contract data is written even for zero values, so for actual transactions it always
 			// holds the rounded pair.
-			if (state.TransactionType == TransactionType.CE_TRANTYPE_ACTUAL)
+			if (state.TransactionType == TransactionType.CE_TRANTYPE_REVENUE)
 			{
 				// SaaS- Round the value 
 				state.ContractData.Old.Amount = AcctgMath.Round(-oldValue, 2);

@@ -13,7 +13,7 @@ namespace VelreLor.AccountingServices.Helpers.TransactionPropertyHandlers
 			Interfaces.Helpers.TransactionPropertyHandlers.TransactionPropertyHandlerState state)
 		{
 			// SaaS[7.6.13-2780-002.012] [ADDED BEGIN]
-			if (state.TransactionType == TransactionType.CE_TRANTYPE_ACTUAL)
+			if (state.TransactionType == TransactionType.CE_TRANTYPE_REVENUE)
 			{
 				// The casts throw if the values are not strings; contract item is only tracked for
 				// actual transactions.

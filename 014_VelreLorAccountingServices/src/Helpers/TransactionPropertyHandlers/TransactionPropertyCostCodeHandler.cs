@@ -26,7 +26,7 @@ namespace VelreLor.AccountingServices.Helpers.TransactionPropertyHandlers
 				return;
 			}
 
-			if (state.TransactionType == TransactionType.CE_TRANTYPE_ACTUAL)
+			if (state.TransactionType == TransactionType.CE_TRANTYPE_REVENUE)
 			{
 				// For actuals the cost code is kept in state whether or not it is written to the
 				// transactions.

@@ -13,7 +13,7 @@ namespace VelreLor.AccountingServices.Helpers.TransactionPropertyHandlers
 			Interfaces.Helpers.TransactionPropertyHandlers.TransactionPropertyHandlerState state)
 		{
 			// SaaS[7.6.13-2780-002.010] [ADDED BEGIN]
-			if (state.TransactionType == TransactionType.CE_TRANTYPE_ACTUAL)
+			if (state.TransactionType == TransactionType.CE_TRANTYPE_REVENUE)
 			{
 				// A missing flag counts as not excluded; the state is only set for actual
 				// transactions.

@@ -33,7 +33,7 @@ namespace VelreLor.AccountingServices.Helpers.TransactionPropertyHandlers
 					newTransaction.Units = newValue;
 				}
 			}
-			else if (state.TransactionType == TransactionType.CE_TRANTYPE_ACTUAL)
+			else if (state.TransactionType == TransactionType.CE_TRANTYPE_REVENUE)
 			{
 				// Contract units are only recorded when the contract item is priced per unit.
 				if (state.ContractItemUnitPrice.Old && AcctgMath.IsNotZero(oldValue))

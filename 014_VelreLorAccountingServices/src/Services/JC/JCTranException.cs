@@ -13,7 +13,7 @@ namespace VelreLor.AccountingServices.Services.JC
         /// </summary>
         public readonly int LineNumber;
 
-        public JCTranException(int lineNo, string strErrorMessage, Exception e)
+        public JCTranException(int lineNo, string strErrorMessage, Exception e = null)
             : base(strErrorMessage, e)
         {
             LineNumber = lineNo;

@@ -1,5 +1,5 @@
 using Microsoft.Practices.ObjectBuilder2;
-using VelreLor.AccountingCore.Constants.PJConstants;
+using static VelreLor.AccountingCore.Constants.PJConstants;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Microsoft.Practices.ObjectBuilder2;
-using VelreLor.AccountingCore.Constants.PJConstants;
+using static VelreLor.AccountingCore.Constants.PJConstants;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -1,4 +1,4 @@
-using VelreLor.AccountingCore.Constants.PJConstants;
+using static VelreLor.AccountingCore.Constants.PJConstants;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces.DataConnection
     public interface ISQLConnection
     {
         /// <summary>Member the callers use.</summary>
-        object Database { get; set; }
+        string Database { get; }
     }
 }

@@ -18,9 +18,9 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         CustomFields Get(IDictionary<string, object> p0);
         /// <summary>Member the callers use.</summary>
-        object ObjectAdd(CustomFields p0);
+        void ObjectAdd(CustomFields p0);
         /// <summary>Member the callers use.</summary>
-        object ObjectUpdate(CustomFields p0);
+        void ObjectUpdate(CustomFields p0);
         /// <summary>Member the callers use.</summary>
         void Remove(IDictionary<string, object> p0);
         /// <summary>Member the callers use.</summary>

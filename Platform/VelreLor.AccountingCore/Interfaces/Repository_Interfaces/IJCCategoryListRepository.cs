@@ -23,6 +23,6 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCategoryList> GetAllJCCategoryListLTKey(JCCategoryListKey p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetJCCategoryListByJobExtraCostCode(string p0, string p1, string p2);
+        IEnumerable<JCCategoryList> GetJCCategoryListByJobExtraCostCode(string p0, string p1, string p2);
     }
 }

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
     public interface IJCCostCodeListRepository
     {
         /// <summary>Member the callers use.</summary>
-        object CostCodeExistsForJob(string p0);
+        bool CostCodeExistsForJob(string p0);
         /// <summary>Member the callers use.</summary>
         JCCostCodeList Get(JCJobCostCodeKey p0);
         /// <summary>Member the callers use.</summary>
@@ -24,6 +24,6 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCostCodeList> GetAllJobCostCodesLTKey(JCJobCostCodeKey p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetJCCostCodeListByJobandExtra(string p0, string p1);
+        IEnumerable<JCCostCodeList> GetJCCostCodeListByJobandExtra(string p0, string p1);
     }
 }

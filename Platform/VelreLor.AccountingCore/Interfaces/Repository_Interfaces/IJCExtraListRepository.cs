@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
     public interface IJCExtraListRepository
     {
         /// <summary>Member the callers use.</summary>
-        object ExtraExistsForJob(string p0);
+        bool ExtraExistsForJob(string p0);
         /// <summary>Member the callers use.</summary>
         JCExtraList Get(JCJobExtraKey p0);
         /// <summary>Member the callers use.</summary>
@@ -24,6 +24,6 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCExtraList> GetAllJobExtrasLTKey(JCJobExtraKey p0, int p1);
         /// <summary>Member the callers use.</summary>
-        object GetJCExtraListByJob(string p0);
+        IEnumerable<JCExtraList> GetJCExtraListByJob(string p0);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
     public interface IJCPostingService
     {
         /// <summary>Member the callers use.</summary>
-        object PostOneJCBatchWithJournal(object p0, object p1, object p2, out string p3, out string p4);
+        void PostOneJCBatchWithJournal(string p0, string p1, string p2, out string p3, out string p4);
     }
 }

@@ -5,6 +5,9 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using Sage.BISQL.Entities;
+using Sage.BISQL.StoredProcedureDTOs;
+using Sage.Data.ELNETIA.Transactional;
 
 namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
 {
@@ -16,11 +19,9 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
         /// <summary>Member the callers use.</summary>
         string GetCustomDescription(string p0);
         /// <summary>Member the callers use.</summary>
-        object GetCustomListWithDefault(int p0);
+        Tuple<string, IEnumerable<string>> GetCustomListWithDefault(int p0);
         /// <summary>Member the callers use.</summary>
-        object GetFieldDefinitionsForTables(List<string> p0);
-        /// <summary>Member the callers use.</summary>
-        string FormatText(int p0, int p1, object p2);
+        string FormatText(int p0, int p1, string p2);
         /// <summary>Member the callers use.</summary>
         bool GetAllCapsForField(int p0);
         /// <summary>Member the callers use.</summary>
@@ -40,7 +41,7 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
         /// <summary>Member the callers use.</summary>
         bool GetRightJustify(int p0);
         /// <summary>Member the callers use.</summary>
-        object GetSectionsForFieldCode(int p0, int p1);
+        IEnumerable<string> GetSectionsForFieldCode(int p0, int p1);
         /// <summary>Member the callers use.</summary>
         string UnformatText(int p0, int p1, string p2);
     }

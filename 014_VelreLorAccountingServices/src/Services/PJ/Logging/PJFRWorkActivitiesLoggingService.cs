@@ -4,6 +4,7 @@ using System.Globalization;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.Repository_Interfaces;
 using VelreLor.AccountingServices.Interfaces.Services.Common;
+using VelreLor.AccountingServices.Services.Common.MetaData;
 
 namespace VelreLor.AccountingServices.Services.PJ.Logging
 {

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingServices.Services.PJ.MetaData
     /// <summary>
     /// Meta data service for the Change Request Detail screen
     /// </summary>
-    public class PJChangeRequestDetailMetaDataService : MetaDataServiceBase, IPJChangeRequestDetailMetaDataService
+    public partial class PJChangeRequestDetailMetaDataService : MetaDataServiceBase, IPJChangeRequestDetailMetaDataService
     {
         #region Variables & properties
 

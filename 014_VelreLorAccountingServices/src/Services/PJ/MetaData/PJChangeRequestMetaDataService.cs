@@ -11,7 +11,7 @@ namespace VelreLor.AccountingServices.Services.PJ.MetaData
     /// <summary>
     /// Meta data service for the Change Request screen
     /// </summary>
-    public class PJChangeRequestMetaDataService : MetaDataServiceBase, IPJChangeRequestMetaDataService
+    public partial class PJChangeRequestMetaDataService : MetaDataServiceBase, IPJChangeRequestMetaDataService
     {
         #region Variables & properties
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-using VelreLor.AccountingCore.Constants.PJConstants.PJFExtraConstants;
+using static VelreLor.AccountingCore.Constants.PJConstants.PJFExtraConstants;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;

@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory
         /// <summary>Member the callers use.</summary>
         IJCPostingService GetService();
         /// <summary>Member the callers use.</summary>
-        void SetFileNames(object p0, object p1);
+        void SetFileNames(string p0, string p1);
     }
 }

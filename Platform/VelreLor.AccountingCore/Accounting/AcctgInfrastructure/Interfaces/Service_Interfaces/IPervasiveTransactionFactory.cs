@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using Sage.Data.ELNETIA;
 
 namespace VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces
 {
@@ -14,6 +15,6 @@ namespace VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces
     public interface IPervasiveTransactionFactory
     {
         /// <summary>Member the callers use.</summary>
-        object CreateTransaction();
+        IPervasiveTransaction CreateTransaction();
     }
 }

@@ -16,7 +16,7 @@ namespace VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces
         /// <summary>Member the callers use.</summary>
         bool AccessAllowed(short p0, string p1);
         /// <summary>Member the callers use.</summary>
-        object CurrentUserIdentifier();
+        string CurrentUserIdentifier();
         /// <summary>Member the callers use.</summary>
         bool CurrentUserIsApplicationAdministrator();
     }

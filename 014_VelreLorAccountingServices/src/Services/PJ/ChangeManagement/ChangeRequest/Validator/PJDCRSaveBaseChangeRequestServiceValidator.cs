@@ -15,6 +15,7 @@ using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeR
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.Mobile.RolesProviderService;
 using VelreLor.AccountingServices.Interfaces.Services;
+using VelreLor.AccountingServices.Services.PJ.Validator;
 
 namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.Validator
 {

@@ -16,6 +16,7 @@ using VelreLor.AccountingServices.Properties;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.AB;
+using VelreLor.AccountingServices.Services.PJ.Validator;
 
 namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.Validator
 {

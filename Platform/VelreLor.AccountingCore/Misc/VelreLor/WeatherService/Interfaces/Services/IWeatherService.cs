@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.WeatherService.Entities.DTOs;
 
 namespace VelreLor.WeatherService.Interfaces.Services
 {
@@ -14,6 +15,6 @@ namespace VelreLor.WeatherService.Interfaces.Services
     public interface IWeatherService
     {
         /// <summary>Member the callers use.</summary>
-        object GetLiveWeatherDataByZipcode(WeatherRequestByZipDTO p0);
+        WeatherDTO GetLiveWeatherDataByZipcode(WeatherRequestByZipDTO p0);
     }
 }
