@@ -261,7 +261,7 @@ namespace Sage.Business.ELNETIA
                     DataTable table = CompanyStore.Open(_folder).GetTable("CTL_TS_SECTIONS", false);
                     if (table != null)
                     {
-                        foreach (DataRow row in table.Select("", "FLDCODE, SECTION"))
+                        foreach (DataRow row in table.Rows)
                         {
                             int fieldCode = Convert.ToInt32(row["FLDCODE"]);
                             if (!sections.ContainsKey(fieldCode))
@@ -271,6 +271,11 @@ namespace Sage.Business.ELNETIA
 
                             sections[fieldCode].Add(row);
                         }
+                    }
+
+                    foreach (List<DataRow> rows in sections.Values)
+                    {
+                        rows.Sort((a, b) => Convert.ToInt32(a["SECTION"]).CompareTo(Convert.ToInt32(b["SECTION"])));
                     }
 
                     _sections = sections;
