@@ -30,7 +30,9 @@ namespace Sage.Data.ELNETIA.Provider
             {
                 if (_tables == null)
                 {
-                    _tables = Load(Path.Combine(Path.GetDirectoryName(typeof(Schema).Assembly.Location), FileName));
+                    // The file beside the assembly as shipped (CodeBase: test runners load a shadow copy).
+                    string folder = Path.GetDirectoryName(new Uri(typeof(Schema).Assembly.CodeBase).LocalPath);
+                    _tables = Load(Path.Combine(folder, FileName));
                 }
 
                 return _tables;
