@@ -80,6 +80,13 @@ namespace Start
                 }
 
                 PrepareEnvironment();
+                if (CompanyFolder != null)
+                {
+                    // The desktop's logon: the company data folder and the user of the session.
+                    Sage.Data.ELNETIA.ELNETIASessionFactory.SetELNETIASession(
+                        new Sage.Data.ELNETIA.ELNETIASession { CompanyDataFolder = CompanyFolder, UserName = UserName });
+                }
+
                 var command = commands[rest[0]];
                 return (int)command.Method.Invoke(null, new object[] { rest.Skip(1).ToArray() });
             }
