@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.BusinessEntity;
 
 namespace VelreLor.AccountingCore.Interfaces
 {

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ICNContractRepository
     {
         /// <summary>Member the callers use.</summary>
-        CNContract Get(string p0);
+        ICNContract Get(string p0);
     }
 }

@@ -29,7 +29,7 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
         /// <summary>Member the callers use.</summary>
         FieldDef GetFieldDefinition(string p0, string p1, Func<string, FieldDef> p2, string p3);
         /// <summary>Member the callers use.</summary>
-        TsFieldMetaData GetFieldDefinitionForTableAndColumn(string p0, string p1);
+        Sage.BISQL.Entities.TsFieldMetaData GetFieldDefinitionForTableAndColumn(string p0, string p1);
         /// <summary>Member the callers use.</summary>
         IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsForTables(IEnumerable<string> p0);
         /// <summary>Member the callers use.</summary>

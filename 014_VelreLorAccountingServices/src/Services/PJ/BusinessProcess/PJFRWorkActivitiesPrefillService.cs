@@ -12,6 +12,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
     using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
     using VelreLor.AccountingServices.Interfaces.Service.PJ.Validator;
     using VelreLor.AccountingServices.Interfaces.Service.PJ;
+    using SUDA = Sage.SUDA;
 
     /// <summary>
     /// Prefills work activities from the previous field report.

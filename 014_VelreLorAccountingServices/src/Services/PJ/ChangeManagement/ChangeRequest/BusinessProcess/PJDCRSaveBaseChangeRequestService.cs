@@ -18,6 +18,7 @@ using VelreLor.AccountingServices.Interfaces.Services.CN.BusinessProcess;
 using Sage.Data.ELNETIA;
 using VelreLor.AccountingServices.Interfaces.Helpers;
 using System.Threading.Tasks;
+using SUDA = Sage.SUDA;
 
 namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.BusinessProcess
 {

@@ -17,6 +17,7 @@ using VelreLor.AccountingServices.Interfaces.Services.CN.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using System.Globalization;
+using SUDA = Sage.SUDA;
 
 namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest.Validator
 {
