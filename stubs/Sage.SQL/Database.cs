@@ -102,14 +102,6 @@ namespace Sage.SQL
             return new Command(Connection);
         }
 
-        /// <summary>
-        /// Whether a row of the view <paramref name="viewName"/> meets <paramref name="criteria"/>.
-        /// </summary>
-        public bool RowExists(string viewName, WhereTerms criteria)
-        {
-            throw new NotImplementedException("Reading replica view " + viewName + " is filled by the SQL service issues.");
-        }
-
         /// <inheritdoc />
         public void Dispose()
         {

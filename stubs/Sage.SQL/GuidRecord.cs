@@ -29,16 +29,16 @@ namespace Sage.SQL
         public abstract IList<string> SQLColumnNamesList { get; }
 
         /// <summary>
-        /// The column names of a record type: its public instance properties declared below
-        /// GuidRecord, in declaration order.
+        /// The column names of a record type: the key and row version, then the public instance
+        /// properties the type declares, in declaration order.
         /// </summary>
         protected static List<string> ColumnNamesOf(Type recordType)
         {
-            return recordType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.DeclaringType != typeof(GuidRecord) && p.Name != nameof(SQLColumnNamesList))
+            var names = new List<string> { nameof(_Id), nameof(_RowVersion) };
+            names.AddRange(recordType.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                 .OrderBy(p => p.MetadataToken)
-                .Select(p => p.Name)
-                .ToList();
+                .Select(p => p.Name));
+            return names;
         }
     }
 }

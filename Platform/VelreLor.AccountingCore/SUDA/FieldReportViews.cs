@@ -9,16 +9,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A field report (replica of FIELDREPORTS.PJF).
     /// </summary>
+    [ReplicaTable("PJF_FIELDREPORTS_FIELD_REPORT")]
     public class PJF_FIELDREPORTS__FIELD_REPORT_VIEW : GuidRecord<PJF_FIELDREPORTS__FIELD_REPORT_VIEW, PJF_FIELDREPORTS__FIELD_REPORT_VIEW.IndexedSQLColumns>
     {
         /// <summary>
         /// The Field Report Index column.
         /// </summary>
+        [ReplicaColumn("FRID")]
         public double? Field_Report_Index { get; set; }
 
         /// <summary>
         /// The FieldReportIndex column.
         /// </summary>
+        [ReplicaColumn("FRID")]
         public double? FieldReportIndex { get; set; }
 
         /// <summary>
@@ -27,6 +30,7 @@ namespace Sage.SUDA.dbo
         public enum IndexedSQLColumns
         {
             /// <summary>PJF FIELD REPORTS FIELD RPT  FR ID.</summary>
+            [ReplicaColumn("FRID")]
             PJF_FIELD_REPORTS_FIELD_RPT__FR_ID = 4
         }
     }

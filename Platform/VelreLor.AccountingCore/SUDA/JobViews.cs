@@ -8,36 +8,43 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The project management settings of a job (replica of MASTER.PJM).
     /// </summary>
+    [ReplicaTable("PJM_MASTER_JOB")]
     public class PJM_MASTER__JOB_SETTINGS : GuidRecord<PJM_MASTER__JOB_SETTINGS, PJM_MASTER__JOB_SETTINGS.IndexedSQLColumns>
     {
         /// <summary>
         /// The Job column.
         /// </summary>
+        [ReplicaColumn("JNUM")]
         public string Job { get; set; }
 
         /// <summary>
         /// The Job Index column.
         /// </summary>
+        [ReplicaColumn("JID")]
         public double? Job_Index { get; set; }
 
         /// <summary>
         /// The DualJob column.
         /// </summary>
+        [ReplicaColumn("JDUAL")]
         public bool? DualJob { get; set; }
 
         /// <summary>
         /// The Job Status column.
         /// </summary>
-        public string Job_Status { get; set; }
+        [ReplicaColumn("JSTATUS")]
+        public short? Job_Status { get; set; }
 
         /// <summary>
         /// The RFIDaystoRespond column.
         /// </summary>
+        [ReplicaColumn("JRDAYS")]
         public int? RFIDaystoRespond { get; set; }
 
         /// <summary>
         /// The RFIDefaultTo column.
         /// </summary>
+        [ReplicaColumn("JRDEFTO")]
         public string RFIDefaultTo { get; set; }
 
         /// <summary>
@@ -46,9 +53,11 @@ namespace Sage.SUDA.dbo
         public enum IndexedSQLColumns
         {
             /// <summary>Job.</summary>
+            [ReplicaColumn("JNUM")]
             Job = 2,
 
             /// <summary>Job Index.</summary>
+            [ReplicaColumn("JID")]
             Job_Index = 3
         }
     }

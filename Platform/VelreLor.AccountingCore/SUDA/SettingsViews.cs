@@ -209,16 +209,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The project management settings (replica of MASTER.PJM).
     /// </summary>
+    [ReplicaTable("PJM_MASTER_SETTINGS")]
     public class PJM_MASTER__SETTINGS_VIEW : GuidRecord<PJM_MASTER__SETTINGS_VIEW, PJM_MASTER__SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
         /// The FieldReportForm column.
         /// </summary>
+        [ReplicaColumn("SFRFORM")]
         public string FieldReportForm { get; set; }
 
         /// <summary>
         /// The RFIForm column.
         /// </summary>
+        [ReplicaColumn("SRFORM")]
         public string RFIForm { get; set; }
 
         /// <summary>
