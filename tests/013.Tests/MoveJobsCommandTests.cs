@@ -86,6 +86,23 @@ namespace PJMoveJobsData.Tests
         }
 
         [Fact]
+        public void SettingsWrittenWithUnsetFieldsCompareAsEmptyOnUpdate()
+        {
+            DataTable settings = _accessor.GetDataTable(Provider, "PJM_Settings", Values());
+            DataRow row = settings.NewRow();
+            row["STFORM"] = "T1";
+            settings.Rows.Add(row);
+            _accessor.UpdateFromDataTable(Provider, "PJM_Settings", settings, Values());
+
+            DataTable read = _accessor.GetDataTable(Provider, "PJM_Settings", Values());
+            Assert.Equal(false, read.Rows[0]["SARCHIV"]);
+            Assert.Equal("", read.Rows[0]["SRFORM"]);
+            read.Rows[0]["SARCHIV"] = true;
+            _accessor.UpdateFromDataTable(Provider, "PJM_Settings", read, Values());
+            Assert.Equal(true, _accessor.GetDataTable(Provider, "PJM_Settings", Values()).Rows[0]["SARCHIV"]);
+        }
+
+        [Fact]
         public void TaskLockIsHeldUntilItsSessionUnlocks()
         {
             WorkingSet task = Values("@mainID", (byte)7, "@subID", (byte)10);

@@ -119,6 +119,11 @@ namespace Sage.Data.ELNETIA.Provider
             if (string.IsNullOrWhiteSpace(filter))
             {
                 DataRow row = stored.NewRow();
+                foreach (DataColumn column in stored.Columns)
+                {
+                    row[column] = Values.Stored(null, column.DataType);
+                }
+
                 Assign(row, columnValues);
                 stored.Rows.Add(row);
                 written = new List<DataRow> { row };
@@ -191,7 +196,7 @@ namespace Sage.Data.ELNETIA.Provider
                 }
 
                 DataColumn column = row.Table.Columns[name];
-                row[column] = Values.Coerce(entry.Value, column.DataType);
+                row[column] = Values.Stored(entry.Value, column.DataType);
             }
         }
 

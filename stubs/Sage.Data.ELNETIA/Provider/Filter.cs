@@ -277,12 +277,24 @@ namespace Sage.Data.ELNETIA.Provider
         {
             bool aNull = a == null || a is DBNull;
             bool bNull = b == null || b is DBNull;
-            if (aNull || bNull)
+            if (aNull && bNull)
             {
-                return aNull && bNull ? 0 : (int?)null;
+                return 0;
             }
 
-            Type type = aType ?? bType ?? a.GetType();
+            // Only dates can be empty in a record; a missing string or number stands for "" or 0.
+            Type type = aType ?? bType ?? (aNull ? b : a).GetType();
+            if (aNull || bNull)
+            {
+                if (type == typeof(DateTime))
+                {
+                    return null;
+                }
+
+                a = aNull ? Values.Stored(null, type) : a;
+                b = bNull ? Values.Stored(null, type) : b;
+            }
+
             IComparable x = (IComparable)Values.Coerce(a, type);
             IComparable y = (IComparable)Values.Coerce(b, type);
             return x is string ? string.CompareOrdinal((string)x, (string)y) : x.CompareTo(y);
@@ -292,6 +304,18 @@ namespace Sage.Data.ELNETIA.Provider
     /// <summary>Converts values to a column's type.</summary>
     public static class Values
     {
+        /// <summary>The value a record holds: a record has no empty fields but dates, so a missing value is "", 0 or false.</summary>
+        public static object Stored(object value, Type type)
+        {
+            object coerced = Coerce(value, type);
+            if (coerced is DBNull && type != typeof(DateTime))
+            {
+                return type == typeof(string) ? string.Empty : Activator.CreateInstance(type);
+            }
+
+            return coerced;
+        }
+
         /// <summary>The value as the type (null and DBNull stay DBNull); booleans take numbers, strings take numbers in invariant form.</summary>
         public static object Coerce(object value, Type type)
         {
