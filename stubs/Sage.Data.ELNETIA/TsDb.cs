@@ -71,19 +71,19 @@ namespace Sage.Data.ELNETIA
             return CreateCommand();
         }
 
-        /// <summary>Starts a transaction on the company folder.</summary>
+        /// <summary>Not supported here: transactions on a company folder are PervasiveTransaction objects.</summary>
         public IDbTransaction BeginTransaction()
         {
             throw new NotSupportedException("Use a PervasiveTransaction on the company folder.");
         }
 
-        /// <summary>Starts a transaction on the company folder.</summary>
+        /// <summary>Not supported here: transactions on a company folder are PervasiveTransaction objects.</summary>
         public IDbTransaction BeginTransaction(IsolationLevel il)
         {
             return BeginTransaction();
         }
 
-        /// <summary>Not supported: the folder is fixed by the connection string.</summary>
+        /// <summary>Points the connection at another company data folder.</summary>
         public void ChangeDatabase(string databaseName)
         {
             ConnectionString = "provider=Accounting Data;dbq=" + databaseName + ";";
