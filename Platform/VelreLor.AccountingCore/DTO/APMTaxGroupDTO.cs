@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The APM tax group DTO.
+    /// </summary>
+    public class APMTaxGroupDTO
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The advanced search DTO.
+    /// </summary>
+    public class AdvancedSearchDTO
+    {
+        /// <summary>
+        /// Gets or sets the search columns.
+        /// </summary>
+        public List<object> SearchColumns { get; set; }
+
+        /// <summary>
+        /// Gets or sets the sort by.
+        /// </summary>
+        public string SortBy { get; set; }
+
+        /// <summary>
+        /// Gets or sets the take.
+        /// </summary>
+        public int Take { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The attachment count criteria DTO.
+    /// </summary>
+    public class AttachmentCountCriteriaDTO
+    {
+    }
+}

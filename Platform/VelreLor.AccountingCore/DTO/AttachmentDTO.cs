@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The attachment DTO.
+    /// </summary>
+    public class AttachmentDTO
+    {
+    }
+}

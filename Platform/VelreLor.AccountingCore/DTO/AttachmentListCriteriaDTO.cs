@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The attachment list criteria DTO.
+    /// </summary>
+    public class AttachmentListCriteriaDTO
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The attachment search DTO.
+    /// </summary>
+    public class AttachmentSearchDTO
+    {
+    }
+}

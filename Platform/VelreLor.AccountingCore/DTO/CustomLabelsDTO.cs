@@ -1,0 +1,13 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The custom labels DTO.
+    /// </summary>
+    public class CustomLabelsDTO
+    {
+        /// <summary>
+        /// Gets or sets the code phrases.
+        /// </summary>
+        public string CodePhrases { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace VelreLor.AccountingCore.DTO.Enum
+{
+    /// <summary>
+    /// The category usage values.
+    /// </summary>
+    public enum CategoryUsage
+    {
+        /// <summary>
+        /// The category value.
+        /// </summary>
+        Category
+    }
+}

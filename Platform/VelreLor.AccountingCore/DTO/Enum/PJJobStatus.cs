@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO.Enum
+{
+    /// <summary>
+    /// The PJ job status.
+    /// </summary>
+    public class PJJobStatus
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The key field info.
+    /// </summary>
+    public class KeyFieldInfo
+    {
+        /// <summary>
+        /// Gets or sets the example format.
+        /// </summary>
+        public string ExampleFormat { get; set; }
+
+        /// <summary>
+        /// Gets or sets the unformatted max length.
+        /// </summary>
+        public string UnformattedMaxLength { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The lookup response.
+    /// </summary>
+    public class LookupResponse<T>
+    {
+    }
+}

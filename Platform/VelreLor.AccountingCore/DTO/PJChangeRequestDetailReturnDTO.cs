@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJ change request detail return DTO.
+    /// </summary>
+    public class PJChangeRequestDetailReturnDTO
+    {
+    }
+}

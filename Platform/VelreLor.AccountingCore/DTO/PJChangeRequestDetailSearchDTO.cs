@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJ change request detail search DTO.
+    /// </summary>
+    public class PJChangeRequestDetailSearchDTO
+    {
+    }
+}

@@ -1,0 +1,143 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJDCR add on item DTO.
+    /// </summary>
+    public class PJDCRAddOnItemDTO
+    {
+        /// <summary>
+        /// Gets or sets the addon index.
+        /// </summary>
+        public double Addon_Index { get; set; }
+
+        /// <summary>
+        /// Gets or sets the category.
+        /// </summary>
+        public string Category { get; set; }
+
+        /// <summary>
+        /// Gets or sets the contract.
+        /// </summary>
+        public string Contract { get; set; }
+
+        /// <summary>
+        /// Gets or sets the contract item.
+        /// </summary>
+        public string Contract_Item { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cost.
+        /// </summary>
+        public double Cost { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cost base.
+        /// </summary>
+        public string Cost_Base { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cost code.
+        /// </summary>
+        public string Cost_Code { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cost percent.
+        /// </summary>
+        public double Cost_Percent { get; set; }
+
+        /// <summary>
+        /// Gets or sets the cumulate.
+        /// </summary>
+        public string Cumulate { get; set; }
+
+        /// <summary>
+        /// Gets or sets the description.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// Gets or sets the equipment.
+        /// </summary>
+        public string Equipment { get; set; }
+
+        /// <summary>
+        /// Gets or sets the exclude from contract.
+        /// </summary>
+        public string Exclude_From_Contract { get; set; }
+
+        /// <summary>
+        /// Gets or sets the extra.
+        /// </summary>
+        public string Extra { get; set; }
+
+        /// <summary>
+        /// Gets or sets the labor.
+        /// </summary>
+        public string Labor { get; set; }
+
+        /// <summary>
+        /// Gets or sets the material.
+        /// </summary>
+        public string Material { get; set; }
+
+        /// <summary>
+        /// Gets or sets the other.
+        /// </summary>
+        public string Other { get; set; }
+
+        /// <summary>
+        /// Gets or sets the overhead.
+        /// </summary>
+        public string Overhead { get; set; }
+
+        /// <summary>
+        /// Gets or sets the price.
+        /// </summary>
+        public double Price { get; set; }
+
+        /// <summary>
+        /// Gets or sets the price base.
+        /// </summary>
+        public string Price_Base { get; set; }
+
+        /// <summary>
+        /// Gets or sets the price percent.
+        /// </summary>
+        public double Price_Percent { get; set; }
+
+        /// <summary>
+        /// Gets or sets the sequence.
+        /// </summary>
+        public string Sequence { get; set; }
+
+        /// <summary>
+        /// Gets or sets the subcontract.
+        /// </summary>
+        public string Subcontract { get; set; }
+
+        /// <summary>
+        /// Gets or sets the type.
+        /// </summary>
+        public string Type { get; set; }
+
+        /// <summary>
+        /// Gets or sets the user amount.
+        /// </summary>
+        public double User_Amount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the user base.
+        /// </summary>
+        public string User_Base { get; set; }
+
+        /// <summary>
+        /// Gets or sets the user cost amount.
+        /// </summary>
+        public double User_Cost_Amount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the user cost base.
+        /// </summary>
+        public string User_Cost_Base { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJDCR add on item delete DTO.
+    /// </summary>
+    public class PJDCRAddOnItemDeleteDTO
+    {
+        /// <summary>
+        /// Gets or sets the add on index.
+        /// </summary>
+        public double AddOnIndex { get; set; }
+    }
+}

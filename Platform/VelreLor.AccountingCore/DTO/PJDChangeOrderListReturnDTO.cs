@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJD change order list return DTO.
+    /// </summary>
+    public class PJDChangeOrderListReturnDTO
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJD commitment change order list search DTO.
+    /// </summary>
+    public class PJDCommitmentChangeOrderListSearchDTO
+    {
+        /// <summary>
+        /// Gets or sets the statuses.
+        /// </summary>
+        public string Statuses { get; set; }
+    }
+}

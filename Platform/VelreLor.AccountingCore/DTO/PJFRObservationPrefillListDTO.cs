@@ -1,0 +1,18 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The PJFR observation prefill list DTO.
+    /// </summary>
+    public class PJFRObservationPrefillListDTO<T>
+    {
+        /// <summary>
+        /// Gets or sets the FRID.
+        /// </summary>
+        public double FRID { get; set; }
+
+        /// <summary>
+        /// Gets or sets the prefill list.
+        /// </summary>
+        public PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.EnhancedList PrefillList { get; set; }
+    }
+}

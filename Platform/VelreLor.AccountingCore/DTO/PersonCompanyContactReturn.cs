@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The person company contact return.
+    /// </summary>
+    public class PersonCompanyContactReturn
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The person contact return.
+    /// </summary>
+    public class PersonContactReturn
+    {
+    }
+}

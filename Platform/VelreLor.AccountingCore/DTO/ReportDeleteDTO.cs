@@ -1,0 +1,18 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The report delete DTO.
+    /// </summary>
+    public class ReportDeleteDTO
+    {
+        /// <summary>
+        /// Gets or sets the id.
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the row version.
+        /// </summary>
+        public string RowVersion { get; set; }
+    }
+}

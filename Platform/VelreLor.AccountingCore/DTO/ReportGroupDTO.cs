@@ -1,0 +1,18 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The report group DTO.
+    /// </summary>
+    public class ReportGroupDTO
+    {
+        /// <summary>
+        /// Gets or sets the id.
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Gets or sets the name.
+        /// </summary>
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The report status.
+    /// </summary>
+    public class ReportStatus
+    {
+    }
+}

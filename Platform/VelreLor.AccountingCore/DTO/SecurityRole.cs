@@ -1,0 +1,9 @@
+namespace VelreLor.AccountingCore.DTO
+{
+    /// <summary>
+    /// The security role.
+    /// </summary>
+    public class SecurityRole
+    {
+    }
+}

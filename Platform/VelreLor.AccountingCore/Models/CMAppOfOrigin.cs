@@ -1,0 +1,13 @@
+namespace VelreLor.AccountingCore.Models
+{
+    /// <summary>
+    /// The CM app of origin values.
+    /// </summary>
+    public enum CMAppOfOrigin
+    {
+        /// <summary>
+        /// The account receivable value.
+        /// </summary>
+        AccountReceivable
+    }
+}
