@@ -251,25 +251,15 @@ namespace Sage.Data.ELNETIA.Provider
             return token.Equals("AND", StringComparison.OrdinalIgnoreCase) || token.Equals("OR", StringComparison.OrdinalIgnoreCase);
         }
 
-        // A parameter is looked up by its exact key; @Name also matches __paramName, ignoring case.
+        // A parameter is looked up by the exact token.
         private object Parameter(string token)
         {
-            if (_parameters.ContainsKey(token))
+            if (!_parameters.ContainsKey(token))
             {
-                return _parameters[token];
+                throw new SyntaxErrorException("The filter names parameter " + token + ", which has no value.");
             }
 
-            string name = token.StartsWith("@", StringComparison.Ordinal) ? token.Substring(1) : token.Substring("__param".Length);
-            foreach (DictionaryEntry entry in _parameters)
-            {
-                string key = entry.Key.ToString();
-                if (key.Equals("__param" + name, StringComparison.OrdinalIgnoreCase) || key.Equals("@" + name, StringComparison.OrdinalIgnoreCase))
-                {
-                    return entry.Value;
-                }
-            }
-
-            throw new SyntaxErrorException("The filter names parameter " + token + ", which has no value.");
+            return _parameters[token];
         }
 
         /// <summary>Compares two values, the one without a column type taking the other's type; null equals only null.</summary>
