@@ -43,19 +43,20 @@ namespace VelreLor.AccountingServices.Common
         }
 
         /// <summary>
-        /// Keeps the value under the property name; a changed value marks the model dirty and
-        /// raises PropertyChanged.
+        /// Keeps the value under the property name; a changed value marks the model dirty, raises
+        /// PropertyChanged and returns true.
         /// </summary>
-        protected void SetPropertyValue<T>(T value, [CallerMemberName] string propertyName = null)
+        protected bool SetPropertyValue<T>(T value, [CallerMemberName] string propertyName = null)
         {
             object old;
             if (_values.TryGetValue(propertyName, out old) && Equals(old, value))
             {
-                return;
+                return false;
             }
             _values[propertyName] = value;
             IsDirty = true;
             OnPropertyChanged(propertyName);
+            return true;
         }
 
         /// <summary>Raises PropertyChanged for the property.</summary>

@@ -1,3 +1,4 @@
+using Constants = VelreLor.AcctgInfrastructure.Constants;
 namespace VelreLor.AccountingServices.Helpers
 {
     /// <summary>

@@ -1268,6 +1268,14 @@ namespace VelreLor.AccountingServices.Properties
         }
 
         /// <summary>
+        /// Looks up a localized string similar to PJCCO concurrency differ: {0}.
+        /// </summary>
+        public static string PJCCOConcurrencyDiffer
+        {
+            get { return ResourceManager.GetString("PJCCOConcurrencyDiffer", _resourceCulture); }
+        }
+
+        /// <summary>
         /// Looks up a localized string similar to PJCCOD concurrency differ: {0}.
         /// </summary>
         public static string PJCCODConcurrencyDiffer
@@ -1292,11 +1300,51 @@ namespace VelreLor.AccountingServices.Properties
         }
 
         /// <summary>
+        /// Looks up a localized string similar to PJCCO edit permission error.
+        /// </summary>
+        public static string PJCCOEditPermissionError
+        {
+            get { return ResourceManager.GetString("PJCCOEditPermissionError", _resourceCulture); }
+        }
+
+        /// <summary>
+        /// Looks up a localized string similar to PJCCO non revised commitment is not yet approved.
+        /// </summary>
+        public static string PJCCONonRevisedCommitmentIsNotYetApproved
+        {
+            get { return ResourceManager.GetString("PJCCONonRevisedCommitmentIsNotYetApproved", _resourceCulture); }
+        }
+
+        /// <summary>
         /// Looks up a localized string similar to PJCCO not found.
         /// </summary>
         public static string PJCCONotFound
         {
             get { return ResourceManager.GetString("PJCCONotFound", _resourceCulture); }
+        }
+
+        /// <summary>
+        /// Looks up a localized string similar to PJCCO permission error.
+        /// </summary>
+        public static string PJCCOPermissionError
+        {
+            get { return ResourceManager.GetString("PJCCOPermissionError", _resourceCulture); }
+        }
+
+        /// <summary>
+        /// Looks up a localized string similar to PJCCO status invalid.
+        /// </summary>
+        public static string PJCCOStatusInvalid
+        {
+            get { return ResourceManager.GetString("PJCCOStatusInvalid", _resourceCulture); }
+        }
+
+        /// <summary>
+        /// Looks up a localized string similar to PJCCO vendor required.
+        /// </summary>
+        public static string PJCCOVendorRequired
+        {
+            get { return ResourceManager.GetString("PJCCOVendorRequired", _resourceCulture); }
         }
 
         /// <summary>

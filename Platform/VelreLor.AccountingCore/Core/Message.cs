@@ -12,6 +12,8 @@ namespace VelreLor.AccountingCore
         {
             /// <summary>For information.</summary>
             Information,
+            /// <summary>For information (short name).</summary>
+            Info = Information,
             /// <summary>For information, nothing was changed.</summary>
             Informational,
             /// <summary>Advice; the entry goes on.</summary>

@@ -13,5 +13,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// </summary>
     public interface IARMSettingsRepository
     {
+        /// <summary>The AR settings record.</summary>
+        ARMSettings GetSettings();
     }
 }

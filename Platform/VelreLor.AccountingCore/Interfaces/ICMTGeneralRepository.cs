@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ICMTGeneralRepository
     {
         /// <summary>Member the callers use.</summary>
-        object Get();
+        ICMTGeneral Get();
         /// <summary>Member the callers use.</summary>
-        void Update(object p0);
+        void Update(ICMTGeneral p0);
     }
 }

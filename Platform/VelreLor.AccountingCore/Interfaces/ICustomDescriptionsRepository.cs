@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         string GetSectionDescription(int p0, int p1, object p2);
         /// <summary>Member the callers use.</summary>
-        bool IsValidEntry(int p0, int p1, object p2, ref object p3);
+        bool IsValidEntry(int p0, int p1, string p2, ref string p3);
         /// <summary>Member the callers use.</summary>
         string ReplaceCustomDescriptions(object p0);
     }

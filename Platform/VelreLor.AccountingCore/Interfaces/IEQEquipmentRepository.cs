@@ -5,15 +5,16 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using Sage.Data.ELNETIA.Transactional;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
     /// IEQEquipmentRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IEQEquipmentRepository
+    public interface IEQEquipmentRepository : IRepository<EQEquipment, EQEquipmentKey>
     {
         /// <summary>Member the callers use.</summary>
-        object GetFieldDef(string p0);
+        FieldDef GetFieldDef(string p0);
     }
 }

@@ -14,10 +14,10 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCCostControlSettingsRepository
     {
         /// <summary>Member the callers use.</summary>
-        object Get();
+        IJCCostControlSettings Get();
         /// <summary>Member the callers use.</summary>
-        object Get(int p0);
+        IJCCostControlSettings Get(int p0);
         /// <summary>Member the callers use.</summary>
-        object Get(short p0);
+        IJCCostControlSettings Get(short p0);
     }
 }

@@ -15,5 +15,7 @@ namespace VelreLor.AccountingCore.Interfaces
     {
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCategoryListForPJF> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCategoryListForPJF> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2, int limit);
     }
 }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using Sage.Data.ELNETIA.Transactional;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
@@ -14,13 +15,15 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCategoryRepository : IEnhancedRepository<JCMCategory, JCMCategoryKey>
     {
         /// <summary>Member the callers use.</summary>
-        object GetFieldDef(string p0);
+        FieldDef GetFieldDef(string p0);
         /// <summary>Member the callers use.</summary>
         void Add(JCMCategory p0);
         /// <summary>Member the callers use.</summary>
         JCMCategory Get(JCMCategoryKey p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCategory> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCategory> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2, int limit);
         /// <summary>Member the callers use.</summary>
         void Remove(JCMCategoryKey p0);
         /// <summary>Member the callers use.</summary>

@@ -5,6 +5,7 @@ using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
+using Sage.Data.ELNETIA.Transactional;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
@@ -18,6 +19,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Update(object p0);
         /// <summary>Member the callers use.</summary>
-        object GetFieldDef(string p0);
+        FieldDef GetFieldDef(string p0);
     }
 }

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCostCodeForExistenceCheckRepository
     {
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCMCostCodeForExistenceCheck> GetListByJob(object p0);
+        IEnumerable<JCMCostCodeForExistenceCheck> GetListByJob(string p0);
         /// <summary>Member the callers use.</summary>
         bool Exists(string p0, string p1, string p2);
     }

@@ -15,5 +15,7 @@ namespace VelreLor.AccountingCore.Interfaces
     {
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCostCodeListForPJF> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCostCodeListForPJF> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2, int limit);
     }
 }

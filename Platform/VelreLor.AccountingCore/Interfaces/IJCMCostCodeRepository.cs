@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCostCodeRepository : IEnhancedRepository<JCMCostCode, JCMCostCodeKey>
     {
         /// <summary>Member the callers use.</summary>
-        object GetFieldLength<T>(string p0);
+        int GetFieldLength<T>(string p0);
         /// <summary>Member the callers use.</summary>
         void Add(JCMCostCode p0);
         /// <summary>Member the callers use.</summary>
@@ -22,7 +22,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCostCode> GetListByJob(string p0);
         /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCostCode> GetListByJob(string p0, int limit);
+        /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCostCode> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMCostCode> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2, int limit);
         /// <summary>Member the callers use.</summary>
         void Remove(JCMCostCodeKey p0);
         /// <summary>Member the callers use.</summary>

@@ -15,5 +15,7 @@ namespace VelreLor.AccountingCore.Interfaces
     {
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMExtraListForPJF> GetListByJob(string p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMExtraListForPJF> GetListByJob(string p0, int limit);
     }
 }

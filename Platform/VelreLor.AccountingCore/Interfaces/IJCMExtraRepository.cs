@@ -14,13 +14,15 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMExtraRepository : IEnhancedRepository<JCMExtra, JCMExtraKey>
     {
         /// <summary>Member the callers use.</summary>
-        object GetFieldLength<T>(string p0);
+        int GetFieldLength<T>(string p0);
         /// <summary>Member the callers use.</summary>
         void Add(JCMExtra p0);
         /// <summary>Member the callers use.</summary>
         JCMExtra Get(JCMExtraKey p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMExtra> GetListByJob(string p0);
+        /// <summary>Member the callers use.</summary>
+        IEnumerable<JCMExtra> GetListByJob(string p0, int limit);
         /// <summary>Member the callers use.</summary>
         void Remove(JCMExtraKey p0);
         /// <summary>Member the callers use.</summary>

@@ -24,9 +24,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Remove(PJChangeRequestDetailKey p0);
         /// <summary>Member the callers use.</summary>
-        void RemoveMany(object p0, object p1);
+        void RemoveMany(double p0, IEnumerable<double> p1);
         /// <summary>Member the callers use.</summary>
-        void RemoveMany(object p0);
+        IList<PJChangeRequestDetail> RemoveMany(double p0);
         /// <summary>Member the callers use.</summary>
         void Update(object p0);
     }

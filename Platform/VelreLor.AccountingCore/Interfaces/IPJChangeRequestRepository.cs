@@ -22,7 +22,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJChangeRequest> GetByJobIndexAndSequence(double p0);
         /// <summary>Member the callers use.</summary>
-        object GetComboItems(string p0);
+        IEnumerable<IComboItem> GetComboItems(string p0);
         /// <summary>Member the callers use.</summary>
         string GetLastNumber(double p0);
         /// <summary>Member the callers use.</summary>
@@ -32,7 +32,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Remove(PJChangeRequestKey p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJDChangeRequestDeleteDTO p0);
+        PJChangeRequest Remove(PJDChangeRequestDeleteDTO p0);
         /// <summary>Member the callers use.</summary>
         PJDCRChangeRequestNotesSaveOutputDTO SaveNotes(PJDCRChangeRequestNotesSaveDTO p0);
         /// <summary>Member the callers use.</summary>

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJDCommitmentChangeOrder Get(PJDCommitmentChangeOrderKey p0);
         /// <summary>Member the callers use.</summary>
-        string GetLastCCONumberByCommitmentCOIndex(object p0);
+        int GetLastCCONumberByCommitmentCOIndex(double p0);
         /// <summary>Member the callers use.</summary>
         void Remove(PJDCommitmentChangeOrderKey p0);
         /// <summary>Member the callers use.</summary>

@@ -56,6 +56,8 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void RemoveMany(double p0, short p1);
         /// <summary>Member the callers use.</summary>
+        void RemoveMany(double p0, IEnumerable<double> p1);
+        /// <summary>Member the callers use.</summary>
         void RemoveMany(double p0);
         /// <summary>Member the callers use.</summary>
         void Update(PJDocumentContact p0);

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFREquipmentCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFREquipmentCountRepository
+    public interface IPJFREquipmentCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFREventCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFREventCountRepository
+    public interface IPJFREventCountRepository : IObservationCountRepository
     {
     }
 }

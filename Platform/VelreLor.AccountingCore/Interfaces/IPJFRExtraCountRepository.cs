@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRExtraCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRExtraCountRepository
+    public interface IPJFRExtraCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRJournalEntryCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRJournalEntryCountRepository
+    public interface IPJFRJournalEntryCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRLaborCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRLaborCountRepository
+    public interface IPJFRLaborCountRepository : IObservationCountRepository
     {
     }
 }

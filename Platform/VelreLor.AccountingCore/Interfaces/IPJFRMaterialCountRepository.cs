@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRMaterialCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRMaterialCountRepository
+    public interface IPJFRMaterialCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRPayrollTimeCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRPayrollTimeCountRepository
+    public interface IPJFRPayrollTimeCountRepository : IObservationCountRepository
     {
     }
 }

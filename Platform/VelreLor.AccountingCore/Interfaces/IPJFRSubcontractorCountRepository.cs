@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRSubcontractorCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRSubcontractorCountRepository
+    public interface IPJFRSubcontractorCountRepository : IObservationCountRepository
     {
     }
 }

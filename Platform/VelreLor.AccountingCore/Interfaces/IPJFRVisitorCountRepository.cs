@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRVisitorCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRVisitorCountRepository
+    public interface IPJFRVisitorCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRWeatherSiteConditionCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRWeatherSiteConditionCountRepository
+    public interface IPJFRWeatherSiteConditionCountRepository : IObservationCountRepository
     {
     }
 }

@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces
     /// <summary>
     /// IPJFRWorkActivitiesCountRepository: the members the services of part 014 call.
     /// </summary>
-    public interface IPJFRWorkActivitiesCountRepository
+    public interface IPJFRWorkActivitiesCountRepository : IObservationCountRepository
     {
     }
 }

@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJJobDropdownRepository
     {
         /// <summary>Member the callers use.</summary>
-        PJJobDropdown Get(PJJobDropdownKey p0, int p1);
+        IEnumerable<PJJobDropdown> Get(PJJobDropdownKey p0, int p1);
         /// <summary>Member the callers use.</summary>
-        PJJobDropdown GetByJCJob(object p0);
+        PJJobDropdown GetByJCJob(string p0);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJMProcessingControlsRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetBatchAndIncrement();
+        string GetBatchAndIncrement();
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJMasterSettingsRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetSettings();
+        IPJMasterSettings GetSettings();
     }
 }

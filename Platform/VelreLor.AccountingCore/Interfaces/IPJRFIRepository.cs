@@ -14,11 +14,11 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJRFIRepository : IEnhancedRepository<PJRFI, PJRFIKey>
     {
         /// <summary>Member the callers use.</summary>
-        void Add(object p0);
-        /// <summary>Member the callers use.</summary>
         bool Exists(PJRFIKey p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJRFI> Get(int p0);
+        /// <summary>Member the callers use.</summary>
+        PJRFI Get(double p0);
         /// <summary>Member the callers use.</summary>
         PJRFI Get(PJRFIKey p0);
         /// <summary>Member the callers use.</summary>
@@ -26,8 +26,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJRFI> GetAll(int? p0, int p1, SortDirection p2, PJRFISortOptions p3);
         /// <summary>Member the callers use.</summary>
-        void Remove(object p0);
-        /// <summary>Member the callers use.</summary>
-        void Update(object p0);
+        void Remove(double p0);
     }
 }

@@ -22,6 +22,8 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PRMEmployee> GetAll(string p0, string p1);
         /// <summary>Member the callers use.</summary>
+        IEnumerable<PRMEmployee> GetAll();
+        /// <summary>Member the callers use.</summary>
         string GetLabel(string p0);
         /// <summary>Member the callers use.</summary>
         void Remove(string p0);

@@ -20,6 +20,8 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PRSPay> GetList();
         /// <summary>Member the callers use.</summary>
+        IEnumerable<PRSPay> GetList(int p0);
+        /// <summary>Member the callers use.</summary>
         IEnumerable<PRSPay> GetPayIDSelectList(bool p0);
         /// <summary>Member the callers use.</summary>
         void Remove(PRSPayKey p0);

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPervasiveConnect
     {
         /// <summary>Member the callers use.</summary>
-        int GetFileNum(string p0, int p1);
+        int GetFileNum(string p0, int iTransID);
     }
 }

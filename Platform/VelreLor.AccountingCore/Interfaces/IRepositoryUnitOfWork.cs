@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IRepositoryUnitOfWork
     {
         /// <summary>Member the callers use.</summary>
-        void RegisterRepository(IABCompanyRepository p0);
+        void RegisterRepository(object p0);
         /// <summary>Member the callers use.</summary>
         void Save(object p0);
     }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ITXMMasterTaxGroupGeneralRepository
     {
         /// <summary>Member the callers use.</summary>
-        object Get(TXMMasterTaxGroupGeneralKey p0);
+        ITXMMasterTaxGroupGeneral Get(TXMMasterTaxGroupGeneralKey p0);
     }
 }

@@ -112,14 +112,6 @@ namespace VelreLor.AccountingCore.Common
     }
 }
 
-namespace VelreLor.AcctgInfrastructure.Services
-{
-    /// <summary>Marks the namespace of the infrastructure services.</summary>
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace VelreLor.AcctgInfrastructure.Interfaces.Data
 {
     /// <summary>Marks the namespace of the infrastructure data interfaces.</summary>

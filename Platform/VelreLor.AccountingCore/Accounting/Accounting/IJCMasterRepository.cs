@@ -27,7 +27,7 @@ namespace VelreLor.Accounting
         /// <summary>Member the callers use.</summary>
         IEnumerable<ICertifiedReport> GetAllJobMiscByPrimaryVendor(string p0);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<ILienWaiverCompliance> GetAllLienWaiversByJobVendor(string p0, string p1, bool p2);
+        IEnumerable<ILienWaiverCompliance> GetAllLienWaiversByJobVendor(string p0, string p1, bool forceRefresh);
         /// <summary>Member the callers use.</summary>
         IJCCostControls GetJobCostControls();
         /// <summary>Member the callers use.</summary>

@@ -29,6 +29,6 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         void AuditDeletedForLogViewer(IList<Tuple<string, string>> p0, IList<Tuple<string, string>> p1, string p2, string p3);
         /// <summary>Member the callers use.</summary>
-        object PervasiveTableName { get; set; }
+        string PervasiveTableName { get; }
     }
 }

@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         GLPrefix Get(string p0);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<GLPrefix> GetAllList();
+        IEnumerable<GLPrefixList> GetAllList();
         /// <summary>Member the callers use.</summary>
         CustomFields GetCustomFields(string p0);
         /// <summary>Member the callers use.</summary>

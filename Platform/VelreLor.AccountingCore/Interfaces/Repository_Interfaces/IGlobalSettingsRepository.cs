@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
     public interface IGlobalSettingsRepository
     {
         /// <summary>Member the callers use.</summary>
-        object GetValue(string p0, string p1);
+        string GetValue(string p0, string p1);
     }
 }

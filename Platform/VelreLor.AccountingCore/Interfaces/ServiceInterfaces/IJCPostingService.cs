@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
     /// <summary>
     /// IJCPostingService: the members the services of part 014 call.
     /// </summary>
-    public interface IJCPostingService
+    public interface IJCPostingService : IDisposable
     {
         /// <summary>Member the callers use.</summary>
         void PostOneJCBatchWithJournal(string p0, string p1, string p2, out string p3, out string p4);

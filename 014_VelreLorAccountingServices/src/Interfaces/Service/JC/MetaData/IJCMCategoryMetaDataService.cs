@@ -1,18 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.Interfaces.Service.Common.MetaData;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.JC.MetaData
 {
     /// <summary>
-    /// IJCMCategoryMetaDataService: the members the services of part 014 call.
+    /// Builds the metadata of the job cost category fields.
     /// </summary>
-    public interface IJCMCategoryMetaDataService
+    public interface IJCMCategoryMetaDataService : IMetaDataService
     {
-
     }
 }

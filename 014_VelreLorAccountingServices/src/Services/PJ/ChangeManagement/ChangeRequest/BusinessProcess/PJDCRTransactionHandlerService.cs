@@ -158,7 +158,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     {
                         localTran = _jctGeneralSettingsRepository.IncrementAndReturnLastRun();
                         var batchId = _pjmProcessingControlsRepository.GetBatchAndIncrement();
-                        localBatch = _jctBatchService.CreateBatchForPJChangeManagement(batchId, (uint)TransactionEntryType.ChangeManagement);
+                        localBatch = _jctBatchService.CreateBatchForPJChangeManagement(batchId, (int)TransactionEntryType.ChangeManagement);
                     }
 
                     uint seqNum = localBatch.Transactions;
