@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
 using VelreLor.Accounting.Domain;
 
 namespace VelreLor.Accounting

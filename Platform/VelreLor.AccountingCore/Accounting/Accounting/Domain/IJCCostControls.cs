@@ -1,10 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Threading.Tasks;
-using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.Accounting.Domain
 {
