@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+
+namespace VelreLor.AccountingCore.BusinessEntity
+{
+    /// <summary>
+    /// JCM Standard Category For List record as the services use it.
+    /// </summary>
+    public class JCMStandardCategoryForList
+    {
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public string Accumulate_As { get; set; }
+
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
+
+        /// <summary>Gets or sets the cost unit description.</summary>
+        public string Cost_Unit_Description { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+    }
+}

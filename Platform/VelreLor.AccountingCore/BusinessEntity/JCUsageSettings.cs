@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+
+namespace VelreLor.AccountingCore.BusinessEntity
+{
+    /// <summary>
+    /// JC Usage Settings record as the services use it.
+    /// </summary>
+    public class JCUsageSettings
+    {
+        /// <summary>Gets or sets the category usage string.</summary>
+        public string CategoryUsage_String { get; set; }
+
+        /// <summary>Gets or sets the tracking equipment units.</summary>
+        public double TrackingEquipmentUnits { get; set; }
+
+        /// <summary>Gets or sets the tracking extras string.</summary>
+        public string TrackingExtras_String { get; set; }
+
+        /// <summary>Gets or sets the tracking labor units.</summary>
+        public double TrackingLaborUnits { get; set; }
+
+        /// <summary>Gets or sets the tracking material units.</summary>
+        public double TrackingMaterialUnits { get; set; }
+
+        /// <summary>Gets or sets the tracking other units.</summary>
+        public double TrackingOtherUnits { get; set; }
+
+        /// <summary>Gets or sets the tracking overhead units.</summary>
+        public double TrackingOverheadUnits { get; set; }
+
+        /// <summary>Gets or sets the tracking subcontract units.</summary>
+        public double TrackingSubcontractUnits { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+
+namespace VelreLor.AccountingCore.BusinessEntity
+{
+    /// <summary>
+    /// PJ Job RFI Settings record as the services use it.
+    /// </summary>
+    public class PJJobRFISettings
+    {
+        /// <summary>Gets or sets the rfi days to respond.</summary>
+        public string RFIDaysToRespond { get; set; }
+
+        /// <summary>Gets or sets the rfi default to.</summary>
+        public string RFIDefaultTo { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+
+namespace VelreLor.AccountingCore.BusinessEntity
+{
+    /// <summary>
+    /// Report Definition record as the services use it.
+    /// </summary>
+    public class ReportDefinition
+    {
+        /// <summary>Gets or sets the attachment id.</summary>
+        public string AttachmentId { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the groups.</summary>
+        public IEnumerable<ReportGroupDTO> Groups { get; set; }
+
+        /// <summary>Gets or sets the id.</summary>
+        public string ID { get; set; }
+
+        /// <summary>Gets or sets the instructions.</summary>
+        public string Instructions { get; set; }
+
+        /// <summary>Gets or sets the name.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Gets or sets the row version.</summary>
+        public string RowVersion { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using Sage.GeneratedORM.Common;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
+
+namespace VelreLor.AccountingCore.BusinessEntity
+{
+    /// <summary>
+    /// Report Group Definition record as the services use it.
+    /// </summary>
+    public class ReportGroupDefinition
+    {
+        /// <summary>Gets or sets the report group.</summary>
+        public ReportGroup ReportGroup { get; set; }
+
+        /// <summary>Gets or sets the reports.</summary>
+        public string Reports { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// AB Company record as the services use it.
+    /// </summary>
+    public class ABCompany : EntityBase<ABCompanyKey>
+    {
+        /// <summary>Gets or sets the company name.</summary>
+        public string Company_Name { get; set; }
+
+        /// <summary>Gets or sets the contact id.</summary>
+        public string Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the email address.</summary>
+        public string Email_Address { get; set; }
+
+        /// <summary>Gets or sets the location.</summary>
+        public string Location { get; set; }
+
+        /// <summary>Gets or sets the primary fax.</summary>
+        public string Primary_Fax { get; set; }
+
+        /// <summary>Gets or sets the primary phone.</summary>
+        public string Primary_Phone { get; set; }
+    }
+}

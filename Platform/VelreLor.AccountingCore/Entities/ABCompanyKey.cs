@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Key of a AB Company record.
+    /// </summary>
+    public class ABCompanyKey
+    {
+        /// <summary>Gets or sets the contact id.</summary>
+        public string Contact_ID { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// AB Group Member record as the services use it.
+    /// </summary>
+    public class ABGroupMember : EntityBase<ABGroupMemberKey>
+    {
+        /// <summary>Gets or sets the contact id.</summary>
+        public string Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the contact name.</summary>
+        public string Contact_Name { get; set; }
+
+        /// <summary>Gets or sets the group contact id.</summary>
+        public string Group_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the type.</summary>
+        public string Type { get; set; }
+    }
+}

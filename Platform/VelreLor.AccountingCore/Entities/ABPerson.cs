@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// AB Person record as the services use it.
+    /// </summary>
+    public class ABPerson : EntityBase<ABPersonKey>
+    {
+        /// <summary>Gets or sets the company sort as.</summary>
+        public string Company_Sort_As { get; set; }
+
+        /// <summary>Gets or sets the contact id.</summary>
+        public string Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the inactive.</summary>
+        public bool Inactive { get; set; }
+
+        /// <summary>Gets or sets the person name.</summary>
+        public string Person_Name { get; set; }
+
+        /// <summary>Gets or sets the sort as.</summary>
+        public string Sort_As { get; set; }
+    }
+}

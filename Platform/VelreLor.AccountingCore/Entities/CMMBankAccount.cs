@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// CMM Bank Account record as the services use it.
+    /// </summary>
+    public class CMMBankAccount
+    {
+        /// <summary>Gets or sets the valid rm bank account.</summary>
+        public bool ValidRMBankAccount { get; set; }
+    }
+}

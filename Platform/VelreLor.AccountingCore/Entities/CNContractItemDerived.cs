@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// CN Contract Item Derived record as the services use it.
+    /// </summary>
+    public class CNContractItemDerived
+    {
+        /// <summary>Gets or sets the contract.</summary>
+        public string Contract { get; set; }
+
+        /// <summary>Gets or sets the contract item.</summary>
+        public string ContractItem { get; set; }
+    }
+}

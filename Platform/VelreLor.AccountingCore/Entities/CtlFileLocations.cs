@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Ctl File Locations record as the services use it.
+    /// </summary>
+    public class CtlFileLocations : EntityBase<CtlFileLocationsKey>
+    {
+        /// <summary>Gets or sets the ask name.</summary>
+        public bool ask_name { get; set; }
+
+        /// <summary>Gets or sets the file abbreviation.</summary>
+        public string file_abbreviation { get; set; }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Enums record as the services use it.
+    /// </summary>
+    public static class Enums
+    {
+        /// <summary>
+        /// The cr status values the services name.
+        /// </summary>
+        public enum CRStatus
+        {
+            /// <summary>Approved.</summary>
+            Approved = 0,
+            /// <summary>Approved Not Released.</summary>
+            ApprovedNotReleased = 1,
+            /// <summary>Approved Released.</summary>
+            ApprovedReleased = 2,
+            /// <summary>Custom1.</summary>
+            Custom1 = 3,
+            /// <summary>Custom2.</summary>
+            Custom2 = 4,
+            /// <summary>Custom3.</summary>
+            Custom3 = 5,
+            /// <summary>Denied.</summary>
+            Denied = 6,
+            /// <summary>Draft.</summary>
+            Draft = 7,
+            /// <summary>Voided.</summary>
+            Voided = 8,
+        }
+
+        /// <summary>
+        /// The change request type values the services name.
+        /// </summary>
+        public enum ChangeRequestType
+        {
+            /// <summary>Normal.</summary>
+            Normal = 0,
+        }
+
+        /// <summary>
+        /// The contact usage values the services name.
+        /// </summary>
+        public enum ContactUsage
+        {
+            /// <summary>CC.</summary>
+            CC = 0,
+            /// <summary>From.</summary>
+            From = 1,
+            /// <summary>To.</summary>
+            To = 2,
+        }
+
+        /// <summary>
+        /// The pj custom list values the services name.
+        /// </summary>
+        public enum PJCustomList
+        {
+            /// <summary>CR Misc.</summary>
+            CRMisc = 0,
+            /// <summary>CR Status Custom1.</summary>
+            CRStatusCustom1 = 1,
+            /// <summary>CR Status Custom2.</summary>
+            CRStatusCustom2 = 2,
+            /// <summary>CR Status Custom3.</summary>
+            CRStatusCustom3 = 3,
+            /// <summary>Reason.</summary>
+            Reason = 4,
+            /// <summary>Urgency.</summary>
+            Urgency = 5,
+        }
+
+        /// <summary>
+        /// The pj document type values the services name.
+        /// </summary>
+        public enum PJDocumentType
+        {
+            /// <summary>Change Request.</summary>
+            ChangeRequest = 0,
+        }
+
+        /// <summary>
+        /// The pricing method values the services name.
+        /// </summary>
+        public enum PricingMethod
+        {
+            /// <summary>Markup Percentage.</summary>
+            MarkupPercentage = 0,
+        }
+
+        /// <summary>
+        /// The revenue status values the services name.
+        /// </summary>
+        public enum RevenueStatus
+        {
+            /// <summary>None.</summary>
+            None = 0,
+        }
+    }
+}

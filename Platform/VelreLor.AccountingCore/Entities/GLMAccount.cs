@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// GLM Account record as the services use it.
+    /// </summary>
+    public class GLMAccount
+    {
+        /// <summary>Gets or sets the primary key.</summary>
+        public string PrimaryKey { get; set; }
+    }
+}

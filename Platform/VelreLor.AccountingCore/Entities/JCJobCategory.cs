@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JC Job Category record as the services use it.
+    /// </summary>
+    public class JCJobCategory : EntityBase<JCJobCategoryKey>
+    {
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public int AccumulateAs { get; set; }
+
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
+
+        /// <summary>Gets or sets the cost account.</summary>
+        public string CostAccount { get; set; }
+
+        /// <summary>Gets or sets the cost code.</summary>
+        public string CostCode { get; set; }
+
+        /// <summary>Gets or sets the cost unit description.</summary>
+        public string CostUnitDescription { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the exempt status.</summary>
+        public string ExemptStatus { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the status.</summary>
+        public short Status { get; set; }
+    }
+}

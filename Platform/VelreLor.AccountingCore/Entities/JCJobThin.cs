@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JC Job Thin record as the services use it.
+    /// </summary>
+    public class JCJobThin : EntityBase<JCJobThinKey>
+    {
+        /// <summary>Gets or sets the extras.</summary>
+        public string Extras { get; set; }
+    }
+}

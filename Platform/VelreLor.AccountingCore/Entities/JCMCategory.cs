@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JCM Category record as the services use it.
+    /// </summary>
+    public class JCMCategory : EntityBase<JCMCategoryKey>
+    {
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
+
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public string Accumulate_As { get; set; }
+
+        /// <summary>Gets or sets the cost account.</summary>
+        public string Cost_Account { get; set; }
+
+        /// <summary>Gets or sets the cost code.</summary>
+        public string Cost_Code { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the exempt status.</summary>
+        public string Exempt_Status { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the status.</summary>
+        public short Status { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JCM Commitment Bus Entity record as the services use it.
+    /// </summary>
+    public class JCMCommitmentBusEntity
+    {
+        /// <summary>Gets or sets the commitment.</summary>
+        public string Commitment { get; set; }
+
+        /// <summary>Gets or sets the vendor name.</summary>
+        public string VendorName { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JCM Cost Code For Existence Check record as the services use it.
+    /// </summary>
+    public class JCMCostCodeForExistenceCheck
+    {
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public string Accumulate_As { get; set; }
+
+        /// <summary>Gets or sets the cost code.</summary>
+        public string Cost_Code { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+    }
+}

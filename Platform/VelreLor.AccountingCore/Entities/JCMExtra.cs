@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JCM Extra record as the services use it.
+    /// </summary>
+    public class JCMExtra : EntityBase<JCMExtraKey>
+    {
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the finance charge type.</summary>
+        public short FinanceChargeType { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the status.</summary>
+        public short Status { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JCM Job record as the services use it.
+    /// </summary>
+    public class JCMJob : EntityBase<JCMJobKey>
+    {
+        /// <summary>Gets or sets the status.</summary>
+        public string Status { get; set; }
+
+        /// <summary>
+        /// The status value values the services name.
+        /// </summary>
+        public enum StatusValue
+        {
+            /// <summary>Closed.</summary>
+            Closed = 0,
+        }
+    }
+}

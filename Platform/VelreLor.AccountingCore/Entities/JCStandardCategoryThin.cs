@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// JC Standard Category Thin record as the services use it.
+    /// </summary>
+    public class JCStandardCategoryThin
+    {
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public string Accumulate_As { get; set; }
+
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJ Commitment Co Detail record as the services use it.
+    /// </summary>
+    public class PJCommitmentCoDetail : EntityBase<PJCommitmentCoDetailKey>
+    {
+        /// <summary>Gets or sets the change request detl index.</summary>
+        public double ChangeRequestDetlIndex { get; set; }
+
+        /// <summary>Gets or sets the change request index.</summary>
+        public double ChangeRequestIndex { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// The pj contact type values the services name.
+    /// </summary>
+    public enum PJContactType
+    {
+        /// <summary>Person.</summary>
+        Person = 0,
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Equipment Save record as the services use it.
+    /// </summary>
+    public class PJFREquipmentSave : PJFRObservationBase<PJFREquipment, PJFREquipmentKey>
+    {
+        /// <summary>Gets or sets the equipment (the observation entity).</summary>
+        public PJFREquipment Equipment
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+
+        /// <summary>Gets or sets the renting party.</summary>
+        public string RentingParty { get; set; }
+    }
+}

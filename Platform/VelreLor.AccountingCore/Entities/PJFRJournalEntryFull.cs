@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Journal Entry Full record as the services use it.
+    /// </summary>
+    public class PJFRJournalEntryFull : PJFRObservationBase<PJFRJournalEntry, PJFRJournalEntryKey>
+    {
+        /// <summary>Gets or sets the journal entry (the observation entity).</summary>
+        public PJFRJournalEntry JournalEntry
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Material Full record as the services use it.
+    /// </summary>
+    public class PJFRMaterialFull : PJFRObservationBase<PJFRMaterial, PJFRMaterialKey>
+    {
+        /// <summary>Gets or sets the freight company.</summary>
+        public string FreightCompany { get; set; }
+
+        /// <summary>Gets or sets the material (the observation entity).</summary>
+        public PJFRMaterial Material
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+
+        /// <summary>Gets or sets the purchased from.</summary>
+        public string PurchasedFrom { get; set; }
+
+        /// <summary>Gets or sets the received by.</summary>
+        public string ReceivedBy { get; set; }
+    }
+}

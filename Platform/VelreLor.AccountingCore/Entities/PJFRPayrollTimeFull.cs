@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Payroll Time Full record as the services use it.
+    /// </summary>
+    public class PJFRPayrollTimeFull : PJFRObservationBase<PJFRPayrollTime, PJFRPayrollTimeKey>
+    {
+        /// <summary>Gets or sets the employee.</summary>
+        public PRMEmployee Employee { get; set; }
+
+        /// <summary>Gets or sets the payroll time (the observation entity).</summary>
+        public PJFRPayrollTime PayrollTime
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+    }
+}

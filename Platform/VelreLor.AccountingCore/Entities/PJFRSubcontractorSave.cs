@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Subcontractor Save record as the services use it.
+    /// </summary>
+    public class PJFRSubcontractorSave : PJFRObservationBase<PJFRSubcontractor, PJFRSubcontractorKey>
+    {
+        /// <summary>Gets or sets the hours worked.</summary>
+        public IEnumerable<object> HoursWorked { get; set; }
+
+        /// <summary>Gets or sets the subcontractor (the observation entity).</summary>
+        public PJFRSubcontractor Subcontractor
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+
+        /// <summary>Gets or sets the subcontractor contact.</summary>
+        public ABContactKey SubcontractorContact { get; set; }
+    }
+}

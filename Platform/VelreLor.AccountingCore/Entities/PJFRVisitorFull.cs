@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Visitor Full record as the services use it.
+    /// </summary>
+    public class PJFRVisitorFull : PJFRObservationBase<PJFRVisitor, PJFRVisitorKey>
+    {
+        /// <summary>Gets or sets the internal follow up contact.</summary>
+        public string InternalFollowUpContact { get; set; }
+
+        /// <summary>Gets or sets the person visited.</summary>
+        public string PersonVisited { get; set; }
+
+        /// <summary>Gets or sets the visiting company.</summary>
+        public string VisitingCompany { get; set; }
+
+        /// <summary>Gets or sets the visitor (the observation entity).</summary>
+        public PJFRVisitor Visitor
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJFR Work Activities Save record as the services use it.
+    /// </summary>
+    public class PJFRWorkActivitiesSave : PJFRObservationBase<PJFRWorkActivities, PJFRWorkActivitiesKey>
+    {
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the responsible company.</summary>
+        public string ResponsibleCompany { get; set; }
+
+        /// <summary>Gets or sets the work activities (the observation entity).</summary>
+        public PJFRWorkActivities WorkActivities
+        {
+            get { return Entity; }
+            set { Entity = value; }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJ Job Contact List record as the services use it.
+    /// </summary>
+    public class PJJobContactList
+    {
+        /// <summary>Gets or sets the contact id.</summary>
+        public string Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the contact sequence.</summary>
+        public string Contact_Sequence { get; set; }
+
+        /// <summary>Gets or sets the job index.</summary>
+        public double Job_Index { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Key of a PJ Job record.
+    /// </summary>
+    public class PJJobKey
+    {
+        /// <summary>Gets or sets the job index.</summary>
+        public double JobIndex { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJRFI Save record as the services use it.
+    /// </summary>
+    public class PJRFISave
+    {
+        /// <summary>Gets or sets the answered by contact.</summary>
+        public string AnsweredByContact { get; set; }
+
+        /// <summary>Gets or sets the cc contacts.</summary>
+        public IEnumerable<object> CCContacts { get; set; }
+
+        /// <summary>Gets or sets the custom fields.</summary>
+        public List<KeyValuePairDTO> CustomFields { get; set; }
+
+        /// <summary>Gets or sets the forwarded to contacts.</summary>
+        public IEnumerable<object> ForwardedToContacts { get; set; }
+
+        /// <summary>Gets or sets the pjrfi.</summary>
+        public string PJRFI { get; set; }
+
+        /// <summary>Gets or sets the received from contact.</summary>
+        public string ReceivedFromContact { get; set; }
+
+        /// <summary>Gets or sets the submitted by contact.</summary>
+        public string SubmittedByContact { get; set; }
+
+        /// <summary>Gets or sets the to contact.</summary>
+        public string ToContact { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PJ Transmittal Full record as the services use it.
+    /// </summary>
+    public class PJTransmittalFull
+    {
+        /// <summary>Gets or sets the cc contacts.</summary>
+        public List<PJContact> CCContacts { get; set; }
+
+        /// <summary>Gets or sets the pj transmittal.</summary>
+        public PJTransmittal PJTransmittal { get; set; }
+
+        /// <summary>Gets or sets the pj transmittal custom fields.</summary>
+        public CustomFields PJTransmittalCustomFields { get; set; }
+
+        /// <summary>Gets or sets the pj transmittal item list.</summary>
+        public List<PJTransmittalItem> PJTransmittalItemList { get; set; }
+
+        /// <summary>Gets or sets the to contacts.</summary>
+        public List<PJContact> ToContacts { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PRM Employee record as the services use it.
+    /// </summary>
+    public class PRMEmployee
+    {
+        /// <summary>Gets or sets the employee.</summary>
+        public string Employee { get; set; }
+
+        /// <summary>Gets or sets the rehire date.</summary>
+        public DateTime Rehire_Date { get; set; }
+
+        /// <summary>Gets or sets the termination date.</summary>
+        public DateTime Termination_Date { get; set; }
+    }
+}

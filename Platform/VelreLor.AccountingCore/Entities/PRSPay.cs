@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// PRS Pay record as the services use it.
+    /// </summary>
+    public class PRSPay : EntityBase<PRSPayKey>
+    {
+        /// <summary>Gets or sets the pay type.</summary>
+        public byte Pay_Type { get; set; }
+
+        /// <summary>Gets or sets the salary.</summary>
+        public bool Salary { get; set; }
+    }
+}

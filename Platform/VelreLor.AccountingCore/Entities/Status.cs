@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// The status values the services name.
+    /// </summary>
+    public enum Status
+    {
+        /// <summary>Active.</summary>
+        Active = 0,
+        /// <summary>Open.</summary>
+        Open = 1,
+    }
+}

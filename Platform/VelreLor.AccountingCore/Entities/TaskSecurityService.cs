@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Enums.JC;
+using VelreLor.AccountingCore.Enums.PJ;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Entities
+{
+    /// <summary>
+    /// Task Security Service record as the services use it.
+    /// </summary>
+    public class TaskSecurityService
+    {
+    }
+}

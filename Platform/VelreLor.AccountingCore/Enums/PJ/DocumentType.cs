@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace VelreLor.AccountingCore.Enums.PJ
+{
+    /// <summary>
+    /// The document type values the services name.
+    /// </summary>
+    public enum DocumentType
+    {
+        /// <summary>Field Report.</summary>
+        FieldReport = 0,
+    }
+}

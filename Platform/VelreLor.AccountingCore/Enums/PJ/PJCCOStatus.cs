@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+
+namespace VelreLor.AccountingCore.Enums.PJ
+{
+    /// <summary>
+    /// The pjcco status values the services name.
+    /// </summary>
+    public enum PJCCOStatus
+    {
+        /// <summary>Approved.</summary>
+        Approved = 0,
+        /// <summary>Open.</summary>
+        Open = 1,
+        /// <summary>Pending.</summary>
+        Pending = 2,
+        /// <summary>Reject.</summary>
+        Reject = 3,
+        /// <summary>Void.</summary>
+        Void = 4,
+    }
+}
