@@ -1,5 +1,6 @@
 using System;
 using Sage.GeneratedORM.Common;
+using VelreLor.AccountingCore.DTO.Enum;
 
 namespace VelreLor.AccountingCore.DTO
 {
@@ -46,10 +47,7 @@ namespace VelreLor.AccountingCore.DTO
         public InboxItem ToSUDA(InboxItem inboxItem)
         {
             InboxItem row = inboxItem ?? new InboxItem();
-            row.Name = Name;
-            row.Description = Description;
             row.Status = Status;
-            row.AttachmentId = AttachmentId;
             return row;
         }
     }
@@ -74,10 +72,7 @@ namespace VelreLor.AccountingCore.DTO
             return new InboxItemDTO
             {
                 Id = inboxItem._Id,
-                Name = inboxItem.Name,
-                Description = inboxItem.Description,
                 Status = inboxItem.Status,
-                AttachmentId = inboxItem.AttachmentId,
                 RowVersion = inboxItem._RowVersion
             };
         }

@@ -108,7 +108,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the sequence.
         /// </summary>
-        public string Sequence { get; set; }
+        public double Sequence { get; set; }
 
         /// <summary>
         /// Gets or sets the subcontract.

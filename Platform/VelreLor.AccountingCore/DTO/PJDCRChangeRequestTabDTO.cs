@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace VelreLor.AccountingCore.DTO
@@ -20,7 +21,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cc contacts.
         /// </summary>
-        public string CcContacts { get; set; }
+        public IEnumerable<string> CcContacts { get; set; }
 
         /// <summary>
         /// Gets or sets the change order index.

@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the sequence.
         /// </summary>
-        public string Sequence { get; set; }
+        public double Sequence { get; set; }
 
         /// <summary>
         /// Gets or sets the spec section.

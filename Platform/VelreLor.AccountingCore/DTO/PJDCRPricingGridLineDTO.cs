@@ -120,7 +120,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the equipment cost per unit.
         /// </summary>
-        public string Equipment_Cost_Per_Unit { get; set; }
+        public double Equipment_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the equipment price.
@@ -130,7 +130,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the equipment price per unit.
         /// </summary>
-        public string Equipment_Price_Per_Unit { get; set; }
+        public double Equipment_Price_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the equipment quantity.
@@ -170,7 +170,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the labor cost per unit.
         /// </summary>
-        public string Labor_Cost_Per_Unit { get; set; }
+        public double Labor_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the labor price.
@@ -180,7 +180,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the labor price per unit.
         /// </summary>
-        public string Labor_Price_Per_Unit { get; set; }
+        public double Labor_Price_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the labor quantity.
@@ -205,7 +205,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the material cost per unit.
         /// </summary>
-        public string Material_Cost_Per_Unit { get; set; }
+        public double Material_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the material price.
@@ -215,7 +215,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the material price per unit.
         /// </summary>
-        public string Material_Price_Per_Unit { get; set; }
+        public double Material_Price_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the material quantity.
@@ -250,7 +250,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the other cost per unit.
         /// </summary>
-        public string Other_Cost_Per_Unit { get; set; }
+        public double Other_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the other price.
@@ -260,7 +260,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the other price per unit.
         /// </summary>
-        public string Other_Price_Per_Unit { get; set; }
+        public double Other_Price_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the other quantity.
@@ -285,7 +285,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the overhead cost per unit.
         /// </summary>
-        public string Overhead_Cost_Per_Unit { get; set; }
+        public double Overhead_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the overhead price.
@@ -295,7 +295,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the overhead price per unit.
         /// </summary>
-        public string Overhead_Price_Per_Unit { get; set; }
+        public double Overhead_Price_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the overhead quantity.
@@ -375,7 +375,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the sequence.
         /// </summary>
-        public string Sequence { get; set; }
+        public double Sequence { get; set; }
 
         /// <summary>
         /// Gets or sets the SOV last sent status.
@@ -400,7 +400,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the subcontract cost per unit.
         /// </summary>
-        public string Subcontract_Cost_Per_Unit { get; set; }
+        public double Subcontract_Cost_Per_Unit { get; set; }
 
         /// <summary>
         /// Gets or sets the subcontract price.
@@ -410,7 +410,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the subcontract price unit.
         /// </summary>
-        public string Subcontract_PriceUnit { get; set; }
+        public double Subcontract_PriceUnit { get; set; }
 
         /// <summary>
         /// Gets or sets the subcontract quantity.
@@ -460,7 +460,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the unit price CI.
         /// </summary>
-        public string Unit_Price_CI { get; set; }
+        public double Unit_Price_CI { get; set; }
 
         /// <summary>
         /// Gets or sets the user amt.

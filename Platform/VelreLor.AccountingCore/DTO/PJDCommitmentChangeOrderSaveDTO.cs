@@ -60,7 +60,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the job index.
         /// </summary>
-        public double JobIndex { get; set; }
+        public double? JobIndex { get; set; }
 
         /// <summary>
         /// Gets or sets the number.

@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the frid.
         /// </summary>
-        public int frid { get; set; }
+        public double frid { get; set; }
 
         /// <summary>
         /// Gets or sets the sort field.

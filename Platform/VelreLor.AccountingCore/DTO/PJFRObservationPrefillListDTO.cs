@@ -13,6 +13,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the prefill list.
         /// </summary>
-        public PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.EnhancedList PrefillList { get; set; }
+        public T PrefillList { get; set; }
     }
 }

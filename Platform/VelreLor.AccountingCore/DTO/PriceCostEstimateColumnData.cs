@@ -13,16 +13,16 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the column sequence.
         /// </summary>
-        public string ColumnSequence { get; set; }
+        public double ColumnSequence { get; set; }
 
         /// <summary>
         /// Gets or sets the sort.
         /// </summary>
-        public string Sort { get; set; }
+        public double Sort { get; set; }
 
         /// <summary>
         /// Gets or sets the visible.
         /// </summary>
-        public string Visible { get; set; }
+        public bool Visible { get; set; }
     }
 }

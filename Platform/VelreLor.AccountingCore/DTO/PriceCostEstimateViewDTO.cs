@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the freeze column.
         /// </summary>
-        public string FreezeColumn { get; set; }
+        public double FreezeColumn { get; set; }
 
         /// <summary>
         /// Gets or sets the name.

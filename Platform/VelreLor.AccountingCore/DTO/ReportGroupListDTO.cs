@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -18,6 +20,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the report group id.
         /// </summary>
-        public string ReportGroupId { get; set; }
+        public Guid ReportGroupId { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
