@@ -17,5 +17,7 @@ namespace VelreLor.AccountingCore.Interfaces
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
         ABCompany Get(string p0);
+        /// <summary>Member the callers use.</summary>
+        ABCompany Get(ABCompanyKey p0);
     }
 }

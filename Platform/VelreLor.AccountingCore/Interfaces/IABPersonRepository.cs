@@ -15,5 +15,7 @@ namespace VelreLor.AccountingCore.Interfaces
     {
         /// <summary>Member the callers use.</summary>
         ABPerson Get(string p0);
+        /// <summary>Member the callers use.</summary>
+        ABPerson Get(ABPersonKey p0);
     }
 }

@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IAPVendorRepository
     {
         /// <summary>Member the callers use.</summary>
-        APVendor Get(object p0);
+        APVendor Get(string p0);
     }
 }

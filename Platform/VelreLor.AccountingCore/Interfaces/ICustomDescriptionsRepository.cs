@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         bool GetCapitals(short p0);
         /// <summary>Member the callers use.</summary>
-        object GetFieldWidth(int p0);
+        int GetFieldWidth(int p0);
         /// <summary>Member the callers use.</summary>
         string GetSectionDescription(int p0, int p1, object p2);
         /// <summary>Member the callers use.</summary>

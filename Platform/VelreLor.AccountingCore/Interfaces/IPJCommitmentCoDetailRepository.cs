@@ -18,6 +18,8 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJCommitmentCoDetail Get(PJCommitmentCoDetailKey p0);
         /// <summary>Member the callers use.</summary>
+        PJCommitmentCoDetail Get(double p0);
+        /// <summary>Member the callers use.</summary>
         void Update(PJCommitmentCoDetail p0);
     }
 }

@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         bool Exists(PJDMeetingMinutesAttendeeKey p0);
         /// <summary>Member the callers use.</summary>
-        object Get(PJDMeetingMinutesAttendeeKey p0);
+        IPJDMeetingMinutesAttendee Get(PJDMeetingMinutesAttendeeKey p0);
     }
 }

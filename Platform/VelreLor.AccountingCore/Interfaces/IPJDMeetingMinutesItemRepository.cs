@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         bool Exists(PJDMeetingMinutesItemKey p0);
         /// <summary>Member the callers use.</summary>
-        object Get(PJDMeetingMinutesItemKey p0);
+        IPJDMeetingMinutesItem Get(PJDMeetingMinutesItemKey p0);
     }
 }

@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJJobContactList p0);
         /// <summary>Member the callers use.</summary>
-        PJJobContactList GetByJobAndContact(long p0, string p1);
+        PJJobContactList GetByJobAndContact(double p0, string p1);
         /// <summary>Member the callers use.</summary>
         void Initialize(PJJobContactList p0);
         /// <summary>Member the callers use.</summary>

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingServices.Interfaces.Service.PJ
         /// deletingFieldReport indicates that the parent report is being deleted along with the
         /// observations.
         /// </summary>
-        void RemoveList(IEnumerable<double> indexList, bool deletingFieldReport);
+        void RemoveList(IEnumerable<double> indexList, bool doReconcileTotals);
 
         TEntity Save(TEntitySave fullEntity);
 
