@@ -26,6 +26,7 @@ namespace VelreLor.AccountingCore.Constants
                 { LogTask.Delete, "Delete" },
                 { LogTask.Deleted, "Deleted" },
                 { LogTask.DeleteFieldReport, "Delete Field Report" },
+                { LogTask.DeletedFieldReport, "Deleted with Field Report" },
                 { LogTask.FIELD_REPORT, "Field Report" },
                 { LogTask.FIELD_REPORT_VISITOR, "Field Report Visitor" },
                 { LogTask.LogAdd, "Added" },
@@ -55,6 +56,8 @@ namespace VelreLor.AccountingCore.Constants
                 Deleted,
                 /// <summary>The whole field report is being deleted.</summary>
                 DeleteFieldReport,
+                /// <summary>The entry was deleted with its field report.</summary>
+                DeletedFieldReport,
                 /// <summary>The field report header.</summary>
                 FIELD_REPORT,
                 /// <summary>A visitor of the field report.</summary>

@@ -11,8 +11,13 @@ namespace VelreLor.AccountingCore.DTO
         public string ExampleFormat { get; set; }
 
         /// <summary>
+        /// Gets or sets the example of the key format with the section names.
+        /// </summary>
+        public string ExampleFormatWithSectionNames { get; set; }
+
+        /// <summary>
         /// Gets or sets the unformatted max length.
         /// </summary>
-        public string UnformattedMaxLength { get; set; }
+        public int UnformattedMaxLength { get; set; }
     }
 }

@@ -1,5 +1,6 @@
-using System.Collections.Generic;
 using System;
+using System.Collections.Generic;
+using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
@@ -11,12 +12,12 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the add ons changed added.
         /// </summary>
-        public List<object> AddOnsChangedAdded { get; set; }
+        public List<PJDCRAddOnItemDTO> AddOnsChangedAdded { get; set; }
 
         /// <summary>
         /// Gets or sets the add ons deleted.
         /// </summary>
-        public List<object> AddOnsDeleted { get; set; }
+        public List<PJDCRAddOnItemDeleteDTO> AddOnsDeleted { get; set; }
 
         /// <summary>
         /// Gets or sets the change request index.
@@ -31,21 +32,21 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the CR status.
         /// </summary>
-        public string CR_Status { get; set; }
+        public ChangeRequestStatus CR_Status { get; set; }
 
         /// <summary>
         /// Gets or sets the details changed added.
         /// </summary>
-        public List<object> DetailsChangedAdded { get; set; }
+        public List<PJDCRDetailItemDTO> DetailsChangedAdded { get; set; }
 
         /// <summary>
         /// Gets or sets the details deleted.
         /// </summary>
-        public List<object> DetailsDeleted { get; set; }
+        public List<PJDCRDetailItemDeleteDTO> DetailsDeleted { get; set; }
 
         /// <summary>
         /// Gets or sets the pricing method.
         /// </summary>
-        public string Pricing_Method { get; set; }
+        public short Pricing_Method { get; set; }
     }
 }

@@ -1,21 +1,17 @@
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJD change request pricing method values.
+    /// The pricing methods of a change request (0 is markup percentage); also the names of the price/cost views.
     /// </summary>
-    public enum PJDChangeRequestPricingMethod
+    public enum PJDChangeRequestPricingMethod : short
     {
-        /// <summary>
-        /// The lump sum value.
-        /// </summary>
-        LumpSum,
-        /// <summary>
-        /// The time and material value.
-        /// </summary>
-        TimeAndMaterial,
-        /// <summary>
-        /// The time and materials value.
-        /// </summary>
-        TimeAndMaterials
+        /// <summary>Lump sum.</summary>
+        LumpSum = 1,
+
+        /// <summary>Time and materials.</summary>
+        TimeAndMaterial = 2,
+
+        /// <summary>Time and materials (the name the detail views use).</summary>
+        TimeAndMaterials = TimeAndMaterial
     }
 }

@@ -1,9 +1,11 @@
+using VelreLor.AccountingCore.Entities;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF equipment list and count.
+    /// A page of equipment observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFEquipmentListAndCount
+    public class PJFEquipmentListAndCount : PJFObservationList<PJFREquipmentFull>
     {
     }
 }

@@ -1,9 +1,11 @@
+using VelreLor.AccountingCore.Entities;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF extra list and count.
+    /// A page of extra observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFExtraListAndCount
+    public class PJFExtraListAndCount : PJFObservationList<PJFRExtraFull>
     {
     }
 }

@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF journal entry list and count.
+    /// A page of journal entry observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFJournalEntryListAndCount
+    public class PJFJournalEntryListAndCount : PJFObservationList<PJFRJournalEntryFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRJournalEntryFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

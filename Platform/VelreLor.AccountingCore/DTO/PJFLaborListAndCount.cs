@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF labor list and count.
+    /// A page of labor observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFLaborListAndCount
+    public class PJFLaborListAndCount : PJFObservationList<PJFRLaborFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRLaborFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

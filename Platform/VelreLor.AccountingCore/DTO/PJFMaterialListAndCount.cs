@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF material list and count.
+    /// A page of material observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFMaterialListAndCount
+    public class PJFMaterialListAndCount : PJFObservationList<PJFRMaterialFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRMaterialFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

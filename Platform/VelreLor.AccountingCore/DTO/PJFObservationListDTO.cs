@@ -1,18 +1,33 @@
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF observation list DTO.
+    /// A request for a page of the observations of one field report.
     /// </summary>
-    public class PJFObservationListDTO
+    public class PJFObservationListDTO : IPJFObservationListDTO
     {
         /// <summary>
-        /// Gets or sets the frid.
+        /// Gets or sets the field report index.
         /// </summary>
         public double frid { get; set; }
 
         /// <summary>
-        /// Gets or sets the sort field.
+        /// Gets or sets the number of rows to skip.
+        /// </summary>
+        public int Skip { get; set; }
+
+        /// <summary>
+        /// Gets or sets the number of rows to take.
+        /// </summary>
+        public int Take { get; set; }
+
+        /// <summary>
+        /// Gets or sets the field to sort by.
         /// </summary>
         public string SortField { get; set; }
+
+        /// <summary>
+        /// Gets or sets the direction to sort in.
+        /// </summary>
+        public SortDirection SortDirection { get; set; }
     }
 }

@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF payroll time list and count.
+    /// A page of payroll time observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFPayrollTimeListAndCount
+    public class PJFPayrollTimeListAndCount : PJFObservationList<PJFRPayrollTimeFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRPayrollTimeFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

@@ -3,31 +3,7 @@ namespace VelreLor.AccountingCore.DTO
     /// <summary>
     /// The PJFR labor list DTO.
     /// </summary>
-    public class PJFRLaborListDTO
+    public class PJFRLaborListDTO : PJFRObservationListDTO
     {
-        /// <summary>
-        /// Gets or sets the FRID.
-        /// </summary>
-        public double FRID { get; set; }
-
-        /// <summary>
-        /// Gets or sets the skip.
-        /// </summary>
-        public int Skip { get; set; }
-
-        /// <summary>
-        /// Gets or sets the sort direction.
-        /// </summary>
-        public SortDirection SortDirection { get; set; }
-
-        /// <summary>
-        /// Gets or sets the sort field.
-        /// </summary>
-        public string SortField { get; set; }
-
-        /// <summary>
-        /// Gets or sets the take.
-        /// </summary>
-        public int Take { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the FRID.
         /// </summary>
-        public string FRID { get; set; }
+        public double FRID { get; set; }
 
         /// <summary>
         /// Gets or sets the skip.

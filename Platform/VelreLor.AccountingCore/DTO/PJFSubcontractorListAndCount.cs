@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF subcontractor list and count.
+    /// A page of subcontractor observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFSubcontractorListAndCount
+    public class PJFSubcontractorListAndCount : PJFObservationList<PJFRSubcontractorFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRSubcontractorFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

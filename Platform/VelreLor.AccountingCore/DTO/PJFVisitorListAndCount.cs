@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF visitor list and count.
+    /// A page of visitor observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFVisitorListAndCount
+    public class PJFVisitorListAndCount : PJFObservationList<PJFRVisitorFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRVisitorFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

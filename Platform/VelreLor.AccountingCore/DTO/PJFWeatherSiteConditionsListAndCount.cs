@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF weather site conditions list and count.
+    /// A page of weather site conditions observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFWeatherSiteConditionsListAndCount
+    public class PJFWeatherSiteConditionsListAndCount : PJFObservationList<PJFRWeatherSiteConditionsFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRWeatherSiteConditionsFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

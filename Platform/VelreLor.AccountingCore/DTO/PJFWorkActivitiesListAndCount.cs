@@ -1,21 +1,11 @@
-using System.Collections.ObjectModel;
 using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The PJF work activities list and count.
+    /// A page of work activities observations of a field report with the count of all rows.
     /// </summary>
-    public class PJFWorkActivitiesListAndCount
+    public class PJFWorkActivitiesListAndCount : PJFObservationList<PJFRWorkActivitiesFull>
     {
-        /// <summary>
-        /// Gets or sets the list.
-        /// </summary>
-        public Collection<PJFRWorkActivitiesFull> List { get; set; }
-
-        /// <summary>
-        /// Gets or sets the total row count.
-        /// </summary>
-        public int TotalRowCount { get; set; }
     }
 }

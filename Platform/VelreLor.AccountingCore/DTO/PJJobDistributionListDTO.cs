@@ -1,3 +1,5 @@
+using VelreLor.AccountingCore.DTO.Enum;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the contact type view.
         /// </summary>
-        public string ContactTypeView { get; set; }
+        public ABContactType? ContactTypeView { get; set; }
 
         /// <summary>
         /// Gets or sets the job index.

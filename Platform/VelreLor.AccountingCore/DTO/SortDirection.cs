@@ -1,25 +1,20 @@
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The sort direction values.
+    /// The direction a list is sorted in; each direction has a short and a long name.
     /// </summary>
     public enum SortDirection
     {
-        /// <summary>
-        /// The ASC value.
-        /// </summary>
-        ASC,
-        /// <summary>
-        /// The ascending value.
-        /// </summary>
-        Ascending,
-        /// <summary>
-        /// The DESC value.
-        /// </summary>
-        DESC,
-        /// <summary>
-        /// The descending value.
-        /// </summary>
-        Descending
+        /// <summary>Ascending.</summary>
+        Ascending = 0,
+
+        /// <summary>Ascending (short name).</summary>
+        ASC = Ascending,
+
+        /// <summary>Descending.</summary>
+        Descending = 1,
+
+        /// <summary>Descending (short name).</summary>
+        DESC = Descending
     }
 }

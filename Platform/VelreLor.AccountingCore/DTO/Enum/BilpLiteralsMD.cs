@@ -1,15 +1,19 @@
-using System;
-
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
-    /// The bilp literals MD values.
+    /// Literal values of the change request data, grouped by field.
     /// </summary>
-    public enum BilpLiteralsMD
+    public static class BilpLiteralsMD
     {
         /// <summary>
-        /// The pricing method value.
+        /// The pricing methods of a change request (0 is markup percentage).
         /// </summary>
-        PricingMethod
+        public enum PricingMethod : short
+        {
+            /// <summary>Lump sum.</summary>
+            LumpSum = 1,
+            /// <summary>Time and materials.</summary>
+            TimeAndMaterial = 2
+        }
     }
 }

@@ -1,15 +1,11 @@
-using System;
-
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
-    /// The category usage values.
+    /// Values of the Category_Usage setting of Job Cost.
     /// </summary>
-    public enum CategoryUsage
+    public static class CategoryUsage
     {
-        /// <summary>
-        /// The category value.
-        /// </summary>
-        Category
+        /// <summary>Categories are used.</summary>
+        public const short Category = 1;
     }
 }

@@ -1,19 +1,14 @@
-using System;
-
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
-    /// The change request detail type values.
+    /// The kinds of a change request detail line as stored in its Type field.
     /// </summary>
-    public enum ChangeRequestDetailType
+    public static class ChangeRequestDetailType
     {
-        /// <summary>
-        /// The cost value.
-        /// </summary>
-        Cost,
-        /// <summary>
-        /// The price and cost value.
-        /// </summary>
-        PriceAndCost
+        /// <summary>A line with a price and a cost.</summary>
+        public const short PriceAndCost = 0;
+
+        /// <summary>A line with a cost only.</summary>
+        public const short Cost = 1;
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>

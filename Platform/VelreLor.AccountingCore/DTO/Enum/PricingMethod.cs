@@ -1,19 +1,14 @@
-using System;
-
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
-    /// The pricing method values.
+    /// The pricing methods of a change request as stored in its Pricing_Method field (0 is markup percentage).
     /// </summary>
-    public enum PricingMethod
+    public static class PricingMethod
     {
-        /// <summary>
-        /// The lump sum value.
-        /// </summary>
-        LumpSum,
-        /// <summary>
-        /// The time and materials value.
-        /// </summary>
-        TimeAndMaterials
+        /// <summary>Lump sum.</summary>
+        public const short LumpSum = 1;
+
+        /// <summary>Time and materials.</summary>
+        public const short TimeAndMaterials = 2;
     }
 }
