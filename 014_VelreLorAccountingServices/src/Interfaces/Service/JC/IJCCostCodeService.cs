@@ -51,7 +51,7 @@ namespace VelreLor.AccountingServices.Interfaces.Service.JC
         /// </summary>
         string CreateCostCodeAndCategory(ref string Job, ref string Extra, ref string costCode, string Category, ITaskSecurityService securityService);
         JCStandardCategory GetCategoryFromStandardCategory(string category);
-        void ValidateCostCodeLevelIsCorrect(string costCode, int nGroupLevel);
+        void ValidateCostCodeLevelIsCorrect(string costCode, int nGroupLevel = 0);
         /// <summary>
         /// The result may be placed in msg, which is passed by reference.
         /// </summary>

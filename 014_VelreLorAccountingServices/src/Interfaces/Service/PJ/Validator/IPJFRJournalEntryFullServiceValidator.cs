@@ -7,5 +7,10 @@ namespace VelreLor.AccountingServices.Interfaces.Service.PJ.Validator
     /// </summary>
     public interface IPJFRJournalEntryFullServiceValidator : IPJFRObservationServiceValidator<PJFRJournalEntry, PJFRJournalEntryKey, PJFRJournalEntryFull>
     {
+        /// <summary>
+        /// Returns the stored journal entry with the key; throwIfNull asks for the check that
+        /// throws when it is missing.
+        /// </summary>
+        new PJFRJournalEntry Exists(PJFRJournalEntryKey key, bool throwIfNull = false);
     }
 }
