@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        ABCompanyPersonAddress Get(ABCompanyPersonAddressKey p0);
+        ABCompanyPersonAddress Get(ABCompanyPersonAddressKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<ABCompanyPersonAddress> GetByContactID(object p0);
     }

@@ -18,6 +18,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         ABCompany Get(string p0);
         /// <summary>Member the callers use.</summary>
-        ABCompany Get(ABCompanyKey p0);
+        ABCompany Get(ABCompanyKey key);
     }
 }

@@ -15,17 +15,17 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IABContactRepository : IEnhancedRepository<ABContact, ABContactKey>
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(ABContactKey p0);
+        bool Exists(ABContactKey key);
         /// <summary>Member the callers use.</summary>
         bool Exists(string p0);
         /// <summary>Member the callers use.</summary>
-        ABContact Get(ABContactKey p0);
+        ABContact Get(ABContactKey key);
         /// <summary>Member the callers use.</summary>
         ABContact Get(string p0);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<ABContact> GetContactsByContactIds(Collection<string> p0);
+        IEnumerable<ABContact> GetContactsByContactIds(Collection<string> items);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<ABContact> GetContactsByContactIds(ICollection<string> p0);
+        IEnumerable<ABContact> GetContactsByContactIds(ICollection<string> items);
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>

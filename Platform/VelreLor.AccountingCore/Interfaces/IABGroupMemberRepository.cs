@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(ABGroupMember p0);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<ABGroupMember> GetList(ABGroupMemberKey p0);
+        IEnumerable<ABGroupMember> GetList(ABGroupMemberKey key);
         /// <summary>Member the callers use.</summary>
         void InitializeDefaults(ABGroupMember p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(ABGroupMemberKey p0);
+        void Remove(ABGroupMemberKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<ABGroupMember> GetByContactID(Guid p0);
     }

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IABGroupRepository : IEnhancedRepository<ABGroup, ABGroupKey>
     {
         /// <summary>Member the callers use.</summary>
-        ABGroup Get(ABGroupKey p0);
+        ABGroup Get(ABGroupKey key);
         /// <summary>Member the callers use.</summary>
         void Add(ABGroup p0);
     }

@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         ABPerson Get(string p0);
         /// <summary>Member the callers use.</summary>
-        ABPerson Get(ABPersonKey p0);
+        ABPerson Get(ABPersonKey key);
     }
 }

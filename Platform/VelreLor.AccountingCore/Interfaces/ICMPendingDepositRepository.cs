@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(CMPendingDeposit p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(CMPendingDepositKey p0);
+        void Remove(CMPendingDepositKey key);
     }
 }

@@ -16,6 +16,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(CMTBatch p0);
         /// <summary>Member the callers use.</summary>
-        CMTBatch Get(CMTBatchKey p0);
+        CMTBatch Get(CMTBatchKey key);
     }
 }

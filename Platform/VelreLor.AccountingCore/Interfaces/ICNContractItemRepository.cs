@@ -14,15 +14,15 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ICNContractItemRepository : IEnhancedRepository<CNContractItem, CNContractItemKey>
     {
         /// <summary>Member the callers use.</summary>
-        CNContractItem Get(CNContractItemKey p0);
+        CNContractItem Get(CNContractItemKey key);
         /// <summary>Member the callers use.</summary>
         void Add(CNContractItem p0);
         /// <summary>Member the callers use.</summary>
-        CNContractItem GetPreviousContractItem(CNContractItemKey p0);
+        CNContractItem GetPreviousContractItem(CNContractItemKey key);
         /// <summary>Member the callers use.</summary>
         void Initialize(CNContractItem p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(CNContractItemKey p0);
+        void Remove(CNContractItemKey key);
         /// <summary>Member the callers use.</summary>
         void Update(CNContractItem p0);
     }

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         bool Exists(object p0);
         /// <summary>Member the callers use.</summary>
-        CtlFileLocations Get(CtlFileLocationsKey p0);
+        CtlFileLocations Get(CtlFileLocationsKey key);
         /// <summary>Member the callers use.</summary>
         void Remove(object p0);
         /// <summary>Member the callers use.</summary>

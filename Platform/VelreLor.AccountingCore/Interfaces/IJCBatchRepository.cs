@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCBatch p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(JCBatchKey p0);
+        bool Exists(JCBatchKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCBatch> GetAll(string p0);
         /// <summary>Member the callers use.</summary>

@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCJobCategory p0);
         /// <summary>Member the callers use.</summary>
-        JCJobCategory Get(JCJobCategoryKey p0);
+        JCJobCategory Get(JCJobCategoryKey key);
         /// <summary>Member the callers use.</summary>
         void Initialize(JCJobCategory p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCJobCategoryKey p0);
+        void Remove(JCJobCategoryKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCJobCategory p0);
     }

@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCJobCostCode p0);
         /// <summary>Member the callers use.</summary>
-        JCJobCostCode Get(JCJobCostCodeKey p0);
+        JCJobCostCode Get(JCJobCostCodeKey key);
         /// <summary>Member the callers use.</summary>
         void Initialize(JCJobCostCode p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCJobCostCodeKey p0);
+        void Remove(JCJobCostCodeKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCJobCostCode p0);
     }

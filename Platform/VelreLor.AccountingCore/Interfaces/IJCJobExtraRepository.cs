@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCJobExtra p0);
         /// <summary>Member the callers use.</summary>
-        JCJobExtra Get(JCJobExtraKey p0);
+        JCJobExtra Get(JCJobExtraKey key);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCJobExtraKey p0);
+        void Remove(JCJobExtraKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCJobExtra p0);
     }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCJobThinRepository : IEnhancedRepository<JCJobThin, JCJobThinKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCJobThin Get(JCJobThinKey p0);
+        JCJobThin Get(JCJobThinKey key);
     }
 }

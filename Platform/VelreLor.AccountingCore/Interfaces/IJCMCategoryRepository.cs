@@ -19,13 +19,13 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCMCategory p0);
         /// <summary>Member the callers use.</summary>
-        JCMCategory Get(JCMCategoryKey p0);
+        JCMCategory Get(JCMCategoryKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCategory> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCategory> GetListByJobAndExtraAndCostCode(string p0, string p1, string p2, int limit);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCMCategoryKey p0);
+        void Remove(JCMCategoryKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCMCategory p0);
     }

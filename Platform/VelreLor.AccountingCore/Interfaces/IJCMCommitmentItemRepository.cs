@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCommitmentItemRepository : IEnhancedRepository<JCMCommitmentItem, JCMCommitmentItemKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCMCommitmentItem Get(JCMCommitmentItemKey p0);
+        JCMCommitmentItem Get(JCMCommitmentItemKey key);
         /// <summary>Member the callers use.</summary>
         void Add(JCMCommitmentItem p0);
         /// <summary>Member the callers use.</summary>

@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMCommitmentRepository : IEnhancedRepository<JCMCommitment, JCMCommitmentKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCMCommitment Get(JCMCommitmentKey p0);
+        JCMCommitment Get(JCMCommitmentKey key);
         /// <summary>Member the callers use.</summary>
         void Update(object p0);
         /// <summary>Member the callers use.</summary>

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCMCostCode p0);
         /// <summary>Member the callers use.</summary>
-        JCMCostCode Get(JCMCostCodeKey p0);
+        JCMCostCode Get(JCMCostCodeKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCostCode> GetListByJob(string p0);
         /// <summary>Member the callers use.</summary>
@@ -28,7 +28,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMCostCode> GetListByJobAndExtraAndGroupCostCode(string p0, string p1, bool p2, int limit);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCMCostCodeKey p0);
+        void Remove(JCMCostCodeKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCMCostCode p0);
     }

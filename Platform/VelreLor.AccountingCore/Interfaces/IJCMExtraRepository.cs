@@ -18,13 +18,13 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(JCMExtra p0);
         /// <summary>Member the callers use.</summary>
-        JCMExtra Get(JCMExtraKey p0);
+        JCMExtra Get(JCMExtraKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMExtra> GetListByJob(string p0);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCMExtra> GetListByJob(string p0, int limit);
         /// <summary>Member the callers use.</summary>
-        void Remove(JCMExtraKey p0);
+        void Remove(JCMExtraKey key);
         /// <summary>Member the callers use.</summary>
         void Update(JCMExtra p0);
     }

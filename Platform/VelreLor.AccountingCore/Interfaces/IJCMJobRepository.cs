@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCMJobRepository : IEnhancedRepository<JCMJob, JCMJobKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCMJob Get(JCMJobKey p0);
+        JCMJob Get(JCMJobKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository : IEnhancedRepository<JCPercentCompleteAndProductionUnitsInPlaceByCostCode, JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCPercentCompleteAndProductionUnitsInPlaceByCostCode Get(JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey p0);
+        JCPercentCompleteAndProductionUnitsInPlaceByCostCode Get(JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCPercentCompleteByCategoryRepository
     {
         /// <summary>Member the callers use.</summary>
-        IJCPercentComplete Get(JCPercentCompleteByCategoryKey p0);
+        IJCPercentComplete Get(JCPercentCompleteByCategoryKey key);
     }
 }

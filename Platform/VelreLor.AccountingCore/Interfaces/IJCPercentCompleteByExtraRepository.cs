@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCPercentCompleteByExtraRepository
     {
         /// <summary>Member the callers use.</summary>
-        IJCPercentComplete Get(JCPercentCompleteByExtraKey p0);
+        IJCPercentComplete Get(JCPercentCompleteByExtraKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IJCPercentCompleteByJobRepository
     {
         /// <summary>Member the callers use.</summary>
-        IJCPercentComplete Get(JCPercentCompleteByJobKey p0);
+        IJCPercentComplete Get(JCPercentCompleteByJobKey key);
     }
 }

@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJChangeOrder AddWithReturn(PJChangeOrder p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJChangeOrderKey p0);
+        bool Exists(PJChangeOrderKey key);
         /// <summary>Member the callers use.</summary>
         PJChangeOrder Get(double p0);
         /// <summary>Member the callers use.</summary>
-        PJChangeOrder Get(PJChangeOrderKey p0);
+        PJChangeOrder Get(PJChangeOrderKey key);
         /// <summary>Member the callers use.</summary>
         string GetLastNumber(double p0);
         /// <summary>Member the callers use.</summary>

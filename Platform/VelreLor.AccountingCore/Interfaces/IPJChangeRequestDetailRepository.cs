@@ -16,15 +16,15 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequestDetail p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJChangeRequestDetailKey p0);
+        bool Exists(PJChangeRequestDetailKey key);
         /// <summary>Member the callers use.</summary>
-        PJChangeRequestDetail Get(PJChangeRequestDetailKey p0);
+        PJChangeRequestDetail Get(PJChangeRequestDetailKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJChangeRequestDetail> GetByChangeRequestIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJChangeRequestDetailKey p0);
+        void Remove(PJChangeRequestDetailKey key);
         /// <summary>Member the callers use.</summary>
-        void RemoveMany(double p0, IEnumerable<double> p1);
+        void RemoveMany(double p0, IEnumerable<double> items);
         /// <summary>Member the callers use.</summary>
         IList<PJChangeRequestDetail> RemoveMany(double p0);
         /// <summary>Member the callers use.</summary>

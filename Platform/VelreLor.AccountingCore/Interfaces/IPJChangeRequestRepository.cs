@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequest p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJChangeRequestKey p0);
+        bool Exists(PJChangeRequestKey key);
         /// <summary>Member the callers use.</summary>
-        PJChangeRequest Get(PJChangeRequestKey p0);
+        PJChangeRequest Get(PJChangeRequestKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJChangeRequest> GetByJobIndexAndSequence(double p0);
         /// <summary>Member the callers use.</summary>
@@ -28,13 +28,13 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJChangeRequest> GetListByChangeOrderIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        PJChangeRequest GetWithLock(PJChangeRequestKey p0);
+        PJChangeRequest GetWithLock(PJChangeRequestKey key);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJChangeRequestKey p0);
+        void Remove(PJChangeRequestKey key);
         /// <summary>Member the callers use.</summary>
-        PJChangeRequest Remove(PJDChangeRequestDeleteDTO p0);
+        PJChangeRequest Remove(PJDChangeRequestDeleteDTO dto);
         /// <summary>Member the callers use.</summary>
-        PJDCRChangeRequestNotesSaveOutputDTO SaveNotes(PJDCRChangeRequestNotesSaveDTO p0);
+        PJDCRChangeRequestNotesSaveOutputDTO SaveNotes(PJDCRChangeRequestNotesSaveDTO dto);
         /// <summary>Member the callers use.</summary>
         void Update(PJChangeRequest p0);
     }

@@ -16,8 +16,8 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJChangeRequestTotal p0);
         /// <summary>Member the callers use.</summary>
-        PJChangeRequestTotal Get(PJChangeRequestTotalKey p0);
+        PJChangeRequestTotal Get(PJChangeRequestTotalKey key);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJChangeRequestTotalKey p0);
+        void Remove(PJChangeRequestTotalKey key);
     }
 }

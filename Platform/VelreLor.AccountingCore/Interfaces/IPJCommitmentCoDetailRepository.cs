@@ -14,9 +14,9 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJCommitmentCoDetailRepository : IEnhancedRepository<PJCommitmentCoDetail, PJCommitmentCoDetailKey>
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJCommitmentCoDetailKey p0);
+        bool Exists(PJCommitmentCoDetailKey key);
         /// <summary>Member the callers use.</summary>
-        PJCommitmentCoDetail Get(PJCommitmentCoDetailKey p0);
+        PJCommitmentCoDetail Get(PJCommitmentCoDetailKey key);
         /// <summary>Member the callers use.</summary>
         PJCommitmentCoDetail Get(double p0);
         /// <summary>Member the callers use.</summary>

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJCommitmentCoRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJCommitmentCoKey p0);
+        bool Exists(PJCommitmentCoKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJCorrespondenceRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJCorrespondenceKey p0);
+        bool Exists(PJCorrespondenceKey key);
     }
 }

@@ -16,15 +16,15 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJDAddOn p0);
         /// <summary>Member the callers use.</summary>
-        PJDAddOn Get(PJDAddOnKey p0);
+        PJDAddOn Get(PJDAddOnKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJDAddOn> GetAddOnList(double p0);
         /// <summary>Member the callers use.</summary>
         List<PJDAddOn> GetPrefillList(double p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJDAddOnKey p0);
+        void Remove(PJDAddOnKey key);
         /// <summary>Member the callers use.</summary>
-        void RemoveMany(double p0, IEnumerable<double> p1);
+        void RemoveMany(double p0, IEnumerable<double> items);
         /// <summary>Member the callers use.</summary>
         void RemoveMany(double p0);
         /// <summary>Member the callers use.</summary>

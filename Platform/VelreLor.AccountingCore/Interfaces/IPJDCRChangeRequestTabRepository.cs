@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDCRChangeRequestTabRepository : IEnhancedRepository<PJDCRChangeRequestTab, PJDCRChangeRequestTabKey>
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDCRChangeRequestTabKey p0);
+        bool Exists(PJDCRChangeRequestTabKey key);
         /// <summary>Member the callers use.</summary>
-        PJDCRChangeRequestTab Get(PJDCRChangeRequestTabKey p0);
+        PJDCRChangeRequestTab Get(PJDCRChangeRequestTabKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDCRDetailTabRepository : IEnhancedRepository<PJDCRDetailTab, PJDCRDetailTabKey>
     {
         /// <summary>Member the callers use.</summary>
-        PJDCRDetailTab Get(PJDCRDetailTabKey p0);
+        PJDCRDetailTab Get(PJDCRDetailTabKey key);
     }
 }

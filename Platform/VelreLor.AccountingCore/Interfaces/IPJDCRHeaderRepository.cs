@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDCRHeaderRepository : IEnhancedRepository<PJDCRHeader, PJDCRHeaderKey>
     {
         /// <summary>Member the callers use.</summary>
-        PJDCRHeader Get(PJDCRHeaderKey p0);
+        PJDCRHeader Get(PJDCRHeaderKey key);
     }
 }

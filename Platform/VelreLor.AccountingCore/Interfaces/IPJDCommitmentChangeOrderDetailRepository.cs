@@ -16,11 +16,11 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJDCommitmentChangeOrderDetail AddWithReturn(PJDCommitmentChangeOrderDetail p0);
         /// <summary>Member the callers use.</summary>
-        PJDCommitmentChangeOrderDetail Get(PJDCommitmentChangeOrderDetailKey p0);
+        PJDCommitmentChangeOrderDetail Get(PJDCommitmentChangeOrderDetailKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJDCommitmentChangeOrderDetail> GetByCommitmentCOIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJDCommitmentChangeOrderDetailKey p0);
+        void Remove(PJDCommitmentChangeOrderDetailKey key);
         /// <summary>Member the callers use.</summary>
         void Update(PJDCommitmentChangeOrderDetail p0);
     }

@@ -16,13 +16,13 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJDCommitmentChangeOrder p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDCommitmentChangeOrderKey p0);
+        bool Exists(PJDCommitmentChangeOrderKey key);
         /// <summary>Member the callers use.</summary>
-        PJDCommitmentChangeOrder Get(PJDCommitmentChangeOrderKey p0);
+        PJDCommitmentChangeOrder Get(PJDCommitmentChangeOrderKey key);
         /// <summary>Member the callers use.</summary>
         int GetLastCCONumberByCommitmentCOIndex(double p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJDCommitmentChangeOrderKey p0);
+        void Remove(PJDCommitmentChangeOrderKey key);
         /// <summary>Member the callers use.</summary>
         void Update(PJDCommitmentChangeOrder p0);
     }

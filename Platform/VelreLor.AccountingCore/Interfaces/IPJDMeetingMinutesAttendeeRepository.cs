@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDMeetingMinutesAttendeeRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDMeetingMinutesAttendeeKey p0);
+        bool Exists(PJDMeetingMinutesAttendeeKey key);
         /// <summary>Member the callers use.</summary>
-        IPJDMeetingMinutesAttendee Get(PJDMeetingMinutesAttendeeKey p0);
+        IPJDMeetingMinutesAttendee Get(PJDMeetingMinutesAttendeeKey key);
     }
 }

@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDMeetingMinutesItemRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDMeetingMinutesItemKey p0);
+        bool Exists(PJDMeetingMinutesItemKey key);
         /// <summary>Member the callers use.</summary>
-        IPJDMeetingMinutesItem Get(PJDMeetingMinutesItemKey p0);
+        IPJDMeetingMinutesItem Get(PJDMeetingMinutesItemKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDMeetingMinutesRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDMeetingMinutesKey p0);
+        bool Exists(PJDMeetingMinutesKey key);
     }
 }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDSubmittalRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDSubmittalKey p0);
+        bool Exists(PJDSubmittalKey key);
     }
 }

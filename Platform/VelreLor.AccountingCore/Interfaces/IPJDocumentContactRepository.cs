@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(PJDocumentContact p0);
         /// <summary>Member the callers use.</summary>
-        PJDocumentContact Get(PJDocumentContactKey p0);
+        PJDocumentContact Get(PJDocumentContactKey key);
         /// <summary>Member the callers use.</summary>
         PJDocumentContact GetContactByEquipmentIndex(double p0);
         /// <summary>Member the callers use.</summary>
@@ -50,13 +50,13 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJDocumentContact> GetList(object p0, short p1);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<PJDocumentContact> GetList(PJDocumentContactKey p0);
+        IEnumerable<PJDocumentContact> GetList(PJDocumentContactKey key);
         /// <summary>Member the callers use.</summary>
-        void Remove(PJDocumentContactKey p0);
+        void Remove(PJDocumentContactKey key);
         /// <summary>Member the callers use.</summary>
         void RemoveMany(double p0, short p1);
         /// <summary>Member the callers use.</summary>
-        void RemoveMany(double p0, IEnumerable<double> p1);
+        void RemoveMany(double p0, IEnumerable<double> items);
         /// <summary>Member the callers use.</summary>
         void RemoveMany(double p0);
         /// <summary>Member the callers use.</summary>

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJDrawingRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJDrawingKey p0);
+        bool Exists(PJDrawingKey key);
     }
 }

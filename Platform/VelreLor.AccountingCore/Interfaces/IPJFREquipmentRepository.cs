@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFREquipmentKey p0);
+        bool Exists(PJFREquipmentKey key);
         /// <summary>Member the callers use.</summary>
-        PJFREquipment Get(PJFREquipmentKey p0);
+        PJFREquipment Get(PJFREquipmentKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFREquipment> GetListByFieldReport(object p0);
     }

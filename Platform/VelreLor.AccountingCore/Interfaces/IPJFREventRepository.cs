@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFREventKey p0);
+        bool Exists(PJFREventKey key);
         /// <summary>Member the callers use.</summary>
-        PJFREvent Get(PJFREventKey p0);
+        PJFREvent Get(PJFREventKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFREvent> GetListByFieldReport(object p0);
     }

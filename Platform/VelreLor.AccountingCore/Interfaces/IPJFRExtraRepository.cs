@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRExtraKey p0);
+        bool Exists(PJFRExtraKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRExtra Get(PJFRExtraKey p0);
+        PJFRExtra Get(PJFRExtraKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRExtra> GetListByFieldReport(object p0);
     }

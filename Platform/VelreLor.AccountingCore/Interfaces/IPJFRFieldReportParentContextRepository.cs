@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJFRFieldReportParentContextRepository : IEnhancedRepository<PJFRFieldReportParentContext, PJFRFieldReportParentContextKey>
     {
         /// <summary>Member the callers use.</summary>
-        PJFRFieldReportParentContext Get(PJFRFieldReportParentContextKey p0);
+        PJFRFieldReportParentContext Get(PJFRFieldReportParentContextKey key);
     }
 }

@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRFieldReportKey p0);
+        bool Exists(PJFRFieldReportKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRFieldReport Get(PJFRFieldReportKey p0);
+        PJFRFieldReport Get(PJFRFieldReportKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRFieldReport> GetList();
         /// <summary>Member the callers use.</summary>

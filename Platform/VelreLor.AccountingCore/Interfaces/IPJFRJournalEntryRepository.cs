@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        PJFRJournalEntry Get(PJFRJournalEntryKey p0);
+        PJFRJournalEntry Get(PJFRJournalEntryKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRJournalEntry> GetListByFieldReport(object p0);
     }

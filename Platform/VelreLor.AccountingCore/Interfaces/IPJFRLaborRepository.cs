@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRLaborKey p0);
+        bool Exists(PJFRLaborKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRLabor Get(PJFRLaborKey p0);
+        PJFRLabor Get(PJFRLaborKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRLabor> GetListByFieldReport(object p0);
     }

@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRMaterialKey p0);
+        bool Exists(PJFRMaterialKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRMaterial Get(PJFRMaterialKey p0);
+        PJFRMaterial Get(PJFRMaterialKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRMaterial> GetListByFieldReport(object p0);
     }

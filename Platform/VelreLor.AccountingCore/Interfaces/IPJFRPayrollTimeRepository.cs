@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         bool AllSentToPayroll(double p0);
         /// <summary>Member the callers use.</summary>
-        PJFRPayrollTime Get(PJFRPayrollTimeKey p0);
+        PJFRPayrollTime Get(PJFRPayrollTimeKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRPayrollTime> GetListByFieldReport(object p0);
         /// <summary>Member the callers use.</summary>

@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        PJFRSubcontractorHrsWorked Get(PJFRSubcontractorHrsWorkedKey p0);
+        PJFRSubcontractorHrsWorked Get(PJFRSubcontractorHrsWorkedKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRSubcontractorHrsWorked> GetListBySubcontractor(double p0);
     }

@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRSubcontractorKey p0);
+        bool Exists(PJFRSubcontractorKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRSubcontractor Get(PJFRSubcontractorKey p0);
+        PJFRSubcontractor Get(PJFRSubcontractorKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRSubcontractor> GetListByFieldReport(object p0);
     }

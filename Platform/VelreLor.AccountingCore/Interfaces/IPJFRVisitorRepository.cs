@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRVisitorKey p0);
+        bool Exists(PJFRVisitorKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRVisitor Get(PJFRVisitorKey p0);
+        PJFRVisitor Get(PJFRVisitorKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRVisitor> GetListByFieldReport(object p0);
     }

@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        PJFRWeatherSiteConditions Get(PJFRWeatherSiteConditionsKey p0);
+        PJFRWeatherSiteConditions Get(PJFRWeatherSiteConditionsKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRWeatherSiteConditions> GetListByFieldReport(object p0);
     }

@@ -16,9 +16,9 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         void Add(object p0);
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJFRWorkActivitiesKey p0);
+        bool Exists(PJFRWorkActivitiesKey key);
         /// <summary>Member the callers use.</summary>
-        PJFRWorkActivities Get(PJFRWorkActivitiesKey p0);
+        PJFRWorkActivities Get(PJFRWorkActivitiesKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJFRWorkActivities> GetListByFieldReport(object p0);
     }

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJJobDropdownRepository
     {
         /// <summary>Member the callers use.</summary>
-        IEnumerable<PJJobDropdown> Get(PJJobDropdownKey p0, int p1);
+        IEnumerable<PJJobDropdown> Get(PJJobDropdownKey key, int p1);
         /// <summary>Member the callers use.</summary>
         PJJobDropdown GetByJCJob(string p0);
     }

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJJobJCLIdRepository : IEnhancedRepository<PJJobJCLId, PJJobJCLIdKey>
     {
         /// <summary>Member the callers use.</summary>
-        PJJobJCLId Get(PJJobJCLIdKey p0);
+        PJJobJCLId Get(PJJobJCLIdKey key);
         /// <summary>Member the callers use.</summary>
         PJJobJCLId GetByJobNumber(string p0);
     }

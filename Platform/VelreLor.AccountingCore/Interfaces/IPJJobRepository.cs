@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         PJJob Get(double p0);
         /// <summary>Member the callers use.</summary>
-        PJJob Get(PJJobKey p0);
+        PJJob Get(PJJobKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJJob> GetAllPJJobs();
         /// <summary>Member the callers use.</summary>

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJKeyFactoryRepository
     {
         /// <summary>Member the callers use.</summary>
-        PJKeyFactory IncrementIndex(PJKeyFactoryKey p0);
+        PJKeyFactory IncrementIndex(PJKeyFactoryKey key);
     }
 }

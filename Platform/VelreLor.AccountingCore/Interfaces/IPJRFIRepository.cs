@@ -14,15 +14,15 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJRFIRepository : IEnhancedRepository<PJRFI, PJRFIKey>
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJRFIKey p0);
+        bool Exists(PJRFIKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJRFI> Get(int p0);
         /// <summary>Member the callers use.</summary>
         PJRFI Get(double p0);
         /// <summary>Member the callers use.</summary>
-        PJRFI Get(PJRFIKey p0);
+        PJRFI Get(PJRFIKey key);
         /// <summary>Member the callers use.</summary>
-        PJRFI Get(PJRFINumberKey p0);
+        PJRFI Get(PJRFINumberKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<PJRFI> GetAll(int? p0, int p1, SortDirection p2, PJRFISortOptions p3);
         /// <summary>Member the callers use.</summary>

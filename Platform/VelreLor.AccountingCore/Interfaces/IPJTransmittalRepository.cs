@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPJTransmittalRepository
     {
         /// <summary>Member the callers use.</summary>
-        bool Exists(PJTransmittalKey p0);
+        bool Exists(PJTransmittalKey key);
         /// <summary>Member the callers use.</summary>
         PJTransmittal Get(double p0);
         /// <summary>Member the callers use.</summary>

@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface IPRSPayRepository : IEnhancedRepository<PRSPay, PRSPayKey>
     {
         /// <summary>Member the callers use.</summary>
-        PRSPay Get(PRSPayKey p0);
+        PRSPay Get(PRSPayKey key);
         /// <summary>Member the callers use.</summary>
         void Add(PRSPay p0);
         /// <summary>Member the callers use.</summary>
@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Member the callers use.</summary>
         IEnumerable<PRSPay> GetPayIDSelectList(bool p0);
         /// <summary>Member the callers use.</summary>
-        void Remove(PRSPayKey p0);
+        void Remove(PRSPayKey key);
         /// <summary>Member the callers use.</summary>
         void Update(PRSPay p0);
     }

@@ -14,6 +14,6 @@ namespace VelreLor.AccountingCore.Interfaces
     public interface ITXMMasterTaxGroupGeneralRepository
     {
         /// <summary>Member the callers use.</summary>
-        ITXMMasterTaxGroupGeneral Get(TXMMasterTaxGroupGeneralKey p0);
+        ITXMMasterTaxGroupGeneral Get(TXMMasterTaxGroupGeneralKey key);
     }
 }

@@ -15,13 +15,13 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
     public interface IJCCategoryListRepository : IEnhancedRepository<JCCategoryList, JCCategoryListKey>
     {
         /// <summary>Member the callers use.</summary>
-        JCCategoryList Get(JCCategoryListKey p0);
+        JCCategoryList Get(JCCategoryListKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCategoryList> GetAllJCCategoryList();
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCCategoryList> GetAllJCCategoryListGTKey(JCCategoryListKey p0, int p1);
+        IEnumerable<JCCategoryList> GetAllJCCategoryListGTKey(JCCategoryListKey key, int p1);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCCategoryList> GetAllJCCategoryListLTKey(JCCategoryListKey p0, int p1);
+        IEnumerable<JCCategoryList> GetAllJCCategoryListLTKey(JCCategoryListKey key, int p1);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCategoryList> GetJCCategoryListByJobExtraCostCode(string p0, string p1, string p2);
     }

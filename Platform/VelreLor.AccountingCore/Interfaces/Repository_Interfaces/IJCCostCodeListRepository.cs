@@ -16,13 +16,13 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         bool CostCodeExistsForJob(string p0);
         /// <summary>Member the callers use.</summary>
-        JCCostCodeList Get(JCJobCostCodeKey p0);
+        JCCostCodeList Get(JCJobCostCodeKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCostCodeList> GetAllJCCostCodeList();
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCCostCodeList> GetAllJobCostCodesGTKey(JCJobCostCodeKey p0, int p1);
+        IEnumerable<JCCostCodeList> GetAllJobCostCodesGTKey(JCJobCostCodeKey key, int p1);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCCostCodeList> GetAllJobCostCodesLTKey(JCJobCostCodeKey p0, int p1);
+        IEnumerable<JCCostCodeList> GetAllJobCostCodesLTKey(JCJobCostCodeKey key, int p1);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCCostCodeList> GetJCCostCodeListByJobandExtra(string p0, string p1);
     }

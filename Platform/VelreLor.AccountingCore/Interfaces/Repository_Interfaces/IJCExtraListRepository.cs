@@ -16,13 +16,13 @@ namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
         /// <summary>Member the callers use.</summary>
         bool ExtraExistsForJob(string p0);
         /// <summary>Member the callers use.</summary>
-        JCExtraList Get(JCJobExtraKey p0);
+        JCExtraList Get(JCJobExtraKey key);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCExtraList> GetAllJCExtraList();
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCExtraList> GetAllJobExtrasGTKey(JCJobExtraKey p0, int p1);
+        IEnumerable<JCExtraList> GetAllJobExtrasGTKey(JCJobExtraKey key, int p1);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<JCExtraList> GetAllJobExtrasLTKey(JCJobExtraKey p0, int p1);
+        IEnumerable<JCExtraList> GetAllJobExtrasLTKey(JCJobExtraKey key, int p1);
         /// <summary>Member the callers use.</summary>
         IEnumerable<JCExtraList> GetJCExtraListByJob(string p0);
     }

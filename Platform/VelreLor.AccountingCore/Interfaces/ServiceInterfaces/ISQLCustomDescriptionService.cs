@@ -25,13 +25,13 @@ namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces
         /// <summary>Member the callers use.</summary>
         bool GetAllCapsForField(int p0);
         /// <summary>Member the callers use.</summary>
-        Tuple<int, TSCustomList> GetComboListItems(string p0, string p1, Func<string, IEnumerable<ItemAlpha>> p2, string p3);
+        Tuple<int, TSCustomList> GetComboListItems(string p0, string p1, Func<string, IEnumerable<ItemAlpha>> items, string p3);
         /// <summary>Member the callers use.</summary>
         FieldDef GetFieldDefinition(string p0, string p1, Func<string, FieldDef> p2, string p3);
         /// <summary>Member the callers use.</summary>
         Sage.BISQL.Entities.TsFieldMetaData GetFieldDefinitionForTableAndColumn(string p0, string p1);
         /// <summary>Member the callers use.</summary>
-        IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsForTables(IEnumerable<string> p0);
+        IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsForTables(IEnumerable<string> items);
         /// <summary>Member the callers use.</summary>
         int GetFieldLength(int p0);
         /// <summary>Member the callers use.</summary>

@@ -11,6 +11,6 @@ namespace VelreLor.WeatherService.Interfaces.Services
     public interface IWeatherService
     {
         /// <summary>Member the callers use.</summary>
-        WeatherDTO GetLiveWeatherDataByZipcode(WeatherRequestByZipDTO p0);
+        WeatherDTO GetLiveWeatherDataByZipcode(WeatherRequestByZipDTO dto);
     }
 }
