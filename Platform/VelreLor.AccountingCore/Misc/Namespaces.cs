@@ -160,14 +160,6 @@ namespace Sage.Business.ELNETIA.DataEngine.Interfaces
     }
 }
 
-namespace Sage.Business.Reporting
-{
-    /// <summary>Marks the namespace of the report engine.</summary>
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace Sage.SharedDTOs.FieldReports
 {
     /// <summary>Marks the namespace of the shared field report transfer objects.</summary>
