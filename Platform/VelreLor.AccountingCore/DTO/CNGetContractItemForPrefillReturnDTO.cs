@@ -23,6 +23,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the unit price.
         /// </summary>
-        public double UnitPrice { get; set; }
+        public double? UnitPrice { get; set; }
     }
 }

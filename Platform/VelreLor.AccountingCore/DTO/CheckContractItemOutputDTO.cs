@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the exist.
         /// </summary>
-        public string Exist { get; set; }
+        public bool Exist { get; set; }
 
         /// <summary>
         /// Gets or sets the message.

@@ -23,6 +23,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the status.
         /// </summary>
-        public string Status { get; set; }
+        public ReportStatus Status { get; set; }
     }
 }

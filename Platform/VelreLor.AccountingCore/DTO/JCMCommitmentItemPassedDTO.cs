@@ -10,17 +10,17 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the approved commitment CO amount.
         /// </summary>
-        public int ApprovedCommitmentCOAmount { get; set; }
+        public double ApprovedCommitmentCOAmount { get; set; }
 
         /// <summary>
         /// Gets or sets the approved commitment CO tax amount.
         /// </summary>
-        public int ApprovedCommitmentCOTaxAmount { get; set; }
+        public double ApprovedCommitmentCOTaxAmount { get; set; }
 
         /// <summary>
         /// Gets or sets the approved commitment CO units.
         /// </summary>
-        public int ApprovedCommitmentCOUnits { get; set; }
+        public double ApprovedCommitmentCOUnits { get; set; }
 
         /// <summary>
         /// Gets or sets the category.
@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the CCOD index.
         /// </summary>
-        public int CCODIndex { get; set; }
+        public double CCODIndex { get; set; }
 
         /// <summary>
         /// Gets or sets the CI doc index.
@@ -45,7 +45,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the commitment CO index.
         /// </summary>
-        public int CommitmentCOIndex { get; set; }
+        public double CommitmentCOIndex { get; set; }
 
         /// <summary>
         /// Gets or sets the cost code.
@@ -75,17 +75,17 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the pending commitment CO amount.
         /// </summary>
-        public int PendingCommitmentCOAmount { get; set; }
+        public double PendingCommitmentCOAmount { get; set; }
 
         /// <summary>
         /// Gets or sets the pending commitment CO tax amount.
         /// </summary>
-        public int PendingCommitmentCOTaxAmount { get; set; }
+        public double PendingCommitmentCOTaxAmount { get; set; }
 
         /// <summary>
         /// Gets or sets the pending commitment CO units.
         /// </summary>
-        public int PendingCommitmentCOUnits { get; set; }
+        public double PendingCommitmentCOUnits { get; set; }
 
         /// <summary>
         /// Gets or sets the tax group.

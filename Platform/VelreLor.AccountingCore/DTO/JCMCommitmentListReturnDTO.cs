@@ -1,15 +1,32 @@
 using System.Collections.Generic;
+using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The JCM commitment list return DTO.
+    /// The commitments found by an advanced search.
     /// </summary>
     public class JCMCommitmentListReturnDTO
     {
         /// <summary>
-        /// Gets or sets the items.
+        /// Gets or sets the commitments found.
         /// </summary>
-        public List<object> Items { get; set; }
+        public List<JCMCommitmentListItemDTO> Items { get; set; }
+    }
+
+    /// <summary>
+    /// One commitment of a search result.
+    /// </summary>
+    public class JCMCommitmentListItemDTO
+    {
+        /// <summary>
+        /// Gets or sets the commitment number.
+        /// </summary>
+        public string Commitment { get; set; }
+
+        /// <summary>
+        /// Gets or sets the description.
+        /// </summary>
+        public string Description { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the current production units in place.
         /// </summary>
-        public string CurrentProductionUnitsInPlace { get; set; }
+        public double CurrentProductionUnitsInPlace { get; set; }
 
         /// <summary>
         /// Gets or sets the production uo m.

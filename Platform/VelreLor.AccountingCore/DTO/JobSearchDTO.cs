@@ -1,3 +1,5 @@
+using VelreLor.AccountingCore.DTO.Enum;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the job status.
         /// </summary>
-        public string JobStatus { get; set; }
+        public PJJobStatus? JobStatus { get; set; }
 
         /// <summary>
         /// Gets or sets the sort field.

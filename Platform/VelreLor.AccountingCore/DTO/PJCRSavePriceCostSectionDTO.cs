@@ -32,7 +32,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the CR status.
         /// </summary>
-        public ChangeRequestStatus CR_Status { get; set; }
+        public short CR_Status { get; set; }
 
         /// <summary>
         /// Gets or sets the details changed added.

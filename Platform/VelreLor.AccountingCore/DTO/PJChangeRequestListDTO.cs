@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the job.
         /// </summary>
-        public string Job { get; set; }
+        public double Job { get; set; }
 
         /// <summary>
         /// Gets or sets the sort field.
@@ -25,6 +25,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the status.
         /// </summary>
-        public string Status { get; set; }
+        public int Status { get; set; }
     }
 }

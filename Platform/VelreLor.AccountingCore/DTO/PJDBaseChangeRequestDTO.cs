@@ -57,7 +57,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the pricing method.
         /// </summary>
-        public double PricingMethod { get; set; }
+        public short PricingMethod { get; set; }
 
         /// <summary>
         /// Gets or sets the schedule impact.

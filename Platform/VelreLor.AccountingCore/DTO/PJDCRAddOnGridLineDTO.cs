@@ -75,7 +75,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the equipment.
         /// </summary>
-        public string Equipment { get; set; }
+        public bool Equipment { get; set; }
 
         /// <summary>
         /// Gets or sets the exclude from contract.
@@ -90,22 +90,22 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the labor.
         /// </summary>
-        public string Labor { get; set; }
+        public bool Labor { get; set; }
 
         /// <summary>
         /// Gets or sets the material.
         /// </summary>
-        public string Material { get; set; }
+        public bool Material { get; set; }
 
         /// <summary>
         /// Gets or sets the other.
         /// </summary>
-        public string Other { get; set; }
+        public bool Other { get; set; }
 
         /// <summary>
         /// Gets or sets the overhead.
         /// </summary>
-        public string Overhead { get; set; }
+        public bool Overhead { get; set; }
 
         /// <summary>
         /// Gets or sets the price.
@@ -125,7 +125,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the subcontract.
         /// </summary>
-        public string Subcontract { get; set; }
+        public bool Subcontract { get; set; }
 
         /// <summary>
         /// Gets or sets the type.

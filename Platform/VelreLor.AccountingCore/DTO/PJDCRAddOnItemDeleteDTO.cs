@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -5,6 +7,11 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PJDCRAddOnItemDeleteDTO
     {
+        /// <summary>
+        /// Gets or sets the add on date time stamp.
+        /// </summary>
+        public DateTime AddOnDateTimeStamp { get; set; }
+
         /// <summary>
         /// Gets or sets the add on index.
         /// </summary>

@@ -8,6 +8,11 @@ namespace VelreLor.AccountingCore.DTO
     public class PJDCRDetailItemDTO
     {
         /// <summary>
+        /// Gets or sets the CR detail date time stamp.
+        /// </summary>
+        public DateTime CRDetailDateTimeStamp { get; set; }
+
+        /// <summary>
         /// Gets or sets the category.
         /// </summary>
         public string Category { get; set; }

@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -5,6 +7,11 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PJDCRDetailItemDeleteDTO
     {
+        /// <summary>
+        /// Gets or sets the CR detail date time stamp.
+        /// </summary>
+        public DateTime CRDetailDateTimeStamp { get; set; }
+
         /// <summary>
         /// Gets or sets the change request detail index.
         /// </summary>

@@ -35,7 +35,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cr misc.
         /// </summary>
-        public string Cr_Misc { get; set; }
+        public bool Cr_Misc { get; set; }
 
         /// <summary>
         /// Gets or sets the cr misc amount.
@@ -85,7 +85,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the internal.
         /// </summary>
-        public string Internal { get; set; }
+        public bool Internal { get; set; }
 
         /// <summary>
         /// Gets or sets the job.

@@ -315,7 +315,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the pj job.
         /// </summary>
-        public string Pj_Job { get; set; }
+        public double Pj_Job { get; set; }
 
         /// <summary>
         /// Gets or sets the price.

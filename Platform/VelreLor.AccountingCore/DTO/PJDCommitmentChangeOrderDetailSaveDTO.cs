@@ -195,6 +195,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the user amount.
         /// </summary>
-        public double UserAmount { get; set; }
+        public bool UserAmount { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the actual status.
         /// </summary>
-        public string ActualStatus { get; set; }
+        public short ActualStatus { get; set; }
 
         /// <summary>
         /// Gets or sets the approved amount.

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,6 +10,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the statuses.
         /// </summary>
-        public string Statuses { get; set; }
+        public List<short> Statuses { get; set; }
     }
 }

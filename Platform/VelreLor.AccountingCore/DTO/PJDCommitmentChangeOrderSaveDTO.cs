@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the commitment CO index.
         /// </summary>
-        public int CommitmentCOIndex { get; set; }
+        public double CommitmentCOIndex { get; set; }
 
         /// <summary>
         /// Gets or sets the commitment co notes.

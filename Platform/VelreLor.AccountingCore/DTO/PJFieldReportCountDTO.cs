@@ -8,6 +8,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the job.
         /// </summary>
-        public string Job { get; set; }
+        public double Job { get; set; }
     }
 }

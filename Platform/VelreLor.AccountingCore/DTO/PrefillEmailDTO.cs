@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the entity id.
         /// </summary>
-        public string EntityId { get; set; }
+        public double EntityId { get; set; }
 
         /// <summary>
         /// Gets or sets the entity type.

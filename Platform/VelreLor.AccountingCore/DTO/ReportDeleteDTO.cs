@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the id.
         /// </summary>
-        public string Id { get; set; }
+        public Guid Id { get; set; }
 
         /// <summary>
         /// Gets or sets the row version.

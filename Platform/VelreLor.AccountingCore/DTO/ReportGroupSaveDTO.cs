@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the id.
         /// </summary>
-        public string Id { get; set; }
+        public Guid Id { get; set; }
 
         /// <summary>
         /// Gets or sets the name.

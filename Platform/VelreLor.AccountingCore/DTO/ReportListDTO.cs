@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the filter group id.
         /// </summary>
-        public string FilterGroupId { get; set; }
+        public Guid FilterGroupId { get; set; }
 
         /// <summary>
         /// Gets or sets the skip.

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -13,7 +15,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the list.
         /// </summary>
-        public string List { get; set; }
+        public List<string> List { get; set; }
 
         /// <summary>
         /// Gets or sets the name.

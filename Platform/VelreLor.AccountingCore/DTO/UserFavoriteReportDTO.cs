@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -13,6 +15,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the report id.
         /// </summary>
-        public string ReportId { get; set; }
+        public Guid? ReportId { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace VelreLor.AccountingCore.Metadata
         /// <summary>
         /// Gets or sets the longest formatted text.
         /// </summary>
-        public int FormattedMaxLength { get; set; }
+        public int? FormattedMaxLength { get; set; }
 
         /// <summary>
         /// Gets or sets the longest unformatted text.

@@ -1,89 +1,69 @@
 namespace VelreLor.AccountingCore.DTO.Enum
 {
     /// <summary>
-    /// The JCM accumulate as values.
+    /// How Job Cost accumulates a cost code, category or contract item: by cost type (0 to 6, each with a
+    /// numbered and a named member) or by a kind of amount.
     /// </summary>
     public enum JCMAccumulateAs
     {
-        /// <summary>
-        /// The AMOUNT value.
-        /// </summary>
-        AMOUNT,
-        /// <summary>
-        /// The GROUP value.
-        /// </summary>
-        GROUP,
-        /// <summary>
-        /// The HOURS value.
-        /// </summary>
-        HOURS,
-        /// <summary>
-        /// The JCM accum type 0 value.
-        /// </summary>
-        JCMAccumType_0,
-        /// <summary>
-        /// The JCM accum type 1 value.
-        /// </summary>
-        JCMAccumType_1,
-        /// <summary>
-        /// The JCM accum type 2 value.
-        /// </summary>
-        JCMAccumType_2,
-        /// <summary>
-        /// The JCM accum type 3 value.
-        /// </summary>
-        JCMAccumType_3,
-        /// <summary>
-        /// The JCM accum type 4 value.
-        /// </summary>
-        JCMAccumType_4,
-        /// <summary>
-        /// The JCM accum type 5 value.
-        /// </summary>
-        JCMAccumType_5,
-        /// <summary>
-        /// The JCM accum type 6 value.
-        /// </summary>
-        JCMAccumType_6,
-        /// <summary>
-        /// The labor value.
-        /// </summary>
-        Labor,
-        /// <summary>
-        /// The LABOR COST value.
-        /// </summary>
-        LABOR_COST,
-        /// <summary>
-        /// The material value.
-        /// </summary>
-        Material,
-        /// <summary>
-        /// The miscellaneous value.
-        /// </summary>
-        Miscellaneous,
-        /// <summary>
-        /// The OCCURRENCE value.
-        /// </summary>
-        OCCURRENCE,
-        /// <summary>
-        /// The overhead value.
-        /// </summary>
-        Overhead,
-        /// <summary>
-        /// The PERCENT value.
-        /// </summary>
-        PERCENT,
-        /// <summary>
-        /// The plant value.
-        /// </summary>
-        Plant,
-        /// <summary>
-        /// The QUANTITY value.
-        /// </summary>
-        QUANTITY,
-        /// <summary>
-        /// The subcontracts value.
-        /// </summary>
-        Subcontracts
+        /// <summary>No cost type.</summary>
+        JCMAccumType_0 = 0,
+
+        /// <summary>Amount (no cost type).</summary>
+        AMOUNT = JCMAccumType_0,
+
+        /// <summary>Cost type 1.</summary>
+        JCMAccumType_1 = 1,
+
+        /// <summary>Labor (cost type 1).</summary>
+        Labor = JCMAccumType_1,
+
+        /// <summary>Cost type 2.</summary>
+        JCMAccumType_2 = 2,
+
+        /// <summary>Material (cost type 2).</summary>
+        Material = JCMAccumType_2,
+
+        /// <summary>Cost type 3.</summary>
+        JCMAccumType_3 = 3,
+
+        /// <summary>Subcontracts (cost type 3).</summary>
+        Subcontracts = JCMAccumType_3,
+
+        /// <summary>Cost type 4.</summary>
+        JCMAccumType_4 = 4,
+
+        /// <summary>Plant and equipment (cost type 4).</summary>
+        Plant = JCMAccumType_4,
+
+        /// <summary>Cost type 5.</summary>
+        JCMAccumType_5 = 5,
+
+        /// <summary>Overhead (cost type 5).</summary>
+        Overhead = JCMAccumType_5,
+
+        /// <summary>Cost type 6.</summary>
+        JCMAccumType_6 = 6,
+
+        /// <summary>Miscellaneous (cost type 6).</summary>
+        Miscellaneous = JCMAccumType_6,
+
+        /// <summary>Group.</summary>
+        GROUP = 7,
+
+        /// <summary>Hours.</summary>
+        HOURS = 8,
+
+        /// <summary>Labor cost.</summary>
+        LABOR_COST = 9,
+
+        /// <summary>Occurrence.</summary>
+        OCCURRENCE = 10,
+
+        /// <summary>Percent.</summary>
+        PERCENT = 11,
+
+        /// <summary>Quantity.</summary>
+        QUANTITY = 12
     }
 }
