@@ -15,5 +15,8 @@ namespace VelreLor.AccountingCore.BusinessEntity
 
         /// <summary>Gets or sets the type.</summary>
         public string Type { get; set; }
+
+        /// <summary>Gets or sets the name.</summary>
+        public string Name { get; set; }
     }
 }

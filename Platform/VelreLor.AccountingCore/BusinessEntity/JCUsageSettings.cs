@@ -14,24 +14,24 @@ namespace VelreLor.AccountingCore.BusinessEntity
         public string CategoryUsage_String { get; set; }
 
         /// <summary>Gets or sets the tracking equipment units.</summary>
-        public double TrackingEquipmentUnits { get; set; }
+        public bool TrackingEquipmentUnits { get; set; }
 
         /// <summary>Gets or sets the tracking extras string.</summary>
         public string TrackingExtras_String { get; set; }
 
         /// <summary>Gets or sets the tracking labor units.</summary>
-        public double TrackingLaborUnits { get; set; }
+        public bool TrackingLaborUnits { get; set; }
 
         /// <summary>Gets or sets the tracking material units.</summary>
-        public double TrackingMaterialUnits { get; set; }
+        public bool TrackingMaterialUnits { get; set; }
 
         /// <summary>Gets or sets the tracking other units.</summary>
-        public double TrackingOtherUnits { get; set; }
+        public bool TrackingOtherUnits { get; set; }
 
         /// <summary>Gets or sets the tracking overhead units.</summary>
-        public double TrackingOverheadUnits { get; set; }
+        public bool TrackingOverheadUnits { get; set; }
 
         /// <summary>Gets or sets the tracking subcontract units.</summary>
-        public double TrackingSubcontractUnits { get; set; }
+        public bool TrackingSubcontractUnits { get; set; }
     }
 }

@@ -28,7 +28,7 @@ namespace VelreLor.AccountingCore.BusinessEntity
             DocumentIndex = documentContact.Document_Index;
             DocumentType = (PJDocumentType)documentContact.Document_Type;
             PJJobIndex = documentContact.Job_Index;
-            Sequence = documentContact.Display_Sequence;
+            Sequence = (int)documentContact.Display_Sequence;
         }
 
         /// <summary>Gets or sets the address book contact id.</summary>
@@ -62,7 +62,7 @@ namespace VelreLor.AccountingCore.BusinessEntity
                 Document_Index = DocumentIndex,
                 Document_Type = (short)DocumentType,
                 Job_Index = PJJobIndex,
-                Display_Sequence = Sequence,
+                Display_Sequence = (uint)Sequence,
             };
         }
     }

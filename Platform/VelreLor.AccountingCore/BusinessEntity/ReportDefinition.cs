@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.BusinessEntity
     public class ReportDefinition
     {
         /// <summary>Gets or sets the attachment id.</summary>
-        public string AttachmentId { get; set; }
+        public Guid? AttachmentId { get; set; }
 
         /// <summary>Gets or sets the description.</summary>
         public string Description { get; set; }

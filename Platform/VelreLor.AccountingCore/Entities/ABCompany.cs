@@ -28,5 +28,23 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the primary phone.</summary>
         public string Primary_Phone { get; set; }
+
+        /// <summary>Gets or sets the ap contact id.</summary>
+        public string AP_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the billing contact id.</summary>
+        public string Billing_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the estimating contact id.</summary>
+        public string Estimating_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the primary contact id.</summary>
+        public string Primary_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the send via.</summary>
+        public short Send_Via { get; set; }
+
+        /// <summary>Gets or sets the sort as.</summary>
+        public string Sort_As { get; set; }
     }
 }

@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Address_4 { get; set; }
 
         /// <summary>Gets or sets the address type.</summary>
-        public string Address_Type { get; set; }
+        public short Address_Type { get; set; }
 
         /// <summary>Gets or sets the city.</summary>
         public string City { get; set; }

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class ABCompanyPersonAddressKey
     {
         /// <summary>Gets or sets the address type.</summary>
-        public string Address_Type { get; set; }
+        public short Address_Type { get; set; }
 
         /// <summary>Gets or sets the contact id.</summary>
         public string Contact_ID { get; set; }

@@ -22,5 +22,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the type.</summary>
         public short Type { get; set; }
+
+        /// <summary>Gets or sets the date time stamp.</summary>
+        public DateTime DateTimeStamp { get; set; }
     }
 }

@@ -25,5 +25,14 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the sort as.</summary>
         public string Sort_As { get; set; }
+
+        /// <summary>Gets or sets the company contact id.</summary>
+        public string Company_Contact_ID { get; set; }
+
+        /// <summary>Gets or sets the email address.</summary>
+        public string Email_Address { get; set; }
+
+        /// <summary>Gets or sets the send via.</summary>
+        public short Send_Via { get; set; }
     }
 }

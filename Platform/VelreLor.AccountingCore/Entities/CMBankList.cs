@@ -12,6 +12,6 @@ namespace VelreLor.AccountingCore.Entities
     public class CMBankList
     {
         /// <summary>Gets or sets the valid ap bank account.</summary>
-        public string ValidAPBankAccount { get; set; }
+        public bool ValidAPBankAccount { get; set; }
     }
 }

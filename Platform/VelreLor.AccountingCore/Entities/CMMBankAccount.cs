@@ -13,5 +13,17 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the valid rm bank account.</summary>
         public bool ValidRMBankAccount { get; set; }
+
+        /// <summary>Gets or sets the general cash account.</summary>
+        public string GeneralCashAccount { get; set; }
+
+        /// <summary>Gets or sets the multiple cash accounts.</summary>
+        public bool MultipleCashAccounts { get; set; }
+
+        /// <summary>Gets or sets the rm cash account base.</summary>
+        public string RMCashAccountBase { get; set; }
+
+        /// <summary>Gets or sets the rm use base cash account.</summary>
+        public bool RMUseBaseCashAccount { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class CMMSettings
     {
+        /// <summary>Gets or sets the multiple cash accounts.</summary>
+        public bool Multiple_Cash_Accounts { get; set; }
     }
 }

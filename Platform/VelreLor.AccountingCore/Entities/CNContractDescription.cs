@@ -9,7 +9,9 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// CN Contract Description record as the services use it.
     /// </summary>
-    public class CNContractDescription
+    public class CNContractDescription : EntityBase<string>
     {
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

@@ -1,37 +1,41 @@
-using System;
-using System.Collections.Generic;
-using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Interfaces;
-
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The change request status values the services name.
+    /// The status numbers of a change request (and of its estimate), as stored in the change request file.
     /// </summary>
-    public enum ChangeRequestStatus
+    public static class ChangeRequestStatus
     {
-        /// <summary>Approved.</summary>
-        Approved = 0,
-        /// <summary>Approved Not Released.</summary>
-        ApprovedNotReleased = 1,
-        /// <summary>Approved Released.</summary>
-        ApprovedReleased = 2,
-        /// <summary>Denied.</summary>
-        Denied = 3,
-        /// <summary>Estimated.</summary>
-        Estimated = 4,
-        /// <summary>Estimating.</summary>
-        Estimating = 5,
-        /// <summary>Not Issued.</summary>
-        NotIssued = 6,
-        /// <summary>Priced.</summary>
-        Priced = 7,
-        /// <summary>Reviewed.</summary>
-        Reviewed = 8,
+        /// <summary>Not issued.</summary>
+        public const short NotIssued = 0;
+
         /// <summary>Submitted.</summary>
-        Submitted = 9,
+        public const short Submitted = 1;
+
+        /// <summary>Reviewed.</summary>
+        public const short Reviewed = 2;
+
+        /// <summary>Priced.</summary>
+        public const short Priced = 3;
+
+        /// <summary>Estimating.</summary>
+        public const short Estimating = 4;
+
+        /// <summary>Estimated.</summary>
+        public const short Estimated = 5;
+
+        /// <summary>Approved.</summary>
+        public const short Approved = 6;
+
+        /// <summary>Approved, not released to accounting.</summary>
+        public const short ApprovedNotReleased = 7;
+
+        /// <summary>Approved and released to accounting.</summary>
+        public const short ApprovedReleased = 8;
+
+        /// <summary>Denied.</summary>
+        public const short Denied = 9;
+
         /// <summary>Voided.</summary>
-        Voided = 10,
+        public const short Voided = 10;
     }
 }

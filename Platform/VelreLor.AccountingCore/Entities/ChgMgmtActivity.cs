@@ -51,7 +51,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Job { get; set; }
 
         /// <summary>Gets or sets the transaction date.</summary>
-        public DateTime TransactionDate { get; set; }
+        public DateTime? TransactionDate { get; set; }
 
         /// <summary>Gets or sets the unit cost.</summary>
         public double UnitCost { get; set; }
@@ -72,14 +72,78 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>
-        /// The contract price types of a change management activity; Blank is the default (not chosen by the user).
+        /// The contract price type of a change management activity: a job cost amount type number, where
+        /// Blank (0) is the default (not chosen by the user). Converts to and from the number and takes a
+        /// <see cref="JCAmountTypes"/> value.
         /// </summary>
-        public enum ContractPriceTypeEnum
+        public struct ContractPriceTypeEnum : IEquatable<ContractPriceTypeEnum>
         {
-            /// <summary>Blank.</summary>
-            Blank,
-            /// <summary>Zero.</summary>
-            Zero,
+            private readonly short _value;
+
+            private ContractPriceTypeEnum(short value)
+            {
+                _value = value;
+            }
+
+            /// <summary>The default, not chosen by the user.</summary>
+            public static readonly ContractPriceTypeEnum Blank = new ContractPriceTypeEnum(0);
+
+            /// <summary>A zero contract price type, as the entry screen shows it.</summary>
+            public static readonly ContractPriceTypeEnum Zero = new ContractPriceTypeEnum(0);
+
+            /// <summary>Makes a price type from its number.</summary>
+            public static explicit operator ContractPriceTypeEnum(short value)
+            {
+                return new ContractPriceTypeEnum(value);
+            }
+
+            /// <summary>Returns the number of a price type.</summary>
+            public static explicit operator short(ContractPriceTypeEnum value)
+            {
+                return value._value;
+            }
+
+            /// <summary>Makes a price type from a job cost amount type.</summary>
+            public static implicit operator ContractPriceTypeEnum(JCAmountTypes value)
+            {
+                return new ContractPriceTypeEnum((short)value);
+            }
+
+            /// <summary>Tells whether two price types are the same number.</summary>
+            public static bool operator ==(ContractPriceTypeEnum left, ContractPriceTypeEnum right)
+            {
+                return left._value == right._value;
+            }
+
+            /// <summary>Tells whether two price types differ.</summary>
+            public static bool operator !=(ContractPriceTypeEnum left, ContractPriceTypeEnum right)
+            {
+                return left._value != right._value;
+            }
+
+            /// <summary>Tells whether two price types are the same number.</summary>
+            public bool Equals(ContractPriceTypeEnum other)
+            {
+                return _value == other._value;
+            }
+
+            /// <inheritdoc/>
+            public override bool Equals(object obj)
+            {
+                return obj is ContractPriceTypeEnum other && Equals(other);
+            }
+
+            /// <inheritdoc/>
+            public override int GetHashCode()
+            {
+                return _value;
+            }
+
+            /// <inheritdoc/>
+            public override string ToString()
+            {
+                return _value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
         }
     }
 }

@@ -83,7 +83,7 @@ namespace VelreLor.AccountingCore.Entities
         public enum PJDocumentType
         {
             /// <summary>Change Request.</summary>
-            ChangeRequest = 0,
+            ChangeRequest = 1,
         }
 
         /// <summary>

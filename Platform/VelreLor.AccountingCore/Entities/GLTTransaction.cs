@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class GLTTransaction : EntityBase<GLTTransactionKey>
     {
+        /// <summary>Gets or sets the application of origin.</summary>
+        public string Application_of_Origin { get; set; }
     }
 }

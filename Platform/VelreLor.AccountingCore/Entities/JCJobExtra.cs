@@ -16,5 +16,17 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the status.</summary>
         public string Status { get; set; }
+
+        /// <summary>Gets or sets the jtd cost.</summary>
+        public double JTDCost { get; set; }
+
+        /// <summary>Gets or sets the revised commitment.</summary>
+        public double RevisedCommitment { get; set; }
+
+        /// <summary>Gets or sets the total estimate.</summary>
+        public double TotalEstimate { get; set; }
+
+        /// <summary>Gets or sets the jtd work billed.</summary>
+        public double JTDWorkBilled { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the extras.</summary>
         public string Extras { get; set; }
+
+        /// <summary>Gets or sets the daily entry control.</summary>
+        public byte Daily_Entry_Control { get; set; }
     }
 }

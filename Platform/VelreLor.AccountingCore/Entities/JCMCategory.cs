@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Category { get; set; }
 
         /// <summary>Gets or sets the accumulate as.</summary>
-        public string Accumulate_As { get; set; }
+        public int Accumulate_As { get; set; }
 
         /// <summary>Gets or sets the cost account.</summary>
         public string Cost_Account { get; set; }

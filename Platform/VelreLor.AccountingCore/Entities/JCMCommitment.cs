@@ -11,5 +11,19 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCMCommitment : EntityBase<JCMCommitmentKey>
     {
+        /// <summary>Gets or sets the approved commitment co amount.</summary>
+        public double Approved_Commitment_CO_Amount { get; set; }
+
+        /// <summary>Gets or sets the approved commitment co tax amount.</summary>
+        public double Approved_Commitment_CO_Tax_Amount { get; set; }
+
+        /// <summary>Gets or sets the commitment type.</summary>
+        public short Commitment_Type { get; set; }
+
+        /// <summary>Gets or sets the pending commitment co amount.</summary>
+        public double Pending_Commitment_CO_Amount { get; set; }
+
+        /// <summary>Gets or sets the pending commitment co tax amount.</summary>
+        public double Pending_Commitment_CO_Tax_Amount { get; set; }
     }
 }

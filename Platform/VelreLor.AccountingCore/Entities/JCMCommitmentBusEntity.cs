@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCMCommitmentBusEntity
     {
         /// <summary>Gets or sets the commitment.</summary>
-        public string Commitment { get; set; }
+        public JCMCommitment Commitment { get; set; }
 
         /// <summary>Gets or sets the vendor name.</summary>
         public string VendorName { get; set; }

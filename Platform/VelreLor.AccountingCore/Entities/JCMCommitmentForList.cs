@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Commitment { get; set; }
 
         /// <summary>Gets or sets the commitment type.</summary>
-        public string CommitmentType { get; set; }
+        public CommitmentType? CommitmentType { get; set; }
 
         /// <summary>Gets or sets the committedto jc.</summary>
         public string CommittedtoJC { get; set; }

@@ -72,7 +72,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Extra { get; set; }
 
         /// <summary>Gets or sets the item number.</summary>
-        public string Item_Number { get; set; }
+        public ushort Item_Number { get; set; }
 
         /// <summary>Gets or sets the job.</summary>
         public string Job { get; set; }

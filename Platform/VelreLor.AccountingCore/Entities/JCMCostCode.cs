@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCMCostCode : EntityBase<JCMCostCodeKey>
     {
+        /// <summary>Gets or sets the accumulate as.</summary>
+        public short AccumulateAs { get; set; }
     }
 }

@@ -16,5 +16,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the production unit desc.</summary>
         public string Production_Unit_Desc { get; set; }
+
+        /// <summary>Gets or sets the percent complete.</summary>
+        public double Percent_Complete { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCStandardCategoryThin
     {
         /// <summary>Gets or sets the accumulate as.</summary>
-        public string Accumulate_As { get; set; }
+        public short Accumulate_As { get; set; }
 
         /// <summary>Gets or sets the category.</summary>
         public string Category { get; set; }

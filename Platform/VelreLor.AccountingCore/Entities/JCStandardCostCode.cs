@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCStandardCostCode
     {
         /// <summary>Gets or sets the accumulate as.</summary>
-        public string AccumulateAs { get; set; }
+        public short AccumulateAs { get; set; }
 
         /// <summary>Gets or sets the category1.</summary>
         public string Category1 { get; set; }

@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCStandardCostCodeList
     {
+        /// <summary>Gets or sets the cost code.</summary>
+        public string CostCode { get; set; }
     }
 }

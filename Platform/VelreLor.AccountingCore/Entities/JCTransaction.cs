@@ -81,7 +81,7 @@ namespace VelreLor.AccountingCore.Entities
         public short Source { get; set; }
 
         /// <summary>Gets or sets the transaction date.</summary>
-        public DateTime TransactionDate { get; set; }
+        public DateTime? TransactionDate { get; set; }
 
         /// <summary>Gets or sets the unit cost.</summary>
         public double UnitCost { get; set; }

@@ -16,5 +16,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the use pj change management.</summary>
         public bool UsePJChangeManagement { get; set; }
+
+        /// <summary>Gets or sets the extras.</summary>
+        public short Extras { get; set; }
     }
 }

@@ -33,7 +33,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Operator_Stamp { get; set; }
 
         /// <summary>Gets or sets the release to accounting.</summary>
-        public string Release_to_Accounting { get; set; }
+        public bool Release_to_Accounting { get; set; }
 
         /// <summary>Gets or sets the revise contract amount.</summary>
         public bool Revise_Contract_Amount { get; set; }

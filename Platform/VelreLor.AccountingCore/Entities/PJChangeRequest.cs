@@ -141,7 +141,7 @@ namespace VelreLor.AccountingCore.Entities
         public short Status { get; set; }
 
         /// <summary>Gets or sets the total estimate.</summary>
-        public string Total_Estimate { get; set; }
+        public double Total_Estimate { get; set; }
 
         /// <summary>Gets or sets the total price.</summary>
         public double Total_Price { get; set; }

@@ -75,13 +75,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Equipment_Cost { get; set; }
 
         /// <summary>Gets or sets the equipment cost per unit.</summary>
-        public string Equipment_Cost_Per_Unit { get; set; }
+        public double Equipment_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the equipment price.</summary>
         public double Equipment_Price { get; set; }
 
         /// <summary>Gets or sets the equipment price per unit.</summary>
-        public string Equipment_Price_Per_Unit { get; set; }
+        public double Equipment_Price_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the equipment quantity.</summary>
         public double Equipment_Quantity { get; set; }
@@ -111,13 +111,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Labor_Cost { get; set; }
 
         /// <summary>Gets or sets the labor cost per unit.</summary>
-        public string Labor_Cost_Per_Unit { get; set; }
+        public double Labor_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the labor price.</summary>
         public double Labor_Price { get; set; }
 
         /// <summary>Gets or sets the labor price per unit.</summary>
-        public string Labor_Price_Per_Unit { get; set; }
+        public double Labor_Price_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the labor quantity.</summary>
         public double Labor_Quantity { get; set; }
@@ -132,13 +132,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Material_Cost { get; set; }
 
         /// <summary>Gets or sets the material cost per unit.</summary>
-        public string Material_Cost_Per_Unit { get; set; }
+        public double Material_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the material price.</summary>
         public double Material_Price { get; set; }
 
         /// <summary>Gets or sets the material price per unit.</summary>
-        public string Material_Price_Per_Unit { get; set; }
+        public double Material_Price_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the material quantity.</summary>
         public double Material_Quantity { get; set; }
@@ -156,13 +156,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Other_Cost { get; set; }
 
         /// <summary>Gets or sets the other cost per unit.</summary>
-        public string Other_Cost_Per_Unit { get; set; }
+        public double Other_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the other price.</summary>
         public double Other_Price { get; set; }
 
         /// <summary>Gets or sets the other price per unit.</summary>
-        public string Other_Price_Per_Unit { get; set; }
+        public double Other_Price_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the other quantity.</summary>
         public double Other_Quantity { get; set; }
@@ -177,13 +177,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Overhead_Cost { get; set; }
 
         /// <summary>Gets or sets the overhead cost per unit.</summary>
-        public string Overhead_Cost_Per_Unit { get; set; }
+        public double Overhead_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the overhead price.</summary>
         public double Overhead_Price { get; set; }
 
         /// <summary>Gets or sets the overhead price per unit.</summary>
-        public string Overhead_Price_Per_Unit { get; set; }
+        public double Overhead_Price_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the overhead quantity.</summary>
         public double Overhead_Quantity { get; set; }
@@ -240,13 +240,13 @@ namespace VelreLor.AccountingCore.Entities
         public double Subcontract_Cost { get; set; }
 
         /// <summary>Gets or sets the subcontract cost per unit.</summary>
-        public string Subcontract_Cost_Per_Unit { get; set; }
+        public double Subcontract_Cost_Per_Unit { get; set; }
 
         /// <summary>Gets or sets the subcontract price.</summary>
         public double Subcontract_Price { get; set; }
 
         /// <summary>Gets or sets the subcontract price unit.</summary>
-        public string Subcontract_PriceUnit { get; set; }
+        public double Subcontract_PriceUnit { get; set; }
 
         /// <summary>Gets or sets the subcontract quantity.</summary>
         public double Subcontract_Quantity { get; set; }
@@ -273,49 +273,49 @@ namespace VelreLor.AccountingCore.Entities
         public double Unit_Price { get; set; }
 
         /// <summary>Gets or sets the unit price ci.</summary>
-        public string Unit_Price_CI { get; set; }
+        public double Unit_Price_CI { get; set; }
 
         /// <summary>Gets or sets the user amt.</summary>
-        public string User_Amt { get; set; }
+        public bool User_Amt { get; set; }
 
         /// <summary>Gets or sets the user cost amt.</summary>
-        public string User_Cost_Amt { get; set; }
+        public bool User_Cost_Amt { get; set; }
 
         /// <summary>Gets or sets the user cost ot amt.</summary>
-        public string User_Cost_Ot_Amt { get; set; }
+        public bool User_Cost_Ot_Amt { get; set; }
 
         /// <summary>Gets or sets the user cost ov amt.</summary>
-        public string User_Cost_Ov_Amt { get; set; }
+        public bool User_Cost_Ov_Amt { get; set; }
 
         /// <summary>Gets or sets the user eq amt.</summary>
-        public string User_Eq_Amt { get; set; }
+        public bool User_Eq_Amt { get; set; }
 
         /// <summary>Gets or sets the user eq cost amt.</summary>
-        public string User_Eq_Cost_Amt { get; set; }
+        public bool User_Eq_Cost_Amt { get; set; }
 
         /// <summary>Gets or sets the user la amt.</summary>
-        public string User_La_Amt { get; set; }
+        public bool User_La_Amt { get; set; }
 
         /// <summary>Gets or sets the user la cost amt.</summary>
-        public string User_La_Cost_Amt { get; set; }
+        public bool User_La_Cost_Amt { get; set; }
 
         /// <summary>Gets or sets the user ma amt.</summary>
-        public string User_Ma_Amt { get; set; }
+        public bool User_Ma_Amt { get; set; }
 
         /// <summary>Gets or sets the user ma cost amt.</summary>
-        public string User_Ma_Cost_Amt { get; set; }
+        public bool User_Ma_Cost_Amt { get; set; }
 
         /// <summary>Gets or sets the user ot amt.</summary>
-        public string User_Ot_Amt { get; set; }
+        public bool User_Ot_Amt { get; set; }
 
         /// <summary>Gets or sets the user ov amt.</summary>
-        public string User_Ov_Amt { get; set; }
+        public bool User_Ov_Amt { get; set; }
 
         /// <summary>Gets or sets the user su amt.</summary>
-        public string User_Su_Amt { get; set; }
+        public bool User_Su_Amt { get; set; }
 
         /// <summary>Gets or sets the user su cost amt.</summary>
-        public string User_Su_Cost_Amt { get; set; }
+        public bool User_Su_Cost_Amt { get; set; }
 
         /// <summary>Gets or sets the vendor.</summary>
         public string Vendor { get; set; }

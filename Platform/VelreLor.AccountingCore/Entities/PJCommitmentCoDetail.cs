@@ -16,5 +16,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the change request index.</summary>
         public double ChangeRequestIndex { get; set; }
+
+        /// <summary>Gets or sets the commitment co index.</summary>
+        public double CommitmentCOIndex { get; set; }
     }
 }

@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Cost { get; set; }
 
         /// <summary>Gets or sets the cost base.</summary>
-        public string Cost_Base { get; set; }
+        public double Cost_Base { get; set; }
 
         /// <summary>Gets or sets the cost code.</summary>
         public string Cost_Code { get; set; }
@@ -81,7 +81,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Price { get; set; }
 
         /// <summary>Gets or sets the price base.</summary>
-        public string Price_Base { get; set; }
+        public double Price_Base { get; set; }
 
         /// <summary>Gets or sets the price percent.</summary>
         public double Price_Percent { get; set; }

@@ -48,7 +48,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Extra { get; set; }
 
         /// <summary>Gets or sets the internal.</summary>
-        public string Internal { get; set; }
+        public bool Internal { get; set; }
 
         /// <summary>Gets or sets the proceed or approval date.</summary>
         public DateTime Proceed_or_Approval_Date { get; set; }
@@ -60,7 +60,7 @@ namespace VelreLor.AccountingCore.Entities
         public DateTime Response_Due_Date { get; set; }
 
         /// <summary>Gets or sets the sequence.</summary>
-        public string Sequence { get; set; }
+        public double Sequence { get; set; }
 
         /// <summary>Gets or sets the spec section.</summary>
         public string Spec_Section { get; set; }

@@ -60,7 +60,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Operator_Stamp { get; set; }
 
         /// <summary>Gets or sets the pricing method.</summary>
-        public string Pricing_Method { get; set; }
+        public short Pricing_Method { get; set; }
 
         /// <summary>Gets or sets the row id.</summary>
         public string Row_ID { get; set; }

@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Commitment_CO_Index { get; set; }
 
         /// <summary>Gets or sets the commitment item.</summary>
-        public string Commitment_Item { get; set; }
+        public int Commitment_Item { get; set; }
 
         /// <summary>Gets or sets the commitment item index.</summary>
         public double Commitment_Item_Index { get; set; }
@@ -51,7 +51,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Pre_Tax_Amount { get; set; }
 
         /// <summary>Gets or sets the tax.</summary>
-        public string Tax { get; set; }
+        public double Tax { get; set; }
 
         /// <summary>Gets or sets the tax group.</summary>
         public string Tax_Group { get; set; }

@@ -48,7 +48,7 @@ namespace VelreLor.AccountingCore.Entities
         public DateTime Created_Date { get; set; }
 
         /// <summary>Gets or sets the created time.</summary>
-        public TimeSpan Created_Time { get; set; }
+        public DateTime Created_Time { get; set; }
 
         /// <summary>Gets or sets the operator stamp.</summary>
         public string Operator_Stamp { get; set; }

@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public PJFRFieldReport FieldReport { get; set; }
 
         /// <summary>Gets or sets the job.</summary>
-        public string Job { get; set; }
+        public PJJob Job { get; set; }
 
         /// <summary>Gets or sets the prepared by.</summary>
         public PJContact PreparedBy { get; set; }

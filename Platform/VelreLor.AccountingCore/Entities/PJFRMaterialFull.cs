@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class PJFRMaterialFull : PJFRObservationBase<PJFRMaterial, PJFRMaterialKey>
     {
         /// <summary>Gets or sets the freight company.</summary>
-        public string FreightCompany { get; set; }
+        public PJContact FreightCompany { get; set; }
 
         /// <summary>Gets or sets the material (the observation entity).</summary>
         public PJFRMaterial Material
@@ -22,9 +22,9 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>Gets or sets the purchased from.</summary>
-        public string PurchasedFrom { get; set; }
+        public PJContact PurchasedFrom { get; set; }
 
         /// <summary>Gets or sets the received by.</summary>
-        public string ReceivedBy { get; set; }
+        public PJContact ReceivedBy { get; set; }
     }
 }

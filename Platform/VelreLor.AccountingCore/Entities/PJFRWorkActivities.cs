@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Description { get; set; }
 
         /// <summary>Gets or sets the end date.</summary>
-        public DateTime End_Date { get; set; }
+        public DateTime? End_Date { get; set; }
 
         /// <summary>Gets or sets the extra.</summary>
         public string Extra { get; set; }
@@ -48,7 +48,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Row_Version { get; set; }
 
         /// <summary>Gets or sets the start date.</summary>
-        public DateTime Start_Date { get; set; }
+        public DateTime? Start_Date { get; set; }
 
         /// <summary>Gets or sets the wrk activity index.</summary>
         public double Wrk_Activity_Index { get; set; }

@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public double CurrentPercentComplete { get; set; }
 
         /// <summary>Gets or sets the current production units in place.</summary>
-        public string CurrentProductionUnitsInPlace { get; set; }
+        public double CurrentProductionUnitsInPlace { get; set; }
 
         /// <summary>Gets or sets the responsible company.</summary>
         public PJContact ResponsibleCompany { get; set; }

@@ -31,5 +31,11 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the rfi default to.</summary>
         public string RFIDefaultTo { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the use pj change management.</summary>
+        public bool UsePJChangeManagement { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// PJ Job Contact List record as the services use it.
     /// </summary>
-    public class PJJobContactList
+    public class PJJobContactList : EntityBase<PJJobContactListKey>
     {
         /// <summary>Gets or sets the contact id.</summary>
         public string Contact_ID { get; set; }

@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PJJobDropdown : EntityBase<PJJobDropdownKey>
     {
+        /// <summary>Gets or sets the job index.</summary>
+        public double JobIndex { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// PRM Employee record as the services use it.
     /// </summary>
-    public class PRMEmployee
+    public class PRMEmployee : EntityBase<string>
     {
         /// <summary>Gets or sets the employee.</summary>
         public string Employee { get; set; }
@@ -19,5 +19,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the termination date.</summary>
         public DateTime Termination_Date { get; set; }
+
+        /// <summary>Gets or sets the employee name.</summary>
+        public string Employee_Name { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PRSCostCodeWC
     {
+        /// <summary>Gets or sets the group.</summary>
+        public string Group { get; set; }
     }
 }

@@ -16,5 +16,14 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the salary.</summary>
         public bool Salary { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the jc category.</summary>
+        public string JC_Category { get; set; }
+
+        /// <summary>Gets or sets the pay id.</summary>
+        public string Pay_ID { get; set; }
     }
 }

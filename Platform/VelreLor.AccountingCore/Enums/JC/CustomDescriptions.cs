@@ -1,16 +1,20 @@
-using System;
-using System.Collections.Generic;
-
 namespace VelreLor.AccountingCore.Enums.JC
 {
     /// <summary>
-    /// The custom descriptions values the services name.
+    /// Numbers of the job cost custom descriptions the services format with.
     /// </summary>
-    public enum CustomDescriptions
+    public static class CustomDescriptions
     {
-        /// <summary>Cost Code Format.</summary>
-        CostCodeFormat = 0,
-        /// <summary>Custom Desc Format Number.</summary>
-        CustomDescFormatNumber = 1,
+        /// <summary>The custom description (and format) number of the cost code.</summary>
+        public const int CostCodeFormat = 18;
+
+        /// <summary>
+        /// Which of the format strings of a custom description is meant.
+        /// </summary>
+        public enum CustomDescFormatNumber
+        {
+            /// <summary>The base format.</summary>
+            Base = 0,
+        }
     }
 }

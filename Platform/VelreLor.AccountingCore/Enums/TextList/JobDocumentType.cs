@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Interfaces;
 
-namespace VelreLor.AccountingCore.Entities
+namespace VelreLor.AccountingCore.Enums.TextList
 {
     /// <summary>
     /// The job document type values the services name.
@@ -12,6 +9,6 @@ namespace VelreLor.AccountingCore.Entities
     public enum JobDocumentType
     {
         /// <summary>Change Request.</summary>
-        ChangeRequest = 0,
+        ChangeRequest = 1,
     }
 }

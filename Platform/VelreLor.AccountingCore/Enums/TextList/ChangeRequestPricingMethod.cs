@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Interfaces;
 
-namespace VelreLor.AccountingCore.Entities
+namespace VelreLor.AccountingCore.Enums.TextList
 {
     /// <summary>
     /// The change request pricing method values the services name.
@@ -12,8 +9,8 @@ namespace VelreLor.AccountingCore.Entities
     public enum ChangeRequestPricingMethod
     {
         /// <summary>Add Ons.</summary>
-        AddOns = 0,
+        AddOns = 1,
         /// <summary>None.</summary>
-        None = 1,
+        None = 0,
     }
 }

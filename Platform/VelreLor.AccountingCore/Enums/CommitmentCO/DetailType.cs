@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Interfaces;
 
-namespace VelreLor.AccountingCore.Entities
+namespace VelreLor.AccountingCore.Enums.CommitmentCO
 {
     /// <summary>
     /// The detail type values the services name.
