@@ -70,6 +70,9 @@ namespace VelreLor.AccountingSQLRepositories
     /// <summary>Reads job cost codes.</summary>
     public interface IJCMCostCodeSQLRepository
     {
+        /// <summary>Whether the cost code exists on the job and extra.</summary>
+        bool CheckIfJobExtraCostCodeExists(JCJobDTO job);
+
         /// <summary>The cost codes of a job and extra.</summary>
         IEnumerable<JCM_MASTER__COST_CODE_Thin> GetListByJobIdAndExtra(JCMCostCodeListForPJFDTO request);
     }
@@ -92,6 +95,9 @@ namespace VelreLor.AccountingSQLRepositories
     {
         /// <summary>Whether the job exists.</summary>
         bool Exists(string job);
+
+        /// <summary>Whether the job has job cost settings.</summary>
+        bool CheckIfJobSettingsExist(string job);
 
         /// <summary>All jobs.</summary>
         IEnumerable<JCM_MASTER__JOB_Thin> GetList();

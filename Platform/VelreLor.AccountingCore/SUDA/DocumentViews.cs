@@ -169,6 +169,11 @@ namespace Sage.SUDA.dbo
         public string RNUM_Sort_Key { get; set; }
 
         /// <summary>
+        /// The Answered Date column.
+        /// </summary>
+        public DateTime? Answered_Date { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns

@@ -67,6 +67,11 @@ namespace Sage.SUDA.dbo
     public class PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS, PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.IndexedSQLColumns>
     {
         /// <summary>
+        /// The Equipment column.
+        /// </summary>
+        public string Equipment { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
@@ -194,6 +199,31 @@ namespace Sage.SUDA.dbo
     public class PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS, PJF_FIELDREPORTS__PAYROLL_TIME_PREFILL_PREVIOUS.IndexedSQLColumns>
     {
         /// <summary>
+        /// The PR Employee ID column.
+        /// </summary>
+        public string PR_Employee_ID { get; set; }
+
+        /// <summary>
+        /// The Payroll Pay ID column.
+        /// </summary>
+        public string Payroll_Pay_ID { get; set; }
+
+        /// <summary>
+        /// The Extra column.
+        /// </summary>
+        public string Extra { get; set; }
+
+        /// <summary>
+        /// The Cost Code column.
+        /// </summary>
+        public string Cost_Code { get; set; }
+
+        /// <summary>
+        /// The Category column.
+        /// </summary>
+        public string Category { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
@@ -219,6 +249,16 @@ namespace Sage.SUDA.dbo
     /// </summary>
     public class PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS : GuidRecord<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS, PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The Subcontractor Contact ID column.
+        /// </summary>
+        public NullableText Subcontractor_Contact_ID { get; set; }
+
+        /// <summary>
+        /// The Trade column.
+        /// </summary>
+        public string Trade { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>

@@ -48,6 +48,12 @@ namespace Sage.SUDA.dbo
         public string RFIDefaultTo { get; set; }
 
         /// <summary>
+        /// The JobIndex column.
+        /// </summary>
+        [ReplicaColumn("JID")]
+        public double? JobIndex { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
@@ -67,6 +73,16 @@ namespace Sage.SUDA.dbo
     /// </summary>
     public class PJM_MASTER__JOB_SPEC_SECTION_VIEW : GuidRecord<PJM_MASTER__JOB_SPEC_SECTION_VIEW, PJM_MASTER__JOB_SPEC_SECTION_VIEW.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The SpecSection column.
+        /// </summary>
+        public string SpecSection { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
@@ -371,6 +387,31 @@ namespace Sage.SUDA.dbo
     /// </summary>
     public class JCM_MASTER__STANDARD_COST_CODE_Thin : GuidRecord<JCM_MASTER__STANDARD_COST_CODE_Thin, JCM_MASTER__STANDARD_COST_CODE_Thin.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The CostCode column.
+        /// </summary>
+        public string CostCode { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Production Unit Desc column.
+        /// </summary>
+        public string Production_Unit_Desc { get; set; }
+
+        /// <summary>
+        /// The Accumulate As column.
+        /// </summary>
+        public string Accumulate_As { get; set; }
+
+        /// <summary>
+        /// The Cost Unit Description column.
+        /// </summary>
+        public string Cost_Unit_Description { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
