@@ -1,36 +1,29 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IABContactRepository: the members the services of part 014 call.
+    /// AB contact repository: the members the services of part 014 call.
     /// </summary>
     public interface IABContactRepository : IEnhancedRepository<ABContact, ABContactKey>
     {
-        /// <summary>Member the callers use.</summary>
-        bool Exists(ABContactKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(string p0);
-        /// <summary>Member the callers use.</summary>
-        ABContact Get(ABContactKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         ABContact Get(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by contact ids.</summary>
         IEnumerable<ABContact> GetContactsByContactIds(Collection<string> items);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by contact ids.</summary>
         IEnumerable<ABContact> GetContactsByContactIds(ICollection<string> items);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(object p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All contacts.</summary>
         IEnumerable<ABContact> GetAllContacts();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by name.</summary>
         ABContact GetContactByName(object p0);
     }
 }

@@ -1,27 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IABGroupMemberRepository: the members the services of part 014 call.
+    /// AB group member repository: the members the services of part 014 call.
     /// </summary>
     public interface IABGroupMemberRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(ABGroupMember p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The list.</summary>
         IEnumerable<ABGroupMember> GetList(ABGroupMemberKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Initialize defaults.</summary>
         void InitializeDefaults(ABGroupMember p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(ABGroupMemberKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by contact ID.</summary>
         IEnumerable<ABGroupMember> GetByContactID(Guid p0);
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
@@ -9,11 +7,11 @@ using VelreLor.AccountingCore.DTO;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IAPApprovalListRepository: the members the services of part 014 call.
+    /// AP approval list repository: the members the services of part 014 call.
     /// </summary>
     public interface IAPApprovalListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All AP approval list.</summary>
         Task<IEnumerable<APApprovalList>> GetAllAPApprovalList();
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.BusinessEntity;
@@ -10,11 +7,11 @@ using VelreLor.AccountingCore.BusinessEntity;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IAPVendorRepository: the members the services of part 014 call.
+    /// AP vendor repository: the members the services of part 014 call.
     /// </summary>
     public interface IAPVendorRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         APVendor Get(string p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ICMBankListRepository: the members the services of part 014 call.
+    /// CM bank list repository: the members the services of part 014 call.
     /// </summary>
     public interface ICMBankListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All CM bank list.</summary>
         IEnumerable<CMBankList> GetAllCMBankList();
     }
 }

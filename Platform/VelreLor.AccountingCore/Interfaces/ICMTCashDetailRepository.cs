@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ICMTCashDetailRepository: the members the services of part 014 call.
+    /// CMT cash detail repository: the members the services of part 014 call.
     /// </summary>
     public interface ICMTCashDetailRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(CMTCashDetail p0);
     }
 }

@@ -1,21 +1,18 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ICMTGeneralRepository: the members the services of part 014 call.
+    /// CMT general repository: the members the services of part 014 call.
     /// </summary>
     public interface ICMTGeneralRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         ICMTGeneral Get();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(ICMTGeneral p0);
     }
 }

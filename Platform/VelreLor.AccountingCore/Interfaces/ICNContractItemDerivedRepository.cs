@@ -1,21 +1,18 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ICNContractItemDerivedRepository: the members the services of part 014 call.
+    /// CN contract item derived repository: the members the services of part 014 call.
     /// </summary>
     public interface ICNContractItemDerivedRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(CNContractItemDerived p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Initialize.</summary>
         void Initialize(CNContractItemDerived p0);
     }
 }

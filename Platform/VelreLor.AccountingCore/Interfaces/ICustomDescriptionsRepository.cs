@@ -1,27 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ICustomDescriptionsRepository: the members the services of part 014 call.
+    /// Custom descriptions repository: the members the services of part 014 call.
     /// </summary>
     public interface ICustomDescriptionsRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The capitals.</summary>
         bool GetCapitals(short p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The field width.</summary>
         int GetFieldWidth(int p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The section description.</summary>
         string GetSectionDescription(int p0, int p1, object p2);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when is valid entry.</summary>
         bool IsValidEntry(int p0, int p1, string p2, ref string p3);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Replace custom descriptions.</summary>
         string ReplaceCustomDescriptions(object p0);
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 using Sage.Data.ELNETIA.Transactional;
@@ -10,11 +7,11 @@ using Sage.Data.ELNETIA.Transactional;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IEQEquipmentRepository: the members the services of part 014 call.
+    /// EQ equipment repository: the members the services of part 014 call.
     /// </summary>
     public interface IEQEquipmentRepository : IRepository<EQEquipment, EQEquipmentKey>
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The field def.</summary>
         FieldDef GetFieldDef(string p0);
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
@@ -9,11 +7,11 @@ using VelreLor.AccountingCore.DTO;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IEQStandardRevenueCodeListRepository: the members the services of part 014 call.
+    /// EQ standard revenue code list repository: the members the services of part 014 call.
     /// </summary>
     public interface IEQStandardRevenueCodeListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All EQ standard revenue code list.</summary>
         Task<IEnumerable<EQStandardRevenueCodeList>> GetAllEQStandardRevenueCodeList();
     }
 }

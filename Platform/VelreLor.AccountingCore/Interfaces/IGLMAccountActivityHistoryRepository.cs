@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IGLMAccountActivityHistoryRepository: the members the services of part 014 call.
+    /// GLM account activity history repository: the members the services of part 014 call.
     /// </summary>
     public interface IGLMAccountActivityHistoryRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Remove all for account.</summary>
         void RemoveAllForAccount(string p0);
     }
 }

@@ -1,35 +1,32 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IGLMAccountRepository: the members the services of part 014 call.
+    /// GLM account repository: the members the services of part 014 call.
     /// </summary>
     public interface IGLMAccountRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(GLMAccount p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         GLMAccount Get(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<GLMAccount> GetAll();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The custom fields.</summary>
         CustomFields GetCustomFields(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Remove custom fields.</summary>
         void RemoveCustomFields(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Set custom fields.</summary>
         void SetCustomFields(string p0, CustomFields p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(GLMAccount p0);
     }
 }

@@ -1,27 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCBatchRepository: the members the services of part 014 call.
+    /// JC batch repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCBatchRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(JCBatch p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(JCBatchKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<JCBatch> GetAll(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Initialize.</summary>
         void Initialize(JCBatch p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(JCBatch p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCCommitmentSettingsRepository: the members the services of part 014 call.
+    /// JC commitment settings repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCCommitmentSettingsRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         JCCommitmentSettings Get();
     }
 }

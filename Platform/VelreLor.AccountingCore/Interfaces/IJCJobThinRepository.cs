@@ -1,19 +1,14 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCJobThinRepository: the members the services of part 014 call.
+    /// JC job thin repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCJobThinRepository : IEnhancedRepository<JCJobThin, JCJobThinKey>
     {
-        /// <summary>Member the callers use.</summary>
-        JCJobThin Get(JCJobThinKey key);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCMCommitmentItemForListRepository: the members the services of part 014 call.
+    /// JCM commitment item for list repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCMCommitmentItemForListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The list of records by commitment.</summary>
         IEnumerable<JCMCommitmentItemForList> GetListByCommitment(string p0);
     }
 }

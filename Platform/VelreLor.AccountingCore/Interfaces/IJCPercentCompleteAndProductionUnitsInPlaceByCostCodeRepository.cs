@@ -1,19 +1,14 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository: the members the services of part 014 call.
+    /// JC percent complete and production units in place by cost code repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCPercentCompleteAndProductionUnitsInPlaceByCostCodeRepository : IEnhancedRepository<JCPercentCompleteAndProductionUnitsInPlaceByCostCode, JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey>
     {
-        /// <summary>Member the callers use.</summary>
-        JCPercentCompleteAndProductionUnitsInPlaceByCostCode Get(JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey key);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCStandardCategoryThinRepository: the members the services of part 014 call.
+    /// JC standard category thin repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCStandardCategoryThinRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All standard categories.</summary>
         IEnumerable<JCStandardCategoryThin> GetAllStandardCategories();
     }
 }

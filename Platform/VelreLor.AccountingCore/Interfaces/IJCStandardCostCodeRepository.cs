@@ -1,27 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCStandardCostCodeRepository: the members the services of part 014 call.
+    /// JC standard cost code repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCStandardCostCodeRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(JCStandardCostCode p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         JCStandardCostCode Get(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Remove standard category from all standard cost codes.</summary>
         void RemoveStandardCategoryFromAllStandardCostCodes(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(JCStandardCostCode p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCTGeneralSettingsRepository: the members the services of part 014 call.
+    /// JCT general settings repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCTGeneralSettingsRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Increment and return last run.</summary>
         uint IncrementAndReturnLastRun();
     }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Enums.JC;
@@ -10,21 +7,21 @@ using VelreLor.AccountingCore.Enums.JC;
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IJCTransactionRepository: the members the services of part 014 call.
+    /// JC transaction repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCTransactionRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(JCTransaction p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Convert amount type.</summary>
         JCAmountTypes ConvertAmountType(short p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Convert tran type.</summary>
         JCTransactionTypes ConvertTranType(short p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Convert tran type to user facing string.</summary>
         string ConvertTranTypeToUserFacingString(object p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by batch id.</summary>
         IEnumerable<JCTransaction> GetByBatchId(object p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Initialize.</summary>
         void Initialize(JCTransaction p0);
     }
 }

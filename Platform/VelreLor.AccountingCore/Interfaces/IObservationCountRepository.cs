@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IObservationCountRepository: the members the services of part 014 call.
+    /// Observation count repository: the members the services of part 014 call.
     /// </summary>
     public interface IObservationCountRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The observation count.</summary>
         int GetObservationCount(double p0);
     }
 }

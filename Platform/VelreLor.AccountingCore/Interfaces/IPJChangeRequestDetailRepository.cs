@@ -1,33 +1,22 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJChangeRequestDetailRepository: the members the services of part 014 call.
+    /// PJ change request detail repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJChangeRequestDetailRepository : IEnhancedRepository<PJChangeRequestDetail, PJChangeRequestDetailKey>
     {
-        /// <summary>Member the callers use.</summary>
-        void Add(PJChangeRequestDetail p0);
-        /// <summary>Member the callers use.</summary>
-        bool Exists(PJChangeRequestDetailKey key);
-        /// <summary>Member the callers use.</summary>
-        PJChangeRequestDetail Get(PJChangeRequestDetailKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by change request index.</summary>
         IEnumerable<PJChangeRequestDetail> GetByChangeRequestIndex(double p0);
-        /// <summary>Member the callers use.</summary>
-        void Remove(PJChangeRequestDetailKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes all the matching records.</summary>
         void RemoveMany(double p0, IEnumerable<double> items);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes all the matching records.</summary>
         IList<PJChangeRequestDetail> RemoveMany(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(object p0);
     }
 }

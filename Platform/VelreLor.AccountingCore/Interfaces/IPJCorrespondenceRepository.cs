@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJCorrespondenceRepository: the members the services of part 014 call.
+    /// PJ correspondence repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJCorrespondenceRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(PJCorrespondenceKey key);
     }
 }

@@ -1,19 +1,14 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJDCRHeaderRepository: the members the services of part 014 call.
+    /// PJDCR header repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJDCRHeaderRepository : IEnhancedRepository<PJDCRHeader, PJDCRHeaderKey>
     {
-        /// <summary>Member the callers use.</summary>
-        PJDCRHeader Get(PJDCRHeaderKey key);
     }
 }

@@ -1,65 +1,54 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJDocumentContactRepository: the members the services of part 014 call.
+    /// PJ document contact repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJDocumentContactRepository : IEnhancedRepository<PJDocumentContact, PJDocumentContactKey>
     {
-        /// <summary>Member the callers use.</summary>
-        void Add(PJDocumentContact p0);
-        /// <summary>Member the callers use.</summary>
-        PJDocumentContact Get(PJDocumentContactKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by equipment index.</summary>
         PJDocumentContact GetContactByEquipmentIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by extra index.</summary>
         PJDocumentContact GetContactByExtraIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by FRID.</summary>
         PJDocumentContact GetContactByFRID(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by labor index.</summary>
         PJDocumentContact GetContactByLaborIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by subcontractor index.</summary>
         PJDocumentContact GetContactBySubcontractorIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contact by work activities index.</summary>
         PJDocumentContact GetContactByWorkActivitiesIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by change request.</summary>
         List<PJDocumentContact> GetContactsByChangeRequest(double p0, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by change request.</summary>
         List<PJDocumentContact> GetContactsByChangeRequest(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by event index.</summary>
         List<PJDocumentContact> GetContactsByEventIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by FRID.</summary>
         List<PJDocumentContact> GetContactsByFRID(double p0, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by FRID.</summary>
         List<PJDocumentContact> GetContactsByFRID(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by material index.</summary>
         List<PJDocumentContact> GetContactsByMaterialIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by RFI.</summary>
         List<PJDocumentContact> GetContactsByRFI(double p0, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by RFI.</summary>
         List<PJDocumentContact> GetContactsByRFI(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The contacts by visitor index.</summary>
         List<PJDocumentContact> GetContactsByVisitorIndex(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The list.</summary>
         IEnumerable<PJDocumentContact> GetList(object p0, short p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The list.</summary>
         IEnumerable<PJDocumentContact> GetList(PJDocumentContactKey key);
-        /// <summary>Member the callers use.</summary>
-        void Remove(PJDocumentContactKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes all the matching records.</summary>
         void RemoveMany(double p0, short p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes all the matching records.</summary>
         void RemoveMany(double p0, IEnumerable<double> items);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes all the matching records.</summary>
         void RemoveMany(double p0);
-        /// <summary>Member the callers use.</summary>
-        void Update(PJDocumentContact p0);
     }
 }

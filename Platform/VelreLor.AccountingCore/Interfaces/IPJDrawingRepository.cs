@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJDrawingRepository: the members the services of part 014 call.
+    /// PJ drawing repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJDrawingRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(PJDrawingKey key);
     }
 }

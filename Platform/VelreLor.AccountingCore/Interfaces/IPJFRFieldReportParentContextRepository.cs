@@ -1,19 +1,14 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJFRFieldReportParentContextRepository: the members the services of part 014 call.
+    /// PJFR field report parent context repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJFRFieldReportParentContextRepository : IEnhancedRepository<PJFRFieldReportParentContext, PJFRFieldReportParentContextKey>
     {
-        /// <summary>Member the callers use.</summary>
-        PJFRFieldReportParentContext Get(PJFRFieldReportParentContextKey key);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJFRHeaderJobRepository: the members the services of part 014 call.
+    /// PJFR header job repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJFRHeaderJobRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by jc job.</summary>
         PJJob GetByJcJob(object p0);
     }
 }

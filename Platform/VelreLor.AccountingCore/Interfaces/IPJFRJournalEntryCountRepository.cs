@@ -1,15 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJFRJournalEntryCountRepository: the members the services of part 014 call.
+    /// PJFR journal entry count repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJFRJournalEntryCountRepository : IObservationCountRepository
     {

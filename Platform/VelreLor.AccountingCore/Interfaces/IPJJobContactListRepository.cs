@@ -1,25 +1,22 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJJobContactListRepository: the members the services of part 014 call.
+    /// PJ job contact list repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJJobContactListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(PJJobContactList p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by job and contact.</summary>
         PJJobContactList GetByJobAndContact(double p0, string p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Initialize.</summary>
         void Initialize(PJJobContactList p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(object p0);
     }
 }

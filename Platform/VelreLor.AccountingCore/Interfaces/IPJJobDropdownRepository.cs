@@ -1,21 +1,18 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJJobDropdownRepository: the members the services of part 014 call.
+    /// PJ job dropdown repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJJobDropdownRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         IEnumerable<PJJobDropdown> Get(PJJobDropdownKey key, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by JC job.</summary>
         PJJobDropdown GetByJCJob(string p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJJobListRepository: the members the services of part 014 call.
+    /// PJ job list repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJJobListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>PJ job exists.</summary>
         bool PJJobExists(string p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJKeyFactoryRepository: the members the services of part 014 call.
+    /// PJ key factory repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJKeyFactoryRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Increment index.</summary>
         PJKeyFactory IncrementIndex(PJKeyFactoryKey key);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJMProcessingControlsRepository: the members the services of part 014 call.
+    /// PJM processing controls repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJMProcessingControlsRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The batch and increment.</summary>
         string GetBatchAndIncrement();
     }
 }

@@ -1,31 +1,24 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJRFIRepository: the members the services of part 014 call.
+    /// PJRFI repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJRFIRepository : IEnhancedRepository<PJRFI, PJRFIKey>
     {
-        /// <summary>Member the callers use.</summary>
-        bool Exists(PJRFIKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         IEnumerable<PJRFI> Get(int p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         PJRFI Get(double p0);
-        /// <summary>Member the callers use.</summary>
-        PJRFI Get(PJRFIKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         PJRFI Get(PJRFINumberKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<PJRFI> GetAll(int? p0, int p1, SortDirection p2, PJRFISortOptions p3);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(double p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJTransmittalItemRepository: the members the services of part 014 call.
+    /// PJ transmittal item repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJTransmittalItemRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The records by index.</summary>
         List<PJTransmittalItem> GetByIndex(double p0);
     }
 }

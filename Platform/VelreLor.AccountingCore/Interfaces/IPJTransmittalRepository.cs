@@ -1,23 +1,20 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPJTransmittalRepository: the members the services of part 014 call.
+    /// PJ transmittal repository: the members the services of part 014 call.
     /// </summary>
     public interface IPJTransmittalRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(PJTransmittalKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         PJTransmittal Get(double p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The next transmittal number by job.</summary>
         string GetNextTransmittalNumberByJob(object p0);
     }
 }

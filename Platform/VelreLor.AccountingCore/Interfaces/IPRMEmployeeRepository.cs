@@ -1,35 +1,32 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPRMEmployeeRepository: the members the services of part 014 call.
+    /// PRM employee repository: the members the services of part 014 call.
     /// </summary>
     public interface IPRMEmployeeRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when a matching record exists.</summary>
         bool Exists(object p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Adds the record.</summary>
         void Add(PRMEmployee p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         PRMEmployee Get(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<PRMEmployee> GetAll(string p0, string p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<PRMEmployee> GetAll();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The label.</summary>
         string GetLabel(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Set label.</summary>
         void SetLabel(string p0, string p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Writes the changed record back.</summary>
         void Update(PRMEmployee p0);
     }
 }

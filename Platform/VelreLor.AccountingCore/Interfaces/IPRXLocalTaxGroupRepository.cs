@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPRXLocalTaxGroupRepository: the members the services of part 014 call.
+    /// PRX local tax group repository: the members the services of part 014 call.
     /// </summary>
     public interface IPRXLocalTaxGroupRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The all.</summary>
         IEnumerable<PRXLocalTaxGroup> GetAll();
     }
 }

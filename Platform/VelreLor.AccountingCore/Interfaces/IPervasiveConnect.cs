@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IPervasiveConnect: the members the services of part 014 call.
+    /// Pervasive connect: the members the services of part 014 call.
     /// </summary>
     public interface IPervasiveConnect
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The file num.</summary>
         int GetFileNum(string p0, int iTransID);
     }
 }

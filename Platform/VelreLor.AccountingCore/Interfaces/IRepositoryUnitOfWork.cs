@@ -1,21 +1,18 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// IRepositoryUnitOfWork: the members the services of part 014 call.
+    /// Repository unit of work: the members the services of part 014 call.
     /// </summary>
     public interface IRepositoryUnitOfWork
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Register repository.</summary>
         void RegisterRepository(object p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Save.</summary>
         void Save(object p0);
     }
 }

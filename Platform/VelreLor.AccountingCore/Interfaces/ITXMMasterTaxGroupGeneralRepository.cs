@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ITXMMasterTaxGroupGeneralRepository: the members the services of part 014 call.
+    /// TXM master tax group general repository: the members the services of part 014 call.
     /// </summary>
     public interface ITXMMasterTaxGroupGeneralRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         ITXMMasterTaxGroupGeneral Get(TXMMasterTaxGroupGeneralKey key);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces
 {
     /// <summary>
-    /// ITXTaxGroupListRepository: the members the services of part 014 call.
+    /// TX tax group list repository: the members the services of part 014 call.
     /// </summary>
     public interface ITXTaxGroupListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All TX tax group list.</summary>
         IEnumerable<TXTaxGroupList> GetAllTXTaxGroupList();
     }
 }

@@ -1,47 +1,46 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using VelreLor.Accounting.Domain;
 
 namespace VelreLor.Accounting
 {
     /// <summary>
-    /// IJCMasterRepository: the members the services of part 014 call.
+    /// JC master repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCMasterRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Enable RLS.</summary>
         void EnableRLS(ArrayList p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All certified reports by job.</summary>
         IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJob(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All certified reports by job vendor.</summary>
         IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJobVendor(string p0, string p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All certified reports by primary vendor.</summary>
         IEnumerable<ICertifiedReport> GetAllCertifiedReportsByPrimaryVendor(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All job misc by job.</summary>
         IEnumerable<ICertifiedReport> GetAllJobMiscByJob(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All job misc by primary vendor.</summary>
         IEnumerable<ICertifiedReport> GetAllJobMiscByPrimaryVendor(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All lien waivers by job vendor.</summary>
         IEnumerable<ILienWaiverCompliance> GetAllLienWaiversByJobVendor(string p0, string p1, bool forceRefresh);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The job cost controls.</summary>
         IJCCostControls GetJobCostControls();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The job detail.</summary>
         IJobDetail GetJobDetail(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The jobs on commitment.</summary>
         IEnumerable<string> GetJobsOnCommitment(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The lien waivers by job.</summary>
         IEnumerable<ILienWaiverCompliance> GetLienWaiversByJob(string p0, bool p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The lien waivers by vendor.</summary>
         IEnumerable<ILienWaiverCompliance> GetLienWaiversByVendor(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The secondary vendors.</summary>
         IEnumerable<JCSecondaryVendor> GetSecondaryVendors(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The vendor on commitment.</summary>
         string GetVendorOnCommitment(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Increment and return last batch.</summary>
         string IncrementAndReturnLastBatch();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(JCSecondaryVendor p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces.DataConnection
 {
     /// <summary>
-    /// ISQLConnection: the members the services of part 014 call.
+    /// SQL connection: the members the services of part 014 call.
     /// </summary>
     public interface ISQLConnection
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The database.</summary>
         string Database { get; }
     }
 }

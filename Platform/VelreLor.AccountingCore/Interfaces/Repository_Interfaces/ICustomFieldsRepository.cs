@@ -1,29 +1,26 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
 {
     /// <summary>
-    /// ICustomFieldsRepository: the members the services of part 014 call.
+    /// Custom fields repository: the members the services of part 014 call.
     /// </summary>
     public interface ICustomFieldsRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Fetch custom fields meta data.</summary>
         IEnumerable<Sage.Data.MetaData.IDataField> FetchCustomFieldsMetaData();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         CustomFields Get(IDictionary<string, object> p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Object add.</summary>
         void ObjectAdd(CustomFields p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Object update.</summary>
         void ObjectUpdate(CustomFields p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Removes the matching record.</summary>
         void Remove(IDictionary<string, object> p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Set.</summary>
         void Set(CustomFields p0);
     }
 }

@@ -1,29 +1,26 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
 {
     /// <summary>
-    /// IJCExtraListRepository: the members the services of part 014 call.
+    /// JC extra list repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCExtraListRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Extra exists for job.</summary>
         bool ExtraExistsForJob(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The matching record, or null when there is none.</summary>
         JCExtraList Get(JCJobExtraKey key);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All JC extra list.</summary>
         IEnumerable<JCExtraList> GetAllJCExtraList();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All job extras GT key.</summary>
         IEnumerable<JCExtraList> GetAllJobExtrasGTKey(JCJobExtraKey key, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>All job extras LT key.</summary>
         IEnumerable<JCExtraList> GetAllJobExtrasLTKey(JCJobExtraKey key, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The JC extra list by job.</summary>
         IEnumerable<JCExtraList> GetJCExtraListByJob(string p0);
     }
 }

@@ -1,19 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces.Repository_Interfaces
 {
     /// <summary>
-    /// IJCJobSetupInitialListIndexRepository: the members the services of part 014 call.
+    /// JC job setup initial list index repository: the members the services of part 014 call.
     /// </summary>
     public interface IJCJobSetupInitialListIndexRepository
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The initial index value.</summary>
         int GetInitialIndexValue(string p0);
     }
 }

@@ -1,41 +1,40 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace VelreLor.Accounting.Domain
 {
     /// <summary>
-    /// IJCCostControls: the members the services of part 014 call.
+    /// JC cost controls: the members the services of part 014 call.
     /// </summary>
     public interface IJCCostControls
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The billing level.</summary>
         BillingLevels BillingLevel { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The billing method.</summary>
         BillingMethods BillingMethod { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The category usage.</summary>
         JCCategoryUsage CategoryUsage { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The GL retrieval method.</summary>
         GLRetrievalMethod GLRetrievalMethod { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The GL use prefix.</summary>
         bool GLUsePrefix { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The period size.</summary>
         PeriodSizes PeriodSize { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The prohibit closed job.</summary>
         bool ProhibitClosedJob { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The track equipment units.</summary>
         bool TrackEquipmentUnits { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The track extras.</summary>
         TrackingExtras TrackExtras { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Tracking cost type units.</summary>
         bool TrackingCostTypeUnits(int p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The tracking units.</summary>
         bool TrackingUnits { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The track labor units.</summary>
         bool TrackLaborUnits { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The use alternate key1.</summary>
         bool UseAlternateKey1 { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The use alternate key2.</summary>
         bool UseAlternateKey2 { get; }
     }
 }

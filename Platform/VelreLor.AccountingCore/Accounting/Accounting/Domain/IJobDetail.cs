@@ -1,23 +1,22 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace VelreLor.Accounting.Domain
 {
     /// <summary>
-    /// IJobDetail: the members the services of part 014 call.
+    /// Job detail: the members the services of part 014 call.
     /// </summary>
     public interface IJobDetail
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The billing level.</summary>
         BillingLevels BillingLevel { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The billing method.</summary>
         short BillingMethod { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The cost account group.</summary>
         short CostAccountGroup { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The job.</summary>
         string Job { get; }
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The status.</summary>
         short Status { get; }
     }
 }

@@ -1,21 +1,18 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Threading.Tasks;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO;
 
 namespace VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory
 {
     /// <summary>
-    /// IJCPostingServiceFactory: the members the services of part 014 call.
+    /// JC posting service factory: the members the services of part 014 call.
     /// </summary>
     public interface IJCPostingServiceFactory
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The service.</summary>
         IJCPostingService GetService();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Set file names.</summary>
         void SetFileNames(string p0, string p1);
     }
 }

@@ -1,24 +1,23 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 
 namespace Sage.Formatting
 {
     /// <summary>
-    /// IFormattingService: the members the services of part 014 call.
+    /// Formatting service: the members the services of part 014 call.
     /// </summary>
     public interface IFormattingService
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Format text.</summary>
         string FormatText(string p0, string p1, string p2);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The section count.</summary>
         int GetSectionCount(string p0, string p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The section length.</summary>
         int GetSectionLength(int p0, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The sections for field code.</summary>
         DataTable GetSectionsForFieldCode(int p0, int p1);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Unformat text.</summary>
         string UnformatText(string p0, string p1, string p2);
     }
 }

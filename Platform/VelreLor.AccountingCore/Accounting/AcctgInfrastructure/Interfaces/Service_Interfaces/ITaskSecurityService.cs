@@ -5,17 +5,17 @@ using System.Threading.Tasks;
 namespace VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces
 {
     /// <summary>
-    /// ITaskSecurityService: the members the services of part 014 call.
+    /// Task security service: the members the services of part 014 call.
     /// </summary>
     public interface ITaskSecurityService
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Access allowed.</summary>
         bool AccessAllowed(short p0, string p1);
         /// <summary>True when the current user is allowed the named task (e.g. "JC > Post Entries").</summary>
         bool AccessAllowed(string task);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Current user identifier.</summary>
         string CurrentUserIdentifier();
-        /// <summary>Member the callers use.</summary>
+        /// <summary>Current user is application administrator.</summary>
         bool CurrentUserIsApplicationAdministrator();
     }
 }

@@ -5,13 +5,13 @@ using System.Threading.Tasks;
 namespace VelreLor.SetupInfrastructure.Services
 {
     /// <summary>
-    /// IInstalledApplicationsService: the members the services of part 014 call.
+    /// Installed applications service: the members the services of part 014 call.
     /// </summary>
     public interface IInstalledApplicationsService
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when is application installed async.</summary>
         Task<bool> IsApplicationInstalledAsync(string p0);
-        /// <summary>Member the callers use.</summary>
+        /// <summary>True when is interface active async.</summary>
         Task<bool> IsInterfaceActiveAsync(string p0, string p1);
     }
 }

@@ -1,16 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using VelreLor.WeatherService.Entities.DTOs;
 
 namespace VelreLor.WeatherService.Interfaces.Services
 {
     /// <summary>
-    /// IWeatherService: the members the services of part 014 call.
+    /// Weather service: the members the services of part 014 call.
     /// </summary>
     public interface IWeatherService
     {
-        /// <summary>Member the callers use.</summary>
+        /// <summary>The live weather data by zipcode.</summary>
         WeatherDTO GetLiveWeatherDataByZipcode(WeatherRequestByZipDTO dto);
     }
 }
