@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Batch { get; set; }
 
         /// <summary>Gets or sets the deposit date.</summary>
-        public DateTime DepositDate { get; set; }
+        public DateTime? DepositDate { get; set; }
 
         /// <summary>Gets or sets the deposit id.</summary>
         public string DepositID { get; set; }

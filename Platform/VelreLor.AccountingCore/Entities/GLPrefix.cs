@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class GLPrefix
     {
+        /// <summary>Gets or sets the fiscal entity level.</summary>
+        public short FiscalEntityLevel { get; set; }
     }
 }

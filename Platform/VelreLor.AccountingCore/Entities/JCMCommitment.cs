@@ -25,5 +25,14 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the pending commitment co tax amount.</summary>
         public double Pending_Commitment_CO_Tax_Amount { get; set; }
+
+        /// <summary>Gets or sets the doc id.</summary>
+        public double Doc_ID { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the vendor.</summary>
+        public string Vendor { get; set; }
     }
 }

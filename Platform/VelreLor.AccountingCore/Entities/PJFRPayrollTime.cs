@@ -63,7 +63,7 @@ namespace VelreLor.AccountingCore.Entities
         public string FR_PRT_UD_Txt { get; set; }
 
         /// <summary>Gets or sets the payroll date.</summary>
-        public DateTime Payroll_Date { get; set; }
+        public DateTime? Payroll_Date { get; set; }
 
         /// <summary>Gets or sets the payroll index.</summary>
         public double Payroll_Index { get; set; }

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class PJFRSubcontractorSave : PJFRObservationBase<PJFRSubcontractor, PJFRSubcontractorKey>
     {
         /// <summary>Gets or sets the hours worked.</summary>
-        public IEnumerable<object> HoursWorked { get; set; }
+        public IEnumerable<PJFRSubcontractorHrsWorked> HoursWorked { get; set; }
 
         /// <summary>Gets or sets the subcontractor (the observation entity).</summary>
         public PJFRSubcontractor Subcontractor

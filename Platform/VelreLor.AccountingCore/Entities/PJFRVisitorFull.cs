@@ -12,13 +12,13 @@ namespace VelreLor.AccountingCore.Entities
     public class PJFRVisitorFull : PJFRObservationBase<PJFRVisitor, PJFRVisitorKey>
     {
         /// <summary>Gets or sets the internal follow up contact.</summary>
-        public string InternalFollowUpContact { get; set; }
+        public PJContact InternalFollowUpContact { get; set; }
 
         /// <summary>Gets or sets the person visited.</summary>
-        public string PersonVisited { get; set; }
+        public PJContact PersonVisited { get; set; }
 
         /// <summary>Gets or sets the visiting company.</summary>
-        public string VisitingCompany { get; set; }
+        public PJContact VisitingCompany { get; set; }
 
         /// <summary>Gets or sets the visitor (the observation entity).</summary>
         public PJFRVisitor Visitor

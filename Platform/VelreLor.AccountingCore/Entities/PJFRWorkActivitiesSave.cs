@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Job { get; set; }
 
         /// <summary>Gets or sets the responsible company.</summary>
-        public string ResponsibleCompany { get; set; }
+        public PJContact ResponsibleCompany { get; set; }
 
         /// <summary>Gets or sets the work activities (the observation entity).</summary>
         public PJFRWorkActivities WorkActivities

@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Entities
         public IEnumerable<PJContact> ForwardedToContacts { get; set; }
 
         /// <summary>Gets or sets the pj job.</summary>
-        public string PJJob { get; set; }
+        public PJJob PJJob { get; set; }
 
         /// <summary>Gets or sets the pjrfi.</summary>
         public PJRFI PJRFI { get; set; }

@@ -13,27 +13,27 @@ namespace VelreLor.AccountingCore.Entities
     public class PJRFISave
     {
         /// <summary>Gets or sets the answered by contact.</summary>
-        public string AnsweredByContact { get; set; }
+        public PJContact AnsweredByContact { get; set; }
 
         /// <summary>Gets or sets the cc contacts.</summary>
-        public IEnumerable<object> CCContacts { get; set; }
+        public IEnumerable<PJContact> CCContacts { get; set; }
 
         /// <summary>Gets or sets the custom fields.</summary>
         public List<KeyValuePairDTO> CustomFields { get; set; }
 
         /// <summary>Gets or sets the forwarded to contacts.</summary>
-        public IEnumerable<object> ForwardedToContacts { get; set; }
+        public IEnumerable<PJContact> ForwardedToContacts { get; set; }
 
         /// <summary>Gets or sets the pjrfi.</summary>
-        public string PJRFI { get; set; }
+        public PJRFI PJRFI { get; set; }
 
         /// <summary>Gets or sets the received from contact.</summary>
-        public string ReceivedFromContact { get; set; }
+        public PJContact ReceivedFromContact { get; set; }
 
         /// <summary>Gets or sets the submitted by contact.</summary>
-        public string SubmittedByContact { get; set; }
+        public PJContact SubmittedByContact { get; set; }
 
         /// <summary>Gets or sets the to contact.</summary>
-        public string ToContact { get; set; }
+        public PJContact ToContact { get; set; }
     }
 }

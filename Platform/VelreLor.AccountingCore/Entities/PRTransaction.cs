@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Batch { get; set; }
 
         /// <summary>Gets or sets the validation.</summary>
-        public string Validation { get; set; }
+        public ValidationResult Validation { get; set; }
 
         /// <summary>Gets or sets the category.</summary>
         public string Category { get; set; }
@@ -106,5 +106,17 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the wc state.</summary>
         public string WCState { get; set; }
+
+        /// <summary>
+        /// What the payroll interface reported for one transaction.
+        /// </summary>
+        public class ValidationResult
+        {
+            /// <summary>Gets or sets whether the transaction was taken into payroll.</summary>
+            public bool Processed { get; set; }
+
+            /// <summary>Gets the reasons the transaction was refused.</summary>
+            public List<string> ErrorMessages { get; } = new List<string>();
+        }
     }
 }
