@@ -10,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the search columns.
         /// </summary>
-        public List<object> SearchColumns { get; set; }
+        public List<string> SearchColumns { get; set; }
 
         /// <summary>
         /// Gets or sets the sort by.

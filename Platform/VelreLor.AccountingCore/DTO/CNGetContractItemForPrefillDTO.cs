@@ -13,6 +13,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the JC job.
         /// </summary>
-        public double JCJob { get; set; }
+        public string JCJob { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the attachments.
         /// </summary>
-        public List<object> Attachments { get; set; }
+        public List<string> Attachments { get; set; }
 
         /// <summary>
         /// Gets or sets the body.
@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the global attachments.
         /// </summary>
-        public List<object> GlobalAttachments { get; set; }
+        public List<string> GlobalAttachments { get; set; }
 
         /// <summary>
         /// Gets or sets the subject.

@@ -45,7 +45,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cost base.
         /// </summary>
-        public string Cost_Base { get; set; }
+        public double Cost_Base { get; set; }
 
         /// <summary>
         /// Gets or sets the cost code.
@@ -65,7 +65,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cumulate.
         /// </summary>
-        public string Cumulate { get; set; }
+        public bool Cumulate { get; set; }
 
         /// <summary>
         /// Gets or sets the description.
@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the price base.
         /// </summary>
-        public string Price_Base { get; set; }
+        public double Price_Base { get; set; }
 
         /// <summary>
         /// Gets or sets the price percent.
@@ -130,12 +130,12 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the type.
         /// </summary>
-        public string Type { get; set; }
+        public short Type { get; set; }
 
         /// <summary>
         /// Gets or sets the user amount.
         /// </summary>
-        public double User_Amount { get; set; }
+        public bool User_Amount { get; set; }
 
         /// <summary>
         /// Gets or sets the user base.
@@ -145,7 +145,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the user cost amount.
         /// </summary>
-        public double User_Cost_Amount { get; set; }
+        public bool User_Cost_Amount { get; set; }
 
         /// <summary>
         /// Gets or sets the user cost base.

@@ -40,7 +40,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cost base.
         /// </summary>
-        public string Cost_Base { get; set; }
+        public double Cost_Base { get; set; }
 
         /// <summary>
         /// Gets or sets the cost code.
@@ -55,7 +55,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the cumulate.
         /// </summary>
-        public string Cumulate { get; set; }
+        public bool Cumulate { get; set; }
 
         /// <summary>
         /// Gets or sets the description.
@@ -105,7 +105,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the price base.
         /// </summary>
-        public string Price_Base { get; set; }
+        public double Price_Base { get; set; }
 
         /// <summary>
         /// Gets or sets the price percent.
@@ -125,12 +125,12 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the type.
         /// </summary>
-        public string Type { get; set; }
+        public short Type { get; set; }
 
         /// <summary>
         /// Gets or sets the user amount.
         /// </summary>
-        public double User_Amount { get; set; }
+        public bool User_Amount { get; set; }
 
         /// <summary>
         /// Gets or sets the user base.
@@ -140,7 +140,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the user cost amount.
         /// </summary>
-        public double User_Cost_Amount { get; set; }
+        public bool User_Cost_Amount { get; set; }
 
         /// <summary>
         /// Gets or sets the user cost base.

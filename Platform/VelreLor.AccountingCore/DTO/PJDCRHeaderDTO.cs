@@ -70,7 +70,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the estimate status.
         /// </summary>
-        public string Estimate_Status { get; set; }
+        public short Estimate_Status { get; set; }
 
         /// <summary>
         /// Gets or sets the estimates sent to job cost.
@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the pricing method.
         /// </summary>
-        public string Pricing_Method { get; set; }
+        public short Pricing_Method { get; set; }
 
         /// <summary>
         /// Gets or sets the primary key.

@@ -85,12 +85,12 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the release to accounting.
         /// </summary>
-        public string Release_to_Accounting { get; set; }
+        public bool Release_to_Accounting { get; set; }
 
         /// <summary>
         /// Gets or sets the revise contract amount.
         /// </summary>
-        public double Revise_Contract_Amount { get; set; }
+        public bool Revise_Contract_Amount { get; set; }
 
         /// <summary>
         /// Gets or sets the revised completion date.

@@ -20,6 +20,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the CRD indexes.
         /// </summary>
-        public IEnumerable<object> CRDIndexes { get; set; }
+        public IEnumerable<double> CRDIndexes { get; set; }
     }
 }

@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the commitment item indexes.
         /// </summary>
-        public IEnumerable<object> CommitmentItemIndexes { get; set; }
+        public IEnumerable<double> CommitmentItemIndexes { get; set; }
     }
 }

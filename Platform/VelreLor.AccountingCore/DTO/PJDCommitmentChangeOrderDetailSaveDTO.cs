@@ -60,7 +60,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the commitment item index.
         /// </summary>
-        public int CommitmentItemIndex { get; set; }
+        public double CommitmentItemIndex { get; set; }
 
         /// <summary>
         /// Gets or sets the cost code.
@@ -190,7 +190,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the tax.
         /// </summary>
-        public string Tax { get; set; }
+        public double Tax { get; set; }
 
         /// <summary>
         /// Gets or sets the user amount.

@@ -95,17 +95,17 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the prev approved status.
         /// </summary>
-        public string PrevApprovedStatus { get; set; }
+        public short PrevApprovedStatus { get; set; }
 
         /// <summary>
         /// Gets or sets the release to accounting.
         /// </summary>
-        public string ReleaseToAccounting { get; set; }
+        public bool ReleaseToAccounting { get; set; }
 
         /// <summary>
         /// Gets or sets the revise commitment.
         /// </summary>
-        public string ReviseCommitment { get; set; }
+        public bool ReviseCommitment { get; set; }
 
         /// <summary>
         /// Gets or sets the revised commitment date.
@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the revised commitment time.
         /// </summary>
-        public string RevisedCommitmentTime { get; set; }
+        public DateTime RevisedCommitmentTime { get; set; }
 
         /// <summary>
         /// Gets or sets the revised completion date.
@@ -145,7 +145,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the status.
         /// </summary>
-        public string Status { get; set; }
+        public short Status { get; set; }
 
         /// <summary>
         /// Gets or sets the status text.

@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the status.
         /// </summary>
-        public string Status { get; set; }
+        public short Status { get; set; }
 
         /// <summary>
         /// Gets or sets the time stamp.
@@ -130,7 +130,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the total.
         /// </summary>
-        public int Total { get; set; }
+        public double Total { get; set; }
 
         /// <summary>
         /// Gets or sets the vendor.

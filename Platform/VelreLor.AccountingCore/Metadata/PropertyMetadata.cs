@@ -45,7 +45,7 @@ namespace VelreLor.AccountingCore.Metadata
         /// <summary>
         /// Gets or sets the longest unformatted text.
         /// </summary>
-        public int UnformattedMaxLength { get; set; }
+        public int? UnformattedMaxLength { get; set; }
 
         /// <summary>
         /// Gets or sets the number of decimal places.
