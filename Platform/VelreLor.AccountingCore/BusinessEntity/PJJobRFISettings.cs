@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.BusinessEntity
     public class PJJobRFISettings
     {
         /// <summary>Gets or sets the rfi days to respond.</summary>
-        public string RFIDaysToRespond { get; set; }
+        public int RFIDaysToRespond { get; set; }
 
         /// <summary>Gets or sets the rfi default to.</summary>
         public string RFIDefaultTo { get; set; }

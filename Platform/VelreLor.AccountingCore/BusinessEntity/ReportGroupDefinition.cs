@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.BusinessEntity
         public ReportGroup ReportGroup { get; set; }
 
         /// <summary>Gets or sets the reports.</summary>
-        public string Reports { get; set; }
+        public List<Report_List> Reports { get; set; }
     }
 }

@@ -21,6 +21,6 @@ namespace VelreLor.AccountingCore.Entities
         public string Group_Contact_ID { get; set; }
 
         /// <summary>Gets or sets the type.</summary>
-        public string Type { get; set; }
+        public short Type { get; set; }
     }
 }

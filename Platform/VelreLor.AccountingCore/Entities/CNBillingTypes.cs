@@ -1,19 +1,23 @@
-using System;
-using System.Collections.Generic;
-using VelreLor.AccountingCore.Enums.JC;
-using VelreLor.AccountingCore.Enums.PJ;
-using VelreLor.AccountingCore.Interfaces;
-
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The cn billing types values the services name.
+    /// How a contract item is billed.
     /// </summary>
-    public enum CNBillingTypes
+    public enum CNBillingTypes : byte
     {
-        /// <summary>Billed By Unit Price.</summary>
-        BilledByUnitPrice = 0,
-        /// <summary>Unit Only.</summary>
-        UnitOnly = 1,
+        /// <summary>Billed by amount.</summary>
+        Amount = 1,
+
+        /// <summary>Billed by units at the unit price.</summary>
+        BilledByUnitPrice = 2,
+
+        /// <summary>Billed by units (same as BilledByUnitPrice).</summary>
+        Unit = BilledByUnitPrice,
+
+        /// <summary>Units only, no amount.</summary>
+        UnitOnly = 3,
+
+        /// <summary>Billed by time and material.</summary>
+        Time = 4,
     }
 }

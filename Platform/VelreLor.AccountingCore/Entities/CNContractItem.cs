@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Entities
         public string BillCommitment { get; set; }
 
         /// <summary>Gets or sets the billing type.</summary>
-        public string BillingType { get; set; }
+        public byte BillingType { get; set; }
 
         /// <summary>Gets or sets the contract.</summary>
         public string Contract { get; set; }

@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Job { get; set; }
 
         /// <summary>Gets or sets the status.</summary>
-        public string Status { get; set; }
+        public short Status { get; set; }
 
         /// <summary>Gets or sets the jtd cost.</summary>
         public double JTDCost { get; set; }

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCJobThin : EntityBase<JCJobThinKey>
     {
         /// <summary>Gets or sets the extras.</summary>
-        public string Extras { get; set; }
+        public short Extras { get; set; }
 
         /// <summary>Gets or sets the daily entry control.</summary>
         public byte Daily_Entry_Control { get; set; }

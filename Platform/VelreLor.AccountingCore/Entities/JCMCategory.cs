@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO.Enum;
 using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Interfaces;
@@ -15,7 +16,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Category { get; set; }
 
         /// <summary>Gets or sets the accumulate as.</summary>
-        public int Accumulate_As { get; set; }
+        public JCMAccumulateAs Accumulate_As { get; set; }
 
         /// <summary>Gets or sets the cost account.</summary>
         public string Cost_Account { get; set; }

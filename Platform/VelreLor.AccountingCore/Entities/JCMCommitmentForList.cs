@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Commitment { get; set; }
 
         /// <summary>Gets or sets the commitment type.</summary>
-        public CommitmentType? CommitmentType { get; set; }
+        public short CommitmentType { get; set; }
 
         /// <summary>Gets or sets the committedto jc.</summary>
         public string CommittedtoJC { get; set; }

@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.Entities
         public string Commitment { get; set; }
 
         /// <summary>Gets or sets the item number.</summary>
-        public string Item_Number { get; set; }
+        public ushort Item_Number { get; set; }
     }
 }

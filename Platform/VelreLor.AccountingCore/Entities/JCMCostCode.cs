@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO.Enum;
 using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Interfaces;
@@ -12,6 +13,6 @@ namespace VelreLor.AccountingCore.Entities
     public class JCMCostCode : EntityBase<JCMCostCodeKey>
     {
         /// <summary>Gets or sets the accumulate as.</summary>
-        public short AccumulateAs { get; set; }
+        public JCMAccumulateAs AccumulateAs { get; set; }
     }
 }

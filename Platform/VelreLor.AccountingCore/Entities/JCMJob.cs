@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCMJob : EntityBase<JCMJobKey>
     {
         /// <summary>Gets or sets the status.</summary>
-        public string Status { get; set; }
+        public StatusValue Status { get; set; }
 
         /// <summary>
         /// The status value values the services name.

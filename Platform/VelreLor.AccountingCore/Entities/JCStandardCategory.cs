@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VelreLor.AccountingCore.DTO.Enum;
 using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Interfaces;
@@ -12,7 +13,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCStandardCategory
     {
         /// <summary>Gets or sets the accumulate as.</summary>
-        public int AccumulateAs { get; set; }
+        public JCMAccumulateAs AccumulateAs { get; set; }
 
         /// <summary>Gets or sets the category.</summary>
         public string Category { get; set; }

@@ -63,7 +63,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Description { get; set; }
 
         /// <summary>Gets or sets the estimate send date.</summary>
-        public DateTime Estimate_Send_Date { get; set; }
+        public DateTime? Estimate_Send_Date { get; set; }
 
         /// <summary>Gets or sets the estimate status.</summary>
         public short Estimate_Status { get; set; }
@@ -129,7 +129,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Source_Type_Number { get; set; }
 
         /// <summary>Gets or sets the so v send date.</summary>
-        public DateTime SoV_Send_Date { get; set; }
+        public DateTime? SoV_Send_Date { get; set; }
 
         /// <summary>Gets or sets the spec section.</summary>
         public string Spec_Section { get; set; }

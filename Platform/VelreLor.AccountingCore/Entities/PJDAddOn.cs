@@ -39,7 +39,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Cost_Percent { get; set; }
 
         /// <summary>Gets or sets the cumulate.</summary>
-        public string Cumulate { get; set; }
+        public bool Cumulate { get; set; }
 
         /// <summary>Gets or sets the date time stamp.</summary>
         public DateTime DateTimeStamp { get; set; }

@@ -72,7 +72,7 @@ namespace VelreLor.AccountingCore.Entities
         public DateTime SoV_Send_Date { get; set; }
 
         /// <summary>Gets or sets the status.</summary>
-        public string Status { get; set; }
+        public short Status { get; set; }
 
         /// <summary>Gets or sets the total estimate.</summary>
         public string Total_Estimate { get; set; }

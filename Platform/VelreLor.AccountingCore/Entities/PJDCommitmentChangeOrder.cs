@@ -51,10 +51,10 @@ namespace VelreLor.AccountingCore.Entities
         public bool Revise_Commitment { get; set; }
 
         /// <summary>Gets or sets the revised commitment date.</summary>
-        public DateTime Revised_Commitment_Date { get; set; }
+        public DateTime? Revised_Commitment_Date { get; set; }
 
         /// <summary>Gets or sets the revised commitment time.</summary>
-        public DateTime Revised_Commitment_Time { get; set; }
+        public DateTime? Revised_Commitment_Time { get; set; }
 
         /// <summary>Gets or sets the status.</summary>
         public short Status { get; set; }

@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Commitment_CO_Index { get; set; }
 
         /// <summary>Gets or sets the commitment item.</summary>
-        public int Commitment_Item { get; set; }
+        public ushort Commitment_Item { get; set; }
 
         /// <summary>Gets or sets the commitment item index.</summary>
         public double Commitment_Item_Index { get; set; }

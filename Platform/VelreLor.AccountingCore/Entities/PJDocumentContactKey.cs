@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public short Contact_Usage { get; set; }
 
         /// <summary>Gets or sets the display sequence.</summary>
-        public int Display_Sequence { get; set; }
+        public uint Display_Sequence { get; set; }
 
         /// <summary>Gets or sets the document index.</summary>
         public double Document_Index { get; set; }

@@ -12,6 +12,6 @@ namespace VelreLor.AccountingCore.Entities
     public class PJFRFieldReportParentContextKey
     {
         /// <summary>Gets or sets the field report index.</summary>
-        public int Field_Report_Index { get; set; }
+        public double Field_Report_Index { get; set; }
     }
 }

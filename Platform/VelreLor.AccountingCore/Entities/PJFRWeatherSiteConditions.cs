@@ -36,7 +36,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Operator_Stamp { get; set; }
 
         /// <summary>Gets or sets the precipitation.</summary>
-        public string Precipitation { get; set; }
+        public double Precipitation { get; set; }
 
         /// <summary>Gets or sets the precipitation uom.</summary>
         public string Precipitation_UOM { get; set; }
@@ -48,7 +48,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Row_Version { get; set; }
 
         /// <summary>Gets or sets the temperature.</summary>
-        public string Temperature { get; set; }
+        public double Temperature { get; set; }
 
         /// <summary>Gets or sets the temperature uom.</summary>
         public string Temperature_UOM { get; set; }

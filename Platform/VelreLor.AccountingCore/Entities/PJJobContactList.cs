@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Contact_ID { get; set; }
 
         /// <summary>Gets or sets the contact sequence.</summary>
-        public string Contact_Sequence { get; set; }
+        public double Contact_Sequence { get; set; }
 
         /// <summary>Gets or sets the job index.</summary>
         public double Job_Index { get; set; }

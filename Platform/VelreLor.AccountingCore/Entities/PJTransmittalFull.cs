@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class PJTransmittalFull
     {
         /// <summary>Gets or sets the cc contacts.</summary>
-        public List<PJContact> CCContacts { get; set; }
+        public IEnumerable<PJContact> CCContacts { get; set; }
 
         /// <summary>Gets or sets the pj transmittal.</summary>
         public PJTransmittal PJTransmittal { get; set; }
@@ -24,6 +24,6 @@ namespace VelreLor.AccountingCore.Entities
         public List<PJTransmittalItem> PJTransmittalItemList { get; set; }
 
         /// <summary>Gets or sets the to contacts.</summary>
-        public List<PJContact> ToContacts { get; set; }
+        public IEnumerable<PJContact> ToContacts { get; set; }
     }
 }

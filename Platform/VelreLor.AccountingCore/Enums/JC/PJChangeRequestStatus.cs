@@ -1,18 +1,17 @@
-using System;
-using System.Collections.Generic;
-
 namespace VelreLor.AccountingCore.Enums.JC
 {
     /// <summary>
-    /// The pj change request status values the services name.
+    /// Status numbers of a change request that decide whether its job cost transactions are removed.
     /// </summary>
-    public enum PJChangeRequestStatus
+    public static class PJChangeRequestStatus
     {
-        /// <summary>Delete.</summary>
-        Delete = 0,
         /// <summary>Open.</summary>
-        Open = 1,
+        public const short Open = 0;
+
         /// <summary>Rejected.</summary>
-        Rejected = 2,
+        public const short Rejected = 9;
+
+        /// <summary>Deleted.</summary>
+        public const short Delete = 11;
     }
 }
