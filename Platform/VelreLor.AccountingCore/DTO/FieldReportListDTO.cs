@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the columns.
         /// </summary>
-        public string Columns { get; set; }
+        public IEnumerable<string> Columns { get; set; }
 
         /// <summary>
         /// Gets or sets the job.

@@ -15,16 +15,16 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the line number.
         /// </summary>
-        public double LineNumber { get; set; }
+        public int LineNumber { get; set; }
 
         /// <summary>
         /// Gets or sets the transaction run.
         /// </summary>
-        public string TransactionRun { get; set; }
+        public uint TransactionRun { get; set; }
 
         /// <summary>
         /// Gets or sets the transaction sequence.
         /// </summary>
-        public string TransactionSequence { get; set; }
+        public uint TransactionSequence { get; set; }
     }
 }

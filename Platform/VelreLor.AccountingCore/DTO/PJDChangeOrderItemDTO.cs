@@ -15,7 +15,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the total estimate.
         /// </summary>
-        public string Total_Estimate { get; set; }
+        public double Total_Estimate { get; set; }
 
         /// <summary>
         /// Gets or sets the change order index.

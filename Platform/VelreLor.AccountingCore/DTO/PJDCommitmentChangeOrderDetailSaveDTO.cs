@@ -55,7 +55,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the commitment item.
         /// </summary>
-        public int CommitmentItem { get; set; }
+        public ushort CommitmentItem { get; set; }
 
         /// <summary>
         /// Gets or sets the commitment item index.

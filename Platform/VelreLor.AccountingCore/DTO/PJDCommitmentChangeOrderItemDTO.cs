@@ -110,7 +110,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the revised commitment date.
         /// </summary>
-        public DateTime RevisedCommitmentDate { get; set; }
+        public DateTime? RevisedCommitmentDate { get; set; }
 
         /// <summary>
         /// Gets or sets the revised commitment time.
@@ -120,7 +120,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the revised completion date.
         /// </summary>
-        public DateTime RevisedCompletionDate { get; set; }
+        public DateTime? RevisedCompletionDate { get; set; }
 
         /// <summary>
         /// Gets or sets the row ID.
@@ -140,7 +140,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the signed date.
         /// </summary>
-        public DateTime SignedDate { get; set; }
+        public DateTime? SignedDate { get; set; }
 
         /// <summary>
         /// Gets or sets the status.

@@ -10,6 +10,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the statuses.
         /// </summary>
-        public List<short> Statuses { get; set; }
+        public List<string> Statuses { get; set; }
     }
 }

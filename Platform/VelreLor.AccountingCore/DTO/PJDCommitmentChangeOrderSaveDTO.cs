@@ -90,7 +90,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the revised completion date.
         /// </summary>
-        public DateTime RevisedCompletionDate { get; set; }
+        public DateTime? RevisedCompletionDate { get; set; }
 
         /// <summary>
         /// Gets or sets the row ID.
@@ -110,12 +110,12 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the signed date.
         /// </summary>
-        public DateTime SignedDate { get; set; }
+        public DateTime? SignedDate { get; set; }
 
         /// <summary>
         /// Gets or sets the status.
         /// </summary>
-        public short Status { get; set; }
+        public string Status { get; set; }
 
         /// <summary>
         /// Gets or sets the time stamp.

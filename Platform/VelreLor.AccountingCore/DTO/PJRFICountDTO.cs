@@ -8,6 +8,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the job index.
         /// </summary>
-        public double JobIndex { get; set; }
+        public double? JobIndex { get; set; }
     }
 }
