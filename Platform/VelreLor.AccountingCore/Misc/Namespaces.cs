@@ -191,3 +191,11 @@ namespace Sage.SharedDTOs.MetaData
     {
     }
 }
+
+namespace VelreLor.Extensions
+{
+    /// <summary>Marks the namespace of the general extensions.</summary>
+    internal static class NamespaceMarker
+    {
+    }
+}

@@ -1,6 +1,6 @@
 using System.Text;
 
-namespace VelreLor.Extensions
+namespace VelreLor.AccountingCore.Extensions
 {
     /// <summary>
     /// Extensions of strings.
