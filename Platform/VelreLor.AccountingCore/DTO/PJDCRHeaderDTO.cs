@@ -1,4 +1,5 @@
 using System;
+using VelreLor.AccountingCore.Entities;
 
 namespace VelreLor.AccountingCore.DTO
 {
@@ -15,7 +16,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the allow approved CR editing.
         /// </summary>
-        public string AllowApprovedCREditing { get; set; }
+        public bool AllowApprovedCREditing { get; set; }
 
         /// <summary>
         /// Gets or sets the cc.
@@ -70,7 +71,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the estimate status.
         /// </summary>
-        public short Estimate_Status { get; set; }
+        public string Estimate_Status { get; set; }
 
         /// <summary>
         /// Gets or sets the estimates sent to job cost.
@@ -120,7 +121,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the primary key.
         /// </summary>
-        public string PrimaryKey { get; set; }
+        public PJDCRHeaderKey PrimaryKey { get; set; }
 
         /// <summary>
         /// Gets or sets the row ID.

@@ -115,7 +115,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the revised commitment time.
         /// </summary>
-        public DateTime RevisedCommitmentTime { get; set; }
+        public DateTime? RevisedCommitmentTime { get; set; }
 
         /// <summary>
         /// Gets or sets the revised completion date.
