@@ -8,7 +8,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the billing type.
         /// </summary>
-        public string BillingType { get; set; }
+        public byte BillingType { get; set; }
 
         /// <summary>
         /// Gets or sets the contract.
