@@ -42,13 +42,13 @@ namespace VelreLor.AccountingCore.Entities
         public double JTDCost { get; set; }
 
         /// <summary>Gets or sets the jtd work billed.</summary>
-        public string JTDWorkBilled { get; set; }
+        public double JTDWorkBilled { get; set; }
 
         /// <summary>Gets or sets the production unit desc.</summary>
         public string ProductionUnitDesc { get; set; }
 
         /// <summary>Gets or sets the revised commitment.</summary>
-        public string RevisedCommitment { get; set; }
+        public double RevisedCommitment { get; set; }
 
         /// <summary>Gets or sets the send costto billings.</summary>
         public string SendCosttoBillings { get; set; }
@@ -57,7 +57,7 @@ namespace VelreLor.AccountingCore.Entities
         public short Status { get; set; }
 
         /// <summary>Gets or sets the total estimate.</summary>
-        public string TotalEstimate { get; set; }
+        public double TotalEstimate { get; set; }
 
         /// <summary>Gets or sets the use empl work state local.</summary>
         public bool UseEmplWorkStateLocal { get; set; }

@@ -13,7 +13,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JCStandardCategory
     {
         /// <summary>Gets or sets the accumulate as.</summary>
-        public JCMAccumulateAs AccumulateAs { get; set; }
+        public AccumulateAsCode AccumulateAs { get; set; }
 
         /// <summary>Gets or sets the category.</summary>
         public string Category { get; set; }

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public class JobAllFields
     {
         /// <summary>Gets or sets the billing method.</summary>
-        public string BillingMethod { get; set; }
+        public short BillingMethod { get; set; }
 
         /// <summary>Gets or sets the use pj change management.</summary>
         public bool UsePJChangeManagement { get; set; }

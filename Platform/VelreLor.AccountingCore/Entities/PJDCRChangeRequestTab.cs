@@ -75,7 +75,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Source_Type_Number { get; set; }
 
         /// <summary>Gets or sets the status.</summary>
-        public string Status { get; set; }
+        public short Status { get; set; }
 
         /// <summary>Gets or sets the type.</summary>
         public string Type { get; set; }

@@ -87,7 +87,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Operator_Stamp { get; set; }
 
         /// <summary>Gets or sets the revised completion date.</summary>
-        public DateTime Revised_Completion_Date { get; set; }
+        public DateTime? Revised_Completion_Date { get; set; }
 
         /// <summary>Gets or sets the row id.</summary>
         public string Row_ID { get; set; }
@@ -99,6 +99,6 @@ namespace VelreLor.AccountingCore.Entities
         public string Scope { get; set; }
 
         /// <summary>Gets or sets the signed date.</summary>
-        public DateTime Signed_Date { get; set; }
+        public DateTime? Signed_Date { get; set; }
     }
 }

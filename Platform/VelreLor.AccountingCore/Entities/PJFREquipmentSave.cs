@@ -19,6 +19,6 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>Gets or sets the renting party.</summary>
-        public ABContact RentingParty { get; set; }
+        public ABContactKey RentingParty { get; set; }
     }
 }

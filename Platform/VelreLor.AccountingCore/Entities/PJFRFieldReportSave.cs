@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.Entities
         public PJFRFieldReport FieldReport { get; set; }
 
         /// <summary>Gets or sets the prepared by.</summary>
-        public ABContact PreparedBy { get; set; }
+        public ABContactKey PreparedBy { get; set; }
     }
 }

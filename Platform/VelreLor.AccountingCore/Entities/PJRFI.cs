@@ -33,7 +33,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Urgency { get; set; }
 
         /// <summary>Gets or sets the amount.</summary>
-        public double Amount { get; set; }
+        public string Amount { get; set; }
 
         /// <summary>Gets or sets the answer.</summary>
         public string Answer { get; set; }
