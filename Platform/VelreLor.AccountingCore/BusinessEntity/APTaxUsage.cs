@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// AP Tax Usage record as the services use it.
+    /// The AP Tax Usage record, with the fields the services use.
     /// </summary>
     public class APTaxUsage
     {
@@ -25,11 +25,11 @@ namespace VelreLor.AccountingCore.BusinessEntity
         public enum TaxUsageTypes
         {
             /// <summary>Actual Taxand Liability.</summary>
-            ActualTaxandLiability = 0,
+            ActualTaxandLiability = 2,
             /// <summary>Actual Tax Only.</summary>
             ActualTaxOnly = 1,
             /// <summary>Not Used.</summary>
-            NotUsed = 2,
+            NotUsed = 0,
         }
     }
 }

@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// AP Vendor record as the services use it.
+    /// The AP Vendor record, with the fields the services use.
     /// </summary>
     public class APVendor
     {

@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// JCM Commitment Bus Entity For List record as the services use it.
+    /// The JCM Commitment Bus Entity For List record, with the fields the services use.
     /// </summary>
     public class JCMCommitmentBusEntityForList
     {

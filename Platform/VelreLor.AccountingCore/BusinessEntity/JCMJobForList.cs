@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// JCM Job For List record as the services use it.
+    /// The JCM Job For List record, with the fields the services use.
     /// </summary>
     public class JCMJobForList
     {

@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// JC Usage Settings record as the services use it.
+    /// The JC Usage Settings record, with the fields the services use.
     /// </summary>
     public class JCUsageSettings
     {

@@ -6,7 +6,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// PJ Job RFI Settings record as the services use it.
+    /// The PJ Job RFI Settings record, with the fields the services use.
     /// </summary>
     public class PJJobRFISettings
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// Report Definition record as the services use it.
+    /// The Report Definition record, with the fields the services use.
     /// </summary>
     public class ReportDefinition
     {

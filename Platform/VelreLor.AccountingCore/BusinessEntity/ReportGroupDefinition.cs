@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 namespace VelreLor.AccountingCore.BusinessEntity
 {
     /// <summary>
-    /// Report Group Definition record as the services use it.
+    /// The Report Group Definition record, with the fields the services use.
     /// </summary>
     public class ReportGroupDefinition
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Company record as the services use it.
+    /// The AB Company record, with the fields the services use.
     /// </summary>
     public class ABCompany : EntityBase<ABCompanyKey>
     {

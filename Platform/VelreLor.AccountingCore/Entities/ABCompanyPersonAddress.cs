@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Company Person Address record as the services use it.
+    /// The AB Company Person Address record, with the fields the services use.
     /// </summary>
     public class ABCompanyPersonAddress : EntityBase<ABCompanyPersonAddressKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Company Trade record as the services use it.
+    /// The AB Company Trade record, with the fields the services use.
     /// </summary>
     public class ABCompanyTrade
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Contact record as the services use it.
+    /// The AB Contact record, with the fields the services use.
     /// </summary>
     public class ABContact : EntityBase<ABContactKey>
     {

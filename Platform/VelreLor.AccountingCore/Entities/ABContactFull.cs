@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Contact Full record as the services use it.
+    /// The AB Contact Full record, with the fields the services use.
     /// </summary>
     public class ABContactFull
     {

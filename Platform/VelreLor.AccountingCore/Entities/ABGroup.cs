@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Group record as the services use it.
+    /// The AB Group record, with the fields the services use.
     /// </summary>
     public class ABGroup : EntityBase<ABGroupKey>
     {

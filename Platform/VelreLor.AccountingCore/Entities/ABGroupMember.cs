@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Group Member record as the services use it.
+    /// The AB Group Member record, with the fields the services use.
     /// </summary>
     public class ABGroupMember : EntityBase<ABGroupMemberKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AB Person record as the services use it.
+    /// The AB Person record, with the fields the services use.
     /// </summary>
     public class ABPerson : EntityBase<ABPersonKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AP Approval List record as the services use it.
+    /// The AP Approval List record, with the fields the services use.
     /// </summary>
     public class APApprovalList
     {

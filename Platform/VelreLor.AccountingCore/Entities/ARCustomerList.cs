@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// AR Customer List record as the services use it.
+    /// The AR Customer List record, with the fields the services use.
     /// </summary>
     public class ARCustomerList
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// ARM Settings record as the services use it.
+    /// The ARM Settings record, with the fields the services use.
     /// </summary>
     public class ARMSettings
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CM Bank List record as the services use it.
+    /// The CM Bank List record, with the fields the services use.
     /// </summary>
     public class CMBankList
     {

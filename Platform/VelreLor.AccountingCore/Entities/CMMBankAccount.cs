@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CMM Bank Account record as the services use it.
+    /// The CMM Bank Account record, with the fields the services use.
     /// </summary>
     public class CMMBankAccount
     {

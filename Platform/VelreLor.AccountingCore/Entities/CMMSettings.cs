@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CMM Settings record as the services use it.
+    /// The CMM Settings record, with the fields the services use.
     /// </summary>
     public class CMMSettings
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CM Pending Deposit record as the services use it.
+    /// The CM Pending Deposit record, with the fields the services use.
     /// </summary>
     public class CMPendingDeposit : EntityBase<CMPendingDepositKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CMT Batch record as the services use it.
+    /// The CMT Batch record, with the fields the services use.
     /// </summary>
     public class CMTBatch
     {

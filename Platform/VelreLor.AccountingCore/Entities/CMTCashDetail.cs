@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CMT Cash Detail record as the services use it.
+    /// The CMT Cash Detail record, with the fields the services use.
     /// </summary>
     public class CMTCashDetail
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CMT Transaction record as the services use it.
+    /// The CMT Transaction record, with the fields the services use.
     /// </summary>
     public class CMTTransaction
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CN Contract Description record as the services use it.
+    /// The CN Contract Description record, with the fields the services use.
     /// </summary>
     public class CNContractDescription : EntityBase<string>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CN Contract Item record as the services use it.
+    /// The CN Contract Item record, with the fields the services use.
     /// </summary>
     public class CNContractItem : EntityBase<CNContractItemKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// CN Contract Item Derived record as the services use it.
+    /// The CN Contract Item Derived record, with the fields the services use.
     /// </summary>
     public class CNContractItemDerived
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Chg Mgmt Activity record as the services use it.
+    /// The Chg Mgmt Activity record, with the fields the services use.
     /// </summary>
     public class ChgMgmtActivity
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Ctl File Locations record as the services use it.
+    /// The Ctl File Locations record, with the fields the services use.
     /// </summary>
     public class CtlFileLocations : EntityBase<CtlFileLocationsKey>
     {

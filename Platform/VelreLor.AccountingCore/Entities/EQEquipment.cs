@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// EQ Equipment record as the services use it.
+    /// The EQ Equipment record, with the fields the services use.
     /// </summary>
     public class EQEquipment : EntityBase<EQEquipmentKey>
     {

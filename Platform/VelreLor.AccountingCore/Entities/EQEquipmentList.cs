@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// EQ Equipment List record as the services use it.
+    /// The EQ Equipment List record, with the fields the services use.
     /// </summary>
     public class EQEquipmentList : EntityBase<EQEquipmentListKey>
     {

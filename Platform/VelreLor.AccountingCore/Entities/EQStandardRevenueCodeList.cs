@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// EQ Standard Revenue Code List record as the services use it.
+    /// The EQ Standard Revenue Code List record, with the fields the services use.
     /// </summary>
     public class EQStandardRevenueCodeList
     {

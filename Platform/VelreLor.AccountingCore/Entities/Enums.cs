@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Enums record as the services use it.
+    /// The Enums record, with the fields the services use.
     /// </summary>
     public static class Enums
     {
@@ -17,7 +17,7 @@ namespace VelreLor.AccountingCore.Entities
         public enum CRStatus
         {
             /// <summary>Approved.</summary>
-            Approved = 0,
+            Approved = 7,
             /// <summary>Approved Not Released.</summary>
             ApprovedNotReleased = 1,
             /// <summary>Approved Released.</summary>
@@ -31,7 +31,7 @@ namespace VelreLor.AccountingCore.Entities
             /// <summary>Denied.</summary>
             Denied = 6,
             /// <summary>Draft.</summary>
-            Draft = 7,
+            Draft = 0,
             /// <summary>Voided.</summary>
             Voided = 8,
         }

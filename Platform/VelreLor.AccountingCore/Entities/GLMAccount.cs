@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// GLM Account record as the services use it.
+    /// The GLM Account record, with the fields the services use.
     /// </summary>
     public class GLMAccount
     {

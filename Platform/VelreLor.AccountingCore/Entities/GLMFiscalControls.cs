@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// GLM Fiscal Controls record as the services use it.
+    /// The GLM Fiscal Controls record, with the fields the services use.
     /// </summary>
     public class GLMFiscalControls
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// GLM Ledger Settings record as the services use it.
+    /// The GLM Ledger Settings record, with the fields the services use.
     /// </summary>
     public class GLMLedgerSettings
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// GL Prefix List record as the services use it.
+    /// The GL Prefix List record, with the fields the services use.
     /// </summary>
     public class GLPrefixList
     {

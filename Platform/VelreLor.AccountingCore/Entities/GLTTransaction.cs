@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// GLT Transaction record as the services use it.
+    /// The GLT Transaction record, with the fields the services use.
     /// </summary>
     public class GLTTransaction : EntityBase<GLTTransactionKey>
     {

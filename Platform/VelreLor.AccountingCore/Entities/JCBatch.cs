@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Batch record as the services use it.
+    /// The JC Batch record, with the fields the services use.
     /// </summary>
     public class JCBatch : EntityBase<JCBatchKey>
     {

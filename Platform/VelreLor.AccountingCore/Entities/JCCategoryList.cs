@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Category List record as the services use it.
+    /// The JC Category List record, with the fields the services use.
     /// </summary>
     public class JCCategoryList : EntityBase<JCCategoryListKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Commitment Settings record as the services use it.
+    /// The JC Commitment Settings record, with the fields the services use.
     /// </summary>
     public class JCCommitmentSettings
     {

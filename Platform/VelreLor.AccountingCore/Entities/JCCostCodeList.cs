@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Cost Code List record as the services use it.
+    /// The JC Cost Code List record, with the fields the services use.
     /// </summary>
     public class JCCostCodeList
     {

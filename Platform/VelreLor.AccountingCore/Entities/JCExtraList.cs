@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Extra List record as the services use it.
+    /// The JC Extra List record, with the fields the services use.
     /// </summary>
     public class JCExtraList
     {

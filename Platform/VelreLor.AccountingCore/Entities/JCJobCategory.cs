@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Job Category record as the services use it.
+    /// The JC Job Category record, with the fields the services use.
     /// </summary>
     public class JCJobCategory : EntityBase<JCJobCategoryKey>
     {

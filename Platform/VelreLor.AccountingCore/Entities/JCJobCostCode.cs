@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Job Cost Code record as the services use it.
+    /// The JC Job Cost Code record, with the fields the services use.
     /// </summary>
     public class JCJobCostCode : EntityBase<JCJobCostCodeKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Job Extra record as the services use it.
+    /// The JC Job Extra record, with the fields the services use.
     /// </summary>
     public class JCJobExtra : EntityBase<JCJobExtraKey>
     {

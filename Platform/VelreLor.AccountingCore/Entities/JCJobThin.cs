@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Job Thin record as the services use it.
+    /// The JC Job Thin record, with the fields the services use.
     /// </summary>
     public class JCJobThin : EntityBase<JCJobThinKey>
     {

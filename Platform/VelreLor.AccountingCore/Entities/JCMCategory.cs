@@ -8,7 +8,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Category record as the services use it.
+    /// The JCM Category record, with the fields the services use.
     /// </summary>
     public class JCMCategory : EntityBase<JCMCategoryKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Category List For PJF record as the services use it.
+    /// The JCM Category List For PJF record, with the fields the services use.
     /// </summary>
     public class JCMCategoryListForPJF
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Commitment record as the services use it.
+    /// The JCM Commitment record, with the fields the services use.
     /// </summary>
     public class JCMCommitment : EntityBase<JCMCommitmentKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Commitment Bus Entity record as the services use it.
+    /// The JCM Commitment Bus Entity record, with the fields the services use.
     /// </summary>
     public class JCMCommitmentBusEntity
     {

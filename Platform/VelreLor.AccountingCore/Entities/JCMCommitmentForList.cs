@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Commitment For List record as the services use it.
+    /// The JCM Commitment For List record, with the fields the services use.
     /// </summary>
     public class JCMCommitmentForList
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Commitment Item record as the services use it.
+    /// The JCM Commitment Item record, with the fields the services use.
     /// </summary>
     public class JCMCommitmentItem : EntityBase<JCMCommitmentItemKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Commitment Item For List record as the services use it.
+    /// The JCM Commitment Item For List record, with the fields the services use.
     /// </summary>
     public class JCMCommitmentItemForList
     {

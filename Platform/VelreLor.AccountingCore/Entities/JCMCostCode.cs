@@ -8,7 +8,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Cost Code record as the services use it.
+    /// The JCM Cost Code record, with the fields the services use.
     /// </summary>
     public class JCMCostCode : EntityBase<JCMCostCodeKey>
     {

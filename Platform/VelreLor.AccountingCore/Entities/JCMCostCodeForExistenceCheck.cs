@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Cost Code For Existence Check record as the services use it.
+    /// The JCM Cost Code For Existence Check record, with the fields the services use.
     /// </summary>
     public class JCMCostCodeForExistenceCheck
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Extra record as the services use it.
+    /// The JCM Extra record, with the fields the services use.
     /// </summary>
     public class JCMExtra : EntityBase<JCMExtraKey>
     {

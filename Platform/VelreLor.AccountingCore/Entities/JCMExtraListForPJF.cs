@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Extra List For PJF record as the services use it.
+    /// The JCM Extra List For PJF record, with the fields the services use.
     /// </summary>
     public class JCMExtraListForPJF
     {

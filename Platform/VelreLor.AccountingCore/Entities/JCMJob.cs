@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JCM Job record as the services use it.
+    /// The JCM Job record, with the fields the services use.
     /// </summary>
     public class JCMJob : EntityBase<JCMJobKey>
     {

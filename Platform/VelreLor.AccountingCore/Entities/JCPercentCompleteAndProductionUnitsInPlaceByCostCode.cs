@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Percent Complete And Production Units In Place By Cost Code record as the services use it.
+    /// The JC Percent Complete And Production Units In Place By Cost Code record, with the fields the services use.
     /// </summary>
     public class JCPercentCompleteAndProductionUnitsInPlaceByCostCode : EntityBase<JCPercentCompleteAndProductionUnitsInPlaceByCostCodeKey>
     {

@@ -8,7 +8,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Standard Category record as the services use it.
+    /// The JC Standard Category record, with the fields the services use.
     /// </summary>
     public class JCStandardCategory
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Standard Category List record as the services use it.
+    /// The JC Standard Category List record, with the fields the services use.
     /// </summary>
     public class JCStandardCategoryList
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Standard Category Thin record as the services use it.
+    /// The JC Standard Category Thin record, with the fields the services use.
     /// </summary>
     public class JCStandardCategoryThin
     {

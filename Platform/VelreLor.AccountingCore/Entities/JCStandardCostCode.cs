@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Standard Cost Code record as the services use it.
+    /// The JC Standard Cost Code record, with the fields the services use.
     /// </summary>
     public class JCStandardCostCode
     {

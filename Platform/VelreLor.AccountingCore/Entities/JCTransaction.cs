@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// JC Transaction record as the services use it.
+    /// The JC Transaction record, with the fields the services use.
     /// </summary>
     public class JCTransaction
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Job All Fields record as the services use it.
+    /// The Job All Fields record, with the fields the services use.
     /// </summary>
     public class JobAllFields
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Job List Fields record as the services use it.
+    /// The Job List Fields record, with the fields the services use.
     /// </summary>
     public class JobListFields
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Key Field Meta Data Info record as the services use it.
+    /// The Key Field Meta Data Info record, with the fields the services use.
     /// </summary>
     public class KeyFieldMetaDataInfo
     {

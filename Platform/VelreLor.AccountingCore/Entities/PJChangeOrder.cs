@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Change Order record as the services use it.
+    /// The PJ Change Order record, with the fields the services use.
     /// </summary>
     public class PJChangeOrder : EntityBase<PJChangeOrderKey>
     {

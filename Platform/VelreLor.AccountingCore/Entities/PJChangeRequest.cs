@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Change Request record as the services use it.
+    /// The PJ Change Request record, with the fields the services use.
     /// </summary>
     public class PJChangeRequest : EntityBase<PJChangeRequestKey>
     {

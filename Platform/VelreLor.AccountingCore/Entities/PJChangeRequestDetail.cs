@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Change Request Detail record as the services use it.
+    /// The PJ Change Request Detail record, with the fields the services use.
     /// </summary>
     public class PJChangeRequestDetail : EntityBase<PJChangeRequestDetailKey>
     {

@@ -12,7 +12,7 @@ namespace VelreLor.AccountingCore.Entities
     public enum PJChangeRequestStatusEnumType
     {
         /// <summary>Approved.</summary>
-        Approved = 0,
+        Approved = 4,
         /// <summary>Billed.</summary>
         Billed = 1,
         /// <summary>Committed.</summary>
@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Entities
         /// <summary>C Orequest.</summary>
         COrequest = 3,
         /// <summary>Not Issued.</summary>
-        NotIssued = 4,
+        NotIssued = 0,
         /// <summary>Potential CO.</summary>
         PotentialCO = 5,
         /// <summary>Verbal Okay.</summary>

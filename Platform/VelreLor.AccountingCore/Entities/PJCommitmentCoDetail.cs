@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Commitment Co Detail record as the services use it.
+    /// The PJ Commitment Co Detail record, with the fields the services use.
     /// </summary>
     public class PJCommitmentCoDetail : EntityBase<PJCommitmentCoDetailKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Contact record as the services use it.
+    /// The PJ Contact record, with the fields the services use.
     /// </summary>
     public class PJContact
     {

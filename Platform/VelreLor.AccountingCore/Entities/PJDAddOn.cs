@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJD Add On record as the services use it.
+    /// The PJD Add On record, with the fields the services use.
     /// </summary>
     public class PJDAddOn : EntityBase<PJDAddOnKey>
     {

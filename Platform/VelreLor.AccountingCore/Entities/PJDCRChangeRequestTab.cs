@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJDCR Change Request Tab record as the services use it.
+    /// The PJDCR Change Request Tab record, with the fields the services use.
     /// </summary>
     public class PJDCRChangeRequestTab : EntityBase<PJDCRChangeRequestTabKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJDCR Detail Tab record as the services use it.
+    /// The PJDCR Detail Tab record, with the fields the services use.
     /// </summary>
     public class PJDCRDetailTab : EntityBase<PJDCRDetailTabKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJDCR Header record as the services use it.
+    /// The PJDCR Header record, with the fields the services use.
     /// </summary>
     public class PJDCRHeader : EntityBase<PJDCRHeaderKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJD Commitment Change Order Detail record as the services use it.
+    /// The PJD Commitment Change Order Detail record, with the fields the services use.
     /// </summary>
     public class PJDCommitmentChangeOrderDetail : EntityBase<PJDCommitmentChangeOrderDetailKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Equipment record as the services use it.
+    /// The PJFR Equipment record, with the fields the services use.
     /// </summary>
     public class PJFREquipment : EntityBaseNotesAndAttachments<PJFREquipmentKey>
     {

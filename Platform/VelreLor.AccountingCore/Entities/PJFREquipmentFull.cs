@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Equipment Full record as the services use it.
+    /// The PJFR Equipment Full record, with the fields the services use.
     /// </summary>
     public class PJFREquipmentFull : PJFRObservationBase<PJFREquipment, PJFREquipmentKey>
     {

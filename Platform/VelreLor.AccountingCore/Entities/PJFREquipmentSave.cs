@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Equipment Save record as the services use it.
+    /// The PJFR Equipment Save record, with the fields the services use.
     /// </summary>
     public class PJFREquipmentSave : PJFRObservationBase<PJFREquipment, PJFREquipmentKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Event record as the services use it.
+    /// The PJFR Event record, with the fields the services use.
     /// </summary>
     public class PJFREvent : EntityBaseNotesAndAttachments<PJFREventKey>
     {

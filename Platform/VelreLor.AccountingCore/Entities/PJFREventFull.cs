@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Event Full record as the services use it.
+    /// The PJFR Event Full record, with the fields the services use.
     /// </summary>
     public class PJFREventFull : PJFRObservationBase<PJFREvent, PJFREventKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Extra record as the services use it.
+    /// The PJFR Extra record, with the fields the services use.
     /// </summary>
     public class PJFRExtra : EntityBaseNotesAndAttachments<PJFRExtraKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Extra Full record as the services use it.
+    /// The PJFR Extra Full record, with the fields the services use.
     /// </summary>
     public class PJFRExtraFull : PJFRObservationBase<PJFRExtra, PJFRExtraKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Field Report Full record as the services use it.
+    /// The PJFR Field Report Full record, with the fields the services use.
     /// </summary>
     public class PJFRFieldReportFull
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Field Report Parent Context record as the services use it.
+    /// The PJFR Field Report Parent Context record, with the fields the services use.
     /// </summary>
     public class PJFRFieldReportParentContext : EntityBase<PJFRFieldReportParentContextKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Journal Entry record as the services use it.
+    /// The PJFR Journal Entry record, with the fields the services use.
     /// </summary>
     public class PJFRJournalEntry : EntityBaseNotesAndAttachments<PJFRJournalEntryKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Journal Entry Full record as the services use it.
+    /// The PJFR Journal Entry Full record, with the fields the services use.
     /// </summary>
     public class PJFRJournalEntryFull : PJFRObservationBase<PJFRJournalEntry, PJFRJournalEntryKey>
     {

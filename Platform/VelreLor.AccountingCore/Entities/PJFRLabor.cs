@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Labor record as the services use it.
+    /// The PJFR Labor record, with the fields the services use.
     /// </summary>
     public class PJFRLabor : EntityBaseNotesAndAttachments<PJFRLaborKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Labor Full record as the services use it.
+    /// The PJFR Labor Full record, with the fields the services use.
     /// </summary>
     public class PJFRLaborFull : PJFRObservationBase<PJFRLabor, PJFRLaborKey>
     {

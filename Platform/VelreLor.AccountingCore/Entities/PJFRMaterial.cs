@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Material record as the services use it.
+    /// The PJFR Material record, with the fields the services use.
     /// </summary>
     public class PJFRMaterial : EntityBaseNotesAndAttachments<PJFRMaterialKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Material Full record as the services use it.
+    /// The PJFR Material Full record, with the fields the services use.
     /// </summary>
     public class PJFRMaterialFull : PJFRObservationBase<PJFRMaterial, PJFRMaterialKey>
     {

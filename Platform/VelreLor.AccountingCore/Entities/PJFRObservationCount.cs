@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Observation Count record as the services use it.
+    /// The PJFR Observation Count record, with the fields the services use.
     /// </summary>
     public class PJFRObservationCount
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Payroll Time record as the services use it.
+    /// The PJFR Payroll Time record, with the fields the services use.
     /// </summary>
     public class PJFRPayrollTime : EntityBaseNotesAndAttachments<PJFRPayrollTimeKey>
     {

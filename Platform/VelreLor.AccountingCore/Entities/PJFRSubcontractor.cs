@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Subcontractor record as the services use it.
+    /// The PJFR Subcontractor record, with the fields the services use.
     /// </summary>
     public class PJFRSubcontractor : EntityBaseNotesAndAttachments<PJFRSubcontractorKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Subcontractor Full record as the services use it.
+    /// The PJFR Subcontractor Full record, with the fields the services use.
     /// </summary>
     public class PJFRSubcontractorFull : PJFRObservationBase<PJFRSubcontractor, PJFRSubcontractorKey>
     {

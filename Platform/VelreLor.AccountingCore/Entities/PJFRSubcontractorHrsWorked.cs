@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Subcontractor Hrs Worked record as the services use it.
+    /// The PJFR Subcontractor Hrs Worked record, with the fields the services use.
     /// </summary>
     public class PJFRSubcontractorHrsWorked : EntityBaseNotesAndAttachments<PJFRSubcontractorHrsWorkedKey>
     {

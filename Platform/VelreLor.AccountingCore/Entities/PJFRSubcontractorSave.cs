@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Subcontractor Save record as the services use it.
+    /// The PJFR Subcontractor Save record, with the fields the services use.
     /// </summary>
     public class PJFRSubcontractorSave : PJFRObservationBase<PJFRSubcontractor, PJFRSubcontractorKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Visitor record as the services use it.
+    /// The PJFR Visitor record, with the fields the services use.
     /// </summary>
     public class PJFRVisitor : EntityBaseNotesAndAttachments<PJFRVisitorKey>
     {

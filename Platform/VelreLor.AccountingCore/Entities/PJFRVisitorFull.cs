@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Visitor Full record as the services use it.
+    /// The PJFR Visitor Full record, with the fields the services use.
     /// </summary>
     public class PJFRVisitorFull : PJFRObservationBase<PJFRVisitor, PJFRVisitorKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Weather Site Conditions record as the services use it.
+    /// The PJFR Weather Site Conditions record, with the fields the services use.
     /// </summary>
     public class PJFRWeatherSiteConditions : EntityBaseNotesAndAttachments<PJFRWeatherSiteConditionsKey>
     {

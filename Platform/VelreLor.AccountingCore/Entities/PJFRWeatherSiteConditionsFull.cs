@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Weather Site Conditions Full record as the services use it.
+    /// The PJFR Weather Site Conditions Full record, with the fields the services use.
     /// </summary>
     public class PJFRWeatherSiteConditionsFull : PJFRObservationBase<PJFRWeatherSiteConditions, PJFRWeatherSiteConditionsKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Work Activities record as the services use it.
+    /// The PJFR Work Activities record, with the fields the services use.
     /// </summary>
     public class PJFRWorkActivities : EntityBaseNotesAndAttachments<PJFRWorkActivitiesKey>
     {

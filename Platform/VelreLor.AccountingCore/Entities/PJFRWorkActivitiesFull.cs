@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Work Activities Full record as the services use it.
+    /// The PJFR Work Activities Full record, with the fields the services use.
     /// </summary>
     public class PJFRWorkActivitiesFull : PJFRObservationBase<PJFRWorkActivities, PJFRWorkActivitiesKey>
     {

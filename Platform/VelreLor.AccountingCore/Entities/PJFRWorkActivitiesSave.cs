@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJFR Work Activities Save record as the services use it.
+    /// The PJFR Work Activities Save record, with the fields the services use.
     /// </summary>
     public class PJFRWorkActivitiesSave : PJFRObservationBase<PJFRWorkActivities, PJFRWorkActivitiesKey>
     {

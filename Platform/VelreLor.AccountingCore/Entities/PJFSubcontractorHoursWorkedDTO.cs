@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJF Subcontractor Hours Worked DTO record as the services use it.
+    /// The PJF Subcontractor Hours Worked DTO record, with the fields the services use.
     /// </summary>
     public class PJFSubcontractorHoursWorkedDTO
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJF Work Activities Save Request DTO record as the services use it.
+    /// The PJF Work Activities Save Request DTO record, with the fields the services use.
     /// </summary>
     public class PJFWorkActivitiesSaveRequestDTO
     {

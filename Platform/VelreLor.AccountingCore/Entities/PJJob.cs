@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Job record as the services use it.
+    /// The PJ Job record, with the fields the services use.
     /// </summary>
     public class PJJob : EntityBase<PJJobKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Job Contact List record as the services use it.
+    /// The PJ Job Contact List record, with the fields the services use.
     /// </summary>
     public class PJJobContactList : EntityBase<PJJobContactListKey>
     {

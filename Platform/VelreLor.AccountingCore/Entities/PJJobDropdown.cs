@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Job Dropdown record as the services use it.
+    /// The PJ Job Dropdown record, with the fields the services use.
     /// </summary>
     public class PJJobDropdown : EntityBase<PJJobDropdownKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Job JCL Id record as the services use it.
+    /// The PJ Job JCL Id record, with the fields the services use.
     /// </summary>
     public class PJJobJCLId : EntityBase<PJJobJCLIdKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Key Factory record as the services use it.
+    /// The PJ Key Factory record, with the fields the services use.
     /// </summary>
     public class PJKeyFactory : EntityBase<PJKeyFactoryKey>
     {

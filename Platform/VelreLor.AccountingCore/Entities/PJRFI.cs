@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJRFI record as the services use it.
+    /// The PJRFI record, with the fields the services use.
     /// </summary>
     public class PJRFI : EntityBase<PJRFIKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJRFI Full record as the services use it.
+    /// The PJRFI Full record, with the fields the services use.
     /// </summary>
     public class PJRFIFull
     {

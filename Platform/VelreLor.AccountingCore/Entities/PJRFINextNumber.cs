@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJRFI Next Number record as the services use it.
+    /// The PJRFI Next Number record, with the fields the services use.
     /// </summary>
     public class PJRFINextNumber
     {

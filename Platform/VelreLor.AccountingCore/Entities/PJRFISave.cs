@@ -8,7 +8,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJRFI Save record as the services use it.
+    /// The PJRFI Save record, with the fields the services use.
     /// </summary>
     public class PJRFISave
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Transmittal record as the services use it.
+    /// The PJ Transmittal record, with the fields the services use.
     /// </summary>
     public class PJTransmittal : EntityBase<PJTransmittalKey>
     {

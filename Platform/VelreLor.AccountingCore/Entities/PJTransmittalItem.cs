@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PJ Transmittal Item record as the services use it.
+    /// The PJ Transmittal Item record, with the fields the services use.
     /// </summary>
     public class PJTransmittalItem
     {

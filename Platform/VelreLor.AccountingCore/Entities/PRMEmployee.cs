@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PRM Employee record as the services use it.
+    /// The PRM Employee record, with the fields the services use.
     /// </summary>
     public class PRMEmployee : EntityBase<string>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PR Pay ID List Item record as the services use it.
+    /// The PR Pay ID List Item record, with the fields the services use.
     /// </summary>
     public class PRPayIDListItem
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PRS Cost Code WC record as the services use it.
+    /// The PRS Cost Code WC record, with the fields the services use.
     /// </summary>
     public class PRSCostCodeWC
     {

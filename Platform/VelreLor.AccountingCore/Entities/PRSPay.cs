@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PRS Pay record as the services use it.
+    /// The PRS Pay record, with the fields the services use.
     /// </summary>
     public class PRSPay : EntityBase<PRSPayKey>
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PR Transaction record as the services use it.
+    /// The PR Transaction record, with the fields the services use.
     /// </summary>
     public class PRTransaction
     {

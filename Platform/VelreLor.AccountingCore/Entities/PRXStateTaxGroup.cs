@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// PRX State Tax Group record as the services use it.
+    /// The PRX State Tax Group record, with the fields the services use.
     /// </summary>
     public class PRXStateTaxGroup
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Repository Unit Of Work record as the services use it.
+    /// The Repository Unit Of Work record, with the fields the services use.
     /// </summary>
     public class RepositoryUnitOfWork
     {

@@ -12,8 +12,8 @@ namespace VelreLor.AccountingCore.Entities
     public enum Status
     {
         /// <summary>Active.</summary>
-        Active = 0,
+        Active = 1,
         /// <summary>Open.</summary>
-        Open = 1,
+        Open = 0,
     }
 }

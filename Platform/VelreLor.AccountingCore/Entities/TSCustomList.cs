@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// TS Custom List record as the services use it.
+    /// The TS Custom List record, with the fields the services use.
     /// </summary>
     public class TSCustomList
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// TX Tax Group List record as the services use it.
+    /// The TX Tax Group List record, with the fields the services use.
     /// </summary>
     public class TXTaxGroupList
     {

@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// Value Required record as the services use it.
+    /// The Value Required record, with the fields the services use.
     /// </summary>
     public class ValueRequired
     {

@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Enums.JC
     public enum JCTransactionTypes
     {
         /// <summary>TRAN TYPE NONE.</summary>
-        TRAN_TYPE_NONE = 0,
+        TRAN_TYPE_NONE = None,
         /// <summary>CE JCTT Approved Cost Estimate.</summary>
         CE_JCTTApprovedCostEstimate = 1,
         /// <summary>CE JCTT Approved Production Estimate.</summary>
@@ -33,7 +33,7 @@ namespace VelreLor.AccountingCore.Enums.JC
         /// <summary>NO OP.</summary>
         NO_OP = 11,
         /// <summary>None.</summary>
-        None = 12,
+        None = 0,
         /// <summary>PJ CHANGE ORDER.</summary>
         PJ_CHANGE_ORDER = 13,
         /// <summary>PJ PHASE.</summary>

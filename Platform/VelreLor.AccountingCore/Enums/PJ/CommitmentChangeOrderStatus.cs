@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Enums.PJ
     public enum CommitmentChangeOrderStatus
     {
         /// <summary>Approved.</summary>
-        Approved = 0,
+        Approved = 2,
         /// <summary>Pending.</summary>
         Pending = 1,
     }

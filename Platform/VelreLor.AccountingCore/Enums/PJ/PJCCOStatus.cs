@@ -9,11 +9,11 @@ namespace VelreLor.AccountingCore.Enums.PJ
     public enum PJCCOStatus
     {
         /// <summary>Approved.</summary>
-        Approved = 0,
+        Approved = 2,
         /// <summary>Open.</summary>
-        Open = 1,
+        Open = 0,
         /// <summary>Pending.</summary>
-        Pending = 2,
+        Pending = 1,
         /// <summary>Reject.</summary>
         Reject = 3,
         /// <summary>Void.</summary>

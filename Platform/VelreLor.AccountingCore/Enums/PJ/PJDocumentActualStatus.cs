@@ -9,10 +9,10 @@ namespace VelreLor.AccountingCore.Enums.PJ
     public enum PJDocumentActualStatus
     {
         /// <summary>Approved.</summary>
-        Approved = 0,
+        Approved = 2,
         /// <summary>Open.</summary>
-        Open = 1,
+        Open = 0,
         /// <summary>Pending.</summary>
-        Pending = 2,
+        Pending = 1,
     }
 }
