@@ -4,7 +4,7 @@ using VelreLor.AccountingCore.Entities;
 namespace VelreLor.AccountingCore.Models
 {
     /// <summary>
-    /// The change management.
+    /// A change management run: the activities to post to Job Cost and the outcome of the posting.
     /// </summary>
     public class ChangeManagement
     {
@@ -24,14 +24,14 @@ namespace VelreLor.AccountingCore.Models
         public bool JCCostCodeCategoryAdded { get; set; }
 
         /// <summary>
-        /// Gets or sets the JC post error.
+        /// The error of the Job Cost posting (a field: the posting writes it as an out argument).
         /// </summary>
-        public string JCPostError { get; set; }
+        public string JCPostError;
 
         /// <summary>
-        /// Gets or sets the JC post journal path.
+        /// The journal file of the Job Cost posting (a field: the posting writes it as an out argument).
         /// </summary>
-        public string JCPostJournalPath { get; set; }
+        public string JCPostJournalPath;
 
         /// <summary>
         /// Gets or sets the new JCT raw name.
