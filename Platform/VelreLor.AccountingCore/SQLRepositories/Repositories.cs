@@ -193,14 +193,23 @@ namespace VelreLor.AccountingSQLRepositories
         /// <summary>Whether the project job exists.</summary>
         bool CheckIfJobExist(double jobIndex);
 
+        /// <summary>Whether the project job <paramref name="job"/> exists.</summary>
+        bool CheckIfJobExist(string job);
+
         /// <summary>Whether the job has project settings.</summary>
         bool CheckIfJobSettingsExist(string job);
+
+        /// <summary>Whether the job <paramref name="jobIndex"/> has project settings.</summary>
+        bool CheckIfJobSettingsExist(double jobIndex);
 
         /// <summary>The project job.</summary>
         PJM_MASTER__JOB_SETTINGS GetJob(string job);
 
         /// <summary>The project settings of the job.</summary>
         PJM_MASTER__JOB_SETTINGS GetJobSettings(string job);
+
+        /// <summary>The project settings of the job <paramref name="jobIndex"/>.</summary>
+        PJM_MASTER__JOB_SETTINGS GetJobSettings(double jobIndex);
 
         /// <summary>A page of jobs found by the advanced search.</summary>
         PJJobAdvancedSearch.EnhancedList JobAdvancedSearch(JobAdvancedSearchDTO search);
