@@ -13,6 +13,6 @@ namespace VelreLor.AccountingCore.Interfaces
         /// <summary>Add with return.</summary>
         PJDCommitmentChangeOrderDetail AddWithReturn(PJDCommitmentChangeOrderDetail p0);
         /// <summary>The records by commitment CO index.</summary>
-        IEnumerable<PJDCommitmentChangeOrderDetail> GetByCommitmentCOIndex(double p0);
+        List<PJDCommitmentChangeOrderDetail> GetByCommitmentCOIndex(double p0);
     }
 }
