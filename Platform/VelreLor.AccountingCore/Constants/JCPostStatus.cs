@@ -1,37 +1,29 @@
 namespace VelreLor.AccountingCore.Constants
 {
     /// <summary>
-    /// The JC post status values.
+    /// The outcome of posting a Job Cost batch.
     /// </summary>
     public enum JCPostStatus
     {
-        /// <summary>
-        /// The empty value.
-        /// </summary>
-        Empty,
-        /// <summary>
-        /// The success value.
-        /// </summary>
-        Success,
-        /// <summary>
-        /// The fail value.
-        /// </summary>
-        Fail,
-        /// <summary>
-        /// The invalid batch value.
-        /// </summary>
-        InvalidBatch,
-        /// <summary>
-        /// The no security value.
-        /// </summary>
-        NoSecurity,
-        /// <summary>
-        /// The not posted value.
-        /// </summary>
-        NotPosted,
-        /// <summary>
-        /// The succeed value.
-        /// </summary>
-        Succeed
+        /// <summary>Nothing was posted yet.</summary>
+        Empty = 0,
+
+        /// <summary>The batch was posted.</summary>
+        Success = 1,
+
+        /// <summary>The batch was posted (the name the batch service uses).</summary>
+        Succeed = Success,
+
+        /// <summary>The posting failed.</summary>
+        Fail = 2,
+
+        /// <summary>The batch is not valid for posting.</summary>
+        InvalidBatch = 3,
+
+        /// <summary>The user may not post Job Cost entries.</summary>
+        NoSecurity = 4,
+
+        /// <summary>There was nothing to post.</summary>
+        NotPosted = 5
     }
 }

@@ -1,17 +1,14 @@
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
-    /// The billing method types values.
+    /// The billing method of a job ("Use Contracts" or "Use Quick Bill").
     /// </summary>
     public enum BillingMethodTypes
     {
-        /// <summary>
-        /// The contracts value.
-        /// </summary>
-        Contracts,
-        /// <summary>
-        /// The standard value.
-        /// </summary>
-        Standard
+        /// <summary>The job is billed through contracts.</summary>
+        Contracts = 0,
+
+        /// <summary>The job is billed with quick bill.</summary>
+        Standard = 1
     }
 }
