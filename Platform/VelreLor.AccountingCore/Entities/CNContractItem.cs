@@ -147,7 +147,7 @@ namespace VelreLor.AccountingCore.Entities
         public string TaxGroupSubcontractor { get; set; }
 
         /// <summary>Gets or sets the tax group total billed.</summary>
-        public string TaxGroupTotalBilled { get; set; }
+        public double TaxGroupTotalBilled { get; set; }
 
         /// <summary>Gets or sets the typeof salary cost.</summary>
         public double TypeofSalaryCost { get; set; }

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Amount { get; set; }
 
         /// <summary>Gets or sets the amount posted.</summary>
-        public string AmountPosted { get; set; }
+        public double AmountPosted { get; set; }
 
         /// <summary>Gets or sets the applicationof origin.</summary>
         public string ApplicationofOrigin { get; set; }
@@ -42,6 +42,6 @@ namespace VelreLor.AccountingCore.Entities
         public string SourceDescription { get; set; }
 
         /// <summary>Gets or sets the transactions posted.</summary>
-        public string TransactionsPosted { get; set; }
+        public uint TransactionsPosted { get; set; }
     }
 }

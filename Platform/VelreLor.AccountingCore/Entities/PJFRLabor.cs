@@ -36,10 +36,10 @@ namespace VelreLor.AccountingCore.Entities
         public double Labor_Index { get; set; }
 
         /// <summary>Gets or sets the overtime hours worked.</summary>
-        public string Overtime_Hours_Worked { get; set; }
+        public double Overtime_Hours_Worked { get; set; }
 
         /// <summary>Gets or sets the regular hours worked.</summary>
-        public string Regular_Hours_Worked { get; set; }
+        public double Regular_Hours_Worked { get; set; }
 
         /// <summary>Gets or sets the fr lbr ud chk.</summary>
         public string FR_LBR_UD_Chk { get; set; }

@@ -21,7 +21,7 @@ namespace VelreLor.AccountingCore.Entities
         public string Head_Count { get; set; }
 
         /// <summary>Gets or sets the hours worked.</summary>
-        public string Hours_Worked { get; set; }
+        public double Hours_Worked { get; set; }
 
         /// <summary>Gets or sets the operator stamp.</summary>
         public string Operator_Stamp { get; set; }

@@ -1,12 +1,9 @@
-using System;
-using System.Collections.Generic;
-
 namespace VelreLor.AccountingCore.Enums
 {
     /// <summary>
-    /// Replicator Action record as the services use it.
+    /// What happened to a replicated row that the replicator is told about.
     /// </summary>
-    public class ReplicatorAction
+    public enum ReplicatorAction
     {
     }
 }
