@@ -7,7 +7,7 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The Enums record, with the fields the services use.
+    /// Value lists of the change request pages (statuses, contact usages, custom lists, document types).
     /// </summary>
     public static class Enums
     {
