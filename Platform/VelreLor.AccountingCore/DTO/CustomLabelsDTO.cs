@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -8,6 +10,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the code phrases.
         /// </summary>
-        public string CodePhrases { get; set; }
+        public List<string> CodePhrases { get; set; }
     }
 }
