@@ -25,6 +25,22 @@ namespace Platform.Tests
         }
 
         [Fact]
+        public void CostCodeSections_AreCountedAfterTheFirst_AndReadByNumber()
+        {
+            Company company = new Company();
+            company.AddRows("CTL_TS_SECTIONS", SectionColumns,
+                new object[] { (ushort)18, "1", "Group", (byte)4, "-", false, false },
+                new object[] { (ushort)18, "2", "Item", (byte)5, "", false, false });
+            FormattingService formatter = new FormattingService(company.Folder, "tester", "secret");
+
+            Assert.Equal(1, formatter.GetSectionCount("JCM_MASTER_COST_CODE", "PHASE"));
+            Assert.Equal("1000", formatter.GetSection("JCM_MASTER_COST_CODE", "PHASE", 1, "1000-19010"));
+            Assert.Equal("19010", formatter.GetSection("JCM_MASTER_COST_CODE", "PHASE", 2, "1000-19010"));
+            Assert.Equal("", formatter.GetSection("JCM_MASTER_COST_CODE", "PHASE", 3, "1000-19010"));
+            Assert.Equal(0, formatter.GetSectionCount("JCM_MASTER_JOB", "NAME"));
+        }
+
+        [Fact]
         public void ReplaceDescriptions_UsesTheCompanysTermsInTheFormsTheTokensAsk()
         {
             Company company = new Company();

@@ -53,6 +53,7 @@ namespace Sage.Business.ELNETIA
             { "JCM_MASTER_JOB.JOB", 16 },
             { "JCM_MASTER_EXTRA.EXTRA", 15 },
             { "JCM_MASTER_COST_CODE.PHASE", 18 },
+            { "JCM_MASTER_STANDARD_COST_CODE.SPHASE", 18 },
             { "JCM_MASTER_CATEGORY.CAT", 12 },
         };
 
@@ -84,6 +85,14 @@ namespace Sage.Business.ELNETIA
         public FormattingService(AccountingConnectionInfo connection)
         {
             _folder = connection.Database;
+        }
+
+        /// <summary>
+        /// Creates the service for a company data folder, as the logon session gives it.
+        /// </summary>
+        public FormattingService(string companyDataFolder, string userName, string password)
+            : this(new AccountingConnectionInfo(companyDataFolder, userName, password))
+        {
         }
 
         /// <summary>
@@ -171,6 +180,32 @@ namespace Sage.Business.ELNETIA
             List<DataRow> sections = GetSections(fieldCode, segment);
             List<string> parts = Split(sections, value ?? string.Empty);
             return string.Concat(parts.GetRange(0, Math.Min(section, parts.Count)).ToArray()).TrimEnd();
+        }
+
+        /// <summary>
+        /// The number of sections after the first in the mask of a table's column (0 for a column without a mask).
+        /// </summary>
+        public int GetSectionCount(string table, string column)
+        {
+            int fieldCode;
+            return _maskedColumns.TryGetValue(table + "." + column, out fieldCode) ? Math.Max(0, GetSections(fieldCode, 0).Count - 1) : 0;
+        }
+
+        /// <summary>
+        /// Section <paramref name="section"/> (from 1) of a value of a table's column, padded to the section's
+        /// length; empty past the last section or for a column without a mask.
+        /// </summary>
+        public string GetSection(string table, string column, int section, string value)
+        {
+            int fieldCode;
+            if (!_maskedColumns.TryGetValue(table + "." + column, out fieldCode))
+            {
+                return string.Empty;
+            }
+
+            List<DataRow> sections = GetSections(fieldCode, 0);
+            List<string> parts = Split(sections, Unformat(sections, value ?? string.Empty));
+            return section >= 1 && section <= parts.Count ? parts[section - 1] : string.Empty;
         }
 
         /// <summary>
