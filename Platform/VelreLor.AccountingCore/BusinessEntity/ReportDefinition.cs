@@ -21,7 +21,7 @@ namespace VelreLor.AccountingCore.BusinessEntity
         public IEnumerable<ReportGroupDTO> Groups { get; set; }
 
         /// <summary>Gets or sets the id.</summary>
-        public string ID { get; set; }
+        public Guid? ID { get; set; }
 
         /// <summary>Gets or sets the instructions.</summary>
         public string Instructions { get; set; }
