@@ -16,10 +16,9 @@ namespace VelreLor.AccountingServices.Services.PJ
         private readonly ICustomFieldsRepository _pjTransmittalCustomFieldsRepository;
 
         /// <summary>
-        /// The constructor is protected, so this type is only created through a subclass or by
-        /// reflection, not directly with new.
+        /// Creates the service over the PJ Transmittal custom fields repository.
         /// </summary>
-        protected PJTransmittalCustomFieldsService(ICustomFieldsRepository pjTransmittalCustomFieldsRepository)
+        public PJTransmittalCustomFieldsService(ICustomFieldsRepository pjTransmittalCustomFieldsRepository)
         {
             // A null repository fails here at construction rather than on the first data call.
             ValidateParameter.IsNotNull(pjTransmittalCustomFieldsRepository, "pjTransmittalCustomFieldsRepository");
