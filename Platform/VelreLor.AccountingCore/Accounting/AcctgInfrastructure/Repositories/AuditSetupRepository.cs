@@ -5,7 +5,7 @@ namespace VelreLor.AcctgInfrastructure.Repositories
     /// <summary>
     /// Kinds of change the audit log records, and their descriptions.
     /// </summary>
-    public static class AuditSetupRepository
+    public partial class AuditSetupRepository
     {
         /// <summary>
         /// Kind of change written to the audit log.
