@@ -278,7 +278,7 @@ namespace Sage.ELNETIA.ComboDataProviders
             if (messageTxt == string.Empty)
             {
                 titleText = formattingService.ReplaceDescriptions(ErrorStrings.JobNotSetUpTitle);
-                messageTxt = formattingService.ReplaceDescriptions(System.String.Format(ErrorStrings.JobNotSetUpMessage, userEnteredText));
+                messageTxt = formattingService.ReplaceDescriptions(System.String.Format(ErrorStrings.JobNotSetUpMessage, userEnteredText, formattedJobNum));
             }
 
             MessageBox.Show(messageTxt, titleText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
