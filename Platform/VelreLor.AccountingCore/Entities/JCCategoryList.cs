@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCCategoryList : EntityBase<JCCategoryListKey>
     {
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

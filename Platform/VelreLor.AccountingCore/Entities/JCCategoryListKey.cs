@@ -11,5 +11,16 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCCategoryListKey
     {
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the cost code.</summary>
+        public string CostCode { get; set; }
+
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
     }
 }

@@ -11,5 +11,13 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCExtraList
     {
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

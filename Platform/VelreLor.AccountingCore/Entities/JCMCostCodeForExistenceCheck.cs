@@ -19,5 +19,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the extra.</summary>
         public string Extra { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
     }
 }

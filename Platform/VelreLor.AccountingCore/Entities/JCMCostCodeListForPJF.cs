@@ -11,5 +11,19 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCMCostCodeListForPJF
     {
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the extra.</summary>
+        public string Extra { get; set; }
+
+        /// <summary>Gets or sets the cost code.</summary>
+        public string CostCode { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the group cost code.</summary>
+        public bool GroupCostCode { get; set; }
     }
 }

@@ -13,5 +13,11 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the extra.</summary>
         public string Extra { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

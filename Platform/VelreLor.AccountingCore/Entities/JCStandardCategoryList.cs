@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class JCStandardCategoryList
     {
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the cost code.</summary>
         public string CostCode { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

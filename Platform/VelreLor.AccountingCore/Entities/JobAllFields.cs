@@ -19,5 +19,14 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the extras.</summary>
         public short Extras { get; set; }
+
+        /// <summary>Gets or sets the job.</summary>
+        public string Job { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the status.</summary>
+        public short Status { get; set; }
     }
 }

@@ -131,6 +131,17 @@ namespace VelreLor.AccountingCore.Repositories
             property.SetValue(target, ConvertValue(value, property.PropertyType), null);
         }
 
+        /// <summary>The type of the member at a path of a type.</summary>
+        public static Type MemberType(Type type, string path)
+        {
+            foreach (string name in path.Split('.'))
+            {
+                type = type.GetProperty(name).PropertyType;
+            }
+
+            return Nullable.GetUnderlyingType(type) ?? type;
+        }
+
         /// <summary>A value as another type: enums from their numbers or names, flags from numbers, blanks as nulls.</summary>
         public static object ConvertValue(object value, Type type)
         {
