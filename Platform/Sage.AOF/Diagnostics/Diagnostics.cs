@@ -86,6 +86,22 @@ namespace Sage.Diagnostics
                 // No event log the process may write to: the trace line above keeps the message.
             }
         }
+
+        /// <summary>
+        /// Writes a message of the given type; to the event log too when <paramref name="writeToEventLog"/> is true,
+        /// else to the trace only.
+        /// </summary>
+        public static void WriteMessage(string source, string message, MessageType type, bool writeToEventLog)
+        {
+            if (writeToEventLog)
+            {
+                WriteMessage(source, message, type);
+            }
+            else
+            {
+                Trace.WriteLine(source + ": " + message, type.ToString());
+            }
+        }
     }
 
     /// <summary>

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using VelreLor.LicenseAdmin.Core.Entities;
+
+namespace VelreLor.LicenseAdmin.Core.Interfaces
+{
+    /// <summary>
+    /// The store of the mobile users assigned to licences.
+    /// </summary>
+    public interface IMobileLicenseService
+    {
+        /// <summary>
+        /// Replaces the stored assignments with the rows.
+        /// </summary>
+        void UpdateMobileDataStore(IEnumerable<MobileLicenseInfoRow> mobileLicenseInfoRows);
+
+        /// <summary>
+        /// The stored assignments.
+        /// </summary>
+        IEnumerable<MobileLicenseInfoRow> ReadMobileUsers();
+    }
+}
