@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using LicenseServer;
+using VelreLor.LicenseAdmin.Core.Services;
+using VelreLor.LicenseAdmin.Views;
+using VelreLor.LicenseAdmin.ViewModels.ViewModels;
+
+namespace Start
+{
+    /// <summary>Commands of part 001 (the License Admin program).</summary>
+    internal static class LicenseAdminCommands
+    {
+        /// <summary>license-admin: opens the License Admin window over the company's licence store; prints the registration when it closes.</summary>
+        [Command("license-admin", "")]
+        private static int LicenseAdmin(string[] args)
+        {
+            if (Program.CompanyFolder == null)
+            {
+                throw new ArgumentException("license-admin needs the company data folder (--company).");
+            }
+
+            var licenseAdminService = new LicenseAdminService(Program.CompanyFolder, new LicenseServerClient());
+            var viewModel = new MainWindowViewModel(licenseAdminService, new MobileLicenseService(Program.CompanyFolder));
+            Application.EnableVisualStyles();
+            Application.Run(new MainWindow(viewModel));
+            Console.WriteLine(licenseAdminService.RegistrationInfo.ClientId + " " + licenseAdminService.RegistrationInfo.RegistrationName);
+            return 0;
+        }
+    }
+}
