@@ -20,7 +20,7 @@ namespace Start
             }
 
             var licenseAdminService = new LicenseAdminService(Program.CompanyFolder, new LicenseServerClient());
-            var viewModel = new MainWindowViewModel(licenseAdminService, new MobileLicenseService(Program.CompanyFolder));
+            var viewModel = new MainWindowViewModel(licenseAdminService, new MobileLicenseService(Program.CompanyFolder, licenseAdminService));
             Application.EnableVisualStyles();
             Application.Run(new MainWindow(viewModel));
             Console.WriteLine(licenseAdminService.RegistrationInfo.ClientId + " " + licenseAdminService.RegistrationInfo.RegistrationName);

@@ -39,7 +39,7 @@ namespace VelreLor.LicenseAdmin.Tests
 
             ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = _company, UserName = "admin" });
             _service = new LicenseAdminService(_company, new LicenseServerClient());
-            _mobile = new MobileLicenseService(_company);
+            _mobile = new MobileLicenseService(_company, _service);
             _viewModel = new MainWindowViewModel(_service, _mobile);
             _view = new RecordingView();
             _viewModel.View = _view;
@@ -210,6 +210,8 @@ namespace VelreLor.LicenseAdmin.Tests
             Assert.Equal("JC", stored.LicenseID);
             Assert.Equal("jdoe", stored.UserID);
             Assert.False(_viewModel.MobileLicenseViewModel.IsDirty);
+            // The licence server granted no JC licence, so the assignment alone licenses no one.
+            Assert.False(_mobile.IsMobileUserLicensed("JC", "jdoe"));
         }
 
         [Fact]

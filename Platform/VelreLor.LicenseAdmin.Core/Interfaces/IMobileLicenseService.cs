@@ -17,5 +17,10 @@ namespace VelreLor.LicenseAdmin.Core.Interfaces
         /// The stored assignments.
         /// </summary>
         IEnumerable<MobileLicenseInfoRow> ReadMobileUsers();
+
+        /// <summary>
+        /// True when the licence is granted and the user (the logged-on user when empty) is assigned a mobile use of it.
+        /// </summary>
+        bool IsMobileUserLicensed(string licenseId, string userId);
     }
 }

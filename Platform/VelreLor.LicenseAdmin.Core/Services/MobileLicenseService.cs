@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using Sage.Data.ELNETIA;
 using VelreLor.LicenseAdmin.Core.Entities;
 using VelreLor.LicenseAdmin.Core.Interfaces;
 
@@ -15,12 +16,14 @@ namespace VelreLor.LicenseAdmin.Core.Services
     public class MobileLicenseService : IMobileLicenseService
     {
         private readonly string _path;
+        private readonly ILicenseAdminService _licenseAdminService;
 
         /// <summary>
-        /// Creates the service over the company folder.
+        /// Creates the service over the company folder and the licences of the licence administration.
         /// </summary>
-        public MobileLicenseService(string companyFolder)
+        public MobileLicenseService(string companyFolder, ILicenseAdminService licenseAdminService)
         {
+            _licenseAdminService = licenseAdminService ?? throw new ArgumentNullException(nameof(licenseAdminService));
             _path = Path.Combine(Path.Combine(companyFolder ?? throw new ArgumentNullException(nameof(companyFolder)), "License"), "mobilelicenses.xml");
         }
 
@@ -43,6 +46,14 @@ namespace VelreLor.LicenseAdmin.Core.Services
             return XElement.Load(_path).Elements("MobileLicense")
                 .Select(e => new MobileLicenseInfoRow { LicenseID = (string)e.Attribute("LicenseID"), UserID = (string)e.Attribute("UserID") })
                 .ToList();
+        }
+
+        /// <inheritdoc/>
+        public bool IsMobileUserLicensed(string licenseId, string userId)
+        {
+            string user = string.IsNullOrEmpty(userId) ? ELNETIASessionFactory.GetELNETIASession().UserName : userId;
+            return _licenseAdminService.LicenseInfo.Any(l => l.License.LicenseId == licenseId && l.License.UseCount > 0)
+                && ReadMobileUsers().Any(m => m.LicenseID == licenseId && string.Equals(m.UserID, user, StringComparison.OrdinalIgnoreCase));
         }
     }
 }
