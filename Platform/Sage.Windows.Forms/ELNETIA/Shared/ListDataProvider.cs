@@ -131,13 +131,8 @@ namespace Sage.Windows.Forms.ELNETIA.Shared
         /// <summary>The text shown for a value: from the list, else from the unfiltered list, else the value itself.</summary>
         public string GetDisplayText(string value)
         {
-            DataRow row = GetRow(value);
-            if (row == null && !string.IsNullOrEmpty(UnfilteredDataCommand))
-            {
-                row = FindExactMatch(value, ValueMember, UnfilteredGridDataSource);
-            }
-
-            return row == null ? value : Convert.ToString(row[DisplayMember]);
+            DataRow row = GetRow(value) ?? FindExactMatch(value, ValueMember, UnfilteredGridDataSource);
+            return row == null || !row.Table.Columns.Contains(DisplayMember) ? value : Convert.ToString(row[DisplayMember]);
         }
 
         /// <summary>True when a row of the list has the value.</summary>
@@ -189,10 +184,10 @@ namespace Sage.Windows.Forms.ELNETIA.Shared
             _inputParams[name] = value;
         }
 
-        /// <summary>Runs <see cref="UnfilteredDataCommand"/> with <see cref="UnfilteredDataInputParams"/>.</summary>
+        /// <summary>Runs <see cref="UnfilteredDataCommand"/> with <see cref="UnfilteredDataInputParams"/> (null when there is none).</summary>
         protected DataTable GetUnfilteredData()
         {
-            return Run(UnfilteredDataCommand, UnfilteredDataInputParams);
+            return string.IsNullOrEmpty(UnfilteredDataCommand) ? null : Run(UnfilteredDataCommand, UnfilteredDataInputParams);
         }
 
         private DataTable Run(string command, Hashtable parameters)
