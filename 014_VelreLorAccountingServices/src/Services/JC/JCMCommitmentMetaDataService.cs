@@ -11,7 +11,7 @@ namespace VelreLor.AccountingServices.Services.JC
     /// <summary>
     /// Holds meta data for commitments
     /// </summary>
-    public class JCMCommitmentMetaDataService : IJCMCommitmentMetaDataService
+    public class JCMCommitmentMetaDataService : IJCMCommitmentMetaDataService, Interfaces.Service.Common.MetaData.IMetaDataService
     {
         #region Fields
 

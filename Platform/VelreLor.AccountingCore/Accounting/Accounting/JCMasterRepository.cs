@@ -9,7 +9,7 @@ namespace VelreLor.Accounting
     /// <summary>
     /// Reads the JC master settings (table JCM_MASTER_SETTINGS) of an open JC master data file.
     /// </summary>
-    public class JCMasterRepository : IDisposable
+    public partial class JCMasterRepository : IDisposable
     {
         private DataTable _settings;
 

@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.Linq;
+using Sage.Data.ELNETIA;
 using Sage.Business.Security;
 using VelreLor.AcctgInfrastructure.Interfaces.Service_Interfaces;
 
@@ -21,9 +24,9 @@ namespace VelreLor.AcctgInfrastructure.Services
         }
 
         /// <summary>
-        /// True when the user may perform the named task. Without security in force every task is
-        /// allowed; with it, named tasks cannot be matched to the numbered grants of the security
-        /// data, so the question is refused.
+        /// True when the user may perform the named task ("JC > Post Entries"). Without security in force
+        /// every task is allowed; with it, a role of the user must be granted the task by name (a RoleTask
+        /// row whose TASKNAME is the task).
         /// </summary>
         public bool AccessAllowed(string task)
         {
@@ -31,7 +34,12 @@ namespace VelreLor.AcctgInfrastructure.Services
             {
                 return true;
             }
-            throw new NotSupportedException("The named task '" + task + "' cannot be checked against the company's security data.");
+
+            DataSet security = new DataSet();
+            security.ReadXml(SecurityServices.GetSecurityFilePath(ELNETIASessionFactory.GetELNETIASession().CompanyDataFolder));
+            DataTable grants = security.Tables["RoleTask"];
+            return grants != null && grants.Columns.Contains("TASKNAME") && grants.Rows.Cast<DataRow>().Any(g =>
+                string.Equals(Convert.ToString(g["TASKNAME"]), task, StringComparison.OrdinalIgnoreCase) && SecurityServices.CurrentUserIsRoleMember(Convert.ToString(g["ROLE"])));
         }
 
         /// <summary>
