@@ -40,37 +40,72 @@ namespace Start
                 throw new ArgumentException("No service interface " + interfaceName);
             }
 
-            MethodInfo method = new[] { contract }.Concat(contract.GetInterfaces()).SelectMany(t => t.GetMethods())
-                .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length - 1);
+            // The first method of that name whose parameters take the arguments given.
+            MethodInfo method = null;
+            object[] values = null;
+            foreach (MethodInfo candidate in new[] { contract }.Concat(contract.GetInterfaces()).SelectMany(t => t.GetMethods())
+                .Where(m => m.Name == methodName && m.GetParameters().Length == args.Length - 1))
+            {
+                try
+                {
+                    values = candidate.GetParameters().Select((p, i) => ToArgument(args[i + 1], p.ParameterType, container)).ToArray();
+                    method = candidate;
+                    break;
+                }
+                catch (Exception e) when (e is JsonException || e is ArgumentException || e is FormatException || e is InvalidCastException)
+                {
+                }
+            }
+
             if (method == null)
             {
-                throw new ArgumentException(interfaceName + " has no method " + methodName + " taking " + (args.Length - 1) + " arguments");
+                throw new ArgumentException(interfaceName + " has no method " + methodName + " taking these " + (args.Length - 1) + " arguments");
             }
 
             object service = container.Resolve(contract);
-            object[] values = method.GetParameters().Select((p, i) => ToArgument(args[i + 1], p.ParameterType)).ToArray();
             object result;
             try
             {
                 result = method.Invoke(service, values);
                 if (result is Task)
                 {
-                    ((Task)result).GetAwaiter().GetResult();
+                    try { ((Task)result).GetAwaiter().GetResult(); } catch (Exception ex) when (Environment.GetEnvironmentVariable("API_TRACE") != null) { Console.Error.WriteLine(ex); throw; }
                     PropertyInfo taskResult = result.GetType().GetProperty("Result");
                     result = method.ReturnType.IsGenericType ? taskResult.GetValue(result, null) : null;
                 }
             }
             catch (TargetInvocationException e)
             {
+                if (Environment.GetEnvironmentVariable("API_TRACE") != null) Console.Error.WriteLine(e.InnerException);
                 throw e.InnerException;
+            }
+
+            // A method with ref or out arguments gives them beside its result.
+            ParameterInfo[] byRef = method.GetParameters().Where(p => p.ParameterType.IsByRef).ToArray();
+            if (byRef.Length > 0)
+            {
+                var all = new JObject { ["Result"] = result == null ? JValue.CreateNull() : JToken.FromObject(result) };
+                foreach (ParameterInfo parameter in byRef)
+                {
+                    object value = values[parameter.Position];
+                    all[parameter.Name] = value == null ? JValue.CreateNull() : JToken.FromObject(value);
+                }
+
+                result = all;
             }
 
             Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
             return 0;
         }
 
-        private static object ToArgument(string text, Type type)
+        // A service the host hands in (an interface given as null) comes from the container.
+        private static object ToArgument(string text, Type type, IUnityContainer container)
         {
+            if (type.IsInterface && text == "null")
+            {
+                return container.Resolve(type);
+            }
+
             JToken token;
             try
             {
@@ -81,7 +116,7 @@ namespace Start
                 token = new JValue(text);
             }
 
-            return token.ToObject(type);
+            return token.ToObject(type.IsByRef ? type.GetElementType() : type);
         }
     }
 }

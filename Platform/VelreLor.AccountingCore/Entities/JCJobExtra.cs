@@ -28,5 +28,8 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the jtd work billed.</summary>
         public double JTDWorkBilled { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

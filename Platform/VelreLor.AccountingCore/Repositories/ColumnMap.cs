@@ -131,6 +131,13 @@ namespace VelreLor.AccountingCore.Repositories
             property.SetValue(target, ConvertValue(value, property.PropertyType), null);
         }
 
+        // A conversion operator of a value type (such as a code held as a number) from one type to another.
+        private static MethodInfo Implicit(Type declaring, Type from, Type to)
+        {
+            return declaring.GetMethods(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(m => m.Name == "op_Implicit"
+                && m.ReturnType == to && m.GetParameters()[0].ParameterType == (from == declaring ? declaring : from) && (from == declaring || m.GetParameters()[0].ParameterType == from));
+        }
+
         /// <summary>The type of the member at a path of a type.</summary>
         public static Type MemberType(Type type, string path)
         {
@@ -159,6 +166,13 @@ namespace VelreLor.AccountingCore.Repositories
             if (target.IsEnum)
             {
                 return value is string ? Enum.Parse(target, (string)value, true) : Enum.ToObject(target, Convert.ToInt64(value, CultureInfo.InvariantCulture));
+            }
+
+            MethodInfo implicitCast = Implicit(value.GetType(), target, target) ?? Implicit(value.GetType(), value.GetType(), typeof(int)) ?? Implicit(target, typeof(int), target);
+            if (implicitCast != null)
+            {
+                object cast = implicitCast.GetParameters()[0].ParameterType == value.GetType() ? value : Convert.ChangeType(value, typeof(int), CultureInfo.InvariantCulture);
+                return ConvertValue(implicitCast.Invoke(null, new[] { cast }), target);
             }
 
             if (value is Enum)

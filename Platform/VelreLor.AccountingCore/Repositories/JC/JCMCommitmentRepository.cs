@@ -35,7 +35,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Writes the commitment back.</summary>
         public void Update(object commitment)
         {
-            Update((JCMCommitment)commitment);
+            base.Update((JCMCommitment)commitment);
         }
 
         /// <summary>The field definition of the column that holds an entity member.</summary>

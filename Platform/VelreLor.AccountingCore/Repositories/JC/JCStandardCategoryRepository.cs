@@ -33,7 +33,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>The standard category with the key (its text), or null.</summary>
         public JCStandardCategory Get(object key)
         {
-            return Get(Convert.ToString(key));
+            return base.Get(Convert.ToString(key));
         }
     }
 }

@@ -48,7 +48,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Writes the job back.</summary>
         public void Update(object job)
         {
-            Update((JobAllFields)job);
+            base.Update((JobAllFields)job);
         }
     }
 }
