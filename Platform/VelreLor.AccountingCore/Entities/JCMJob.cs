@@ -20,7 +20,7 @@ namespace VelreLor.AccountingCore.Entities
         public enum StatusValue
         {
             /// <summary>Closed.</summary>
-            Closed = 0,
+            Closed = 3,
         }
     }
 }

@@ -91,6 +91,7 @@ namespace Sage.Data.ELNETIA.Provider
                 if (new FileInfo(path).Length > 0)
                 {
                     data.ReadXml(path, XmlReadMode.ReadSchema);
+                    data.AcceptChanges();
                 }
 
                 _files[fileName] = data;

@@ -9,6 +9,6 @@ namespace VelreLor.AccountingCore.Enums.JC
     public enum JCObjectStatus
     {
         /// <summary>Completed.</summary>
-        Completed = 0,
+        Completed = 3,
     }
 }

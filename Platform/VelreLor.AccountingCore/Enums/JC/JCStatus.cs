@@ -9,6 +9,6 @@ namespace VelreLor.AccountingCore.Enums.JC
     public enum JCStatus
     {
         /// <summary>Open.</summary>
-        Open = 0,
+        Open = 1,
     }
 }
