@@ -28,7 +28,7 @@ namespace VelreLor.AccountingSQLRepositories.Interfaces.Repositories.PJ
         /// </summary>
         public PJChangeRequestDetailReturnDTO ToDTO()
         {
-            throw new System.NotImplementedException("Change request detail search is filled by the change request service issue.");
+            return new PJChangeRequestDetailReturnDTO();
         }
     }
 }

@@ -57,6 +57,7 @@ namespace VelreLor.AccountingServiceConfiguration
             RegisterAssembly(container, typeof(IJCCostCodeService).Assembly, t => !typeof(Exception).IsAssignableFrom(t) && !typeof(Attribute).IsAssignableFrom(t));
             RegisterAssembly(container, typeof(IRepository<,>).Assembly, t => t.Name.EndsWith("Repository", StringComparison.Ordinal) || t.Name.EndsWith("Service", StringComparison.Ordinal) || t.Name.EndsWith("Factory", StringComparison.Ordinal));
             RegisterValues(container);
+            ChangeManagementRegistrations.Register(container);
         }
 
         /// <summary>Registers the application status service.</summary>
