@@ -1,14 +1,15 @@
+using System.Linq;
 using LicenseServer;
 using Sage.Data.ELNETIA;
 using Sage.PersistentStorage.Interfaces;
 using Sage.SQL;
 using Unity;
+using Unity.Injection;
 using VelreLor.AccountingCore.DataConnection;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
-using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess.DocumentContacts;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Services.PJ;
-using VelreLor.AccountingServices.Services.PJ.BusinessProcess.DocumentContacts;
 using VelreLor.LicenseAdmin.Core.Interfaces;
 using VelreLor.LicenseAdmin.Core.Services;
 
@@ -16,8 +17,8 @@ namespace VelreLor.AccountingServiceConfiguration
 {
     /// <summary>
     /// The registrations the change management services need beyond the convention: the replica database
-    /// of the company, the mobile licence service, and the document contact service of each change order
-    /// kind with the document type helper of that kind.
+    /// of the company, the mobile licence service, and the change order services with the document contact
+    /// service of their document type.
     /// </summary>
     internal static class ChangeManagementRegistrations
     {
@@ -27,17 +28,19 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IServer, Server>();
             container.RegisterFactory<ISQLConnection>(c => new CompanySQLConnection(c.Resolve<IVirtualDataFolder>().Folder));
             container.RegisterFactory<IMobileLicenseService>(c => new MobileLicenseService(c.Resolve<IVirtualDataFolder>().Folder, new LicenseAdminService(c.Resolve<IVirtualDataFolder>().Folder, new LicenseServerClient())));
-            WithDocumentType<IPJDChangeOrderFullService, PJDChangeOrderFullService, ChangeOrderDocumentTypeHelper>(container);
-            WithDocumentType<IPJDCommitmentChangeOrderFullService, PJDCommitmentChangeOrderFullService, CommitmentChangeOrderDocumentTypeHelper>(container);
-            WithDocumentType<IPJDCommitmentChangeOrderDetailService, PJDCommitmentChangeOrderDetailService, CommitmentChangeOrderDetailDocumentTypeHelper>(container);
+            WithDocumentContacts<IPJDChangeOrderFullService, PJDChangeOrderFullService>(container, "ChangeOrder");
+            WithDocumentContacts<IPJDCommitmentChangeOrderFullService, PJDCommitmentChangeOrderFullService>(container, "CommitmentChangeOrder");
+            WithDocumentContacts<IPJDCommitmentChangeOrderDetailService, PJDCommitmentChangeOrderDetailService>(container, "CommitmentChangeOrderDetail");
         }
 
-        // The service is built in a child container whose document type helper is the one of its kind.
-        private static void WithDocumentType<TContract, TService, THelper>(IUnityContainer container)
+        // The service takes the document contact service registered under the name of its document type.
+        private static void WithDocumentContacts<TContract, TService>(IUnityContainer container, string documentType)
             where TService : TContract
-            where THelper : IDocumentTypeHelper
         {
-            container.RegisterFactory<TContract>(c => c.CreateChildContainer().RegisterType<IDocumentTypeHelper, THelper>().Resolve<TService>());
+            object[] parameters = typeof(TService).GetConstructors()[0].GetParameters()
+                .Select(p => (object)(p.ParameterType == typeof(IPJDocumentContactService) ? new ResolvedParameter(p.ParameterType, documentType) : new ResolvedParameter(p.ParameterType)))
+                .ToArray();
+            container.RegisterType<TContract, TService>(new InjectionConstructor(parameters));
         }
     }
 }
