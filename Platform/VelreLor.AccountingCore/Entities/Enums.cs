@@ -12,28 +12,29 @@ namespace VelreLor.AccountingCore.Entities
     public static class Enums
     {
         /// <summary>
-        /// The cr status values the services name.
+        /// The change request statuses as stored: 1 not issued (draft), 2 to 4 the company's own (potential, submitted,
+        /// verbal okay), 5 to 7 approved, 8 denied, 9 voided.
         /// </summary>
         public enum CRStatus
         {
             /// <summary>Approved.</summary>
             Approved = 7,
             /// <summary>Approved Not Released.</summary>
-            ApprovedNotReleased = 1,
+            ApprovedNotReleased = 5,
             /// <summary>Approved Released.</summary>
-            ApprovedReleased = 2,
+            ApprovedReleased = 6,
             /// <summary>Custom1.</summary>
-            Custom1 = 3,
+            Custom1 = 2,
             /// <summary>Custom2.</summary>
-            Custom2 = 4,
+            Custom2 = 3,
             /// <summary>Custom3.</summary>
-            Custom3 = 5,
+            Custom3 = 4,
             /// <summary>Denied.</summary>
-            Denied = 6,
+            Denied = 8,
             /// <summary>Draft.</summary>
-            Draft = 0,
+            Draft = 1,
             /// <summary>Voided.</summary>
-            Voided = 8,
+            Voided = 9,
         }
 
         /// <summary>
@@ -51,11 +52,11 @@ namespace VelreLor.AccountingCore.Entities
         public enum ContactUsage
         {
             /// <summary>CC.</summary>
-            CC = 0,
+            CC = 2,
             /// <summary>From.</summary>
-            From = 1,
+            From = 3,
             /// <summary>To.</summary>
-            To = 2,
+            To = 1,
         }
 
         /// <summary>
@@ -83,7 +84,7 @@ namespace VelreLor.AccountingCore.Entities
         public enum PJDocumentType
         {
             /// <summary>Change Request.</summary>
-            ChangeRequest = 1,
+            ChangeRequest = 9,
         }
 
         /// <summary>

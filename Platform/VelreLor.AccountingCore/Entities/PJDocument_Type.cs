@@ -12,6 +12,6 @@ namespace VelreLor.AccountingCore.Entities
     public enum PJDocument_Type
     {
         /// <summary>Change Request.</summary>
-        ChangeRequest = 0,
+        ChangeRequest = 9,
     }
 }
