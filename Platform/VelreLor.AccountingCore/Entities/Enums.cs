@@ -88,12 +88,13 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>
-        /// The pricing method values the services name.
+        /// The pricing methods of a change request (0 is unset; lump sum with markup percentages is 1, time and
+        /// materials 2, as BilpLiteralsMD numbers them).
         /// </summary>
         public enum PricingMethod
         {
-            /// <summary>Markup Percentage.</summary>
-            MarkupPercentage = 0,
+            /// <summary>Markup Percentage (lump sum).</summary>
+            MarkupPercentage = 1,
         }
 
         /// <summary>
