@@ -460,7 +460,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the unit price CI.
         /// </summary>
-        public double Unit_Price_CI { get; set; }
+        public bool Unit_Price_CI { get; set; }
 
         /// <summary>
         /// Gets or sets the user amt.

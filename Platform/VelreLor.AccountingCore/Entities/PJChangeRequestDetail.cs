@@ -273,7 +273,7 @@ namespace VelreLor.AccountingCore.Entities
         public double Unit_Price { get; set; }
 
         /// <summary>Gets or sets the unit price ci.</summary>
-        public double Unit_Price_CI { get; set; }
+        public bool Unit_Price_CI { get; set; }
 
         /// <summary>Gets or sets the user amt.</summary>
         public bool User_Amt { get; set; }

@@ -34,7 +34,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Adds an address.</summary>
         public void Add(object address)
         {
-            Add((ABCompanyPersonAddress)address);
+            base.Add((ABCompanyPersonAddress)address);
         }
 
         /// <summary>The addresses of a contact.</summary>

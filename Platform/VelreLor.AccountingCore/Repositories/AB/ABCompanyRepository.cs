@@ -24,7 +24,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Adds a company.</summary>
         public void Add(object company)
         {
-            Add((ABCompany)company);
+            base.Add((ABCompany)company);
         }
 
         /// <summary>The company, or null.</summary>

@@ -20,6 +20,7 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("CDJOBID", "Job_Index")
             .Column("CDCN", "Contract")
             .Column("CDCNI", "Contract_Item")
+            .Column("CDUPCI", "Unit_Price_CI")
             .Column("CDJOB", "Job")
             .Column("CDEXTRA", "Extra")
             .Column("CDCTCD", "Cost_Code")
@@ -149,7 +150,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Writes a line back.</summary>
         public void Update(object line)
         {
-            Update((PJChangeRequestDetail)line);
+            base.Update((PJChangeRequestDetail)line);
         }
     }
 }
