@@ -52,11 +52,11 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 		static Utilities()
 		{
 			pjFilesToCreateDict.Add(FileTypeToCreate.PJM.ToString(), "MASTER.PJM");
-			pjFilesToCreateDict.Add(FileTypeToCreate.PJD.ToString(), "document.PJD");
+			pjFilesToCreateDict.Add(FileTypeToCreate.PJD.ToString(), "document.pjd");
 			pjFilesToCreateDict.Add(FileTypeToCreate.PJV.ToString(), "view.PJV");
 			pjFilesToCreateDict.Add(FileTypeToCreate.PJC.ToString(), "correspondence.PJC");
 			pjFilesToCreateDict.Add(FileTypeToCreate.PJL.ToString(), "LOG.PJL");
-			pjFilesToCreateDict.Add(FileTypeToCreate.PJF.ToString(), "FIELDREPORTS.PJF");
+			pjFilesToCreateDict.Add(FileTypeToCreate.PJF.ToString(), "FieldReports.pjf");
 		}
 
 		#endregion
