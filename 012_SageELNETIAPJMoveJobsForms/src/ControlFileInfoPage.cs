@@ -53,23 +53,23 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             // condition no longer holds.
             ABWarningText.Text = string.Empty;
             ABWarningTextTitle.Text = string.Empty;
-            if (Utilities.GetSourceFolderType(WorkingSetReference()) == Utilities.FolderType.isPJ && Utilities.ABM_ExistInDestination(moveData) == true)
+            if (Utilities.GetSourceFolderType(WorkingSetReference()) == Utilities.FolderType.CURRENT && Utilities.ABM_ExistInDestination(moveData) == true)
             {
-                ABWarningText.Text = string.Format(strRetriever.GetString(Sage.ELNETIA.PJMoveJobsBusiness.StringRetriever.ResourceName.ABWarningText));
-                ABWarningTextTitle.Text = string.Format(strRetriever.GetString(Sage.ELNETIA.PJMoveJobsBusiness.StringRetriever.ResourceName.ABWarningTextTitle));
+                ABWarningText.Text = string.Format(strRetriever.GetString(Sage.ELNETIA.PJMoveJobsBusiness.StringRetriever.ResourceName.ControlFileInfoPageABWillBeReplaced));
+                ABWarningTextTitle.Text = string.Format(strRetriever.GetString(Sage.ELNETIA.PJMoveJobsBusiness.StringRetriever.ResourceName.ControlFileInfoPageABWillBeReplaced_MsgTitle));
             }
 
             // An existing control file means the destination already has a company name and
             // description, so both are shown read-only from the destination.
             if (Utilities.Ts_ctlExistInDestination(moveData))
             {
-                if (Utilities.GetSourceFolderType(WorkingSetReference()) == Utilities.FolderType.isPJ)
+                if (Utilities.GetSourceFolderType(WorkingSetReference()) == Utilities.FolderType.CURRENT)
                 {
-                    this.Description = strRetriever.GetString(StringRetriever.ResourceName.ExistingPJDescription);
+                    this.Description = strRetriever.GetString(StringRetriever.ResourceName.ControlFileInfoPageDescriptionHaveTS_CTLInArchive);
                 }
                 else
                 {
-                    this.Description = strRetriever.GetString(StringRetriever.ResourceName.ExistingABDescription);
+                    this.Description = strRetriever.GetString(StringRetriever.ResourceName.ControlFileInfoPageDescriptionHaveTS_CTLInCurrent);
                 }
 
                 textBoxName.Enabled = false;
@@ -80,7 +80,7 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             }
             else
             {
-                this.Description = strRetriever.GetString(StringRetriever.ResourceName.NonExistingDescription);
+                this.Description = strRetriever.GetString(StringRetriever.ResourceName.ControlFileInfoPageDescriptionNoTS_CTL);
                 textBoxName.Enabled = false;
                 textBoxDescription.Enabled = true;
                 // With no control file yet, the company name is taken from the source folder.

@@ -50,12 +50,12 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             // Set the description the wizard shows for this page
             //
             StringRetriever sr = new StringRetriever();
-            this.Description = sr.GetString(StringRetriever.ResourceName.DestinationPageDescription);
-            _labelExamples.Text = sr.GetString(StringRetriever.ResourceName.ExamplesLbl);
-            _labelExamplePhrase1.Text = sr.GetString(StringRetriever.ResourceName.ExamplePhrase1Lbl);
-            _labelExamplePhrase2.Text = sr.GetString(StringRetriever.ResourceName.ExamplePhrase2Lbl);
-            _labelNote.Text = sr.GetString(StringRetriever.ResourceName.NotesLbl);
-            _labelNotePhrase.Text = sr.GetString(StringRetriever.ResourceName.NotePhrase1Lbl);
+            this.Description = sr.GetString(StringRetriever.ResourceName.SelectDestinationDescription);
+            _labelExamples.Text = sr.GetString(StringRetriever.ResourceName.Label_Examples);
+            _labelExamplePhrase1.Text = sr.GetString(StringRetriever.ResourceName.Label_ExamplePhrase1);
+            _labelExamplePhrase2.Text = sr.GetString(StringRetriever.ResourceName.Label_ExamplePhrase2);
+            _labelNote.Text = sr.GetString(StringRetriever.ResourceName.Label_Note);
+            _labelNotePhrase.Text = sr.GetString(StringRetriever.ResourceName.Label_NotePhrase);
         }
 
         /// <summary>
@@ -112,12 +112,12 @@ namespace Sage.ELNETIA.PJMoveJobsForms
                     {
                         LogType = LogType.Debug,
                         Severity = LogSeverity.Error,
-                        Task = strRetriever.GetString(StringRetriever.ResourceName.AppName),
-                        Message = strRetriever.GetString(StringRetriever.ResourceName.Gen_errorOccured),
+                        Task = strRetriever.GetString(StringRetriever.ResourceName.TaskName),
+                        Message = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_LogMessage),
                         Details = ex.ToString()
                     }.Create();
 
-                    this.DisplayError(strRetriever.GetString(StringRetriever.ResourceName.GenErrMsg), strRetriever.GetString(StringRetriever.ResourceName.GenErrTitlebar));
+                    this.DisplayError(strRetriever.GetString(StringRetriever.ResourceName.ERROR_DestinationFolderException), strRetriever.GetString(StringRetriever.ResourceName.ERROR_DestinationFolderException_MessageBoxTitle));
                     isValidDestinationFolder = false;
                 }
 
@@ -150,8 +150,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             StringRetriever strRetriever = new StringRetriever();
             if (this._destinationFolderTextbox.Text == string.Empty)
             {
-                string Message = strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderDoNotBeBlank);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderDoNotBeBlankTitle);
+                string Message = strRetriever.GetString(StringRetriever.ResourceName.Error_SupplyDestinationFolder);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_SupplyDestinationFolder_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
@@ -170,8 +170,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             }
             catch (Exception e)
             {
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormat), this._destinationFolderTextbox.Text);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormatTitle);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder), this._destinationFolderTextbox.Text);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 Sage.Diagnostics.InfoTrace.WriteLine(this, e.Message);
                 return false;
@@ -182,16 +182,16 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             parentPath = Path.GetDirectoryName(destinationPath);
             if (parentPath == null || parentPath == string.Empty)
             {
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.RootLevelFolderProvided), this._destinationFolderTextbox.Text);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.RootLevelFolderProvidedTitle);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_DestinationMustBeNamedFolder), this._destinationFolderTextbox.Text);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_DestinationMustBeNamedFolder_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
 
             if (Sage.IO.PathUtils.IsPath(parentPath) == false)
             {
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormat), this._destinationFolderTextbox.Text);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormatTitle);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder), this._destinationFolderTextbox.Text);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
@@ -204,8 +204,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
                 if (rootPath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) == false &&
                     rootPath.EndsWith(System.IO.Path.AltDirectorySeparatorChar.ToString()) == false)
                 {
-                    string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormat), this._destinationFolderTextbox.Text);
-                    string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderBadFormatTitle);
+                    string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder), this._destinationFolderTextbox.Text);
+                    string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_InvalidFolder_MsgBoxTitle);
                     DisplayError(Message, MsgBoxTitle);
                     return false;
                 }
@@ -215,15 +215,16 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             try
             {
                 // Only called to probe permissions. A missing folder is allowed to pass so it can
-                // be offered for creation below; any other failure means no access.
+                // be offered for creation below, and so is a platform without access lists (Mono);
+                // any other failure means no access.
                 destinationFolder.GetAccessControl();
             }
             catch (Exception e)
             {
-                if (e as DirectoryNotFoundException == null)
+                if (e as DirectoryNotFoundException == null && !(e is PlatformNotSupportedException))
                 {
-                    string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.NoAccessToDestinationFolder), parentPath);
-                    string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.NoAccessToDestinationFolderTitle);
+                    string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_AccessToPathDenied), parentPath);
+                    string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_AccessToPathDenied_MsgBoxTitle);
                     DisplayError(Message, MsgBoxTitle);
                     Sage.Diagnostics.InfoTrace.WriteLine(this, e.Message);
                     return false;
@@ -232,10 +233,10 @@ namespace Sage.ELNETIA.PJMoveJobsForms
 
             if (destinationFolder.Exists == false)
             {
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderNotExist), parentPath);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_FolderDoesNotExist), parentPath);
                 // A missing folder is created only if the user agrees. Answering No keeps the user
                 // on the page without a further message.
-                if (MessageBox.Show(this, Message, strRetriever.GetString(StringRetriever.ResourceName.DestinationFolderNotExistTitle), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (MessageBox.Show(this, Message, strRetriever.GetString(StringRetriever.ResourceName.Error_FolderDoesNotExist_MsgBoxTitle), MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     try
                     {
@@ -243,8 +244,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
                     }
                     catch (Exception e)
                     {
-                        string Message_1 = string.Format(strRetriever.GetString(StringRetriever.ResourceName.NoWriteAccessToDestinationFolder), parentPath);
-                        string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.NoWriteAccessToDestinationFolderTitle);
+                        string Message_1 = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_CannotCreateFolder), parentPath);
+                        string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_CannotCreateFolder_MsgBoxTitle);
                         DisplayError(Message_1, MsgBoxTitle);
                         Sage.Diagnostics.InfoTrace.WriteLine(this, e.Message);
                         return false;
@@ -259,8 +260,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             // Repeated after any folder creation, because the folder may only just exist.
             if (Utilities.DoesUserHaveAccessRights(parentPath) == false)
             {
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.NoAccessToDestinationFolder), parentPath);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.NoAccessToDestinationFolderTitle);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_AccessToPathDenied), parentPath);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_AccessToPathDenied_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
@@ -272,8 +273,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             {
                 // Uses the path with the trailing separator added, so "X:\a" and "X:\a\" count as
                 // the same folder.
-                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.SettingDestAsSrcError), parentPath);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.SettingDestAsSrcErrorTitle);
+                string Message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_DestinationSameAsSource), parentPath);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_DestinationSameAsSource_MsgBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
@@ -287,8 +288,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
 
             if (Utilities.IsPervasiveOnDestination(WorkingSetReference()) == false)
             {
-                string Message = strRetriever.GetString(StringRetriever.ResourceName.PervasiveOnlyOnSource);
-                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.PervasiveOnlyOnSourceTitle);
+                string Message = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_NoPervasive);
+                string MsgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_NoPervasive_MessageBoxTitle);
                 DisplayError(Message, MsgBoxTitle);
                 return false;
             }
@@ -331,20 +332,20 @@ namespace Sage.ELNETIA.PJMoveJobsForms
 
                 if (srcIsAL && destIsAL == true)
                 {
-                    altType = strRetriever.GetString(StringRetriever.ResourceName.Source_and_Destination);
+                    altType = strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_SourceAndDestFolders);
                 }
                 else if (srcIsAL)
                 {
-                    altType = strRetriever.GetString(StringRetriever.ResourceName.Source);
+                    altType = strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_SourceFolder);
                 }
                 else
                 {
-                    altType = strRetriever.GetString(StringRetriever.ResourceName.Destination);
+                    altType = strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_DestFolder);
                 }
 
 
-                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ALNotSupported), altType);
-                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.ALNotSupportedTitle);
+                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_AlternateFilePaths), altType);
+                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_AlternateFilePaths_MsgBoxTitle);
                 this.DisplayError(message, msgBoxTitle);
                 return false;
             }
@@ -356,21 +357,21 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             if (sf == df)
             {
                 string sourceFolder, destFolder, type;
-                if (sf == Utilities.FolderType.isAB)
+                if (sf == Utilities.FolderType.ARCHIVE)
                 {
-                    sourceFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Sage300));
-                    destFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Company3));
-                    type = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DataFolder));
+                    sourceFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_AnArchive));
+                    destFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_Archive));
+                    type = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_Current));
                 }
                 else
                 {
-                    sourceFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Sage100));
-                    destFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.DataFolder));
-                    type = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Company3));
+                    sourceFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_ACurrent));
+                    destFolder = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_Current));
+                    type = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_Archive));
                 }
 
-                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.SameTypeSrcDest), sourceFolder, destFolder, type);
-                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.SameTypeMsgBoxTitle);
+                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_LocationsSameType), sourceFolder, destFolder, type);
+                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_LocationsSameType_MsgBoxTitle);
                 this.DisplayError(message, msgBoxTitle);
                 return false;
             }
@@ -382,31 +383,31 @@ namespace Sage.ELNETIA.PJMoveJobsForms
                 // the "CN" application is installed.
                 if (VelraZo.ApplicationAccessor.ApplicationAccessor.IsApplicationInstalled("CN"))
                 {
-                    PJ = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Olympus_PJ));
+                    PJ = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_JobAndContactSections));
                 }
                 else
                 {
-                    PJ = string.Format(strRetriever.GetString(StringRetriever.ResourceName.PJ));
+                    PJ = string.Format(strRetriever.GetString(StringRetriever.ResourceName.ERROR_FRAGMENT_JobSections));
                 }
 
-                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.SectionNamesDoNotMatch), PJ);
-                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.SectionNamesDoNotMatchErrorTitle);
+                string message = string.Format(strRetriever.GetString(StringRetriever.ResourceName.Error_SectionsDifferent), PJ);
+                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.Error_SectionsDifferent_MsgBoxTitle);
                 this.DisplayError(message, msgBoxTitle);
                 return false;
             }
 
             if (Utilities.AreCustomFieldsTheSame(WorkingSetReference()) == false)
             {
-                string message = strRetriever.GetString(StringRetriever.ResourceName.CustomFieldsDoNotMatch);
-                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.CustomFieldMsgBoxTitle);
+                string message = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_IncompatibleCustomFields);
+                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_IncompatibleCustomFields_MessageBoxTitle);
                 this.DisplayError(message, msgBoxTitle);
                 return false;
             }
 
             if (Utilities.AreCustomLogsTheSame(WorkingSetReference()) == false)
             {
-                string message = strRetriever.GetString(StringRetriever.ResourceName.CustomLogsDoNotMatch);
-                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.CustomLogsMsgBoxTitle);
+                string message = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_IncompatibleCustomLogs);
+                string msgBoxTitle = strRetriever.GetString(StringRetriever.ResourceName.ERROR_Destination_IncompatibleCustomLogs_MessageBoxTitle);
                 this.DisplayError(message, msgBoxTitle);
                 return false;
             }

@@ -72,12 +72,12 @@ namespace Sage.ELNETIA.PJMoveJobsForms
             // The same name ties the caption entry to the column added to the work table below;
             // both must match or the status column has no caption.
             string factory = "TMP_STATUS_COLUMN";
-            columns.Add("JNUM", sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmJobNum));
-            columns.Add("JDESC", sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmJobDesc));
-            columns.Add(factory, sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmStatus));
-            columns.Add("JTYPE", sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmType));
-            columns.Add("JACTSDT", sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmActSDT));
-            columns.Add("JACTCDT", sr.GetString(StringRetriever.ResourceName.ReviewPage_GridColunmActCDT));
+            columns.Add("JNUM", sr.GetString(StringRetriever.ResourceName.HeaderJobNumber));
+            columns.Add("JDESC", sr.GetString(StringRetriever.ResourceName.HeaderDescription));
+            columns.Add(factory, sr.GetString(StringRetriever.ResourceName.HeaderStatus));
+            columns.Add("JTYPE", sr.GetString(StringRetriever.ResourceName.HeaderType));
+            columns.Add("JACTSDT", sr.GetString(StringRetriever.ResourceName.HeaderStartDate));
+            columns.Add("JACTCDT", sr.GetString(StringRetriever.ResourceName.HeaderCompletionDate));
 
             // The copy keeps the added status column out of the selected jobs table, so
             // NumberOfEntities and later steps see only the original columns.
@@ -91,13 +91,13 @@ namespace Sage.ELNETIA.PJMoveJobsForms
                 switch ((short)item["JSTATUS"])
                 {
                     case 1:
-                        item[factory] = sr.GetString(StringRetriever.ResourceName.RevewPageStatus_Entering);
+                        item[factory] = sr.GetString(StringRetriever.ResourceName.StatusUnstarted);
                         break;
                     case 2:
-                        item[factory] = sr.GetString(StringRetriever.ResourceName.ReviewPageStatus_AwardAccepted);
+                        item[factory] = sr.GetString(StringRetriever.ResourceName.StatusInProgress);
                         break;
                     case 3:
-                        item[factory] = sr.GetString(StringRetriever.ResourceName.ReviewPageStatus_Cancelled);
+                        item[factory] = sr.GetString(StringRetriever.ResourceName.StatusClosed);
                         break;
                     // Any status other than 1, 2 or 3 shows as an empty cell rather than failing.
                     default: item[factory] = "";
@@ -202,8 +202,8 @@ namespace Sage.ELNETIA.PJMoveJobsForms
         {
             StringRetriever sr = new StringRetriever();
             // The default button is No, so pressing Enter cancels rather than starts the move.
-            if (MessageBox.Show(sr.GetString(StringRetriever.ResourceName.ReviewPage_ValidateMessage),
-                                sr.GetString(StringRetriever.ResourceName.ReviewPage_ValidateTitle),
+            if (MessageBox.Show(sr.GetString(StringRetriever.ResourceName.Info_PostMoveInstruction_Message),
+                                sr.GetString(StringRetriever.ResourceName.Info_PostMoveInstruction_Title),
                                     MessageBoxButtons.YesNo, MessageBoxIcon.None,
                                             MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
