@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Sage.AOF;
+using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Provider;
 
 namespace Sage.Data.AOF
@@ -82,11 +85,38 @@ namespace Sage.Data.AOF
         {
             if (!ProcedureCall.IsCall(commandText))
             {
-                throw new ArgumentException("Only a call command can update a table: " + commandText);
+                return InsertRows(commandText, table);
             }
 
             workingSet = workingSet ?? new WorkingSet();
             return ProcedureCall.Parse(commandText).Update(Bridge(), table, name => Value(workingSet, name));
+        }
+
+        // A plain "select * from T" writes its table's added rows into T, as a data adapter's command builder does.
+        private int InsertRows(string commandText, DataTable table)
+        {
+            Match select = Regex.Match(commandText.Trim(), @"^select\s+\*\s+from\s+(\w+)$", RegexOptions.IgnoreCase);
+            if (!select.Success || table.Rows.Cast<DataRow>().Any(r => r.RowState == DataRowState.Modified || r.RowState == DataRowState.Deleted))
+            {
+                throw new ArgumentException("Only a call command, or a select of a whole table for added rows, can update a table: " + commandText);
+            }
+
+            int total = 0;
+            foreach (DataRow row in table.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added).ToList())
+            {
+                Hashtable values = new Hashtable();
+                foreach (DataColumn column in table.Columns)
+                {
+                    values[column.ColumnName] = row[column];
+                }
+
+                int affected;
+                Bridge().ExecuteNonQuery(select.Groups[1].Value, string.Empty, new Hashtable(), values, QueryType.Insert, null, out affected);
+                row.AcceptChanges();
+                total += affected;
+            }
+
+            return total;
         }
 
         private DataSet Run(string commandText, WorkingSet workingSet, out int recordsAffected)
