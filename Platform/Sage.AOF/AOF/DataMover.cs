@@ -97,12 +97,9 @@ namespace Sage.AOF
             DataTable moved = rows.Copy();
             foreach (DataRow row in moved.Rows)
             {
+                row.SetAdded();
                 _workingSet.SetValue("DataRow", row);
                 RunAgents(table, "Agent");
-                if (row.RowState == DataRowState.Unchanged)
-                {
-                    row.SetAdded();
-                }
             }
 
             destination.UpdateFromDataTable(_provider, insert, moved, new WorkingSet());
