@@ -442,9 +442,8 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 			//
 			DataTable destinationSettingTable = destinationDataAccessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJM_Settings", ws);
 			DataTable sourceSettingTable = sourceDataAccessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJM_Settings", ws);
-			// This copies column by column and assumes the source has a row 0 (a new file's table gets its one row
-			// first) and that the source has at least as many columns as the destination.
-			if (destinationSettingTable.Rows.Count == 0) destinationSettingTable.Rows.Add(destinationSettingTable.NewRow());
+			// This copies column by column and assumes both tables have a row 0 and that the
+			// source has at least as many columns as the destination.
 			for (int i = 0; i < destinationSettingTable.Columns.Count; i++)
 			{
 				destinationSettingTable.Rows[0][i] = sourceSettingTable.Rows[0][i];
@@ -458,7 +457,6 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 			//
 			DataTable destinationProcessingTable = destinationDataAccessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJM_Processing", ws);
 			DataTable sourceProcessingTable = sourceDataAccessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJM_Processing", ws);
-			if (destinationProcessingTable.Rows.Count == 0) destinationProcessingTable.Rows.Add(destinationProcessingTable.NewRow());
 			for (int i = 0; i < destinationProcessingTable.Columns.Count; i++)
 			{
 				destinationProcessingTable.Rows[0][i] = sourceProcessingTable.Rows[0][i];

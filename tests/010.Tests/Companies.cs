@@ -36,8 +36,8 @@ namespace PJMoveJobs.Tests
                 accessor.ExecuteNonQueryCommand(Provider, file, new WorkingSet());
             }
 
-            Add(folder, "PJM_Settings", "SARCHIV", archive, "STFORM", "T1");
-            Add(folder, "PJM_Processing", "SLSTBAT", "B-" + name);
+            Set(folder, "PJM_Settings", "SARCHIV", archive, "STFORM", "T1");
+            Set(folder, "PJM_Processing", "SLSTBAT", "B-" + name);
             Add(folder, "PJM_KeyFactory", "KFNAME", "JOB", "KFID", 7.0);
             return folder;
         }
@@ -85,6 +85,19 @@ namespace PJMoveJobs.Tests
             }
 
             table.Rows.Add(row);
+            accessor.UpdateFromDataTable(Provider, command, table, new WorkingSet());
+        }
+
+        /// <summary>Sets columns of the one record of a settings table (a new file holds it).</summary>
+        public static void Set(string folder, string command, params object[] values)
+        {
+            DataAccessor accessor = new DataAccessor(new AccountingConnectionInfo(folder, "tester", ""));
+            DataTable table = accessor.GetDataTable(Provider, command, new WorkingSet());
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                table.Rows[0][(string)values[i]] = values[i + 1];
+            }
+
             accessor.UpdateFromDataTable(Provider, command, table, new WorkingSet());
         }
 

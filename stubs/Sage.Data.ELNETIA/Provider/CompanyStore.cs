@@ -146,7 +146,10 @@ namespace Sage.Data.ELNETIA.Provider
             return table;
         }
 
-        /// <summary>Creates a data file holding the empty tables of its prefix; an existing file is left as it is.</summary>
+        /// <summary>
+        /// Creates a data file holding the tables of its prefix; an existing file is left as it is. The tables are
+        /// empty, but for the file's one-record settings and processing control tables, which get their one record.
+        /// </summary>
         public void CreateFile(string fileName)
         {
             if (File.Exists(PathOf(fileName)))
@@ -158,7 +161,12 @@ namespace Sage.Data.ELNETIA.Provider
             DataSet data = new DataSet(DataSetName);
             foreach (string name in Schema.TableNames.Where(n => n.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)))
             {
-                data.Tables.Add(Schema.CreateTable(name));
+                DataTable table = Schema.CreateTable(name);
+                data.Tables.Add(table);
+                if (name.EndsWith("_SETTINGS", StringComparison.OrdinalIgnoreCase) || name.EndsWith("_PROCESSING_CONTROLS", StringComparison.OrdinalIgnoreCase))
+                {
+                    table.Rows.Add(table.NewRow());
+                }
             }
 
             _files[fileName] = data;
