@@ -49,8 +49,7 @@ namespace VelraZo.AatrixIntegration
         {
             // The first element is the record code and the remaining elements are field names
             // looked up in the data map, so field order in the output follows the definition array
-            // exactly. RIS, RDS and ROE-style types with no case here return null and would fail
-            // on indexing.
+            // exactly.
             string[] recordDefintion = GetRecordDefiniton(recordType);
 
             StringBuilder s = new StringBuilder();
@@ -79,7 +78,7 @@ namespace VelraZo.AatrixIntegration
         /// </summary>
         private static string[] GetRecordDefiniton(Assembler.eRecordType recordType)
         {
-            // RIS, RDS and any value without a case fall through to the null return.
+            // A value without a case falls through to the null return.
             switch (recordType)
             {
                 case eRecordType.AGG:
@@ -132,6 +131,8 @@ namespace VelraZo.AatrixIntegration
                     return Assemblers.RCP.Definition();
                 case eRecordType.RIG:
                     return Assemblers.RIG.Definition();
+                case eRecordType.RIS: return Assemblers.RIS.Definition();
+                case eRecordType.RDS: return Assemblers.RDS.Definition();
                 case eRecordType.RDG:
                     return Assemblers.RDG.Definition();
                 case eRecordType.RMG:

@@ -159,19 +159,19 @@ namespace VelraZo.AatrixIntegration
 
             switch (HistoryFilter)
             {
-                case eHistoryFilter.HistoryFilter_All:
+                case eHistoryFilter.All:
                     strResult = "All";
                     break;
 
-                case eHistoryFilter.HistoryFilter_Payroll:
+                case eHistoryFilter.Payroll:
                     strResult = "Payroll";
                     break;
 
-                case eHistoryFilter.HistoryFilter_1099:
+                case eHistoryFilter.l099:
                     strResult = "1099";
                     break;
 
-                case eHistoryFilter.HistoryFilter_HR:
+                case eHistoryFilter.HR:
                     strResult = "HR";
                     break;
 

@@ -55,6 +55,7 @@ namespace Sage.Business.ELNETIA
             { "JCM_MASTER_COST_CODE.PHASE", 18 },
             { "JCM_MASTER_STANDARD_COST_CODE.SPHASE", 18 },
             { "JCM_MASTER_CATEGORY.CAT", 12 },
+            { "GLM_MASTER_ACCOUNT.AACCT", 9 },
         };
 
         private static readonly Dictionary<int, string> _defaultTerms = new Dictionary<int, string>

@@ -1,0 +1,4 @@
+// The desktop's object model namespace that AatrixEnumerations.cs names in a using; nothing of it is used.
+namespace Sage.ELNETIA.ObjectModel
+{
+}
