@@ -14,7 +14,8 @@ namespace Start
     {
         private const string Usage = "forms [federal|state ST|1099|state1099 ST|canada] | folder <fein> <form> | "
             + "write <fein> <form> <app> <key32> <year> <TAG:Field=value,...>... | "
-            + "launch <fein> <form> <formName> <app> [Normal|History|Register] [All|Payroll|l099|HR] | update [check] | history <form>";
+            + "launch <fein> <form> <formName> <app> [Normal|History|Register] [All|Payroll|l099|HR] | update [check] | history <form> | "
+            + "prefix <formatted GL account>";
 
         /// <summary>aatrix: the forms catalogue, the per-FEIN folder, an AUF data file, the viewer, the update check, the FEIN history.</summary>
         [Command("aatrix", Usage)]
@@ -57,6 +58,9 @@ namespace Start
                     }
 
                     return 0;
+                case "prefix":
+                    Need(args, 2);
+                    return Prefix(args[1]);
                 default:
                     throw new ArgumentException("aatrix " + Usage);
             }
@@ -154,6 +158,30 @@ namespace Start
 
             Console.WriteLine("Aatrix Forms started with " + Path.Combine(folder, Setup.ConfigFile));
             return 0;
+        }
+
+        /// <summary>The 1099 payer data of a GL account: the company, its fiscal entity and that entity's prefix record.</summary>
+        private static int Prefix(string account)
+        {
+            var retriever = new PrefixRetriever();
+            Console.WriteLine("company\t" + retriever.GetCompanyName());
+            Console.WriteLine("prefix sections\t" + retriever.GetNumberPrefixSections());
+            if (retriever.IsFiscalEntityAtDataFolder())
+            {
+                Console.WriteLine("fiscal entity\tthe data folder");
+                return 0;
+            }
+
+            string prefixId;
+            System.Data.DataRow row;
+            retriever.GetAccountPrefixTableAndID(account, out prefixId, out row);
+            Console.WriteLine("fiscal entity\t" + prefixId + "\t" + (row == null ? "(no prefix record)" : string.Join("\t", row.ItemArray)));
+            return 0;
+        }
+
+        /// <summary>The 1099 task's retriever of GL data (AatrixDataRetriever has only a protected constructor).</summary>
+        private sealed class PrefixRetriever : AatrixDataRetriever
+        {
         }
 
         private static int Update(string[] args)

@@ -150,6 +150,53 @@ namespace VelraZo.AatrixIntegration.Tests
             Assert.Equal(valid, message == null);
         }
 
+        [Fact]
+        public void AccountPrefix_IsFoundAtTheCompanysFiscalEntityLevel()
+        {
+            string folder = _company.TrimEnd(Path.DirectorySeparatorChar);
+            AddRows(folder, "CTL_TS_SECTIONS", new[] { "FLDCODE", "SECTION", "CNDESC", "CSLEN", "CNPUNCT", "CNTRJ", "CNTCAP" },
+                new object[] { 9, "1", "", 3, "-", false, false },
+                new object[] { 9, "2", "", 3, "-", false, false },
+                new object[] { 9, "3", "", 0, "", false, false },
+                new object[] { 9, "4", "", 5, "-", false, false },
+                new object[] { 9, "5", "", 4, "", false, false });
+            AddRows(folder, "GLM_MASTER_FISCAL_CONTROLS", new[] { "FCLEVEL", "FCYEAR" }, new object[] { 2, 2026 });
+            AddRows(folder, "GLM_MASTER_PREFIX_B", new[] { "PBPRFX", "PBDESC" }, new object[] { "800-000", "Acme East" }, new object[] { "800-100", "Acme West" });
+            var retriever = new Retriever();
+
+            string prefixId;
+            System.Data.DataRow row;
+            retriever.GetAccountPrefixTableAndID("800-100-51100-0010", out prefixId, out row);
+
+            Assert.Equal(2, retriever.GetNumberPrefixSections());
+            Assert.False(retriever.IsFiscalEntityAtDataFolder());
+            Assert.Equal("PB", prefixId);
+            Assert.Equal("Acme West", row["PBDESC"]);
+            Assert.Throws<System.Reflection.TargetInvocationException>(() => retriever.GetAccountPrefixTableAndID("900-000-51100-0010", out prefixId, out row));
+        }
+
+        private static void AddRows(string folder, string tableName, string[] columns, params object[][] rows)
+        {
+            System.Data.DataTable table = Sage.Data.ELNETIA.Provider.CompanyStore.Open(folder).GetTable(tableName, true);
+            foreach (object[] values in rows)
+            {
+                System.Data.DataRow row = table.NewRow();
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    row[columns[i]] = values[i];
+                }
+
+                table.Rows.Add(row);
+            }
+
+            Sage.Data.ELNETIA.Provider.CompanyStore.Open(folder).Save(table);
+        }
+
+        /// <summary>The 1099 task's GL data retriever (its constructor is protected).</summary>
+        private class Retriever : AatrixDataRetriever
+        {
+        }
+
         /// <summary>A 1099 form of the consumer's kind, opening the FEIN rule to the test.</summary>
         private class FeinForm : Aatrix1099Form
         {
