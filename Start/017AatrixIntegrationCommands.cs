@@ -15,7 +15,7 @@ namespace Start
         private const string Usage = "forms [federal|state ST|1099|state1099 ST|canada] | folder <fein> <form> | "
             + "write <fein> <form> <app> <key32> <year> <TAG:Field=value,...>... | "
             + "launch <fein> <form> <formName> <app> [Normal|History|Register] [All|Payroll|l099|HR] | update [check] | history <form> | "
-            + "prefix <formatted GL account>";
+            + "prefix <formatted GL account> | register <fein> | progress <records>";
 
         /// <summary>aatrix: the forms catalogue, the per-FEIN folder, an AUF data file, the viewer, the update check, the FEIN history.</summary>
         [Command("aatrix", Usage)]
@@ -58,6 +58,12 @@ namespace Start
                     }
 
                     return 0;
+                case "register":
+                    Need(args, 2);
+                    return Register(args[1]);
+                case "progress":
+                    Need(args, 2);
+                    return Progress(int.Parse(args[1]));
                 case "prefix":
                     Need(args, 2);
                     return Prefix(args[1]);
@@ -157,6 +163,37 @@ namespace Start
             }
 
             Console.WriteLine("Aatrix Forms started with " + Path.Combine(folder, Setup.ConfigFile));
+            return 0;
+        }
+
+        /// <summary>Registers the FEIN with Aatrix Forms' registration library, as the payroll tasks check it.</summary>
+        private static int Register(string fein)
+        {
+            string ein = Setup.TruncateToNineDigits(fein);
+            using (var registration = new Registration(Setup.pathToAatrixApp))
+            {
+                registration.Initialize(Setup.pathToAatrixApp, Setup.VENDOR_CODE);
+                Console.WriteLine("valid registration code\t" + registration.HasValidRegCode(ein));
+                Console.WriteLine("HR category registered\t" + registration.IsCategoryRegistered(ein, Setup.VENDOR_CODE, CategoryEnum.HR, string.Empty, DateTime.Today.Year, DateTime.Today.Month));
+            }
+
+            return 0;
+        }
+
+        /// <summary>Shows the progress dialog of a report over a number of records, as a report run moves it.</summary>
+        private static int Progress(int records)
+        {
+            using (var dialog = new VelraZo.AatrixQueryManager.ProgressIndicator("Aatrix Forms", "Record:") { TotalRecordCount = records })
+            {
+                dialog.Show();
+                for (int i = 1; i <= records && !dialog.CancelReport; i++)
+                {
+                    dialog.RefreshProgress(i, i + " of " + records);
+                    System.Windows.Forms.Application.DoEvents();
+                    Console.WriteLine(dialog.Text + "\t" + i + " of " + records);
+                }
+            }
+
             return 0;
         }
 
