@@ -175,6 +175,18 @@ namespace VelraZo.AatrixIntegration.Tests
             Assert.Throws<System.Reflection.TargetInvocationException>(() => retriever.GetAccountPrefixTableAndID("900-000-51100-0010", out prefixId, out row));
         }
 
+        [Fact]
+        public void AccountPrefix_IsRefusedWhenTheDataFolderIsTheFiscalEntity()
+        {
+            var retriever = new Retriever();
+            string prefixId;
+            System.Data.DataRow row;
+
+            Assert.True(retriever.IsFiscalEntityAtDataFolder());
+            Exception refused = Assert.Throws<Exception>(() => retriever.GetAccountPrefixTableAndID("800-100-51100-0010", out prefixId, out row));
+            Assert.Contains("data folder level", refused.Message);
+        }
+
         private static void AddRows(string folder, string tableName, string[] columns, params object[][] rows)
         {
             System.Data.DataTable table = Sage.Data.ELNETIA.Provider.CompanyStore.Open(folder).GetTable(tableName, true);
