@@ -15,7 +15,7 @@ namespace Start
         private const string Usage = "forms [federal|state ST|1099|state1099 ST|canada] | folder <fein> <form> | "
             + "write <fein> <form> <app> <key32> <year> <TAG:Field=value,...>... | "
             + "launch <fein> <form> <formName> <app> [Normal|History|Register] [All|Payroll|l099|HR] | update [check] | history <form> | "
-            + "prefix <formatted GL account> | register <fein> | progress <records>";
+            + "prefix <formatted GL account> | register <fein> | progress <records> | fein <ein> [us|canada|foreign]";
 
         /// <summary>aatrix: the forms catalogue, the per-FEIN folder, an AUF data file, the viewer, the update check, the FEIN history.</summary>
         [Command("aatrix", Usage)]
@@ -64,6 +64,9 @@ namespace Start
                 case "progress":
                     Need(args, 2);
                     return Progress(int.Parse(args[1]));
+                case "fein":
+                    Need(args, 2);
+                    return Fein(args[1], args.Length > 2 ? args[2].ToLowerInvariant() : "us");
                 case "prefix":
                     Need(args, 2);
                     return Prefix(args[1]);
@@ -195,6 +198,34 @@ namespace Start
             }
 
             return 0;
+        }
+
+        /// <summary>Checks a payer's FEIN as a 1099 form does; creating the form first runs the online update check.</summary>
+        private static int Fein(string ein, string country)
+        {
+            using (var form = new FeinForm(country == "canada" ? AatrixCountryCode.CANADA : AatrixCountryCode.UNITED_STATES))
+            {
+                string message = null;
+                bool valid = form.Check(ein, country == "canada", country == "foreign", ref message);
+                Console.WriteLine(valid ? "valid" : "invalid\t" + message);
+                return valid ? 0 : 1;
+            }
+        }
+
+        /// <summary>The 1099 task's form (Aatrix1099Form's FEIN rule is protected).</summary>
+        private sealed class FeinForm : Aatrix1099Form
+        {
+            /// <summary>Creates the form for a country.</summary>
+            public FeinForm(AatrixCountryCode country)
+                : base(country)
+            {
+            }
+
+            /// <summary>The form's FEIN rule.</summary>
+            public bool Check(string ein, bool canada, bool foreign, ref string message)
+            {
+                return ValidateFEIN(ein, canada, foreign, ref message);
+            }
         }
 
         /// <summary>The 1099 payer data of a GL account: the company, its fiscal entity and that entity's prefix record.</summary>
