@@ -45,7 +45,7 @@ namespace Sage.Business.ELNETIA
     /// an unformatted value is its sections, each padded to its length, one after the other. The row with
     /// SECTION 0 of a field code holds the company's term for it (CNDESC), used by <see cref="ReplaceDescriptions"/>.
     /// </summary>
-    public class FormattingService
+    public partial class FormattingService
     {
         private static readonly Dictionary<string, int> _maskedColumns = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
         {
