@@ -43,6 +43,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
             frTablesMapping.Add("FieldReportWeatherSiteCondition", "WeatherSiteConditionsForFieldReport");
             frTablesMapping.Add("FieldReportWorkActivitiesAndProgress", "WorkActivitiesAndProgressForFieldReport");
             frTablesMapping.Add("FieldReportPayrollTime", "PayrollTimeForFieldReport");
+            frTablesMapping.Add(Constants.Entities.PJDocumentContact.EntityName, Constants.Entities.PJDocumentContact.ForFieldReport);
 
             Hashtable parms = new Hashtable();
             parms.Add("@FieldReportId", FRID);
