@@ -44,6 +44,13 @@ namespace Start
                 return 0;
             }
 
+            // The desktop runs in the user's culture; a process started without LANG has the invariant culture,
+            // which names no region (the weather units are chosen by region).
+            if (CultureInfo.CurrentCulture.LCID == CultureInfo.InvariantCulture.LCID)
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            }
+
             TaskSession taskSession = new TaskSession();
             using (FieldReportDataManager manager = verb == "new" ? NewReport(taskSession) : verb == "save" ? FromFile(args[1], taskSession) : Open(args[1], taskSession))
             {
@@ -154,7 +161,9 @@ namespace Start
                     {
                         if (target.Columns.Contains(column.ColumnName) && (key == null || column.ColumnName != key.ColumnName) && (parent == null || column.ColumnName != parent.ChildColumns[0].ColumnName))
                         {
-                            row[column.ColumnName] = values[column] == DBNull.Value || Convert.ToString(values[column]).Length > 0 || target.Columns[column.ColumnName].DataType == typeof(string) ? values[column] : DBNull.Value;
+                            Type type = target.Columns[column.ColumnName].DataType;
+                            string text = Convert.ToString(values[column], CultureInfo.InvariantCulture);
+                            row[column.ColumnName] = values[column] == DBNull.Value || (text.Length == 0 && type != typeof(string)) ? DBNull.Value : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
                         }
                     }
 

@@ -107,6 +107,7 @@ namespace Sage.Business.AOF
                     }
 
                     entity.RulesAgents.Add(new KeyValuePair<string, Dictionary<string, string>>(agent.GetAttribute("type"), properties));
+                    entity.RulesAgentEntitySets.Add(agent.GetAttribute("EntitySet"));
                 }
             }
         }
@@ -124,7 +125,8 @@ namespace Sage.Business.AOF
 
     /// <summary>
     /// One entity: its operations (the call of each), the call whose _INSERT/_UPDATE/_DELETE procedures write it,
-    /// and its rules agents ("Type, Assembly" with their properties).
+    /// and its rules agents ("Type, Assembly" with their properties; an EntitySet attribute hangs the agent only
+    /// when the table is filled in that typed entity set).
     /// </summary>
     internal class EntityDefinition
     {
@@ -133,6 +135,7 @@ namespace Sage.Business.AOF
             Name = name;
             Operations = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             RulesAgents = new List<KeyValuePair<string, Dictionary<string, string>>>();
+            RulesAgentEntitySets = new List<string>();
         }
 
         public string Name { get; private set; }
@@ -142,6 +145,9 @@ namespace Sage.Business.AOF
         public string Write { get; set; }
 
         public List<KeyValuePair<string, Dictionary<string, string>>> RulesAgents { get; private set; }
+
+        /// <summary>For each rules agent, the DataSet name of the typed entity set it is hung in only ("" for any).</summary>
+        public List<string> RulesAgentEntitySets { get; private set; }
 
         public string GetOperation(string operation)
         {

@@ -331,8 +331,15 @@ namespace Sage.Business.AOF
 
         private static void HangRulesAgents(EntityDefinition definition, DataTable table, WorkingSet workingSet)
         {
-            foreach (KeyValuePair<string, Dictionary<string, string>> agentDefinition in definition.RulesAgents)
+            for (int i = 0; i < definition.RulesAgents.Count; i++)
             {
+                KeyValuePair<string, Dictionary<string, string>> agentDefinition = definition.RulesAgents[i];
+                string entitySet = definition.RulesAgentEntitySets[i];
+                if (entitySet.Length > 0 && (table.DataSet == null || table.DataSet.DataSetName != entitySet))
+                {
+                    continue;
+                }
+
                 Type type = Type.GetType(agentDefinition.Key, true);
                 IEntityRulesAgent agent = (IEntityRulesAgent)Activator.CreateInstance(type, true);
                 EntityRulesAgent withProperties = agent as EntityRulesAgent;
