@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Sage.AOF;
+using Sage.Business.AOF;
+using Sage.ELNETIA.FieldReportsBusiness;
+using Sage.ELNETIA.FieldReportsBusiness.Services;
+using Xunit;
+
+namespace FieldReports.Tests
+{
+    public class FieldReportTests
+    {
+        [Fact]
+        public void New_PrefillsTheReportFromTheAgents_AndSaveWritesIt()
+        {
+            Company company = new Company();
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                DataRow header = manager.ParentRow;
+                Assert.Equal(1.0, header["FRID"]);
+                Assert.Equal(DateTime.Today, header["FRDATE"]);
+                Assert.Equal("Daily", header["FRTYPE"]);
+                Assert.Equal(false, header["FRFIN"]);
+
+                header["FRJOB"] = "100";
+                manager.Save(false);
+            }
+
+            DataRow stored = Assert.Single(company.Table("PJF_FIELDREPORTS_FIELD_REPORT").Rows.Cast<DataRow>());
+            Assert.Equal("100", stored["FRJOB"]);
+            Assert.Equal("tester", stored["FRCRBY"]);
+        }
+
+        [Fact]
+        public void Reload_ShowsTheSavedSections_WithTheirJobCostValues()
+        {
+            Company company = new Company();
+            double id = company.SavedReport(40.0);
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                DataRow activity = Assert.Single(manager.ParentRow.Table.DataSet.Tables["FieldReportWorkActivitiesAndProgress"].Rows.Cast<DataRow>());
+                Assert.Equal(40.0, activity["WRPCTCP"]);
+                Assert.Equal(10.0, activity["CurrentProductionUnitsInPlace"]);
+                Assert.Equal("Bridge", manager.ParentRow["FRJOBNAME"]);
+            }
+        }
+
+        [Fact]
+        public void Finalize_PostsTheProgressToJC_AndWritesTheAuditLog()
+        {
+            Company company = new Company();
+            double id = company.SavedReport(60.0);
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                manager.ParentRow["FRFIN"] = true;
+                manager.Save(true);
+            }
+
+            DataRow costCode = company.Table("JCM_MASTER_COST_CODE").Rows[0];
+            Assert.Equal(60.0, costCode["PPCTCP"]);
+            Assert.Equal(25.0, costCode["PPUIPLC"]);
+            Assert.Equal(2, company.Table("JCT_CURRENT_TRANSACTION").Rows.Count);
+            Assert.Contains("Begin Logging Field Report " + id, File.ReadAllText(Path.Combine(company.Folder, "Log", "log.xml")));
+        }
+
+        [Fact]
+        public void Delete_RemovesTheReportAndItsSections()
+        {
+            Company company = new Company();
+            double id = company.SavedReport(40.0);
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                manager.Delete();
+            }
+
+            Assert.Empty(company.Table("PJF_FIELDREPORTS_FIELD_REPORT").Rows);
+            Assert.Empty(company.Table("PJF_FIELDREPORTS_WORK_ACTIVITIES").Rows);
+        }
+
+        [Fact]
+        public void Prefill_CopiesTheSectionOfThePreviousReportOfTheJobAndType()
+        {
+            Company company = new Company();
+            company.SavedReport(40.0);
+            double id = company.SavedReport(0.0);
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                DataTable activities = manager.ParentRow.Table.DataSet.Tables["FieldReportWorkActivitiesAndProgress"];
+                SectionPrefillService prefill = manager.sectionPrefillService;
+                prefill.SetPrefillColumns(activities.TableName, new[] { "WRCC", "WRPCTCP" });
+                prefill.SetParameters("100", "Daily", id);
+                SortableDataView view = new SortableDataView(manager.ParentRow, "FRID", activities.TableName, "WRFRID", null, DataViewRowState.CurrentRows);
+
+                Assert.True(prefill.PrefillSection(view, activities.TableName, manager.taskSession, () => true));
+
+                DataRow copied = Assert.Single(activities.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added));
+                Assert.Equal(40.0, copied["WRPCTCP"]);
+            }
+        }
+
+        [Fact]
+        public void JobUsed_TellsWhetherAReportUsesTheJob()
+        {
+            Company company = new Company();
+            company.SavedReport(40.0);
+
+            Assert.True(new FieldReportsServices().IsJobUsedOnFieldReport("100"));
+            Assert.False(new FieldReportsServices().IsJobUsedOnFieldReport("200"));
+        }
+
+        [Fact]
+        public void Save_RefusesAReportWithoutAJob()
+        {
+            using (FieldReportDataManager manager = new Company().NewReport())
+            {
+                RowColumnException refused = Assert.Throws<RowColumnException>(() => manager.Save(false));
+                Assert.Equal("FRJOB", refused.ColumnName);
+            }
+        }
+
+        [Fact]
+        public void Save_RefusesPayrollTimeWithoutAnEmployee()
+        {
+            Company company = new Company();
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                manager.ParentRow["FRJOB"] = "100";
+                DataTable time = manager.ParentRow.Table.DataSet.Tables["FieldReportPayrollTime"];
+                DataRow row = time.NewRow();
+                row["PRFRID"] = manager.ParentRow["FRID"];
+                row["PRTPID"] = "REG";
+                row["PRCC"] = "1000";
+                time.Rows.Add(row);
+
+                FieldReportPayrollDataValidationException refused = Assert.Throws<FieldReportPayrollDataValidationException>(() => manager.Save(false));
+                Assert.Equal("PREMPID", refused.Data["COLUMN"]);
+                Assert.Null(company.Table("PJF_FIELDREPORTS_FIELD_REPORT"));
+            }
+        }
+
+        [Fact]
+        public void Save_OfAReportFinalizedBefore_IsRefusedUnlessItIsFinalizedAgain()
+        {
+            Company company = new Company();
+            double id = company.SavedReport(40.0);
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                manager.ParentRow["FRFIN"] = true;
+                manager.Save(true);
+            }
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                manager.ParentRow["FRFIN"] = false;
+
+                Assert.Throws<FieldReportSaveNotAllowedException>(() => manager.Save(false));
+                Assert.Equal(true, company.Table("PJF_FIELDREPORTS_FIELD_REPORT").Rows[0]["FRFIN"]);
+            }
+        }
+
+        [Fact]
+        public void KeyFactory_GivesTheNextIdOfTheName()
+        {
+            Company company = new Company();
+            company.AddRows("PJM_MASTER_KEY_FACTORY", new[] { "KFNAME", "KFID" }, new object[] { "Document", 41.0 });
+
+            double first = new KeyFactoryService().GetNextId("Document", new WorkingSet());
+            double other = new KeyFactoryService().GetNextId("Other", new WorkingSet());
+
+            Assert.Equal(42.0, first);
+            Assert.Equal(1.0, other);
+            Assert.Equal(42.0, company.Table("PJM_MASTER_KEY_FACTORY").Select("KFNAME = 'Document'")[0]["KFID"]);
+        }
+    }
+}
