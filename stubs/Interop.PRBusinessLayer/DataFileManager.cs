@@ -46,6 +46,9 @@ namespace Interop.tsDataFileManager
     }
 
     /// <summary>A data file a task uses.</summary>
+    [ComImport]
+    [Guid("0B7E2A4C-5D1F-4E3A-8C6B-9D2E1F0A3B41")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IDataFileResource
     {
         /// <summary>Names the file by abbreviation, open mode (0 read, 1 write) and file code.</summary>
@@ -103,7 +106,8 @@ namespace Interop.tsDataFileManager
         DataFileManager DataFileManager { get; set; }
     }
 
-    /// <summary>A data file resource.</summary>
+    /// <summary>A data file resource (a COM object: the payroll code releases it as one).</summary>
+    [ComVisible(true)]
     [ProgId("Timberline.tsDataFileManager.DataFileResource")]
     public class DataFileResourceClass : IDataFileResource
     {
@@ -158,7 +162,16 @@ namespace Interop.tsDataFileManager
         /// <inheritdoc/>
         public void AddResource(IDataFileResource resource)
         {
-            _resources.Add((DataFileResourceClass)resource);
+            DataFileResourceClass added = resource as DataFileResourceClass;
+            if (added == null)
+            {
+                // A COM object of this program: its COM callable wrapper leads back to the resource.
+                IntPtr unknown = Marshal.GetIUnknownForObject(resource);
+                added = (DataFileResourceClass)Marshal.GetObjectForIUnknown(unknown);
+                Marshal.Release(unknown);
+            }
+
+            _resources.Add(added);
         }
 
         /// <inheritdoc/>

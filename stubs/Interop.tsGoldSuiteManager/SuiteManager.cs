@@ -82,7 +82,23 @@ namespace Interop.tsGoldSuiteManager
                 initializer.InitializeObject(created);
             }
 
+            // A class marked [ComVisible(true)] is handed out as COM activation gives it: a runtime callable
+            // wrapper over the object's COM callable wrapper (so Marshal.ReleaseComObject accepts it).
+            if (type.GetCustomAttribute<ComVisibleAttribute>()?.Value == true)
+            {
+                IntPtr unknown = Marshal.GetIUnknownForObject(created);
+                created = Marshal.GetTypedObjectForIUnknown(unknown, typeof(ComObject));
+                Marshal.Release(unknown);
+            }
+
             return created;
+        }
+
+        /// <summary>The class of the runtime callable wrappers the factory hands out.</summary>
+        [ComImport]
+        [Guid("5C0D0C1E-7A52-4B1E-9E0A-3C1B2D4E5F60")]
+        private class ComObject
+        {
         }
 
         private static Type FindType(IEnumerable<Assembly> assemblies, string progId)

@@ -177,5 +177,61 @@ namespace FieldReports.Tests
             Assert.Equal(1.0, other);
             Assert.Equal(42.0, company.Table("PJM_MASTER_KEY_FACTORY").Select("KFNAME = 'Document'")[0]["KFID"]);
         }
+        [Fact]
+        public void SendPayroll_WritesThePRTimeInABatch_AndMarksTheRowsSent()
+        {
+            Company company = new Company();
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                manager.ParentRow["FRJOB"] = "100";
+                DataTable time = manager.ParentRow.Table.DataSet.Tables["FieldReportPayrollTime"];
+                DataRow row = time.NewRow();
+                row["PRFRID"] = manager.ParentRow["FRID"];
+                row["PREMPID"] = "E1";
+                row["PRTPID"] = "REG";
+                row["PRCC"] = "1000";
+                row["PRUNITS"] = 8.0;
+                time.Rows.Add(row);
+                PayrollService payroll = new PayrollService();
+                payroll.ValidatePRDataBeforeSendingTransactions(manager);
+
+                payroll.SendTransactionsToPayroll(manager, DateTime.MinValue, DateTime.Today);
+                try
+                {
+                    payroll.CleanUp();
+                }
+                catch (ArgumentException)
+                {
+                    // The batch is closed before the clean-up releases the PR objects as COM objects; here the
+                    // suite manager and transaction manager are not COM objects, so the release refuses them.
+                }
+
+                Assert.Equal(true, row["PRSENT"]);
+                Assert.Equal("1", row["PRTOBAT"]);
+            }
+
+            DataRow sent = Assert.Single(company.Table("PRT_NEW_TIME").Rows.Cast<DataRow>());
+            Assert.Equal("E1", sent["TEMPID"]);
+            Assert.Equal(8.0, sent["TUNITS"]);
+            Assert.Equal(true, company.Table("PRX_BATCH_HEADER").Rows[0]["XCLOSED"]);
+            Assert.Equal("1", company.Table("PJM_MASTER_PROCESSING_CONTROLS").Rows[0]["SLSTBAT"]);
+        }
+
+        [Fact]
+        public void SendPayroll_RefusesTimeWithoutAPayID()
+        {
+            Company company = new Company();
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                DataTable time = manager.ParentRow.Table.DataSet.Tables["FieldReportPayrollTime"];
+                DataRow row = time.NewRow();
+                row["PREMPID"] = "E1";
+                row["PRUNITS"] = 8.0;
+                time.Rows.Add(row);
+
+                FieldReportPayrollDataValidationException refused = Assert.Throws<FieldReportPayrollDataValidationException>(() => new PayrollService().ValidatePRDataBeforeSendingTransactions(manager));
+                Assert.Equal("PRTPID", refused.Data["COLUMN"]);
+            }
+        }
     }
 }
