@@ -145,6 +145,20 @@ namespace FieldReports.Tests
         }
 
         [Fact]
+        public void Save_RefusesAContactThatIsNotInTheAddressBook()
+        {
+            Company company = new Company();
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                manager.ParentRow["FRJOB"] = "100";
+                manager.ParentRow["FRPREP"] = "99999999-2222-3333-4444-555555555555";
+
+                FieldReportSaveException refused = Assert.Throws<FieldReportSaveException>(() => manager.Save(false));
+                Assert.Contains("prepared by does not exist", refused.Message);
+            }
+        }
+
+        [Fact]
         public void Save_OfAReportFinalizedBefore_IsRefusedUnlessItIsFinalizedAgain()
         {
             Company company = new Company();

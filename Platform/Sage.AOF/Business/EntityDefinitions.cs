@@ -108,6 +108,7 @@ namespace Sage.Business.AOF
 
                     entity.RulesAgents.Add(new KeyValuePair<string, Dictionary<string, string>>(agent.GetAttribute("type"), properties));
                     entity.RulesAgentEntitySets.Add(agent.GetAttribute("EntitySet"));
+                    entity.RulesAgentEvents.Add(agent.GetAttribute("Event"));
                 }
             }
         }
@@ -126,7 +127,7 @@ namespace Sage.Business.AOF
     /// <summary>
     /// One entity: its operations (the call of each), the call whose _INSERT/_UPDATE/_DELETE procedures write it,
     /// and its rules agents ("Type, Assembly" with their properties; an EntitySet attribute hangs the agent only
-    /// when the table is filled in that typed entity set).
+    /// when the table is filled in that typed entity set; Event="Update" runs it before the table is written).
     /// </summary>
     internal class EntityDefinition
     {
@@ -136,6 +137,7 @@ namespace Sage.Business.AOF
             Operations = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             RulesAgents = new List<KeyValuePair<string, Dictionary<string, string>>>();
             RulesAgentEntitySets = new List<string>();
+            RulesAgentEvents = new List<string>();
         }
 
         public string Name { get; private set; }
@@ -148,6 +150,9 @@ namespace Sage.Business.AOF
 
         /// <summary>For each rules agent, the DataSet name of the typed entity set it is hung in only ("" for any).</summary>
         public List<string> RulesAgentEntitySets { get; private set; }
+
+        /// <summary>For each rules agent, "Update" when it runs before its table is written, else "" (hung when filled).</summary>
+        public List<string> RulesAgentEvents { get; private set; }
 
         public string GetOperation(string operation)
         {

@@ -181,7 +181,7 @@ namespace Sage.Business.AOF
             result.EnforceConstraints = enforceConstraints;
             if (!readOnly)
             {
-                HangRulesAgents(definition, table, workingSet);
+                HangRulesAgents(definition, table, workingSet, false);
             }
 
             return result;
@@ -210,17 +210,26 @@ namespace Sage.Business.AOF
             dataSet.EnforceConstraints = enforceConstraints;
             foreach (KeyValuePair<string, string> map in operations)
             {
-                HangRulesAgents(EntityDefinitions.Current[map.Key], dataSet.Tables[map.Key], workingSet);
+                HangRulesAgents(EntityDefinitions.Current[map.Key], dataSet.Tables[map.Key], workingSet, false);
             }
         }
 
         /// <summary>
-        /// Writes the changed rows of each table of the DataSet whose entity has write procedures, in table order,
+        /// Runs the rules agents defined for the update of each changed table (Event="Update"), then
+        /// writes the changed rows of each table of the DataSet whose entity has write procedures, in table order,
         /// inside the open transaction or one of its own. Throws <see cref="DataUpdateException"/> (around a
         /// <see cref="DataConflictException"/> when a row changed in the store since it was read).
         /// </summary>
         public void UpdateEntity(DataSet dataSet)
         {
+            foreach (DataTable table in dataSet.Tables)
+            {
+                if (table.GetChanges() != null && EntityDefinitions.Current.Contains(table.TableName))
+                {
+                    HangRulesAgents(EntityDefinitions.Current[table.TableName], table, new WorkingSet(), true);
+                }
+            }
+
             bool own = !_inTransaction;
             if (own)
             {
@@ -329,13 +338,14 @@ namespace Sage.Business.AOF
             return table;
         }
 
-        private static void HangRulesAgents(EntityDefinition definition, DataTable table, WorkingSet workingSet)
+        // The agents of an entity's table: those hung when it is filled, or (onUpdate) those run before it is written.
+        private static void HangRulesAgents(EntityDefinition definition, DataTable table, WorkingSet workingSet, bool onUpdate)
         {
             for (int i = 0; i < definition.RulesAgents.Count; i++)
             {
                 KeyValuePair<string, Dictionary<string, string>> agentDefinition = definition.RulesAgents[i];
                 string entitySet = definition.RulesAgentEntitySets[i];
-                if (entitySet.Length > 0 && (table.DataSet == null || table.DataSet.DataSetName != entitySet))
+                if ((entitySet.Length > 0 && (table.DataSet == null || table.DataSet.DataSetName != entitySet)) || onUpdate != (definition.RulesAgentEvents[i] == "Update"))
                 {
                     continue;
                 }
