@@ -27,20 +27,32 @@ namespace Start
         /// a section from the previous report, sends payroll time to PR, and asks whether a job is used on a report.
         /// Each prints the report or the result.
         /// </summary>
-        [Command("field-report", "new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job>")]
+        [Command("field-report", "new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>")]
         private static int FieldReport(string[] args)
         {
             string verb = args.Length > 0 ? args[0] : string.Empty;
-            int[] counts = { 2, 2, 2, 2, 2, 3, 4, 2 };
-            int index = Array.IndexOf(new[] { "new", "show", "save", "finalize", "delete", "prefill", "send-payroll", "job-used" }, verb);
+            int[] counts = { 2, 2, 2, 2, 2, 3, 4, 2, 4, 2 };
+            int index = Array.IndexOf(new[] { "new", "show", "save", "finalize", "delete", "prefill", "send-payroll", "job-used", "lookup", "next-key" }, verb);
             if (index < 0 || args.Length != counts[index])
             {
-                throw new ArgumentException("Usage: field-report new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job>");
+                throw new ArgumentException("Usage: field-report new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>");
             }
 
             if (verb == "job-used")
             {
                 Console.WriteLine(new FieldReportsServices().IsJobUsedOnFieldReport(args[1]));
+                return 0;
+            }
+
+            if (verb == "lookup")
+            {
+                Lookup(args[1], args[2], args[3]);
+                return 0;
+            }
+
+            if (verb == "next-key")
+            {
+                Console.WriteLine(new KeyFactoryService().GetNextId(args[1], new WorkingSet()).ToString(CultureInfo.InvariantCulture));
                 return 0;
             }
 
@@ -246,6 +258,21 @@ namespace Start
             catch (ArgumentException)
             {
             }
+        }
+
+        /// <summary>Prints the window's lookups: the job's job cost data, the PJ settings, and a contact's name.</summary>
+        private static void Lookup(string job, string costCode, string contactId)
+        {
+            JobCostData jobCost = new JobCostData();
+            Console.WriteLine("Job " + job + ": found " + jobCost.IsJobFound(job) + ", closed " + jobCost.IsJobClosed(job) + ", certified " + jobCost.IsJobCertified(job)
+                + ", percent complete " + jobCost.GetPercentCompleteByJob(job) + ", extras " + jobCost.UsingExtras + ", categories " + jobCost.UsingCategories);
+            Console.WriteLine("Cost code " + costCode + ": " + jobCost.GetCostCodeDescription(job, string.Empty, costCode) + ", percent complete "
+                + jobCost.GetPercentCompleteByCostCode(job, string.Empty, costCode) + ", units in place " + jobCost.GetProductionUnitsInPlace(job, string.Empty, costCode)
+                + " " + jobCost.GetProductionUnitsUOM(job, string.Empty, costCode));
+            PJSettings settings = new PJSettings(ELNETIASessionFactory.GetELNETIASession());
+            Console.WriteLine("PJ settings: field report form " + settings.FieldReportForm + ", labor category " + settings.LaborCategory
+                + ", payroll time " + settings.IncludePayrollTime + ", work activities " + settings.IncludeWorkActivitiesAndProgress);
+            Console.WriteLine("Contact " + contactId + ": " + new ContactNameRetrievalService().RetrieveContactName(contactId));
         }
 
         private static DateTime Date(string text)

@@ -26,7 +26,7 @@ namespace FieldReports.Tests
             Directory.CreateDirectory(Folder);
             ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = Folder, UserName = "tester", Password = "secret" });
             AddRows("PJM_MASTER_JOB", new[] { "JID", "JNUM", "JNAME", "JSTATUS", "JDUAL" }, new object[] { 1.0, "100", "Bridge", (short)2, true });
-            AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JPCTCP", "JCERT" }, new object[] { "100", "Bridge", (short)2, 0.0, (short)0 });
+            AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JPCTCP", "JCERT" }, new object[] { "100", "Bridge", (short)2, 0.0, (short)2 });
             AddRows("JCM_MASTER_COST_CODE", new[] { "PJOB", "PEXTRA", "PHASE", "PDESC", "PSTATUS", "PPCTCP", "PPUDESC", "PPUIPLC" }, new object[] { "100", "", "1000", "Concrete", (short)2, 0.0, "CY", 10.0 });
             AddRows("JCM_MASTER_SETTINGS", new[] { "SPROHCJ", "PTRACKX", "CCATUSG" }, new object[] { false, (byte)1, (byte)0 });
             AddRows("PJM_MASTER_PROCESSING_CONTROLS", new[] { "SLSTBAT" }, new object[] { "0" });
