@@ -261,7 +261,7 @@ namespace JCPostingEngine
             StringBuilder text = new StringBuilder();
             text.AppendLine("JC Posting Journal");
             text.AppendLine("Application of origin: " + origin + "  Batch: " + batch + "  Description: " + header["BDESC", DataRowVersion.Original]);
-            text.AppendLine("Posted: " + posted.ToString("u", CultureInfo.InvariantCulture) + "  into " + CurrentFileName);
+            text.AppendLine("Posted: " + posted.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "  into " + CurrentFileName);
             text.AppendLine("Seq  Type  Date        Job          Extra   Cost code     Cat    Amount        Units         Description");
             foreach (DataRow row in rows)
             {
