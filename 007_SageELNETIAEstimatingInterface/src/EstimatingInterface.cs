@@ -11,7 +11,6 @@ namespace Sage.ELNETIA.EstimatingInterface
     [ComVisible(true)]
     [Guid("ECEA9356-3C2C-41dc-83C7-A096F17B87DC")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibVersion(1, 0)]
     public interface IEstimatingInterface
     {
         /// <summary>

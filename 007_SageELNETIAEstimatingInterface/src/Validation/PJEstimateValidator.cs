@@ -11,7 +11,6 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation
 	using Sage.StringUtility.ComCallableWrappers;
 	using Sage.StringUtility.Reports;
 
-	using EstimatingInterface.Properties;
 
 	/// <summary>
 	/// The class <c>PJEstimateValidator</c> class is the main point for

@@ -117,7 +117,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 
 		private bool interactUser(BaseValidationInfo info)
 		{
-			PJEstimateValidator.ShowValidationErrorDlg(isError: true);
+			PJEstimateValidator.ShowValidationErrorDlg(true);
 
 			// The original value is saved so it can be restored on cancel and used as the key for
 			// "replace all".

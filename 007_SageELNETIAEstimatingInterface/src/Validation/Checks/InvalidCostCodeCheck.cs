@@ -168,7 +168,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 
 		private bool interactUser(BaseValidationInfo info)
 		{
-			PJEstimateValidator.ShowValidationErrorDlg(isError: true);
+			PJEstimateValidator.ShowValidationErrorDlg(true);
 
 			string lastCostCode = info.JobCostPhase;
 
