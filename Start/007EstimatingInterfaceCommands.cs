@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PInvoke;
 using Sage.ELNETIA.EstimatingInterface;
+using Sage.EstUserAccountControl.Settings;
 using Sage.Estimating.ProjectManagementInterfaceProxy;
+using Sage.Messaging;
 
 namespace Start
 {
@@ -129,6 +132,15 @@ namespace Start
                 bool called = false;
                 Action<IntPtr, uint, long, long> posted = (window, message, wParam, lParam) => called |= window == owner && message == ImportRequestedMessage;
                 User32.MessagePosted += posted;
+                // The desktop's message board routes messages to the installed programs' agents (the estimating
+                // program lists its agent in MessageRoutes.xml of its installation folder).
+                string installation = Path.GetDirectoryName(EstimatingSettings.Settings.GetSettingsByName("PEWin").GetFullPathExe());
+                string routes = Path.Combine(installation, "MessageRoutes.xml");
+                if (File.Exists(routes))
+                {
+                    SystemMessageBoardFactory.LocalMessageBoardChannel.RoutingCatalogPersist.LoadFrom(routes);
+                }
+
                 using (StartPEWin starter = new StartPEWin())
                 {
                     starter.Start(estimate, newEstimate, owner, owner, Program.UserName, string.Empty);
@@ -160,12 +172,16 @@ namespace Start
                     if (button == null)
                     {
                         List<Button> buttons = Descendants(form).OfType<Button>().ToList();
-                        button = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.No) ?? buttons.FirstOrDefault(b => b.DialogResult == DialogResult.OK) ?? buttons.FirstOrDefault();
+                        button = buttons.FirstOrDefault(b => b.Text.Replace("&", string.Empty) == "No") ?? buttons.FirstOrDefault(b => b.Text.Replace("&", string.Empty) == "OK") ?? buttons.FirstOrDefault();
                     }
 
                     answered.Add(form);
                     Console.WriteLine("[" + form.Text + "] " + (button as Control)?.Text);
-                    button?.PerformClick();
+                    if (button != null)
+                    {
+                        // Clicked after this tick, so that a dialog the click opens is answered by later ticks.
+                        form.BeginInvoke((Action)button.PerformClick);
+                    }
                 }
             };
             timer.Start();
