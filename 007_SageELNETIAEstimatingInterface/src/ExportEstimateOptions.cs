@@ -111,7 +111,7 @@ namespace Sage.ELNETIA.EstimatingInterface
 			}
 			catch (Exception ex)
 			{
-			    string s = Strings.ErrorEstimateImporterError + ex.Message;
+			    string s = string.Format(CultureInfo.CurrentCulture, Strings.ErrorEstimateImporterError, m_estimateName, ex.Message);
 			
 				MessageBox.Show( this, s, Strings.ImportMessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 0);
 				Close();

@@ -95,6 +95,7 @@ namespace Estimating.Tests
 
             Assert.False(result.Valid);
             Assert.Contains("The entered Category is not in the list of available Categories.", result.Problems);
+            Assert.Contains("Add the Category as a new Category, or enter a valid Category.", result.Resolutions);
         }
 
         [Fact]
@@ -112,15 +113,16 @@ namespace Estimating.Tests
         [Fact]
         public void AuditLog_IsSavedUnderANameNotYetTaken()
         {
-            EstimatingPJAuditLog log = new EstimatingPJAuditLog("first");
-            log.SaveAudit();
-            EstimatingPJAuditLog second = new EstimatingPJAuditLog("second");
-            second.SaveAudit();
-
             string folder = Sage.Configuration.Paths.Estimating.LogfileFolderItem(string.Empty);
-            string[] files = Directory.GetFiles(folder, "EstimatingPJ_*.txt").OrderBy(File.GetLastWriteTimeUtc).ToArray();
-            Assert.EndsWith(" - first ", File.ReadAllLines(files[files.Length - 2])[0]);
-            Assert.EndsWith(" - second ", File.ReadAllLines(files[files.Length - 1])[0]);
+            string[] before = Directory.GetFiles(folder, "EstimatingPJ_*.txt");
+
+            new EstimatingPJAuditLog("first").SaveAudit();
+            string first = Directory.GetFiles(folder, "EstimatingPJ_*.txt").Except(before).Single();
+            new EstimatingPJAuditLog("second").SaveAudit();
+            string second = Directory.GetFiles(folder, "EstimatingPJ_*.txt").Except(before).Except(new[] { first }).Single();
+
+            Assert.EndsWith(" - first ", File.ReadAllLines(first)[0]);
+            Assert.EndsWith(" - second ", File.ReadAllLines(second)[0]);
         }
 
         private static string Item(string extra, string costCode, string category, string unit, string amount)
@@ -155,6 +157,7 @@ namespace Estimating.Tests
             {
                 DataGridView grid = report.Controls.OfType<DataGridView>().Single();
                 result.Problems = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToArray();
+                result.Resolutions = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).ToArray();
                 report.Close();
             }
 
@@ -170,6 +173,8 @@ namespace Estimating.Tests
             public System.Collections.Generic.List<string> Dialogs { get; set; }
 
             public string[] Problems { get; set; } = new string[0];
+
+            public string[] Resolutions { get; set; } = new string[0];
         }
     }
 }

@@ -100,7 +100,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation
             }
             else
             {
-                MessageBox.Show(this, Strings.NoGridItemSelectedMsg, Strings.NoGridItemSelectedMsg, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(this, Strings.NoGridItemSelectedMsg, Strings.NoGridItemSelectedCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

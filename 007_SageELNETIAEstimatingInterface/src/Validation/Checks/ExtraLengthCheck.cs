@@ -42,7 +42,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 
 		public override string Name
 		{
-			get { return Strings.ReportDescription; }
+			get { return Strings.ExtraLengthCheckName; }
 		}
 
 		/// <summary>

@@ -171,7 +171,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 				info.JobCostCategory,
 				info.JobCostPhase,
 				string.Format(Strings.InvalidCategoryCheckProblem, lastJobCostCategory),
-				Strings.InvalidCostCodeFormatCheckResolution);
+				Strings.InvalidCategoryCheckResolution);
 
 			// If we aren't able to fix the problem, then just return false... 
 			return false;
