@@ -17,7 +17,7 @@ namespace Estimating.Tests
             Folder = Path.Combine(Path.GetTempPath(), "EstimatingTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = Folder, UserName = "tester", Password = "secret" });
-            AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JCSTGRP" }, new object[] { "100", "Main Street", (short)1, (short)2 });
+            AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JCAGRP" }, new object[] { "100", "Main Street", (short)1, (short)2 });
             AddRows("JCM_MASTER_STANDARD_COST_CODE", new[] { "SPHASE", "SPDESC", "SPCACCA", "SPCACCB", "SPCAT1", "SPUD1" }, new object[] { "01-100", "Concrete", "5000", "5010", "L", "CY" });
             AddRows("JCM_MASTER_STANDARD_CATEGORY", new[] { "SCAT", "SCDESC", "SCUDESC", "SCCACCA", "SCCACCB" },
                 new object[] { "L", "Labor", "HRS", "6000", "6010" },

@@ -169,7 +169,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Data
                 Columns.Add("PEXTRA", typeof(string)).DefaultValue = string.Empty;
                 Columns.Add("PHASE", typeof(string)).DefaultValue = string.Empty;
                 Columns.Add("PDESC", typeof(string)).DefaultValue = string.Empty;
-                Columns.Add("PGPHASE", typeof(string)).DefaultValue = string.Empty;
+                Columns.Add("PGPHASE", typeof(bool)).DefaultValue = false;
                 Columns.Add("PCTYPE", typeof(short)).DefaultValue = (short)0;
                 Columns.Add("POVRHT", typeof(double)).DefaultValue = 0.0;
                 Columns.Add("PPUDESC", typeof(string)).DefaultValue = string.Empty;
@@ -271,7 +271,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Data
             {
                 Columns.Add("SPHASE", typeof(string)).DefaultValue = string.Empty;
                 Columns.Add("SPDESC", typeof(string)).DefaultValue = string.Empty;
-                Columns.Add("SPGPHAS", typeof(string)).DefaultValue = string.Empty;
+                Columns.Add("SPGPHAS", typeof(bool)).DefaultValue = false;
                 Columns.Add("SPCTYPE", typeof(short)).DefaultValue = (short)0;
                 Columns.Add("SPOVRHT", typeof(double)).DefaultValue = 0.0;
                 Columns.Add("SPUDESC", typeof(string)).DefaultValue = string.Empty;
@@ -498,9 +498,9 @@ namespace Sage.ELNETIA.EstimatingInterface.Data
             }
 
             /// <summary>The PGPHASE column.</summary>
-            public string PGPHASE
+            public bool PGPHASE
             {
-                get { return this["PGPHASE"] is DBNull ? string.Empty : (string)this["PGPHASE"]; }
+                get { return this["PGPHASE"] is DBNull ? false : (bool)this["PGPHASE"]; }
                 set { this["PGPHASE"] = value; }
             }
 
@@ -670,9 +670,9 @@ namespace Sage.ELNETIA.EstimatingInterface.Data
             }
 
             /// <summary>The SPGPHAS column.</summary>
-            public string SPGPHAS
+            public bool SPGPHAS
             {
-                get { return this["SPGPHAS"] is DBNull ? string.Empty : (string)this["SPGPHAS"]; }
+                get { return this["SPGPHAS"] is DBNull ? false : (bool)this["SPGPHAS"]; }
                 set { this["SPGPHAS"] = value; }
             }
 

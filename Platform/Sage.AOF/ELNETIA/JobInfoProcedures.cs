@@ -13,13 +13,13 @@ namespace Sage.Business.ELNETIA
     public static class JobInfoProcedures
     {
         /// <summary>
-        /// The job's row: columns "Description" (JDESC) and "Cost Account Group" (JCSTGRP).
+        /// The job's row: columns "Description" (JDESC) and "Cost Account Group" (JCAGRP).
         /// </summary>
         [StoredProcedureCall("call tspath://shared/Sage.AOF.dll;Sage.Business.ELNETIA.JobInfoProcedures;GetJobInfo [!String:JOB:Default:@JOB]")]
         public static DataSet GetJobInfo(string __paramJOB, IDataBridge dbconnection, out int recordsaffected)
         {
-            StringCollection columns = new StringCollection { "JOB", "JDESC", "JCSTGRP" };
-            Hashtable aliases = new Hashtable { { "JDESC", "Description" }, { "JCSTGRP", "Cost Account Group" } };
+            StringCollection columns = new StringCollection { "JOB", "JDESC", "JCAGRP" };
+            Hashtable aliases = new Hashtable { { "JDESC", "Description" }, { "JCAGRP", "Cost Account Group" } };
             Hashtable parameters = new Hashtable { { "__paramJOB", __paramJOB } };
             DataTable table = dbconnection.ExecuteScan("JCM_MASTER_JOB", " JOB = __paramJOB ", parameters, new Hashtable(), columns, aliases, LockAction.NONE, string.Empty);
             recordsaffected = table.Rows.Count;

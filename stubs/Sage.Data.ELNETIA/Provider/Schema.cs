@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace Sage.Data.ELNETIA.Provider
 {
@@ -94,7 +95,7 @@ namespace Sage.Data.ELNETIA.Provider
             return type;
         }
 
-        // Each line: TABLE_NAME COLUMN:Type COLUMN:Type ...; '#' starts a comment.
+        // Each line: TABLE_NAME COLUMN:Type COLUMN:Type ...; '#' starts a comment; a table may stand on several lines.
         private static Dictionary<string, List<KeyValuePair<string, Type>>> Load(string path)
         {
             var tables = new Dictionary<string, List<KeyValuePair<string, Type>>>(StringComparer.OrdinalIgnoreCase);
@@ -112,6 +113,14 @@ namespace Sage.Data.ELNETIA.Provider
                 {
                     int colon = words[i].IndexOf(':');
                     columns.Add(new KeyValuePair<string, Type>(words[i].Substring(0, colon), TypeOf(words[i].Substring(colon + 1))));
+                }
+
+                // A table named again on a later line gets that line's further columns.
+                List<KeyValuePair<string, Type>> known;
+                if (tables.TryGetValue(words[0], out known))
+                {
+                    known.AddRange(columns.Where(c => !known.Any(k => string.Equals(k.Key, c.Key, StringComparison.OrdinalIgnoreCase))));
+                    continue;
                 }
 
                 tables[words[0]] = columns;
