@@ -39,6 +39,13 @@ namespace VelreLor.AccountingCore.Repositories
         {
         }
 
+        /// <summary>Adds the batch; it gets its key (application of origin, batch, source).</summary>
+        public override void Add(JCBatch batch)
+        {
+            batch.PrimaryKey = new JCBatchKey { ApplicationofOrigin = batch.ApplicationofOrigin, Batch = batch.Batch, Source = Convert.ToString(batch.Source, System.Globalization.CultureInfo.InvariantCulture) };
+            base.Add(batch);
+        }
+
         /// <summary>The entered batches of an application of origin.</summary>
         public IEnumerable<JCBatch> GetAll(string applicationOfOrigin)
         {
