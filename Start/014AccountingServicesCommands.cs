@@ -69,14 +69,13 @@ namespace Start
                 result = method.Invoke(service, values);
                 if (result is Task)
                 {
-                    try { ((Task)result).GetAwaiter().GetResult(); } catch (Exception ex) when (Environment.GetEnvironmentVariable("API_TRACE") != null) { Console.Error.WriteLine(ex); throw; }
+                    ((Task)result).GetAwaiter().GetResult();
                     PropertyInfo taskResult = result.GetType().GetProperty("Result");
                     result = method.ReturnType.IsGenericType ? taskResult.GetValue(result, null) : null;
                 }
             }
             catch (TargetInvocationException e)
             {
-                if (Environment.GetEnvironmentVariable("API_TRACE") != null) Console.Error.WriteLine(e.InnerException);
                 throw e.InnerException;
             }
 

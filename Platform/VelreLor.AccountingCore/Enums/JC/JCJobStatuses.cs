@@ -9,6 +9,6 @@ namespace VelreLor.AccountingCore.Enums.JC
     public enum JCJobStatuses
     {
         /// <summary>Closed.</summary>
-        Closed = 0,
+        Closed = 3,
     }
 }
