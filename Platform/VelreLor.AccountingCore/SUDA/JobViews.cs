@@ -107,31 +107,37 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The job cost settings of a job (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_JOB")]
     public class JCM_MASTER__JOB_SETTINGS : GuidRecord<JCM_MASTER__JOB_SETTINGS, JCM_MASTER__JOB_SETTINGS.IndexedSQLColumns>
     {
         /// <summary>
         /// The Job column.
         /// </summary>
+        [ReplicaColumn("JOB")]
         public string Job { get; set; }
 
         /// <summary>
         /// The BillingMethod column.
         /// </summary>
+        [ReplicaColumn("JBILLMTH")]
         public string BillingMethod { get; set; }
 
         /// <summary>
         /// The Billing Method column.
         /// </summary>
+        [ReplicaColumn("JBILLMTH")]
         public string Billing_Method { get; set; }
 
         /// <summary>
         /// The Extras column.
         /// </summary>
+        [ReplicaColumn("JEXTRAS")]
         public string Extras { get; set; }
 
         /// <summary>
         /// The UsePJChangeManagement column.
         /// </summary>
+        [ReplicaColumn("JUSEPJCM")]
         public bool? UsePJChangeManagement { get; set; }
 
         /// <summary>
@@ -145,16 +151,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A job with its address (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_JOB")]
     public class JCM_MASTER__JOB_Thin : GuidRecord<JCM_MASTER__JOB_Thin, JCM_MASTER__JOB_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Job column.
         /// </summary>
+        [ReplicaColumn("JOB")]
         public string Job { get; set; }
 
         /// <summary>
         /// The Description column.
         /// </summary>
+        [ReplicaColumn("JDESC")]
         public string Description { get; set; }
 
         /// <summary>
@@ -168,16 +177,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// An extra of a job (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_EXTRA")]
     public class JCM_MASTER__EXTRA_Thin : GuidRecord<JCM_MASTER__EXTRA_Thin, JCM_MASTER__EXTRA_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Job column.
         /// </summary>
+        [ReplicaColumn("XJOB")]
         public string Job { get; set; }
 
         /// <summary>
         /// The Extra column.
         /// </summary>
+        [ReplicaColumn("EXTRA")]
         public string Extra { get; set; }
 
         /// <summary>
@@ -191,8 +203,39 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A category of a job cost code (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_CATEGORY")]
     public class JCM_MASTER__CATEGORY_Thin : GuidRecord<JCM_MASTER__CATEGORY_Thin, JCM_MASTER__CATEGORY_Thin.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        [ReplicaColumn("CJOB")]
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Extra column.
+        /// </summary>
+        [ReplicaColumn("CEXTRA")]
+        public string Extra { get; set; }
+
+        /// <summary>
+        /// The CostCode column.
+        /// </summary>
+        [ReplicaColumn("CPHASE")]
+        public string CostCode { get; set; }
+
+        /// <summary>
+        /// The Category column.
+        /// </summary>
+        [ReplicaColumn("CAT")]
+        public string Category { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        [ReplicaColumn("CDESC")]
+        public string Description { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
@@ -304,41 +347,49 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A cost code of a job extra (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_COST_CODE")]
     public class JCM_MASTER__COST_CODE_Thin : GuidRecord<JCM_MASTER__COST_CODE_Thin, JCM_MASTER__COST_CODE_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Job column.
         /// </summary>
+        [ReplicaColumn("PJOB")]
         public string Job { get; set; }
 
         /// <summary>
         /// The Extra column.
         /// </summary>
+        [ReplicaColumn("PEXTRA")]
         public string Extra { get; set; }
 
         /// <summary>
         /// The CostCode column.
         /// </summary>
+        [ReplicaColumn("PHASE")]
         public string CostCode { get; set; }
 
         /// <summary>
         /// The Description column.
         /// </summary>
+        [ReplicaColumn("PDESC")]
         public string Description { get; set; }
 
         /// <summary>
         /// The ProductionUnitDesc column.
         /// </summary>
+        [ReplicaColumn("PPUDESC")]
         public string ProductionUnitDesc { get; set; }
 
         /// <summary>
         /// The AccumulateAs column.
         /// </summary>
+        [ReplicaColumn("PACCAS")]
         public string AccumulateAs { get; set; }
 
         /// <summary>
         /// The CostUnitDescription column.
         /// </summary>
+        [ReplicaColumn("PCUDESC")]
         public string CostUnitDescription { get; set; }
 
         /// <summary>
@@ -352,26 +403,31 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A standard category (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_STANDARD_CATEGORY")]
     public class JCM_MASTER__STANDARD_CATEGORY_Thin : GuidRecord<JCM_MASTER__STANDARD_CATEGORY_Thin, JCM_MASTER__STANDARD_CATEGORY_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Category column.
         /// </summary>
+        [ReplicaColumn("SCAT")]
         public string Category { get; set; }
 
         /// <summary>
         /// The Description column.
         /// </summary>
+        [ReplicaColumn("SCDESC")]
         public string Description { get; set; }
 
         /// <summary>
         /// The AccumulateAs column.
         /// </summary>
+        [ReplicaColumn("SCACCAS")]
         public string AccumulateAs { get; set; }
 
         /// <summary>
         /// The CostUnitDescription column.
         /// </summary>
+        [ReplicaColumn("SCCUDSC")]
         public string CostUnitDescription { get; set; }
 
         /// <summary>
@@ -385,31 +441,37 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A standard cost code (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_STANDARD_COST_CODE")]
     public class JCM_MASTER__STANDARD_COST_CODE_Thin : GuidRecord<JCM_MASTER__STANDARD_COST_CODE_Thin, JCM_MASTER__STANDARD_COST_CODE_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The CostCode column.
         /// </summary>
+        [ReplicaColumn("SPHASE")]
         public string CostCode { get; set; }
 
         /// <summary>
         /// The Description column.
         /// </summary>
+        [ReplicaColumn("SDESC")]
         public string Description { get; set; }
 
         /// <summary>
         /// The Production Unit Desc column.
         /// </summary>
+        [ReplicaColumn("SPUDESC")]
         public string Production_Unit_Desc { get; set; }
 
         /// <summary>
         /// The Accumulate As column.
         /// </summary>
+        [ReplicaColumn("SACCAS")]
         public string Accumulate_As { get; set; }
 
         /// <summary>
         /// The Cost Unit Description column.
         /// </summary>
+        [ReplicaColumn("SCUDESC")]
         public string Cost_Unit_Description { get; set; }
 
         /// <summary>

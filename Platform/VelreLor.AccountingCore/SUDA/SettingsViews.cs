@@ -156,46 +156,55 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The job cost controls (replica of MASTER.JCM).
     /// </summary>
+    [ReplicaTable("JCM_MASTER_SETTINGS")]
     public class JCM_MASTER__JC_COST_CONTROLS_VIEW : GuidRecord<JCM_MASTER__JC_COST_CONTROLS_VIEW, JCM_MASTER__JC_COST_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
         /// The Track Extras column.
         /// </summary>
+        [ReplicaColumn("STRKEXT")]
         public string Track_Extras { get; set; }
 
         /// <summary>
         /// The Category Usage column.
         /// </summary>
+        [ReplicaColumn("SCATUSE")]
         public string Category_Usage { get; set; }
 
         /// <summary>
         /// The Track Labor Units column.
         /// </summary>
+        [ReplicaColumn("STRKLAB")]
         public bool? Track_Labor_Units { get; set; }
 
         /// <summary>
         /// The TrackMaterialUnits column.
         /// </summary>
+        [ReplicaColumn("STRKMAT")]
         public bool? TrackMaterialUnits { get; set; }
 
         /// <summary>
         /// The TrackEquipmentUnits column.
         /// </summary>
+        [ReplicaColumn("STRKEQP")]
         public bool? TrackEquipmentUnits { get; set; }
 
         /// <summary>
         /// The TrackOtherUnits column.
         /// </summary>
+        [ReplicaColumn("STRKOTH")]
         public bool? TrackOtherUnits { get; set; }
 
         /// <summary>
         /// The TrackOverheadUnits column.
         /// </summary>
+        [ReplicaColumn("STRKOVH")]
         public bool? TrackOverheadUnits { get; set; }
 
         /// <summary>
         /// The TrackSubcontractUnits column.
         /// </summary>
+        [ReplicaColumn("STRKSUB")]
         public bool? TrackSubcontractUnits { get; set; }
 
         /// <summary>

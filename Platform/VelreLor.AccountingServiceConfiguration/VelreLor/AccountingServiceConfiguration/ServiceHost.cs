@@ -1,11 +1,16 @@
 // Stands in for the web host of the accounting services: it builds the services container for the logon
 // session's company as the desktop's setup windows do (connection, data folder, host flags, the modules whose
-// data files are present), then registers the services through ServiceConfiguration.
+// data files are present) and the SQL server and connection of the company's replica, then registers the services
+// through ServiceConfiguration.
 using System.Collections.Generic;
 using System.IO;
 using Sage.Data.ELNETIA;
 using Unity;
+using Sage.PersistentStorage.Interfaces;
+using Sage.SQL;
 using VelreLor.AccountingCore.Interfaces;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
+using VelreLor.AccountingSQLRepositories;
 using VelreLor.DatabaseConnection.Pervasive;
 
 namespace VelreLor.AccountingServiceConfiguration
@@ -37,6 +42,8 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterInstance("auditActive", true);
             container.RegisterInstance("blankSecurityIDValid", true);
             container.RegisterInstance<IDictionary<string, bool>>(modules);
+            container.RegisterInstance<ISQLConnection>(new SQLConnection(session.CompanyDataFolder));
+            container.RegisterInstance<IServer>(new Server());
             ServiceConfiguration.AccountingServices(container);
             return container;
         }
