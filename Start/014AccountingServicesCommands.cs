@@ -80,20 +80,21 @@ namespace Start
             }
 
             // A method with ref or out arguments gives them beside its result.
+            var settings = new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Converters = { new Newtonsoft.Json.Converters.StringEnumConverter() } };
             ParameterInfo[] byRef = method.GetParameters().Where(p => p.ParameterType.IsByRef).ToArray();
             if (byRef.Length > 0)
             {
-                var all = new JObject { ["Result"] = result == null ? JValue.CreateNull() : JToken.FromObject(result) };
+                var all = new JObject { ["Result"] = result == null ? JValue.CreateNull() : JToken.FromObject(result, JsonSerializer.Create(settings)) };
                 foreach (ParameterInfo parameter in byRef)
                 {
                     object value = values[parameter.Position];
-                    all[parameter.Name] = value == null ? JValue.CreateNull() : JToken.FromObject(value);
+                    all[parameter.Name] = value == null ? JValue.CreateNull() : JToken.FromObject(value, JsonSerializer.Create(settings));
                 }
 
                 result = all;
             }
 
-            Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Converters = { new Newtonsoft.Json.Converters.StringEnumConverter() } }));
+            Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, settings));
             return 0;
         }
 
