@@ -108,7 +108,6 @@ namespace Interop.tsDataFileManager
 
     /// <summary>A data file resource (a COM object: the payroll code releases it as one).</summary>
     [ComVisible(true)]
-    [ProgId("Timberline.tsDataFileManager.DataFileResource")]
     public class DataFileResourceClass : IDataFileResource
     {
         /// <summary>The file's abbreviation (e.g. PRT).</summary>
@@ -138,7 +137,6 @@ namespace Interop.tsDataFileManager
     /// The data file manager: its resources, and the paths of the files it opened (a file opened for reading must
     /// exist; one opened for writing is created with its empty tables when missing).
     /// </summary>
-    [ProgId("Timberline.tsDataFileManager.DataFileManager")]
     public class DataFileManagerClass : DataFileManager, IDataFileManagerResources, IDataFileManagerControl, IRequireDataFileResolver
     {
         private readonly List<DataFileResourceClass> _resources = new List<DataFileResourceClass>();
@@ -214,7 +212,6 @@ namespace Interop.tsDataFileManager
     }
 
     /// <summary>Hands its data file manager to each created object that needs one.</summary>
-    [ProgId("Timberline.tsDataFileManager.DataFileManagerInitializer")]
     public class DataFileManagerInitializerClass : IDataFileManagerInitializer, IObjectInitializer
     {
         /// <inheritdoc/>
@@ -247,7 +244,6 @@ namespace Interop.tsDataFileResolver
     /// Finds the data files of the suite manager's company: each abbreviation's file (PRM master.prm, PRS
     /// system.prs, PRT new.prt, PRX batch.prx, GLM master.glm, JCM master.jcm) in the folder its file location names.
     /// </summary>
-    [ProgId("Timberline.tsDataFileResolver.DataFileResolver")]
     public class DataFileResolverClass : IDataFileResolver
     {
         private static readonly Dictionary<string, string> _files = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -283,7 +279,6 @@ namespace Interop.tsDataFileResolver
     }
 
     /// <summary>Hands its data file resolver to each created object that needs one.</summary>
-    [ProgId("Timberline.tsDataFileResolver.DataFileResolverInitializer")]
     public class DataFileResolverInitializerClass : IDataFileResolverInitializer, IObjectInitializer
     {
         /// <inheritdoc/>

@@ -53,7 +53,6 @@ namespace Interop.PRBusinessLayer
     }
 
     /// <summary>The PR time transaction data.</summary>
-    [ProgId("Timberline.PRBusinessLayer.PRTransactionData")]
     public class PRTransactionDataClass : IPRTransactionData
     {
         /// <inheritdoc/>
@@ -91,7 +90,6 @@ namespace Interop.PRBusinessLayer
     }
 
     /// <summary>The PR transaction manager: writes PR time transactions in batches.</summary>
-    [ProgId("Timberline.PRBusinessLayer.PRTransactionManager")]
     public class PRTransactionManagerClass : ITransactionManager, IRequireDataFileManager
     {
         private DataFileManagerClass _files;

@@ -16,7 +16,6 @@ using Sage.Data.ELNETIA.Transactional;
 namespace Interop.pjJobServer
 {
     /// <summary>The job proxy co-class: one job record at a time, with its record lock.</summary>
-    [ComVisible(true)]
     [ProgId("Solvinor.pjComServer.pjJobProxy")]
     public class pjJobProxyClass : IpjJob, ILockable, IDoFinalize
     {

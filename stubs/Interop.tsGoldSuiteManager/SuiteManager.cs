@@ -1,5 +1,5 @@
 // Stand-in for the suite manager COM server (tsGoldSuiteManager) with its object factory and factory
-// manager. CreateObject makes the class whose ProgId attribute (or full name) is the asked name, from the
+// manager. CreateObject makes the class whose ProgId attribute (or full name, or interop co-class name) is the asked name, from the
 // loaded assemblies or the assemblies in the program's folder, as COM activation finds a registered server.
 using System;
 using System.Collections.Generic;
@@ -115,7 +115,9 @@ namespace Interop.tsGoldSuiteManager
                     types = e.Types.Where(t => t != null).ToArray();
                 }
 
-                Type match = types.FirstOrDefault(t => !t.IsAbstract && (t.GetCustomAttribute<ProgIdAttribute>()?.Value == progId || t.FullName == progId));
+                // As the interop assemblies name them, the co-class Vendor.Library.Name is Interop.Library.NameClass.
+                string interopName = "Interop." + progId.Substring(progId.IndexOf('.') + 1) + "Class";
+                Type match = types.FirstOrDefault(t => !t.IsAbstract && (t.GetCustomAttribute<ProgIdAttribute>()?.Value == progId || t.FullName == progId || t.FullName == interopName));
                 if (match != null)
                 {
                     return match;

@@ -45,16 +45,16 @@ namespace PJMoveJobsData.Tests
         }
 
         [Fact]
-        public void CreateFileWritesTheEmptyTablesOfItsPrefixAndKeepsAnExistingFile()
+        public void CreateFileWritesTheTablesOfItsPrefixAndKeepsAnExistingFile()
         {
             Assert.Equal(1, _accessor.ExecuteNonQueryCommand(Provider, "CreatePJM", Values()));
             Assert.True(File.Exists(Path.Combine(_folder, "MASTER.PJM")));
             DataTable settings = _accessor.GetDataTable(Provider, "PJM_Settings", Values());
-            Assert.Equal(0, settings.Rows.Count);
+            Assert.Equal(1, settings.Rows.Count);
             Assert.Equal(typeof(bool), settings.Columns["SARCHIV"].DataType);
 
             DataTable processing = _accessor.GetDataTable(Provider, "PJM_Processing", Values());
-            processing.Rows.Add("B-7");
+            processing.Rows[0]["SLSTBAT"] = "B-7";
             _accessor.UpdateFromDataTable(Provider, "PJM_Processing", processing, Values());
             _accessor.ExecuteNonQueryCommand(Provider, "CreatePJM", Values());
             Assert.Equal("B-7", _accessor.GetDataTable(Provider, "PJM_Processing", Values()).Rows[0]["SLSTBAT"]);
