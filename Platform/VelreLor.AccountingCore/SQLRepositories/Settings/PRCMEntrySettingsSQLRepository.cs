@@ -1,0 +1,23 @@
+using Sage.Data.ELNETIA;
+using Sage.SUDA.dbo;
+
+namespace VelreLor.AccountingSQLRepositories
+{
+    /// <summary>
+    /// The settings view PRS_SYSTEM__CM_SETTINGS_VIEW, over the settings record of table PRS_SYSTEM_CM_SETTINGS.
+    /// </summary>
+    public class PRCMEntrySettingsSQLRepository : SettingsViewRepository, IPRCMEntrySettingsSQLRepository
+    {
+        /// <summary>Reads the settings of the host's data folder.</summary>
+        public PRCMEntrySettingsSQLRepository(IVirtualDataFolder dataFolder)
+            : base(dataFolder)
+        {
+        }
+
+        /// <summary>The settings record (null when the company has none).</summary>
+        public PRS_SYSTEM__CM_SETTINGS_VIEW GetSettings()
+        {
+            return Read<PRS_SYSTEM__CM_SETTINGS_VIEW>("PRS_SYSTEM_CM_SETTINGS");
+        }
+    }
+}
