@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Linq;
+using Sage.Data.ELNETIA;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Repositories
+{
+    /// <summary>
+    /// The PJ jobs of table PJM_MASTER_JOB. Job row level security is not in force for the host's
+    /// company, so no job is denied.
+    /// </summary>
+    public class PJJobRepository : PervasiveRepository<PJJob, PJJobKey>, IPJJobRepository
+    {
+        /// <summary>Opens the table in the host's data folder.</summary>
+        public PJJobRepository(IVirtualDataFolder dataFolder)
+            : base(dataFolder, PJFRHeaderJobRepository.ColumnMap)
+        {
+        }
+
+        /// <inheritdoc/>
+        public override PJJob Get(PJJobKey key)
+        {
+            return WithKey(base.Get(key));
+        }
+
+        /// <summary>Adds the job.</summary>
+        public void AddAndIgnoreAuthFailure(PJJob job)
+        {
+            Add(job);
+        }
+
+        /// <summary>The job with the index, or null.</summary>
+        public PJJob Get(double jobIndex)
+        {
+            return Get(new PJJobKey { JobIndex = jobIndex });
+        }
+
+        /// <summary>Every PJ job.</summary>
+        public IEnumerable<PJJob> GetAllPJJobs()
+        {
+            return Where(j => true).Select(WithKey).ToList();
+        }
+
+        /// <summary>The PJ job of a JC job number, or null.</summary>
+        public PJJob GetByJcJob(string jcJob)
+        {
+            return WithKey(Where(j => PervasiveTable.SameValue(j.Job, jcJob)).FirstOrDefault());
+        }
+
+        /// <summary>The PJ job of a job number, or null.</summary>
+        public PJJob GetPJJob(string job)
+        {
+            return GetByJcJob(job);
+        }
+
+        /// <summary>False: no job is denied to the user.</summary>
+        public bool JobRLSAccessDenied(string job)
+        {
+            return false;
+        }
+
+        private static PJJob WithKey(PJJob job)
+        {
+            if (job != null)
+            {
+                job.PrimaryKey = new PJJobKey { JobIndex = job.JobIndex };
+            }
+
+            return job;
+        }
+    }
+}
