@@ -130,7 +130,7 @@ namespace VelreLor.AccountingCore.Services
         /// <summary>The definitions of the columns of each table the schema lists.</summary>
         public IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsForTables(IEnumerable<string> tableNames)
         {
-            return tableNames.Select(n => new { Name = n, Table = Schema.CreateTable(n) }).Where(t => t.Table != null)
+            return tableNames.Select(n => new { Name = n, Table = Schema.CreateTable(n) ?? Repositories.ReplicaViewColumns.CreateTable(n) }).Where(t => t.Table != null)
                 .Select(t => new TsTableMetaDataPair { TableName = t.Name, TableMetaData = t.Table.Columns.Cast<DataColumn>().Select(MetaDataOf).ToList() }).ToList();
         }
 
@@ -148,7 +148,7 @@ namespace VelreLor.AccountingCore.Services
                 {
                     DictionaryColumnName = column.ColumnName,
                     DefaultStandardColumnName = column.ColumnName,
-                    DataType = column.DataType.Name,
+                    DataType = column.DataType.FullName,
                     Length = column.DataType == typeof(string) ? 30 : 0,
                     FieldLength = column.DataType == typeof(string) ? 30 : 0,
                     IsSignedValue = column.DataType != typeof(string),
@@ -156,6 +156,7 @@ namespace VelreLor.AccountingCore.Services
                 CustomList = new List<string>(),
                 CustomListDefault = string.Empty,
                 Sections = new List<string>(),
+                IsRequired = false,
             };
         }
 
