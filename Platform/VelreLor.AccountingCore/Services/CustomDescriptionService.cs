@@ -130,7 +130,7 @@ namespace VelreLor.AccountingCore.Services
         /// <summary>The definitions of the columns of each table the schema lists.</summary>
         public IEnumerable<TsTableMetaDataPair> GetFieldDefinitionsForTables(IEnumerable<string> tableNames)
         {
-            return tableNames.Select(n => new { Name = n, Table = Schema.CreateTable(n) ?? Repositories.ReplicaViewColumns.CreateTable(n) }).Where(t => t.Table != null)
+            return tableNames.Select(n => new { Name = n, Table = Schema.CreateTable(n) ?? Repositories.ReplicaViewColumns.CreateTable(n) ?? CustomFieldTable(n) }).Where(t => t.Table != null)
                 .Select(t => new TsTableMetaDataPair { TableName = t.Name, TableMetaData = t.Table.Columns.Cast<DataColumn>().Select(MetaDataOf).ToList() }).ToList();
         }
 
@@ -149,8 +149,10 @@ namespace VelreLor.AccountingCore.Services
                     DictionaryColumnName = column.ColumnName,
                     DefaultStandardColumnName = column.ColumnName,
                     DataType = column.DataType.FullName,
-                    Length = column.DataType == typeof(string) ? 30 : 0,
-                    FieldLength = column.DataType == typeof(string) ? 30 : 0,
+                    Description = column.Caption,
+                    FieldType = (int)CustomFieldType(column.DataType),
+                    Length = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 15,
+                    FieldLength = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 0,
                     IsSignedValue = column.DataType != typeof(string),
                 },
                 CustomList = new List<string>(),
@@ -158,6 +160,27 @@ namespace VelreLor.AccountingCore.Services
                 Sections = new List<string>(),
                 IsRequired = false,
             };
+        }
+
+        // A custom field table's view (FILE__TABLE_CUSTOM_FIELDS): the columns of the company's table, which
+        // holds the key and the custom fields the company added (each column's caption is its description).
+        private DataTable CustomFieldTable(string viewName)
+        {
+            string tableName = viewName.Replace("__", "_");
+            return PervasiveDataTableNames.CustomFieldsTables.Contains(viewName)
+                ? CompanyStore.Open(_folder).GetTable(tableName, false) ?? Schema.CreateTable(tableName) : null;
+        }
+
+        // Texts are 30 long; a contact id is a Guid's text (36).
+        private static int TextLength(string columnName)
+        {
+            return columnName == "Contact_ID" ? 36 : 30;
+        }
+
+        private static PervasiveCustomFieldTypes.Type CustomFieldType(Type type)
+        {
+            return type == typeof(string) ? PervasiveCustomFieldTypes.Type.X_ALPHA : type == typeof(bool) ? PervasiveCustomFieldTypes.Type.X_CHECKBOX
+                : type == typeof(DateTime) ? PervasiveCustomFieldTypes.Type.X_DATE : PervasiveCustomFieldTypes.Type.X_NUMERIC;
         }
 
         private List<DataRow> Sections(int fieldCode)
