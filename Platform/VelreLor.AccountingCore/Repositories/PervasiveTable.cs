@@ -125,6 +125,13 @@ namespace VelreLor.AccountingCore.Repositories
 
             if (stored is string || value is string)
             {
+                // A contact id is a Guid's text, matched in either case.
+                Guid storedId, id;
+                if (Guid.TryParse(Convert.ToString(stored), out storedId) && Guid.TryParse(Convert.ToString(value), out id))
+                {
+                    return storedId == id;
+                }
+
                 return string.Equals(Convert.ToString(stored).TrimEnd(), Convert.ToString(value).TrimEnd(), StringComparison.Ordinal);
             }
 

@@ -9,48 +9,48 @@ namespace VelreLor.AccountingCore.Enums.PJ
     public enum PJDocumentType
     {
         /// <summary>Change Order.</summary>
-        ChangeOrder = 0,
+        ChangeOrder = 11,
         /// <summary>Change Request.</summary>
-        ChangeRequest = 1,
+        ChangeRequest = 9,
         /// <summary>Change Request Detail.</summary>
-        ChangeRequestDetail = 2,
+        ChangeRequestDetail = 10,
         /// <summary>Commitment Change Order.</summary>
-        CommitmentChangeOrder = 3,
+        CommitmentChangeOrder = 12,
         /// <summary>Commitment Change Order Detail.</summary>
-        CommitmentChangeOrderDetail = 4,
+        CommitmentChangeOrderDetail = 13,
         /// <summary>Correspondence.</summary>
-        Correspondence = 5,
+        Correspondence = 8,
         /// <summary>Drawing Log.</summary>
-        DrawingLog = 6,
+        DrawingLog = 7,
         /// <summary>FR Equipment.</summary>
-        FREquipment = 7,
+        FREquipment = 15,
         /// <summary>FR Event.</summary>
-        FREvent = 8,
+        FREvent = 16,
         /// <summary>FR Extra.</summary>
-        FRExtra = 9,
+        FRExtra = 17,
         /// <summary>FR Field Report.</summary>
-        FRFieldReport = 10,
+        FRFieldReport = 14,
         /// <summary>FR Labor.</summary>
-        FRLabor = 11,
+        FRLabor = 18,
         /// <summary>FR Material.</summary>
-        FRMaterial = 12,
+        FRMaterial = 19,
         /// <summary>FR Subcontractor.</summary>
-        FRSubcontractor = 13,
+        FRSubcontractor = 20,
         /// <summary>Meeting Minutes.</summary>
-        MeetingMinutes = 14,
+        MeetingMinutes = 4,
         /// <summary>Meeting Minutes Attendee.</summary>
-        MeetingMinutesAttendee = 15,
+        MeetingMinutesAttendee = 6,
         /// <summary>Meeting Minutes Item.</summary>
-        MeetingMinutesItem = 16,
+        MeetingMinutesItem = 5,
         /// <summary>RFI.</summary>
-        RFI = 17,
+        RFI = 1,
         /// <summary>Submittal.</summary>
-        Submittal = 18,
+        Submittal = 2,
         /// <summary>Transmittal.</summary>
-        Transmittal = 19,
+        Transmittal = 3,
         /// <summary>Visitor.</summary>
-        Visitor = 20,
+        Visitor = 21,
         /// <summary>Work Activity.</summary>
-        WorkActivity = 21,
+        WorkActivity = 22,
     }
 }
