@@ -52,7 +52,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Adds the contact (the callers' untyped form).</summary>
         public void Add(object contact)
         {
-            Add((ABContact)contact);
+            base.Add((ABContact)contact);
         }
 
         /// <summary>Every contact.</summary>

@@ -57,7 +57,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Adds the record (the callers' untyped form).</summary>
         public void Add(object entity)
         {
-            Add((TEntity)entity);
+            ((PervasiveRepository<TEntity, TKey>)this).Add((TEntity)entity);
         }
 
         /// <summary>Writes the record back with new stamps.</summary>
@@ -70,13 +70,13 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Writes the record back (the callers' untyped form).</summary>
         public void Update(object entity)
         {
-            Update((TEntity)entity);
+            ((PervasiveRepository<TEntity, TKey>)this).Update((TEntity)entity);
         }
 
         /// <summary>Removes the record with the key (the callers' untyped form).</summary>
         public void Remove(object key)
         {
-            Remove((TKey)key);
+            base.Remove((TKey)key);
         }
 
         /// <summary>The records that belong to a parent record, in index order.</summary>

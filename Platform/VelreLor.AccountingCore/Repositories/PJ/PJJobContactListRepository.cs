@@ -38,7 +38,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Removes a contact from a job's list (by its key).</summary>
         public void Remove(object key)
         {
-            Remove((PJJobContactListKey)key);
+            base.Remove((PJJobContactListKey)key);
         }
     }
 }
