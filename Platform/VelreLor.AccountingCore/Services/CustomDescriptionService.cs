@@ -152,7 +152,7 @@ namespace VelreLor.AccountingCore.Services
                     Description = column.Caption,
                     FieldType = (int)CustomFieldType(column.DataType),
                     Length = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 15,
-                    FieldLength = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 0,
+                    FieldLength = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 15,
                     IsSignedValue = column.DataType != typeof(string),
                 },
                 CustomList = new List<string>(),
