@@ -8,11 +8,13 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The AP controls of the company (replica of MASTER.APM).
     /// </summary>
+    [ReplicaTable("APM_MASTER_AP_CONTROLS")]
     public class APM_MASTER__AP_CONTROLS_VIEW : GuidRecord<APM_MASTER__AP_CONTROLS_VIEW, APM_MASTER__AP_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
         /// The Tax Usage column.
         /// </summary>
+        [ReplicaColumn("ATAXUSE")]
         public string Tax_Usage { get; set; }
 
         /// <summary>
@@ -26,6 +28,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The AR settings of the company (replica of MASTER.ARM).
     /// </summary>
+    [ReplicaTable("ARM_MASTER_AR_SETTINGS")]
     public class ARM_MASTER__AR_SETTINGS_VIEW : GuidRecord<ARM_MASTER__AR_SETTINGS_VIEW, ARM_MASTER__AR_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -39,6 +42,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The billing print-time settings (replica of MASTER.BLM).
     /// </summary>
+    [ReplicaTable("BLM_MASTER_BL_PRINT_TIME_SETTINGS")]
     public class BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW : GuidRecord<BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW, BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -52,6 +56,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The billing settings (replica of MASTER.BLM).
     /// </summary>
+    [ReplicaTable("BLM_MASTER_BL_SETTINGS")]
     public class BLM_MASTER__BL_SETTINGS_VIEW : GuidRecord<BLM_MASTER__BL_SETTINGS_VIEW, BLM_MASTER__BL_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -65,6 +70,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The cash management settings (replica of MASTER.CMM).
     /// </summary>
+    [ReplicaTable("CMM_MASTER_CM_SETTINGS")]
     public class CMM_MASTER__CM_SETTINGS_VIEW : GuidRecord<CMM_MASTER__CM_SETTINGS_VIEW, CMM_MASTER__CM_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -78,6 +84,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The contract settings (replica of SETTINGS.CNS).
     /// </summary>
+    [ReplicaTable("CNS_SETTINGS_CN_SETTINGS")]
     public class CNS_SETTINGS__CN_SETTINGS_VIEW : GuidRecord<CNS_SETTINGS__CN_SETTINGS_VIEW, CNS_SETTINGS__CN_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -91,6 +98,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The equipment controls (replica of MASTER.EQM).
     /// </summary>
+    [ReplicaTable("EQM_MASTER_EQ_CONTROLS")]
     public class EQM_MASTER__EQ_CONTROLS_VIEW : GuidRecord<EQM_MASTER__EQ_CONTROLS_VIEW, EQM_MASTER__EQ_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -104,6 +112,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The GL account format (replica of MASTER.GLM).
     /// </summary>
+    [ReplicaTable("GLM_MASTER_ACCOUNT_FORMAT")]
     public class GLM_MASTER__ACCOUNT_FORMAT_VIEW : GuidRecord<GLM_MASTER__ACCOUNT_FORMAT_VIEW, GLM_MASTER__ACCOUNT_FORMAT_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -117,6 +126,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The GL derived financial-statement fields (replica of MASTER.GLM).
     /// </summary>
+    [ReplicaTable("GLM_MASTER_DERIVED_FLDS_FS")]
     public class GLM_MASTER__DERIVED_FLDS__FS_VIEW : GuidRecord<GLM_MASTER__DERIVED_FLDS__FS_VIEW, GLM_MASTER__DERIVED_FLDS__FS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -130,6 +140,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The GL fiscal controls (replica of MASTER.GLM).
     /// </summary>
+    [ReplicaTable("GLM_MASTER_FISCAL_CONTROLS")]
     public class GLM_MASTER__FISCAL_CONTROLS_VIEW : GuidRecord<GLM_MASTER__FISCAL_CONTROLS_VIEW, GLM_MASTER__FISCAL_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -143,6 +154,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The GL ledger settings (replica of MASTER.GLM).
     /// </summary>
+    [ReplicaTable("GLM_MASTER_LEDGER_SETTINGS")]
     public class GLM_MASTER__LEDGER_SETTINGS_VIEW : GuidRecord<GLM_MASTER__LEDGER_SETTINGS_VIEW, GLM_MASTER__LEDGER_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -244,6 +256,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll controls (replica of MASTER.PRM).
     /// </summary>
+    [ReplicaTable("PRM_MASTER_PAYROLL_CONTROLS")]
     public class PRM_MASTER__PAYROLL_CONTROLS_VIEW : GuidRecord<PRM_MASTER__PAYROLL_CONTROLS_VIEW, PRM_MASTER__PAYROLL_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -257,6 +270,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll auto-overtime settings (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_AUTO_OVERTIME_SETTINGS")]
     public class PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW : GuidRecord<PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW, PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -270,6 +284,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll billing distribution controls (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_BL_DISTRIBUTION_CONTROLS")]
     public class PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW : GuidRecord<PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW, PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -283,6 +298,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll cash management entry settings (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_CM_SETTINGS")]
     public class PRS_SYSTEM__CM_SETTINGS_VIEW : GuidRecord<PRS_SYSTEM__CM_SETTINGS_VIEW, PRS_SYSTEM__CM_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -296,6 +312,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll equipment entry settings (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_EQ_ENTRY_SETTINGS")]
     public class PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW : GuidRecord<PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW, PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -309,6 +326,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll GL entry settings (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_GL_ENTRY_SETTINGS")]
     public class PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW : GuidRecord<PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW, PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>
@@ -322,6 +340,7 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// The payroll job cost entry settings (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_JC_ENTRY_SETTINGS")]
     public class PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW : GuidRecord<PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW, PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW.IndexedSQLColumns>
     {
         /// <summary>

@@ -12,6 +12,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PJJobContactList), "PJM_MASTER_JOB_CONTACT_LIST")
+            .Column("JCLJID", "PrimaryKey.Job_Index")
+            .Column("JCLCNID", "PrimaryKey.Contact_ID")
             .Key("JCLJID", "Job_Index")
             .Key("JCLCNID", "Contact_ID")
             .Column("JCLID", "Contact_Sequence");

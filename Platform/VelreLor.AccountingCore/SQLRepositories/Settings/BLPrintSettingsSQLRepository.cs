@@ -1,24 +1,25 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW, over the settings record of table BLM_MASTER_BL_PRINT_TIME_SETTINGS.
+    /// The settings view BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW, the replica of the settings record of table BLM_MASTER_BL_PRINT_TIME_SETTINGS.
     /// </summary>
-    public class BLPrintSettingsSQLRepository : SettingsViewRepository, IBLPrintSettingsSQLRepository
+    public class BLPrintSettingsSQLRepository : ReplicaRepository, IBLPrintSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public BLPrintSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public BLPrintSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW GetSettings()
         {
-            return Read<BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW>("BLM_MASTER_BL_PRINT_TIME_SETTINGS");
+            return Read<BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

@@ -1,23 +1,24 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view CMM_MASTER__CM_SETTINGS_VIEW, over the settings record of table CMM_MASTER_CM_SETTINGS.
+    /// The settings view CMM_MASTER__CM_SETTINGS_VIEW, the replica of the settings record of table CMM_MASTER_CM_SETTINGS.
     /// </summary>
-    public class CMSettingsSQLRepository : SettingsViewRepository, ICMSettingsSQLRepository
+    public class CMSettingsSQLRepository : ReplicaRepository, ICMSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public CMSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public CMSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public CMM_MASTER__CM_SETTINGS_VIEW GetSettings()
         {
-            return Read<CMM_MASTER__CM_SETTINGS_VIEW>("CMM_MASTER_CM_SETTINGS");
+            return Read<CMM_MASTER__CM_SETTINGS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

@@ -1,23 +1,24 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view CNS_SETTINGS__CN_SETTINGS_VIEW, over the settings record of table CNS_SETTINGS_CN_SETTINGS.
+    /// The settings view CNS_SETTINGS__CN_SETTINGS_VIEW, the replica of the settings record of table CNS_SETTINGS_CN_SETTINGS.
     /// </summary>
-    public class CNSettingsSQLRepository : SettingsViewRepository, ICNSettingsSQLRepository
+    public class CNSettingsSQLRepository : ReplicaRepository, ICNSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public CNSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public CNSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public CNS_SETTINGS__CN_SETTINGS_VIEW GetSettings()
         {
-            return Read<CNS_SETTINGS__CN_SETTINGS_VIEW>("CNS_SETTINGS_CN_SETTINGS");
+            return Read<CNS_SETTINGS__CN_SETTINGS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

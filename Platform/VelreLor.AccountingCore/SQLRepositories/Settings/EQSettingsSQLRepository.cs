@@ -1,24 +1,25 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view EQM_MASTER__EQ_CONTROLS_VIEW, over the settings record of table EQM_MASTER_EQ_CONTROLS.
+    /// The settings view EQM_MASTER__EQ_CONTROLS_VIEW, the replica of the settings record of table EQM_MASTER_EQ_CONTROLS.
     /// </summary>
-    public class EQSettingsSQLRepository : SettingsViewRepository, IEQSettingsSQLRepository
+    public class EQSettingsSQLRepository : ReplicaRepository, IEQSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public EQSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public EQSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public EQM_MASTER__EQ_CONTROLS_VIEW GetSettings()
         {
-            return Read<EQM_MASTER__EQ_CONTROLS_VIEW>("EQM_MASTER_EQ_CONTROLS");
+            return Read<EQM_MASTER__EQ_CONTROLS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

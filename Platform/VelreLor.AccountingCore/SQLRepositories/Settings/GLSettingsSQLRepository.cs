@@ -1,5 +1,6 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
 {
@@ -7,36 +8,36 @@ namespace VelreLor.AccountingSQLRepositories
     /// The GL settings views, over the settings records of tables GLM_MASTER_FISCAL_CONTROLS,
     /// GLM_MASTER_ACCOUNT_FORMAT, GLM_MASTER_DERIVED_FLDS_FS and GLM_MASTER_LEDGER_SETTINGS.
     /// </summary>
-    public class GLSettingsSQLRepository : SettingsViewRepository, IGLSettingsSQLRepository
+    public class GLSettingsSQLRepository : ReplicaRepository, IGLSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public GLSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public GLSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The fiscal controls (null when the company has none).</summary>
         public GLM_MASTER__FISCAL_CONTROLS_VIEW GetSettings()
         {
-            return Read<GLM_MASTER__FISCAL_CONTROLS_VIEW>("GLM_MASTER_FISCAL_CONTROLS");
+            return Read<GLM_MASTER__FISCAL_CONTROLS_VIEW>(s => true).FirstOrDefault();
         }
 
         /// <summary>The account format (null when the company has none).</summary>
         public GLM_MASTER__ACCOUNT_FORMAT_VIEW GetAccountFormatSettings()
         {
-            return Read<GLM_MASTER__ACCOUNT_FORMAT_VIEW>("GLM_MASTER_ACCOUNT_FORMAT");
+            return Read<GLM_MASTER__ACCOUNT_FORMAT_VIEW>(s => true).FirstOrDefault();
         }
 
         /// <summary>The derived financial statement fields (null when the company has none).</summary>
         public GLM_MASTER__DERIVED_FLDS__FS_VIEW GetDerviedFLDSFSSettings()
         {
-            return Read<GLM_MASTER__DERIVED_FLDS__FS_VIEW>("GLM_MASTER_DERIVED_FLDS_FS");
+            return Read<GLM_MASTER__DERIVED_FLDS__FS_VIEW>(s => true).FirstOrDefault();
         }
 
         /// <summary>The ledger settings (null when the company has none).</summary>
         public GLM_MASTER__LEDGER_SETTINGS_VIEW GetLedgerSettings()
         {
-            return Read<GLM_MASTER__LEDGER_SETTINGS_VIEW>("GLM_MASTER_LEDGER_SETTINGS");
+            return Read<GLM_MASTER__LEDGER_SETTINGS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

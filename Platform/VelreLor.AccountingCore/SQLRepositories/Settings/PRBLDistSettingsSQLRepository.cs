@@ -1,23 +1,24 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW, over the settings record of table PRS_SYSTEM_BL_DISTRIBUTION_CONTROLS.
+    /// The settings view PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW, the replica of the settings record of table PRS_SYSTEM_BL_DISTRIBUTION_CONTROLS.
     /// </summary>
-    public class PRBLDistSettingsSQLRepository : SettingsViewRepository, IPRBLDistSettingsSQLRepository
+    public class PRBLDistSettingsSQLRepository : ReplicaRepository, IPRBLDistSettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public PRBLDistSettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public PRBLDistSettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW GetSettings()
         {
-            return Read<PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW>("PRS_SYSTEM_BL_DISTRIBUTION_CONTROLS");
+            return Read<PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }

@@ -1,23 +1,24 @@
-using Sage.Data.ELNETIA;
+using System.Linq;
 using Sage.SUDA.dbo;
+using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// The settings view PRS_SYSTEM__CM_SETTINGS_VIEW, over the settings record of table PRS_SYSTEM_CM_SETTINGS.
+    /// The settings view PRS_SYSTEM__CM_SETTINGS_VIEW, the replica of the settings record of table PRS_SYSTEM_CM_SETTINGS.
     /// </summary>
-    public class PRCMEntrySettingsSQLRepository : SettingsViewRepository, IPRCMEntrySettingsSQLRepository
+    public class PRCMEntrySettingsSQLRepository : ReplicaRepository, IPRCMEntrySettingsSQLRepository
     {
-        /// <summary>Reads the settings of the host's data folder.</summary>
-        public PRCMEntrySettingsSQLRepository(IVirtualDataFolder dataFolder)
-            : base(dataFolder)
+        /// <summary>Reads the replica of the connection's database.</summary>
+        public PRCMEntrySettingsSQLRepository(ISQLConnection connection)
+            : base(connection)
         {
         }
 
         /// <summary>The settings record (null when the company has none).</summary>
         public PRS_SYSTEM__CM_SETTINGS_VIEW GetSettings()
         {
-            return Read<PRS_SYSTEM__CM_SETTINGS_VIEW>("PRS_SYSTEM_CM_SETTINGS");
+            return Read<PRS_SYSTEM__CM_SETTINGS_VIEW>(s => true).FirstOrDefault();
         }
     }
 }
