@@ -137,7 +137,7 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The UsePJChangeManagement column.
         /// </summary>
-        [ReplicaColumn("JUSEPJCM")]
+        [ReplicaColumn("JCOMETH")]
         public bool? UsePJChangeManagement { get; set; }
 
         /// <summary>
@@ -383,13 +383,13 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The AccumulateAs column.
         /// </summary>
-        [ReplicaColumn("PACCAS")]
+        [ReplicaColumn("PCTYPE")]
         public string AccumulateAs { get; set; }
 
         /// <summary>
         /// The CostUnitDescription column.
         /// </summary>
-        [ReplicaColumn("PCUDESC")]
+        [ReplicaColumn("PUDESC")]
         public string CostUnitDescription { get; set; }
 
         /// <summary>
@@ -421,13 +421,13 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The AccumulateAs column.
         /// </summary>
-        [ReplicaColumn("SCACCAS")]
+        [ReplicaColumn("SCCTYPE")]
         public string AccumulateAs { get; set; }
 
         /// <summary>
         /// The CostUnitDescription column.
         /// </summary>
-        [ReplicaColumn("SCCUDSC")]
+        [ReplicaColumn("SCUDESC")]
         public string CostUnitDescription { get; set; }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Description column.
         /// </summary>
-        [ReplicaColumn("SDESC")]
+        [ReplicaColumn("SPDESC")]
         public string Description { get; set; }
 
         /// <summary>
@@ -465,13 +465,13 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Accumulate As column.
         /// </summary>
-        [ReplicaColumn("SACCAS")]
+        [ReplicaColumn("SPCTYPE")]
         public string Accumulate_As { get; set; }
 
         /// <summary>
         /// The Cost Unit Description column.
         /// </summary>
-        [ReplicaColumn("SCUDESC")]
+        [ReplicaColumn("SPCUDSC")]
         public string Cost_Unit_Description { get; set; }
 
         /// <summary>

@@ -162,13 +162,13 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Track Extras column.
         /// </summary>
-        [ReplicaColumn("STRKEXT")]
+        [ReplicaColumn("PTRACKX")]
         public string Track_Extras { get; set; }
 
         /// <summary>
         /// The Category Usage column.
         /// </summary>
-        [ReplicaColumn("SCATUSE")]
+        [ReplicaColumn("CCATUSG")]
         public string Category_Usage { get; set; }
 
         /// <summary>

@@ -11,8 +11,8 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>Reads the controls from the settings row.</summary>
         public JCCostControlSettings(JCSettingsRow settings)
         {
-            Category_Usage = Convert.ToInt16(settings.Get("SCATUSE") ?? 0);
-            Track_Extras = Convert.ToInt16(settings.Get("STRKEXT") ?? 0);
+            Category_Usage = Convert.ToInt16(settings.Get("CCATUSG") ?? 0);
+            Track_Extras = Convert.ToInt16(settings.Get("PTRACKX") ?? 0);
             GL_Retrieval_Method = Convert.ToInt16(settings.Get("SGLRET") ?? 0);
             Track_Labor_Units = Convert.ToBoolean(settings.Get("STRKLAB") ?? false);
             Track_Equipment_Units = Convert.ToBoolean(settings.Get("STRKEQP") ?? false);

@@ -23,7 +23,7 @@ namespace VelreLor.AccountingCore.Repositories
         public BillingMethods BillingMethod => (BillingMethods)Number("SBILLMTH");
 
         /// <inheritdoc/>
-        public JCCategoryUsage CategoryUsage => (JCCategoryUsage)Number("SCATUSE");
+        public JCCategoryUsage CategoryUsage => (JCCategoryUsage)Number("CCATUSG");
 
         /// <inheritdoc/>
         public GLRetrievalMethod GLRetrievalMethod => (GLRetrievalMethod)Number("SGLRET");
@@ -41,7 +41,7 @@ namespace VelreLor.AccountingCore.Repositories
         public bool TrackEquipmentUnits => Flag("STRKEQP");
 
         /// <inheritdoc/>
-        public TrackingExtras TrackExtras => (TrackingExtras)Number("STRKEXT");
+        public TrackingExtras TrackExtras => (TrackingExtras)Number("PTRACKX");
 
         /// <inheritdoc/>
         public bool TrackingUnits => TrackLaborUnits || TrackEquipmentUnits || Flag("STRKMAT") || Flag("STRKSUB") || Flag("STRKOTH") || Flag("STRKOVH");

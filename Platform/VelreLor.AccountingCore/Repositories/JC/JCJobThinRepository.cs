@@ -17,7 +17,7 @@ namespace VelreLor.AccountingCore.Repositories
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(JCJobThin), "JCM_MASTER_JOB")
             .Key("JOB", "PrimaryKey.Job")
             .Column("JEXTRAS", "Extras")
-            .Column("JDAILY", "Daily_Entry_Control");
+            .Column("JCERT", "Daily_Entry_Control");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCJobThinRepository(IVirtualDataFolder dataFolder)

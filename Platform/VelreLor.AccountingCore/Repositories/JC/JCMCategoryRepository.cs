@@ -26,9 +26,9 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("CAT", "Category")
             .Column("CDESC", "Description")
             .Column("CSTATUS", "Status")
-            .Column("CACCAS", "Accumulate_As")
-            .Column("CCSTACT", "Cost_Account")
-            .Column("CEXEMPT", "Exempt_Status");
+            .Column("CCTYPE", "Accumulate_As")
+            .Column("CCSTACC", "Cost_Account")
+            .Column("CTAXEX", "Exempt_Status");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCMCategoryRepository(IVirtualDataFolder dataFolder)

@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Repositories
             .Key("PJOB", "Job")
             .Key("PEXTRA", "Extra")
             .Key("PHASE", "Cost_Code")
-            .Column("PACCAS", "Accumulate_As");
+            .Column("PCTYPE", "Accumulate_As");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCMCostCodeForExistenceCheckRepository(IVirtualDataFolder dataFolder)

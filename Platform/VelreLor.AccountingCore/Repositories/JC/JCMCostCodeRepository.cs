@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Repositories
             .Key("PJOB", "PrimaryKey.Job")
             .Key("PEXTRA", "PrimaryKey.Extra")
             .Key("PHASE", "PrimaryKey.CostCode")
-            .Column("PACCAS", "AccumulateAs");
+            .Column("PCTYPE", "AccumulateAs");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCMCostCodeRepository(IVirtualDataFolder dataFolder)

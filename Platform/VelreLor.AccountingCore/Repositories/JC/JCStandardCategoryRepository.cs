@@ -17,12 +17,12 @@ namespace VelreLor.AccountingCore.Repositories
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(JCStandardCategory), "JCM_MASTER_STANDARD_CATEGORY")
             .Key("SCAT", "Category")
             .Column("SCDESC", "Description")
-            .Column("SCACCAS", "AccumulateAs")
-            .Column("SCCSTA", "CostAccountA")
-            .Column("SCCSTB", "CostAccountB")
-            .Column("SCCSTC", "CostAccountC")
-            .Column("SCCUDSC", "CostUnitDescription")
-            .Column("SCEXEMPT", "ExemptStatus");
+            .Column("SCCTYPE", "AccumulateAs")
+            .Column("SCCACCA", "CostAccountA")
+            .Column("SCCACCB", "CostAccountB")
+            .Column("SCCACCC", "CostAccountC")
+            .Column("SCUDESC", "CostUnitDescription")
+            .Column("SCTAXEX", "ExemptStatus");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCStandardCategoryRepository(IVirtualDataFolder dataFolder)

@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(JCStandardCategoryThin), "JCM_MASTER_STANDARD_CATEGORY")
             .Key("SCAT", "Category")
-            .Column("SCACCAS", "Accumulate_As");
+            .Column("SCCTYPE", "Accumulate_As");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCStandardCategoryThinRepository(IVirtualDataFolder dataFolder)

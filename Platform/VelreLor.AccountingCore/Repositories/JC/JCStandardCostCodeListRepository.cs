@@ -16,7 +16,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(JCStandardCostCodeList), "JCM_MASTER_STANDARD_COST_CODE")
             .Key("SPHASE", "CostCode")
-            .Column("SDESC", "Description");
+            .Column("SPDESC", "Description");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCStandardCostCodeListRepository(IVirtualDataFolder dataFolder)

@@ -19,7 +19,7 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("JDESC", "Description")
             .Column("JSTATUS", "Status")
             .Column("JBILLMTH", "BillingMethod")
-            .Column("JUSEPJCM", "UsePJChangeManagement")
+            .Column("JCOMETH", "UsePJChangeManagement")
             .Column("JEXTRAS", "Extras");
 
         /// <summary>Opens the table in the host's data folder.</summary>
