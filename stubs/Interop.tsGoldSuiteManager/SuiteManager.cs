@@ -1,5 +1,5 @@
 // Stand-in for the suite manager COM server (tsGoldSuiteManager) with its object factory and factory
-// manager. CreateObject makes the class whose ProgId attribute (or full name) is the asked name, from the
+// manager. CreateObject makes the class whose ProgId attribute (or full name, or interop co-class name) is the asked name, from the
 // loaded assemblies or the assemblies in the program's folder, as COM activation finds a registered server.
 using System;
 using System.Collections.Generic;
@@ -82,7 +82,23 @@ namespace Interop.tsGoldSuiteManager
                 initializer.InitializeObject(created);
             }
 
+            // A class marked [ComVisible(true)] is handed out as COM activation gives it: a runtime callable
+            // wrapper over the object's COM callable wrapper (so Marshal.ReleaseComObject accepts it).
+            if (type.GetCustomAttribute<ComVisibleAttribute>()?.Value == true)
+            {
+                IntPtr unknown = Marshal.GetIUnknownForObject(created);
+                created = Marshal.GetTypedObjectForIUnknown(unknown, typeof(ComObject));
+                Marshal.Release(unknown);
+            }
+
             return created;
+        }
+
+        /// <summary>The class of the runtime callable wrappers the factory hands out.</summary>
+        [ComImport]
+        [Guid("5C0D0C1E-7A52-4B1E-9E0A-3C1B2D4E5F60")]
+        private class ComObject
+        {
         }
 
         private static Type FindType(IEnumerable<Assembly> assemblies, string progId)
@@ -99,7 +115,9 @@ namespace Interop.tsGoldSuiteManager
                     types = e.Types.Where(t => t != null).ToArray();
                 }
 
-                Type match = types.FirstOrDefault(t => !t.IsAbstract && (t.GetCustomAttribute<ProgIdAttribute>()?.Value == progId || t.FullName == progId));
+                // As the interop assemblies name them, the co-class Vendor.Library.Name is Interop.Library.NameClass.
+                string interopName = "Interop." + progId.Substring(progId.IndexOf('.') + 1) + "Class";
+                Type match = types.FirstOrDefault(t => !t.IsAbstract && (t.GetCustomAttribute<ProgIdAttribute>()?.Value == progId || t.FullName == progId || t.FullName == interopName));
                 if (match != null)
                 {
                     return match;

@@ -45,7 +45,7 @@ namespace Sage.Business.ELNETIA
     /// an unformatted value is its sections, each padded to its length, one after the other. The row with
     /// SECTION 0 of a field code holds the company's term for it (CNDESC), used by <see cref="ReplaceDescriptions"/>.
     /// </summary>
-    public class FormattingService
+    public partial class FormattingService
     {
         private static readonly Dictionary<string, int> _maskedColumns = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
         {
@@ -55,6 +55,7 @@ namespace Sage.Business.ELNETIA
             { "JCM_MASTER_COST_CODE.PHASE", 18 },
             { "JCM_MASTER_STANDARD_COST_CODE.SPHASE", 18 },
             { "JCM_MASTER_CATEGORY.CAT", 12 },
+            { "GLM_MASTER_ACCOUNT.AACCT", 9 },
         };
 
         private static readonly Dictionary<int, string> _defaultTerms = new Dictionary<int, string>

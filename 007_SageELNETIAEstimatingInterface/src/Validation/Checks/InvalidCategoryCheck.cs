@@ -117,7 +117,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 
 		private bool interactUser(BaseValidationInfo info)
 		{
-			PJEstimateValidator.ShowValidationErrorDlg(isError: true);
+			PJEstimateValidator.ShowValidationErrorDlg(true);
 
 			// The original value is saved so it can be restored on cancel and used as the key for
 			// "replace all".
@@ -171,7 +171,7 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 				info.JobCostCategory,
 				info.JobCostPhase,
 				string.Format(Strings.InvalidCategoryCheckProblem, lastJobCostCategory),
-				Strings.InvalidCostCodeFormatCheckResolution);
+				Strings.InvalidCategoryCheckResolution);
 
 			// If we aren't able to fix the problem, then just return false... 
 			return false;

@@ -1,12 +1,8 @@
 using System.Linq;
 using LicenseServer;
 using Sage.Data.ELNETIA;
-using Sage.PersistentStorage.Interfaces;
-using Sage.SQL;
 using Unity;
 using Unity.Injection;
-using VelreLor.AccountingCore.DataConnection;
-using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Services.PJ;
@@ -16,17 +12,14 @@ using VelreLor.LicenseAdmin.Core.Services;
 namespace VelreLor.AccountingServiceConfiguration
 {
     /// <summary>
-    /// The registrations the change management services need beyond the convention: the replica database
-    /// of the company, the mobile licence service, and the change order services with the document contact
-    /// service of their document type.
+    /// The registrations the change management services need beyond the convention: the mobile licence
+    /// service, and the change order services with the document contact service of their document type.
     /// </summary>
     internal static class ChangeManagementRegistrations
     {
         /// <summary>Registers them in the container.</summary>
         public static void Register(IUnityContainer container)
         {
-            container.RegisterType<IServer, Server>();
-            container.RegisterFactory<ISQLConnection>(c => new CompanySQLConnection(c.Resolve<IVirtualDataFolder>().Folder));
             container.RegisterFactory<IMobileLicenseService>(c => new MobileLicenseService(c.Resolve<IVirtualDataFolder>().Folder, new LicenseAdminService(c.Resolve<IVirtualDataFolder>().Folder, new LicenseServerClient())));
             WithDocumentContacts<IPJDChangeOrderFullService, PJDChangeOrderFullService>(container, "ChangeOrder");
             WithDocumentContacts<IPJDCommitmentChangeOrderFullService, PJDCommitmentChangeOrderFullService>(container, "CommitmentChangeOrder");
