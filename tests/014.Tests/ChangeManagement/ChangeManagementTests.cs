@@ -1,0 +1,198 @@
+using System;
+using System.Linq;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Models;
+using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
+using Unity;
+using Xunit;
+
+namespace Tests014
+{
+    /// <summary>
+    /// The change management jobs through the container: change requests and their tabs, pricing lines with
+    /// their totals and JC transactions, the change request lookups, owner and commitment change orders.
+    /// </summary>
+    public class ChangeManagementTests
+    {
+        private static double CreateChangeRequest(IUnityContainer services, string number, string status)
+        {
+            return services.Resolve<IPJDCRSaveBaseChangeRequestService>().SaveBaseChangeRequest(new PJDBaseChangeRequestDTO
+            {
+                JobNumber = "J-100", JobIndex = 1, ChangeRequestNumber = number, Description = "Extra footing", Date = new DateTime(2026, 12, 1),
+                Status = status, Source = "None", ToContact = CMCompany.Ann,
+            });
+        }
+
+        private static void SaveLaborLine(IUnityContainer services, double changeRequestIndex, double detailIndex, double quantity)
+        {
+            IPJDCRGridLineService gridLines = services.Resolve<IPJDCRGridLineService>();
+            PJDCRPricingGridLineDTO line = gridLines.NewPricingGridLine(changeRequestIndex);
+            line.Change_Request_Detail_Index = detailIndex;
+            line.CR_DateTimeStamp = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(changeRequestIndex).DateTimeStamp;
+            line.Cost_Code = "01-100";
+            line.Description = "Excavate footing";
+            line.Type = 0;
+            line.Pricing_Method = 1;
+            line.Quantity = quantity;
+            line.Labor_Category = "L";
+            line.Labor_Quantity = quantity;
+            line.Labor_Price_Per_Unit = 50;
+            line.Labor_Cost_Per_Unit = 40;
+            gridLines.SavePricingGridLine(line);
+        }
+
+        [Fact]
+        public void Change_request_is_created_with_its_subtotal_add_on_totals_and_contact()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                PJDCRHeaderDTO header = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index);
+                Assert.Equal("1", header.Number);
+                Assert.Equal("Not issued", header.Status);
+                Assert.Single(company.Rows("PJD_DOCUMENT_ADD_ON"));
+                Assert.Single(company.Rows("PJD_DOCUMENT_CHANGE_REQUEST_TOTAL"));
+                Assert.Equal(CMCompany.Ann, services.Resolve<IPJChangeRequestFullService>().GetCRChangeRequestTabData(index).ToContact);
+            }
+        }
+
+        [Fact]
+        public void Change_request_tab_is_edited_read_and_the_request_deleted_with_its_rows()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                services.Resolve<IPJDCRSaveChangeRequestTabService>().SaveChangeRequestTab(new PJDBaseChangeRequestDTO
+                {
+                    ChangeRequestIndex = index, JobNumber = "J-100", JobIndex = 1, ChangeRequestNumber = "1A", Description = "Deeper footing",
+                    Date = new DateTime(2026, 12, 2), Status = "Potential", Source = "None", ToContact = CMCompany.Ann, FromContact = CMCompany.Bob,
+                });
+                PJDCRChangeRequestTabDTO tab = services.Resolve<IPJChangeRequestFullService>().GetCRChangeRequestTabData(index);
+                Assert.Equal("1A", tab.Number);
+                Assert.Equal("Potential", tab.Status);
+                Assert.Equal(CMCompany.Bob, tab.FromContact);
+                Assert.Equal("1B", services.Resolve<IPJChangeRequestNextNumberService>().GetNextNumber(1));
+
+                services.Resolve<IPJChangeRequestFullService>().DeleteChangeRequest(new PJDChangeRequestDeleteDTO { ChangeRequestIndex = index });
+
+                Assert.Empty(company.Rows("PJD_DOCUMENT_CHANGE_REQUEST"));
+                Assert.Empty(company.Rows("PJD_DOCUMENT_ADD_ON"));
+                Assert.Empty(company.Rows("PJD_DOCUMENT_DOCUMENT_CONTACT"));
+            }
+        }
+
+        [Fact]
+        public void Pricing_line_sets_the_totals_and_enters_its_JC_change_management_transaction()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                SaveLaborLine(services, index, 0, 10);
+
+                PJDCRHeaderDTO header = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index);
+                Assert.Equal(500, header.Total_Price);
+                Assert.Equal("400", header.Total_Estimate);
+                var transaction = company.Rows("JCT_NEW_TRANSACTION").Single();
+                Assert.Equal("01-100", ((string)transaction["TPHASE"]).Trim());
+                Assert.Equal(500, (double)transaction["TAMOUNT"]);
+            }
+        }
+
+        [Fact]
+        public void Totals_are_recalculated_when_a_line_changes()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+                SaveLaborLine(services, index, 0, 10);
+                double detailIndex = (double)company.Rows("PJD_DOCUMENT_CHANGE_REQUEST_DETAIL").Single()["CDID"];
+
+                SaveLaborLine(services, index, detailIndex, 4);
+
+                PJDCRHeaderDTO header = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index);
+                Assert.Equal(200, header.Total_Price);
+                Assert.Equal("160", header.Total_Estimate);
+            }
+        }
+
+        [Fact]
+        public void Change_request_lookups_count_the_unapproved_and_find_a_number_in_use()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                CreateChangeRequest(services, "1", "Not issued");
+
+                IPJChangeRequestSQLService lookups = services.Resolve<IPJChangeRequestSQLService>();
+                Assert.Equal(1, lookups.GetUnapprovedCount("J-100"));
+                Assert.True(lookups.CheckIfNumberExist(new PJChangeRequestExistingNumberDTO { Job = "J-100", ChangeRequestNumber = "1" }).Exist);
+                Assert.False(lookups.CheckIfNumberExist(new PJChangeRequestExistingNumberDTO { Job = "J-100", ChangeRequestNumber = "2" }).Exist);
+            }
+        }
+
+        [Fact]
+        public void Approved_change_request_needs_the_edit_approved_permission()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                company.Security("MP > Field Reports");
+
+                Assert.Throws<UnauthorizedAccessException>(() => CreateChangeRequest(services, "1", "Approved"));
+
+                company.Security("MP > Edit Approved Change Requests");
+                Assert.Equal("Approved", services.Resolve<IPJChangeRequestFullService>().GetCRHeader(CreateChangeRequest(services, "1", "Approved")).Status);
+            }
+        }
+
+        [Fact]
+        public void Owner_change_order_is_saved_and_read_and_refused_with_a_contract_without_the_AR_and_JC_licences()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                IPJDChangeOrderFullService changeOrders = services.Resolve<IPJDChangeOrderFullService>();
+
+                double index = changeOrders.Save(new PJDChangeOrderSaveDTO { Job = "J-100", JobIndex = 1, Number = "1", Description = "Owner CO", Date = new DateTime(2026, 12, 5), Status = "0" });
+
+                Assert.Equal("Owner CO", changeOrders.GetByCOIndex(index).Description);
+                Assert.Throws<ValidationException>(() => changeOrders.Save(new PJDChangeOrderSaveDTO
+                {
+                    Job = "J-100", JobIndex = 1, Number = "2", Description = "With contract", Date = new DateTime(2026, 12, 5), Status = "0", Contract = "C-1",
+                }));
+                Assert.Single(company.Rows("PJD_DOCUMENT_CHANGE_ORDER"));
+            }
+        }
+
+        [Fact]
+        public void Commitment_change_order_is_created_from_a_commitment_and_given_lines_from_change_request_details()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double changeRequest = CreateChangeRequest(services, "1", "Not issued");
+                SaveLaborLine(services, changeRequest, 0, 10);
+                double detailIndex = (double)company.Rows("PJD_DOCUMENT_CHANGE_REQUEST_DETAIL").Single()["CDID"];
+
+                double index = services.Resolve<IPJDCommitmentChangeOrderFullService>().CreateCCOFromCommitment(
+                    new PJDCommitmentChangeOrderCreateFromCommitmentRequestDTO { Commitment = "C-100", ChangeRequestDetailIdList = new System.Collections.Generic.List<double>() }).CommitmentCOIndex;
+                var lines = services.Resolve<IPJDCommitmentChangeOrderDetailService>().CreateCCODsFromCRDetails(
+                    new PJDCommitmentChangeOrderDetailCreateFromCRDetailRequestDTO { Commitment = "C-100", CommitmentCOIndex = index, CRDIndexes = new[] { detailIndex } });
+
+                Assert.Equal("C-100", services.Resolve<IPJDCommitmentChangeOrderFullService>().GetByCCOIndex(index).CommitmentCOItem.Commitment);
+                Assert.Equal(1, lines.SavedCCODCount);
+                Assert.Equal(detailIndex, (double)company.Rows("PJD_DOCUMENT_COMMITMENT_CO_DETAIL").Single()["CCDCDID"]);
+            }
+        }
+    }
+}
