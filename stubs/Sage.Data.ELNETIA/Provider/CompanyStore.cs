@@ -148,10 +148,11 @@ namespace Sage.Data.ELNETIA.Provider
         }
 
         /// <summary>
-        /// Creates a data file holding the tables of its prefix; an existing file is left as it is. The tables are
-        /// empty, but for the file's one-record settings and processing control tables, which get their one record.
+        /// Creates a data file holding the empty tables of its prefix; an existing file is left as it is. Created as
+        /// the engine's CREATE FILE creates it (<paramref name="withRecords"/>), its one-record settings and processing
+        /// control tables hold their one record.
         /// </summary>
-        public void CreateFile(string fileName)
+        public void CreateFile(string fileName, bool withRecords = false)
         {
             if (File.Exists(PathOf(fileName)))
             {
@@ -164,7 +165,7 @@ namespace Sage.Data.ELNETIA.Provider
             {
                 DataTable table = Schema.CreateTable(name);
                 data.Tables.Add(table);
-                if (name.EndsWith("_SETTINGS", StringComparison.OrdinalIgnoreCase) || name.EndsWith("_PROCESSING_CONTROLS", StringComparison.OrdinalIgnoreCase))
+                if (withRecords && (name.EndsWith("_SETTINGS", StringComparison.OrdinalIgnoreCase) || name.EndsWith("_PROCESSING_CONTROLS", StringComparison.OrdinalIgnoreCase)))
                 {
                     table.Rows.Add(table.NewRow());
                 }

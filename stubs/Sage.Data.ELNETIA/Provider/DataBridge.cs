@@ -172,7 +172,7 @@ namespace Sage.Data.ELNETIA.Provider
                 throw new ArgumentException("File " + fileName + " is not of type " + fileType);
             }
 
-            _store.CreateFile(fileName);
+            _store.CreateFile(fileName, true);
         }
 
         private List<DataRow> Matching(DataTable stored, string filter, Hashtable parameters)
