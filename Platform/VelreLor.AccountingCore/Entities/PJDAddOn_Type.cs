@@ -7,11 +7,11 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The pjd add on type values the services name.
+    /// The add-on line types the services name, numbered as the change request calculator reads them (JCDAddOnType).
     /// </summary>
     public enum PJDAddOn_Type
     {
         /// <summary>Subtotal.</summary>
-        Subtotal = 0,
+        Subtotal = 2,
     }
 }

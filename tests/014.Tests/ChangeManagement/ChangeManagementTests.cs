@@ -101,6 +101,7 @@ namespace Tests014
                 PJDCRHeaderDTO header = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index);
                 Assert.Equal(500, header.Total_Price);
                 Assert.Equal("400", header.Total_Estimate);
+                Assert.Equal(500, services.Resolve<IPJDAddOnService>().GetAddOnList(index).Single().Price);
                 var transaction = company.Rows("JCT_NEW_TRANSACTION").Single();
                 Assert.Equal("01-100", ((string)transaction["TPHASE"]).Trim());
                 Assert.Equal(500, (double)transaction["TAMOUNT"]);
