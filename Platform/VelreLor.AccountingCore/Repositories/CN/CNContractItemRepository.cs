@@ -1,0 +1,43 @@
+using System.Linq;
+using Sage.Data.ELNETIA;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Repositories
+{
+    /// <summary>
+    /// The items of the CN contracts, table CNC_ACTIVE_CONTRACT_ITEM.
+    /// </summary>
+    public class CNContractItemRepository : PervasiveRepository<CNContractItem, CNContractItemKey>, ICNContractItemRepository
+    {
+        /// <summary>The columns of the table that hold the entity.</summary>
+        public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(CNContractItem), "CNC_ACTIVE_CONTRACT_ITEM")
+            .Key("ICONTRACT", "Contract")
+            .Key("IITEM", "ContractItem")
+            .Column("IJOB", "Job")
+            .Column("IEXTRA", "Extra")
+            .Column("IDESC", "Description")
+            .Column("ICUST", "Customer")
+            .Column("IBTYPE", "BillingType")
+            .Column("ISTATUS", "Status")
+            .Column("IUPRICE", "UnitPrice");
+
+        /// <summary>Opens the table in the host's data folder.</summary>
+        public CNContractItemRepository(IVirtualDataFolder dataFolder)
+            : base(dataFolder, ColumnMap)
+        {
+        }
+
+        /// <summary>The item of the contract before the key's item, or null.</summary>
+        public CNContractItem GetPreviousContractItem(CNContractItemKey key)
+        {
+            return Where(i => PervasiveTable.SameValue(i.Contract, key.Contract) && string.CompareOrdinal((i.ContractItem ?? string.Empty).TrimEnd(), (key.ContractItem ?? string.Empty).TrimEnd()) < 0).LastOrDefault();
+        }
+
+        /// <summary>Sets the blank texts of a new item.</summary>
+        public void Initialize(CNContractItem item)
+        {
+            Defaults.Initialize(item);
+        }
+    }
+}
