@@ -212,6 +212,7 @@ namespace VelreLor.AccountingServiceConfiguration
 
             container.RegisterType<IAttachmentSQLService, AttachmentSQLService>(new InjectionConstructor(new ResolvedParameter<IUnityContainer>(), false));
             container.RegisterType<IPJSectionedNumberService, PJSectionedNumberService>(new InjectionConstructor(12));
+            container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.INamedFileHelper, NamedFileHelper>();
             container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.Factory.IJCPostingServiceFactory, Sage.Business.ELNETIA.JobCost.JCPostingServiceFactory>();
         }
 

@@ -37,6 +37,8 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterInstance("auditActive", true);
             container.RegisterInstance("blankSecurityIDValid", true);
             container.RegisterInstance<IDictionary<string, bool>>(modules);
+            container.RegisterType<WeatherService.Interfaces.Services.IWeatherService, WeatherService.Services.WeatherService>();
+            container.RegisterType<AccountingServices.PR.Interfaces.Services.IPRInterfaceTimeEntryService, AccountingServices.PR.Services.PRInterfaceTimeEntryService>();
             ServiceConfiguration.AccountingServices(container);
             return container;
         }

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using Sage.Data.ELNETIA;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces;
+
+namespace VelreLor.AccountingCore.Repositories
+{
+    /// <summary>
+    /// The payroll employees of table PRM_MASTER_EMPLOYEE, found by their employee id.
+    /// </summary>
+    public class PRMEmployeeRepository : PervasiveRepository<PRMEmployee, string>, IPRMEmployeeRepository
+    {
+        /// <summary>The columns of the table that hold the entity.</summary>
+        public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PRMEmployee), "PRM_MASTER_EMPLOYEE")
+            .Key("EMPID", "Employee")
+            .Column("EMPID", "PrimaryKey")
+            .Column("ENAME", "Employee_Name")
+            .Column("ETERM", "Termination_Date")
+            .Column("EREHIRE", "Rehire_Date");
+
+        /// <summary>Opens the table in the host's data folder.</summary>
+        public PRMEmployeeRepository(IVirtualDataFolder dataFolder)
+            : base(dataFolder, ColumnMap)
+        {
+        }
+
+        /// <summary>True when the employee exists.</summary>
+        public bool Exists(object employee)
+        {
+            return Table.Find(employee) != null;
+        }
+
+        /// <summary>Every employee (the members asked for are all read).</summary>
+        public IEnumerable<PRMEmployee> GetAll(string firstMember, string secondMember)
+        {
+            return GetAll();
+        }
+
+        /// <summary>Field labels are kept by the payroll setup, not in the company store.</summary>
+        public string GetLabel(string field)
+        {
+            throw new NotSupportedException("The employee field labels are not kept in the company store.");
+        }
+
+        /// <summary>Field labels are kept by the payroll setup, not in the company store.</summary>
+        public void SetLabel(string field, string label)
+        {
+            throw new NotSupportedException("The employee field labels are not kept in the company store.");
+        }
+    }
+}
