@@ -10,7 +10,7 @@ using System;
 
 namespace VelreLor.AccountingServices.Services.EQ
 {
-    public class EQEquipmentMetaDataService : MetaDataServiceBase, IEQEquipmentMetaDataService
+    public class EQEquipmentMetaDataService : MetaDataServiceBase, IEQEquipmentMetaDataService, Interfaces.Service.Common.MetaData.IMetaDataService
     {
         private readonly IEQEquipmentRepository _eqEquipmentRepository;
 

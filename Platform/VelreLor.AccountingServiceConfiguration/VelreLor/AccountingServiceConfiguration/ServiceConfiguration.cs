@@ -45,6 +45,15 @@ namespace VelreLor.AccountingServiceConfiguration
             { "23", new[] { "JCM_MASTER_CATEGORY_CUSTOM", "CUJOB", "CUEXTRA", "CUPHASE", "CUCAT" } },
         };
 
+        /// <summary>The field report tables (PJF_FIELDREPORTS_*) the field report logging services audit, by the kind their class names.</summary>
+        public static readonly Dictionary<string, string> FieldReportAuditTables = new Dictionary<string, string>
+        {
+            { "Equipment", "EQUIPMENT" }, { "Event", "EVENT" }, { "Extra", "EXTRA" }, { "FieldReport", "FIELD_REPORT" },
+            { "JournalEntry", "JOURNAL_ENTRY" }, { "Labor", "LABOR" }, { "Material", "MATERIAL" }, { "PayrollTime", "PAYROLL_TIME" },
+            { "Subcontractor", "SUBCONTRACTOR" }, { "SubcontractorHrsWorked", "SUBCONTRACTOR_HRS_WORKED" }, { "Visitor", "VISITOR" },
+            { "WeatherSiteConditions", "FR_WEATHER_SITE_CONDITIONS" }, { "WorkActivities", "WORK_ACTIVITIES" },
+        };
+
         /// <summary>Registers every service, validator, mapper and repository (once per container).</summary>
         public static void AccountingServices(IUnityContainer container)
         {
@@ -213,6 +222,15 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IAttachmentSQLService, AttachmentSQLService>(new InjectionConstructor(new ResolvedParameter<IUnityContainer>(), false));
             container.RegisterType<IPJSectionedNumberService, PJSectionedNumberService>(new InjectionConstructor(12));
             container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.INamedFileHelper, NamedFileHelper>();
+            foreach (Type logging in typeof(PJFRFieldReportFullService).Assembly.GetTypes().Where(t => t.Namespace == "VelreLor.AccountingServices.Services.PJ.Logging" && !t.IsAbstract && t.Name.StartsWith("PJFR", StringComparison.Ordinal)))
+            {
+                string table = "PJF_FIELDREPORTS_" + FieldReportAuditTables[logging.Name.Substring(4, logging.Name.Length - 4 - "LoggingService".Length)];
+                container.RegisterType(logging.GetInterfaces().First(i => i.Name.StartsWith("ILoggingService", StringComparison.Ordinal)), logging, new InjectionConstructor(
+                    new ResolvedParameter<AccountingServices.Interfaces.Services.Common.IMasterSQLMetaDataService>(), new AcctgInfrastructure.Repositories.AuditSetupRepository(table)));
+            }
+
+            container.RegisterType<AccountingServices.Interfaces.Service.EQ.Validator.IEQEquipmentServiceValidator, AccountingServices.Services.EQ.Validator.EQEquipmentServiceValidator>(new InjectionConstructor(
+                new ResolvedParameter<IEQEquipmentRepository>(), new ResolvedParameter<AccountingServices.Interfaces.Service.Common.MetaData.IMetaDataService>("EQEquipmentMetaDataService")));
             container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.Factory.IJCPostingServiceFactory, Sage.Business.ELNETIA.JobCost.JCPostingServiceFactory>();
         }
 
