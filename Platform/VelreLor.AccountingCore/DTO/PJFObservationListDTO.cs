@@ -21,9 +21,9 @@ namespace VelreLor.AccountingCore.DTO
         public int Take { get; set; }
 
         /// <summary>
-        /// Gets or sets the field to sort by.
+        /// Gets or sets the field to sort by (the field report index when none is given).
         /// </summary>
-        public string SortField { get; set; }
+        public string SortField { get; set; } = "Field_Report_Index";
 
         /// <summary>
         /// Gets or sets the direction to sort in.

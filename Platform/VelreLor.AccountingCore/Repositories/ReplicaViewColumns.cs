@@ -14,6 +14,9 @@ namespace VelreLor.AccountingCore.Repositories
     /// </summary>
     public static class ReplicaViewColumns
     {
+        // The replica's own row version column, which no store column holds.
+        private const string RowVersion = "Row_Version";
+
         private static List<ColumnMap> _maps;
 
         /// <summary>
@@ -38,6 +41,11 @@ namespace VelreLor.AccountingCore.Repositories
                 {
                     view.Columns.Add(column.Value, ColumnMap.MemberType(map.EntityType, column.Value));
                 }
+            }
+
+            if (map.EntityType.GetProperty(RowVersion) != null && !view.Columns.Contains(RowVersion))
+            {
+                view.Columns.Add(RowVersion, typeof(string));
             }
 
             return view;

@@ -14,8 +14,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(ABContact), "ABM_MASTER_CONTACT")
-            .Key("CTID", "Contact_ID")
-            .Column("CTID", "PrimaryKey.Contact_ID")
+            .Key("CTID", "PrimaryKey.Contact_ID")
+            .Column("CTID", "Contact_ID")
             .Column("CTNAME", "Contact_name")
             .Column("CTTYPE", "Type");
 

@@ -13,8 +13,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PJJobDropdown), "PJM_MASTER_JOB")
-            .Key("JID", "JobIndex")
-            .Column("JID", "PrimaryKey.JobIndex");
+            .Key("JID", "PrimaryKey.JobIndex")
+            .Column("JID", "JobIndex");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public PJJobDropdownRepository(IVirtualDataFolder dataFolder)

@@ -12,8 +12,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PJJobJCLId), "PJM_MASTER_JOB")
-            .Key("JID", "Job_Index")
-            .Column("JID", "PrimaryKey.Job_Index")
+            .Key("JID", "PrimaryKey.Job_Index")
+            .Column("JID", "Job_Index")
             .Column("JNUM", "Job")
             .Column("JCNTLST", "Master_Job_Contact_List");
 

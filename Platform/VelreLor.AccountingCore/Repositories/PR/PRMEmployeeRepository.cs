@@ -13,8 +13,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PRMEmployee), "PRM_MASTER_EMPLOYEE")
-            .Key("EMPID", "Employee")
-            .Column("EMPID", "PrimaryKey")
+            .Key("EMPID", "PrimaryKey")
+            .Column("EMPID", "Employee")
             .Column("ENAME", "Employee_Name")
             .Column("ETERM", "Termination_Date")
             .Column("EREHIRE", "Rehire_Date");

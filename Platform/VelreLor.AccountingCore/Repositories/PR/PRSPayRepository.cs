@@ -13,8 +13,8 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(PRSPay), "PRS_SYSTEM_PAY")
-            .Key("PPAYID", "Pay_ID")
-            .Column("PPAYID", "PrimaryKey.Pay_ID")
+            .Key("PPAYID", "PrimaryKey.Pay_ID")
+            .Column("PPAYID", "Pay_ID")
             .Column("PDESC", "Description")
             .Column("PCAT", "JC_Category")
             .Column("PTYPE", "Pay_Type")

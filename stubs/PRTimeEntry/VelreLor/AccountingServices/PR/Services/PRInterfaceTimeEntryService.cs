@@ -79,7 +79,7 @@ namespace VelreLor.AccountingServices.PR.Services
             {
                 errors.Add("Employee " + transaction.Employee + " is not in payroll.");
             }
-            else if (!employee.IsNull("ETERM") && (employee.IsNull("EREHIRE") || (DateTime)employee["EREHIRE"] < (DateTime)employee["ETERM"]))
+            else if (!employee.IsNull("ETERM") && (DateTime)employee["ETERM"] > DateTime.MinValue && (employee.IsNull("EREHIRE") || (DateTime)employee["EREHIRE"] < (DateTime)employee["ETERM"]))
             {
                 errors.Add("Employee " + transaction.Employee + " is terminated.");
             }
