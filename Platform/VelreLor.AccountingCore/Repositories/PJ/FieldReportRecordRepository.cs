@@ -107,8 +107,10 @@ namespace VelreLor.AccountingCore.Repositories
             return entity;
         }
 
+        // The write's stamps; a text left unset is written blank, as the data files hold no empty texts.
         private static void Stamp(TEntity entity)
         {
+            Defaults.Initialize(entity);
             DateTime now = DateTime.Now;
             if (typeof(TEntity).GetProperty("Operator_Stamp") != null)
             {
