@@ -107,10 +107,18 @@ namespace VelreLor.AccountingCore.Repositories
             return entity;
         }
 
-        // The write's stamps; a text left unset is written blank, as the data files hold no empty texts.
-        private static void Stamp(TEntity entity)
+        // The write's stamps; a text column left unset is written blank, as the data files hold no empty texts.
+        private void Stamp(TEntity entity)
         {
-            Defaults.Initialize(entity);
+            foreach (System.Data.DataColumn column in Table.Columns().Where(c => c.DataType == typeof(string)))
+            {
+                string member = Map.Columns.Where(c => c.Key == column.ColumnName).Select(c => c.Value).FirstOrDefault();
+                if (member != null && member.IndexOf('.') < 0 && ColumnMap.MemberType(typeof(TEntity), member) == typeof(string) && ColumnMap.GetMember(entity, member) == null)
+                {
+                    ColumnMap.SetMember(entity, member, string.Empty);
+                }
+            }
+
             DateTime now = DateTime.Now;
             if (typeof(TEntity).GetProperty("Operator_Stamp") != null)
             {

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Sage.Logging;
+using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Models;
+using VelreLor.AccountingServices.Interfaces.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
+using VelreLor.WeatherService.Entities.DTOs;
+using Xunit;
+
+namespace Tests014.FieldReports
+{
+    /// <summary>
+    /// The field report jobs of part 014 through the container (one class: the tests share the logon session).
+    /// </summary>
+    public class FieldReportTests
+    {
+        private static PJFREquipmentFull AddEquipment(FieldReportCompany company, double fieldReportIndex, PJFRFieldReportParentContext parent = null)
+        {
+            return company.Get<IPJFREquipmentFullService>().Save(new PJFREquipmentSave
+            {
+                Equipment = new PJFREquipment { Equipment = "EX1", Description = "Excavator", Active_Hours = 6, Ownership_or_Rental = "Owned" },
+                FieldReportParentContext = parent ?? company.Parent(fieldReportIndex),
+            }, true);
+        }
+
+        private static PJFRPayrollTimeFull AddPayrollTime(FieldReportCompany company, double fieldReportIndex, string employee)
+        {
+            return company.Get<IPJFRPayrollTimeFullService>().Save(new PJFRPayrollTimeFull
+            {
+                PayrollTime = new PJFRPayrollTime { PR_Employee_ID = employee, Payroll_Pay_ID = "REG", Units_of_Work = 8, Cost_Code = "01-100", Payroll_Date = new DateTime(2026, 12, 1) },
+                Employee = new PRMEmployee { Employee = employee },
+                FieldReportParentContext = company.Parent(fieldReportIndex),
+            }, true);
+        }
+
+        private static void AddWorkActivity(FieldReportCompany company, double fieldReportIndex, double percentComplete)
+        {
+            company.Get<IPJFRWorkActivitiesFullService>().Save(new PJFRWorkActivitiesSave
+            {
+                Entity = new PJFRWorkActivities { Description = "Footings", Extra = string.Empty, Cost_Code = "01-100", Percent_Complete = percentComplete },
+                FieldReportParentContext = company.Parent(fieldReportIndex),
+            }, true);
+        }
+
+        private static JCBatch Finalize(FieldReportCompany company, double fieldReportIndex)
+        {
+            return company.Get<IPJFRFieldReportFullService>().Finalize(new PJFFinalizeRequestDTO { Index = fieldReportIndex, DateTimeStamp = company.Parent(fieldReportIndex).DateTimeStamp });
+        }
+
+        [Fact]
+        public void Field_report_header_is_added_read_listed_by_job_and_removed()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                var service = company.Get<IPJFRFieldReportFullService>();
+                PJFRFieldReportFull added = company.AddFieldReport("Day one");
+                company.AddFieldReport("Day two");
+
+                PJFRFieldReportFull read = service.Get(added.FieldReport.Field_Report_Index);
+                Assert.Equal("Day one", read.FieldReport.Description);
+                Assert.Equal("alice", read.FieldReport.Created_By);
+                Assert.Equal("Main Street", read.Job.Description);
+                Assert.Equal(new[] { "Day one", "Day two" }, service.GetListByJob("100", null).Select(r => r.FieldReport.Description));
+
+                service.Remove(read);
+                Assert.Equal(new[] { "Day two" }, service.GetList(null).Select(r => r.FieldReport.Description));
+            }
+        }
+
+        [Fact]
+        public void Finalize_posts_the_changed_percent_complete_to_JC_and_refuses_unsent_payroll_time()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double withPayroll = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                AddPayrollTime(company, withPayroll, "E1");
+                var refused = Assert.Throws<ServiceValidationException>(() => Finalize(company, withPayroll));
+                Assert.Contains("payroll", refused.Message, StringComparison.OrdinalIgnoreCase);
+                Assert.False(company.Parent(withPayroll).Finalized);
+
+                double frid = company.AddFieldReport("Day two").FieldReport.Field_Report_Index;
+                AddWorkActivity(company, frid, 40);
+                JCBatch batch = Finalize(company, frid);
+
+                Assert.True(company.Parent(frid).Finalized);
+                Assert.Equal(40.0, batch.Amount);
+                JCPostResponseDTO posted = company.Get<IPJFRWorkActivitiesTransactionService>().PostBatch(batch, company.Get<VelreLor.AccountingCore.Interfaces.ServiceInterfaces.Factory.IJCPostingServiceFactory>());
+                Assert.Equal("Success", posted.PostStatus.ToString());
+                Assert.True(File.Exists(posted.JournalPath));
+            }
+        }
+
+        [Fact]
+        public void Finalize_is_refused_without_the_finalize_task()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                company.Security("MP > Field Reports");
+
+                Assert.ThrowsAny<Exception>(() => Finalize(company, frid));
+                Assert.False(company.Parent(frid).Finalized);
+            }
+        }
+
+        [Fact]
+        public void Observation_is_saved_listed_counted_and_removed_with_the_entire_report()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                PJFREquipmentFull saved = AddEquipment(company, frid);
+
+                PJFObservationList<PJFREquipmentFull> list = company.Get<IPJFREquipmentFullService>().GetListByFieldReport(new PJFObservationListDTO { frid = frid, SortField = "Equipment" });
+                Assert.Equal(1, list.TotalRowCount);
+                Assert.Equal("Excavator", list.List.Single().Equipment.Description);
+                Assert.Equal(saved.Equipment.Equipment_Index, company.Get<IPJFRFieldReportMasterService>().GetEquipmentObservations(frid).List.Single().Equipment.Equipment_Index);
+                Assert.Equal(1, company.Get<IPJFRObservationCountService>().GetEquipmentObservationCount(frid).Count);
+
+                company.Get<IPJFRFieldReportMasterService>().RemoveEntireFieldReport(new PJFObservationDeleteDTO { ObservationIndex = frid, FieldReportDateTimeStamp = company.Parent(frid).DateTimeStamp });
+                Assert.Empty(company.Rows("PJF_FIELDREPORTS_EQUIPMENT"));
+                Assert.Empty(company.Rows("PJF_FIELDREPORTS_FIELD_REPORT"));
+            }
+        }
+
+        [Fact]
+        public void An_observation_saved_against_a_stale_field_report_stamp_is_refused()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                PJFRFieldReportParentContext stale = company.Parent(frid);
+                stale.DateTimeStamp = stale.DateTimeStamp.AddMinutes(-5);
+
+                Assert.Throws<ServiceValidationException>(() => AddEquipment(company, frid, stale));
+                Assert.Empty(company.Rows("PJF_FIELDREPORTS_EQUIPMENT"));
+            }
+        }
+
+        [Fact]
+        public void A_finalized_report_refuses_new_observations_from_the_mobile_client_and_audits_the_others()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                Finalize(company, frid);
+                var refused = Assert.Throws<ServiceValidationException>(() => AddEquipment(company, frid));
+                Assert.Contains("Finalized", refused.Message);
+
+                company.Get<IPJFREquipmentFullService>().Save(new PJFREquipmentSave
+                {
+                    Equipment = new PJFREquipment { Equipment = "EX1", Description = "Excavator" },
+                    FieldReportParentContext = company.Parent(frid),
+                });
+
+                string log = File.ReadAllText(LogEntry.GetLogFilePath(company.Folder));
+                Assert.Contains("PJF_FIELDREPORTS_EQUIPMENT", log);
+            }
+        }
+
+        [Fact]
+        public void Payroll_time_is_sent_to_payroll_in_one_batch_and_refused_for_a_terminated_employee()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                AddPayrollTime(company, frid, "E1");
+                var send = company.Get<IPJFRSendToPayrollService>();
+                send.PreTransaction();
+
+                List<PJFRPayrollTimeFull> sent = send.SendToPayroll(frid, new DateTime(2026, 11, 30), new DateTime(2026, 12, 6)).ToList();
+
+                Assert.True(sent.Single().PayrollTime.Sent_to_Payroll);
+                Assert.Equal("000001", sent.Single().PayrollTime.App_of_Origin_Batch);
+                Assert.Equal("E1", company.Rows("PRT_NEW_TIME_ENTRY").Single()["EMPID"]);
+
+                double other = company.AddFieldReport("Day two").FieldReport.Field_Report_Index;
+                AddPayrollTime(company, other, "E1");
+                company.Get<VelreLor.AccountingCore.Interfaces.IPRMEmployeeRepository>().Update(new PRMEmployee { Employee = "E1", Employee_Name = "Pat Doe", Termination_Date = new DateTime(2026, 11, 1) });
+                Assert.Throws<ValidationException>(() => send.SendToPayroll(other, null, new DateTime(2026, 12, 6)));
+                Assert.False(company.Get<IPJFRPayrollTimeFullService>().GetListByFieldReport(new PJFObservationListDTO { frid = other }).List.Single().PayrollTime.Sent_to_Payroll);
+            }
+        }
+
+        [Fact]
+        public void Weather_is_prefilled_from_the_zip_codes_latest_reading_once_the_disclaimer_is_accepted()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                var weather = company.Get<IPJFRWeatherObservationWeatherDataService>();
+                var request = new WeatherRequestByZipDTO { Zipcode = "29401" };
+                Assert.Throws<ValidationException>(() => weather.GetPrefillWeatherDataByZipCode(request));
+
+                var readings = new DataSet("Readings");
+                DataTable reading = readings.Tables.Add("Reading");
+                foreach (string column in new[] { "ZIPCODE", "CITYNAME", "STATE", "READINGTIME", "WEATHER", "TEMPERATURE_F", "PRECIPITATION_IN" })
+                {
+                    reading.Columns.Add(column);
+                }
+
+                reading.Rows.Add("29401", "Charleston", "SC", "2026-01-05T07:00:00", "Rain", "48", "0.10");
+                reading.Rows.Add("29401", "Charleston", "SC", "2026-01-05T13:00:00", "Overcast", "55", "0.05");
+                Directory.CreateDirectory(Path.Combine(company.Folder, "Weather"));
+                readings.WriteXml(Path.Combine(company.Folder, "Weather", "readings.xml"));
+                Directory.CreateDirectory(Path.Combine(company.Folder, "Mobile"));
+                File.WriteAllText(Path.Combine(company.Folder, "Mobile", "weatherdisclaimer.xml"),
+                    "<Disclaimers><WeatherDisclaimer><USERNAME>alice</USERNAME><ACCEPTED>true</ACCEPTED></WeatherDisclaimer></Disclaimers>");
+
+                PJFRWeatherObservationPrefillWeatherDataDTO prefill = weather.GetPrefillWeatherDataByZipCode(request);
+
+                Assert.Equal("Overcast", prefill.WeatherSiteConditions.FR_Weather);
+                Assert.Equal(55.0, prefill.WeatherSiteConditions.Temperature);
+                Assert.Equal(0.15, prefill.WeatherSiteConditions.Precipitation);
+                Assert.Equal("Charleston", prefill.City);
+            }
+        }
+    }
+}
