@@ -69,32 +69,32 @@ namespace Start
                 result = method.Invoke(service, values);
                 if (result is Task)
                 {
-                    try { ((Task)result).GetAwaiter().GetResult(); } catch (Exception ex) when (Environment.GetEnvironmentVariable("API_TRACE") != null) { Console.Error.WriteLine(ex); throw; }
+                    ((Task)result).GetAwaiter().GetResult();
                     PropertyInfo taskResult = result.GetType().GetProperty("Result");
                     result = method.ReturnType.IsGenericType ? taskResult.GetValue(result, null) : null;
                 }
             }
             catch (TargetInvocationException e)
             {
-                if (Environment.GetEnvironmentVariable("API_TRACE") != null) Console.Error.WriteLine(e.InnerException);
                 throw e.InnerException;
             }
 
             // A method with ref or out arguments gives them beside its result.
+            var settings = new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Converters = { new Newtonsoft.Json.Converters.StringEnumConverter() } };
             ParameterInfo[] byRef = method.GetParameters().Where(p => p.ParameterType.IsByRef).ToArray();
             if (byRef.Length > 0)
             {
-                var all = new JObject { ["Result"] = result == null ? JValue.CreateNull() : JToken.FromObject(result) };
+                var all = new JObject { ["Result"] = result == null ? JValue.CreateNull() : JToken.FromObject(result, JsonSerializer.Create(settings)) };
                 foreach (ParameterInfo parameter in byRef)
                 {
                     object value = values[parameter.Position];
-                    all[parameter.Name] = value == null ? JValue.CreateNull() : JToken.FromObject(value);
+                    all[parameter.Name] = value == null ? JValue.CreateNull() : JToken.FromObject(value, JsonSerializer.Create(settings));
                 }
 
                 result = all;
             }
 
-            Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore, Converters = { new Newtonsoft.Json.Converters.StringEnumConverter() } }));
+            Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, settings));
             return 0;
         }
 
