@@ -21,9 +21,9 @@ namespace VelreLor.AccountingCore.DTO
         public SortDirection SortDirection { get; set; }
 
         /// <summary>
-        /// Gets or sets the sort field.
+        /// Gets or sets the sort field (the view's row id, the order the rows were added in, when none is given).
         /// </summary>
-        public string SortField { get; set; }
+        public string SortField { get; set; } = "_Id";
 
         /// <summary>
         /// Gets or sets the take.

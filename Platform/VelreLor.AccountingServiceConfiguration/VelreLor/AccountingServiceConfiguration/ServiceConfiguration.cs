@@ -222,6 +222,8 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterType<IAttachmentSQLService, AttachmentSQLService>(new InjectionConstructor(new ResolvedParameter<IUnityContainer>(), false));
             container.RegisterType<IPJSectionedNumberService, PJSectionedNumberService>(new InjectionConstructor(12));
             container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.INamedFileHelper, NamedFileHelper>();
+            container.RegisterType(typeof(AccountingServices.Interfaces.Validator.IPJFRObservationSQLServiceValidator<>), typeof(AccountingServices.Validator.PJFRObservationSQLServiceValidator<>));
+            container.RegisterType(typeof(AccountingServices.Interfaces.Validator.IPJFRObservationPrefillSQLServiceValidator<>), typeof(AccountingServices.Validator.PJFRObservationPrefillSQLServiceValidator<>));
             foreach (Type logging in typeof(PJFRFieldReportFullService).Assembly.GetTypes().Where(t => t.Namespace == "VelreLor.AccountingServices.Services.PJ.Logging" && !t.IsAbstract && t.Name.StartsWith("PJFR", StringComparison.Ordinal)))
             {
                 string table = "PJF_FIELDREPORTS_" + FieldReportAuditTables[logging.Name.Substring(4, logging.Name.Length - 4 - "LoggingService".Length)];
