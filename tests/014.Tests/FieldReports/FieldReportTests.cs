@@ -8,6 +8,7 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
 using VelreLor.WeatherService.Entities.DTOs;
@@ -218,6 +219,42 @@ namespace Tests014.FieldReports
                 Assert.Equal(55.0, prefill.WeatherSiteConditions.Temperature);
                 Assert.Equal(0.15, prefill.WeatherSiteConditions.Precipitation);
                 Assert.Equal("Charleston", prefill.City);
+            }
+        }
+
+        [Fact]
+        public void Field_report_queries_find_the_previous_report_and_count_those_with_unsent_payroll_time()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double first = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                AddPayrollTime(company, first, "E1");
+                PJFRFieldReportFull second = company.Get<IPJFRFieldReportFullService>().Save(
+                    new PJFRFieldReportSave { FieldReport = new PJFRFieldReport { Job = "100", Description = "Day two", Date = new DateTime(2026, 12, 2), FR_Type = "Daily" } }, true);
+                var queries = company.Get<IPJFieldReportSQLService>();
+
+                Assert.Equal(first, queries.GetPreviousFieldReport(second.FieldReport.Field_Report_Index).Field_Report_Index);
+                Assert.Null(queries.GetPreviousFieldReport(first));
+                Assert.Equal(1, queries.GetUnsentToPayrollFieldReportCount("100"));
+                Assert.Equal("Pat Doe", company.Get<IPJFRPayrollSQLService>().GetList(new PJFRObservationListDTO { FRID = first, SortField = "Payroll_Index" }).list.Single().Employee_Name);
+            }
+        }
+
+        [Fact]
+        public void Work_activities_are_prefilled_from_the_previous_report()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double first = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                AddWorkActivity(company, first, 40);
+                double second = company.Get<IPJFRFieldReportFullService>().Save(
+                    new PJFRFieldReportSave { FieldReport = new PJFRFieldReport { Job = "100", Description = "Day two", Date = new DateTime(2026, 12, 2), FR_Type = "Daily" } }, true).FieldReport.Field_Report_Index;
+
+                company.Get<IPJFRWorkActivitiesPrefillService>().SavePrefillPrevious((int)second, null);
+
+                PJFRWorkActivitiesFull prefilled = company.Get<IPJFRWorkActivitiesFullService>().GetListByFieldReport(new PJFObservationListDTO { frid = second }).List.Single();
+                Assert.Equal("Footings", prefilled.Entity.Description);
+                Assert.Equal("01-100", prefilled.Entity.Cost_Code);
             }
         }
     }
