@@ -18,7 +18,7 @@ namespace VelreLor.AccountingCore.Entities
         public string FR_Sub_Class { get; set; }
 
         /// <summary>Gets or sets the head count.</summary>
-        public string Head_Count { get; set; }
+        public ushort Head_Count { get; set; }
 
         /// <summary>Gets or sets the hours worked.</summary>
         public double Hours_Worked { get; set; }
