@@ -98,15 +98,20 @@ namespace Tests014.FieldReports
         }
 
         [Fact]
-        public void Finalize_is_refused_without_the_finalize_task()
+        public void Finalize_needs_the_finalize_task_when_security_is_in_force()
         {
             using (var company = new FieldReportCompany())
             {
                 double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
                 company.Security("MP > Field Reports");
 
-                Assert.ThrowsAny<Exception>(() => Finalize(company, frid));
+                var refused = Assert.Throws<ServiceValidationException>(() => Finalize(company, frid));
+                Assert.Equal(new[] { "MP > Finalize Field Reports" }, (string[])refused.ErrorInfo["UserAuthTasks"]);
                 Assert.False(company.Parent(frid).Finalized);
+
+                company.Security("MP > Field Reports", "MP > Finalize Field Reports");
+                Finalize(company, frid);
+                Assert.True(company.Parent(frid).Finalized);
             }
         }
 
