@@ -44,6 +44,8 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterInstance<IDictionary<string, bool>>(modules);
             container.RegisterInstance<ISQLConnection>(new SQLConnection(session.CompanyDataFolder));
             container.RegisterInstance<IServer>(new Server());
+            container.RegisterType<WeatherService.Interfaces.Services.IWeatherService, WeatherService.Services.WeatherService>();
+            container.RegisterType<AccountingServices.PR.Interfaces.Services.IPRInterfaceTimeEntryService, AccountingServices.PR.Services.PRInterfaceTimeEntryService>();
             ServiceConfiguration.AccountingServices(container);
             return container;
         }
