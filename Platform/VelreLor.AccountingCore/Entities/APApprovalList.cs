@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class APApprovalList
     {
+
+        /// <summary>Gets or sets the approval id.</summary>
+        public string ApprovalID { get; set; }
+
+        /// <summary>Gets or sets the approvalidname.</summary>
+        public string ApprovalIDName { get; set; }
     }
 }

@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class ARCustomerList
     {
+
+        /// <summary>Gets or sets the customer.</summary>
+        public string Customer { get; set; }
+
+        /// <summary>Gets or sets the name.</summary>
+        public string Name { get; set; }
     }
 }

@@ -13,5 +13,11 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the valid ap bank account.</summary>
         public bool ValidAPBankAccount { get; set; }
+
+        /// <summary>Gets or sets the bank account.</summary>
+        public string BankAccount { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
     }
 }

@@ -18,6 +18,19 @@ namespace VelreLor.AccountingCore.Entities
         public EditedState EditedState { get; set; }
 
         /// <summary>
+        /// Raised when a field's value has changed (a setup page passes on its field's change).
+        /// </summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raises <see cref="PropertyChanged"/> for the named field.
+        /// </summary>
+        public void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
         /// One custom field: its definition and its current value.
         /// </summary>
         public class CustomFieldData

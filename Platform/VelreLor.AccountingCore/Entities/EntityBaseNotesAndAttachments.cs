@@ -8,5 +8,8 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the notes of the record.</summary>
         public string Notes { get; set; }
+
+        /// <summary>The record's attachments (links to files).</summary>
+        public System.Collections.ArrayList Links { get; set; } = new System.Collections.ArrayList();
     }
 }

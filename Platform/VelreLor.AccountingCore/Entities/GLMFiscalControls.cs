@@ -11,5 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class GLMFiscalControls
     {
+        /// <summary>True when the ledger checks accounts against their control account types.</summary>
+        public bool Use_Control_Acct_Types { get; set; }
     }
 }

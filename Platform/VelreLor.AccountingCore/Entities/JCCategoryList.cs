@@ -13,5 +13,8 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Gets or sets the description.</summary>
         public string Description { get; set; }
+
+        /// <summary>Gets or sets the category.</summary>
+        public string Category { get; set; }
     }
 }

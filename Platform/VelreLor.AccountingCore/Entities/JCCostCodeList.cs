@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// The JC Cost Code List record, with the fields the services use.
     /// </summary>
-    public class JCCostCodeList
+    public class JCCostCodeList : EntityBase<JCJobCostCodeKey>
     {
         /// <summary>Gets or sets the cost code.</summary>
         public string CostCode { get; set; }

@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// The JC Extra List record, with the fields the services use.
     /// </summary>
-    public class JCExtraList
+    public class JCExtraList : EntityBase<JCJobExtraKey>
     {
         /// <summary>Gets or sets the job.</summary>
         public string Job { get; set; }

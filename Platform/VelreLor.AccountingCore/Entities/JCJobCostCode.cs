@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// The JC Job Cost Code record, with the fields the services use.
     /// </summary>
-    public class JCJobCostCode : EntityBase<JCJobCostCodeKey>
+    public class JCJobCostCode : EntityBaseNotesAndAttachments<JCJobCostCodeKey>
     {
         /// <summary>Gets or sets the accumulate as.</summary>
         public short AccumulateAs { get; set; }
@@ -61,5 +61,104 @@ namespace VelreLor.AccountingCore.Entities
 
         /// <summary>Gets or sets the use empl work state local.</summary>
         public bool UseEmplWorkStateLocal { get; set; }
+
+        /// <summary>Gets or sets the cost at comp.</summary>
+        public double CostAtComp { get; set; }
+
+        /// <summary>Gets or sets the cost to comp.</summary>
+        public double CostToComp { get; set; }
+
+        /// <summary>Gets or sets the custom total1 total.</summary>
+        public double CustomTotal1Total { get; set; }
+
+        /// <summary>Gets or sets the custom total2 total.</summary>
+        public double CustomTotal2Total { get; set; }
+
+        /// <summary>Gets or sets the custom total3 total.</summary>
+        public double CustomTotal3Total { get; set; }
+
+        /// <summary>Gets or sets the custom total4 total.</summary>
+        public double CustomTotal4Total { get; set; }
+
+        /// <summary>Gets or sets the custom total5 total.</summary>
+        public double CustomTotal5Total { get; set; }
+
+        /// <summary>Gets or sets the custom total6 total.</summary>
+        public double CustomTotal6Total { get; set; }
+
+        /// <summary>Gets or sets the jtdequipment dollars pd.</summary>
+        public double JTDEquipmentDollarsPd { get; set; }
+
+        /// <summary>Gets or sets the jtdlabor dollars paid.</summary>
+        public double JTDLaborDollarsPaid { get; set; }
+
+        /// <summary>Gets or sets the jtdmat dollars paid.</summary>
+        public double JTDMatDollarsPaid { get; set; }
+
+        /// <summary>Gets or sets the jtdother dollars paid.</summary>
+        public double JTDOtherDollarsPaid { get; set; }
+
+        /// <summary>Gets or sets the jtdoverhead dollars paid.</summary>
+        public double JTDOverheadDollarsPaid { get; set; }
+
+        /// <summary>Gets or sets the jtdretainage held.</summary>
+        public double JTDRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the jtdsub dollars paid.</summary>
+        public double JTDSubDollarsPaid { get; set; }
+
+        /// <summary>Gets or sets the lmretainage held.</summary>
+        public double LMRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the lmwork billed.</summary>
+        public double LMWorkBilled { get; set; }
+
+        /// <summary>Gets or sets the lab hrs to comp.</summary>
+        public double LabHrsToComp { get; set; }
+
+        /// <summary>Gets or sets the mtdretainage held.</summary>
+        public double MTDRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the mtdwork billed.</summary>
+        public double MTDWorkBilled { get; set; }
+
+        /// <summary>Gets or sets the msc ccamt5.</summary>
+        public double MscCCAmt5 { get; set; }
+
+        /// <summary>Gets or sets the msc ccamt6.</summary>
+        public double MscCCAmt6 { get; set; }
+
+        /// <summary>Gets or sets the msc cat amt1.</summary>
+        public double MscCatAmt1 { get; set; }
+
+        /// <summary>Gets or sets the msc cat amt2.</summary>
+        public double MscCatAmt2 { get; set; }
+
+        /// <summary>Gets or sets the msc cat amt3.</summary>
+        public double MscCatAmt3 { get; set; }
+
+        /// <summary>Gets or sets the msc cat amt4.</summary>
+        public double MscCatAmt4 { get; set; }
+
+        /// <summary>Gets or sets the nmretainage held.</summary>
+        public double NMRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the nmwork billed.</summary>
+        public double NMWorkBilled { get; set; }
+
+        /// <summary>Gets or sets the qtdretainage held.</summary>
+        public double QTDRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the qtdwork billed.</summary>
+        public double QTDWorkBilled { get; set; }
+
+        /// <summary>Gets or sets the stored material.</summary>
+        public double StoredMaterial { get; set; }
+
+        /// <summary>Gets or sets the ytdretainage held.</summary>
+        public double YTDRetainageHeld { get; set; }
+
+        /// <summary>Gets or sets the ytdwork billed.</summary>
+        public double YTDWorkBilled { get; set; }
     }
 }

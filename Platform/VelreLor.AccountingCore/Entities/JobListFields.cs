@@ -9,7 +9,7 @@ namespace VelreLor.AccountingCore.Entities
     /// <summary>
     /// The Job List Fields record, with the fields the services use.
     /// </summary>
-    public class JobListFields
+    public class JobListFields : EntityBase<string>
     {
         /// <summary>Gets or sets the description.</summary>
         public string Description { get; set; }

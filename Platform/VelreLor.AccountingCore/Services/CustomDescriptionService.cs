@@ -56,6 +56,22 @@ namespace VelreLor.AccountingCore.Services
             };
         }
 
+        /// <inheritdoc/>
+        public Task<Tuple<bool, string>> IsValidEntryAsync(int fieldCode, int segment, string value, int maxLength)
+        {
+            return Task.Run(() =>
+            {
+                int length = GetFieldLength(fieldCode);
+                int limit = length > 0 ? length : maxLength;
+                if (string.IsNullOrWhiteSpace(value))
+                {
+                    return Tuple.Create(false, "An entry is required.");
+                }
+
+                return value.Length <= limit ? Tuple.Create(true, string.Empty) : Tuple.Create(false, string.Format("The entry is longer than {0} characters.", limit));
+            });
+        }
+
         /// <summary>The field code's custom list and its default value.</summary>
         public Tuple<string, IEnumerable<string>> GetCustomListWithDefault(int fieldCode)
         {

@@ -19,5 +19,9 @@ namespace VelreLor.AccountingServices.GL.Model
         Cash = 5,
         [Description("Other Control Account")]
         Other = 6,
+        /// <summary>The job cost control account, as the JC setup windows name it.</summary>
+        JC = JobCost,
+        /// <summary>The job cost (expense) control account, as the JC setup windows name it.</summary>
+        Expense = JobCost
     }
 }

@@ -12,6 +12,12 @@ namespace VelreLor.AccountingServices.GL.Model
         [Description("Warning Message")]
         WarningMessage = 2,
         [Description("Error Message")]
-        ErrorMessage = 3
+        ErrorMessage = 3,
+        /// <summary>No warning message, as the JC setup windows name it.</summary>
+        DoNotWarn = NoWarningMessage,
+        /// <summary>A warning message, as the JC setup windows name it.</summary>
+        Warn = WarningMessage,
+        /// <summary>An error message, as the JC setup windows name it.</summary>
+        Error = ErrorMessage
     }
 }

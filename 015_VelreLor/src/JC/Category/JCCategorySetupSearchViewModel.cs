@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AcctgInfrastructure.ViewModel;
-using VelreLor.JCSetup.Helpers;
 using VelreLor.JCSetup.Properties;
 using VelreLor.SetupInfrastructure.Setup.ViewModel;
 using System.Threading.Tasks;

@@ -10,14 +10,13 @@ using System.Windows.Baml2006;
 using System.Windows.Interop;
 using System.Windows.Markup;
 using System.Xaml;
-using Microsoft.Practices.Unity;
+using Unity;
 using Sage.Business.Security;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingUI.Interfaces;
 using VelreLor.DatabaseConnection.Pervasive;
 using VelreLor.SetupInfrastructure.Setup;
-using VelreLor.SetupInfrastructure.ViewModel;
 using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Transactional;
 

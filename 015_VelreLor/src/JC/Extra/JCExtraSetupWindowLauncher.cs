@@ -8,7 +8,7 @@ using System.Resources;
 using System.Windows.Baml2006;
 using System.Windows.Interop;
 using System.Xaml;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 using VelreLor.AccountingServiceConfiguration;

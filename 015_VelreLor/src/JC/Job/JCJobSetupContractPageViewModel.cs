@@ -8,7 +8,6 @@ using VelreLor.Accounting;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingUI;
-using VelreLor.DatabaseConnections;
 using VelreLor.MvvmInfrastructure;
 using VelreLor.MvvmInfrastructure.Commands;
 using VelreLor.MvvmInfrastructure.Extensions;

@@ -4,7 +4,7 @@ using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using VelreLor.AccountingServices.Interfaces.Service.GL;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelreLor.JCSetup.Setup
 {

@@ -60,13 +60,13 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the application status service.</summary>
-        public static void ApplicationStatusService(IUnityContainer container)
+        public static void ApplicationStatusService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the AR service.</summary>
-        public static void ARService(IUnityContainer container)
+        public static void ARService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
@@ -84,25 +84,25 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the custom description service.</summary>
-        public static void CustomDescriptionService(IUnityContainer container)
+        public static void CustomDescriptionService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the JC extra setup service.</summary>
-        public static void ExtraService(IUnityContainer container)
+        public static void ExtraService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the thread-safe formatting service.</summary>
-        public static void FormattingThreadSafeService(IUnityContainer container)
+        public static void FormattingThreadSafeService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the GL service.</summary>
-        public static void GLService(IUnityContainer container)
+        public static void GLService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
@@ -114,13 +114,13 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the JC job setup service.</summary>
-        public static void JCJobService(IUnityContainer container)
+        public static void JCJobService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the JC master service.</summary>
-        public static void JCMasterService(IUnityContainer container)
+        public static void JCMasterService(this IUnityContainer container)
         {
             AccountingServices(container);
         }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using VelreLor.AccountingUI.CustomControls;
-using VelreLor.AccountingUI.UI;
 using VelreLor.JCSetup.Setup.QuickAdd.ViewModel;
 using VelreLor.JCSetup.Properties;
 

@@ -58,7 +58,16 @@ namespace VelreLor.Accounting.Domain
     public enum GLRetrievalMethod
     {
         /// <summary>Accounts are summarized by cost code.</summary>
-        SummarizingByCostCode = 0
+        SummarizingByCostCode = 0,
+
+        /// <summary>Accounts are the job master's accounts.</summary>
+        JobMasterAccount = 1,
+
+        /// <summary>Accounts take the job's GL prefix.</summary>
+        UsePrefix = 2,
+
+        /// <summary>Accounts come from the job master's account group.</summary>
+        JobMasterGroup = 3
     }
 
     /// <summary>

@@ -6,7 +6,7 @@ namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
     using System.Linq;
     using System.Threading.Tasks;
 
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using VelreLor.AccountingCore.Entities;
     using VelreLor.AccountingServices.Interfaces.Service.JC;

@@ -7,11 +7,8 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using VelreLor.AccountingCore;
 using VelreLor.AccountingCore.Entities;
-using VelreLor.AccountingServices.Interfaces.Service.EntityAttachment;
-using VelreLor.AccountingUI.UI;
 using VelreLor.MvvmInfrastructure.Commands;
 using VelreLor.MvvmInfrastructure.ViewModels;
-using VelreLor.SetupInfrastructure.Setup.Service;
 using VelreLor.JCSetup.Properties;
 
 namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
