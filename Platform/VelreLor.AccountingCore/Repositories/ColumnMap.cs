@@ -73,7 +73,12 @@ namespace VelreLor.AccountingCore.Repositories
             var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (KeyValuePair<string, string> column in _columns)
             {
-                values[column.Key] = GetMember(entity, column.Value);
+                // A column mapped twice (the key's member and the entity's own) keeps the value that is set.
+                object value = GetMember(entity, column.Value);
+                if (value != null || !values.ContainsKey(column.Key))
+                {
+                    values[column.Key] = value;
+                }
             }
 
             return values;
