@@ -196,9 +196,9 @@ namespace VelreLor.JC.Job
         {
             var pages = new List<ISetupPageViewModel>
             {
-                new JCJobSetupGeneralPageViewModel(this),
-                new JCJobSetupContractPageViewModel(this),
-                new JCJobSetupAPandGLPageViewModel(this),
+                new JCJobSetupGeneralPageViewModel(this) { Name = "General" },
+                new JCJobSetupContractPageViewModel(this) { Name = "Contract" },
+                new JCJobSetupAPandGLPageViewModel(this) { Name = "AP and GL" },
                 new JCJobSetupBillingInfoPageViewModel(this),
             };
             if (_jcMasterService.TrackingExtrasEnabled)

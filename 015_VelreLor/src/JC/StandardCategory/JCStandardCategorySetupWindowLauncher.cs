@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using VelreLor.AccountingUI.Interfaces;
+using VelreLor.JCSetup.Setup;
+
+namespace VelreLor.JC.StandardCategory
+{
+    /// <summary>
+    /// Opens the standard category setup window over the host's data files (any failure is shown in a message box).
+    /// </summary>
+    [CLSCompliant(false)]
+    public class JCStandardCategorySetupWindowLauncher : IJCStandardCategorySetupWindowLauncher
+    {
+        /// <inheritdoc/>
+        public void LaunchSetupWindow(int jcmFileNum, int apmFileNum, int armFileNum, int cmmFileNum, int eqsFileNum,
+            int prsFileNum, int prxFileNum, int txmFileNum, int glmFileNum, bool auditActive, bool usingJobRLS,
+            bool blankSecurityIDValid, IEndTaskNotifier endTaskNotifier)
+        {
+            try
+            {
+                var fileNums = new Dictionary<string, int>
+                {
+                    { "MASTER.JCM", jcmFileNum }, { "MASTER.APM", apmFileNum }, { "MASTER.ARM", armFileNum },
+                    { "MASTER.CMM", cmmFileNum }, { "SYSTEM.EQS", eqsFileNum }, { "SYSTEM.PRS", prsFileNum }, { "TAX.PRX", prxFileNum },
+                    { "MASTER.TXM", txmFileNum }, { "MASTER.GLM", glmFileNum },
+                };
+                var container = JCSetupWindowHost.CreateContainer(fileNums, auditActive, usingJobRLS, blankSecurityIDValid);
+                var viewModel = new JCStandardCategorySetupViewModel(container);
+                viewModel.InitializeModel();
+                JCSetupWindowHost.Show(viewModel, null, endTaskNotifier);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+    }
+}
