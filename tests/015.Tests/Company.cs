@@ -46,6 +46,24 @@ namespace Tests015
             return stored == null ? new DataRow[0] : stored.Select();
         }
 
+        /// <summary>Adds rows of the named columns to a table of the store.</summary>
+        public void Add(string tableName, string[] columns, params object[][] rows)
+        {
+            DataTable table = CompanyStore.Open(Folder).GetTable(tableName, true);
+            foreach (object[] values in rows)
+            {
+                DataRow row = table.NewRow();
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    row[columns[i]] = values[i];
+                }
+
+                table.Rows.Add(row);
+            }
+
+            CompanyStore.Open(Folder).Save(table);
+        }
+
         /// <summary>Puts security in force: the user in one role, granted the named tasks.</summary>
         public void Security(params string[] namedTasks)
         {

@@ -269,11 +269,25 @@ namespace VelreLor.JCSetup.Setup
             AuditChanges.Clear();
             foreach (var property in typeof(TModel).GetProperties())
             {
-                ISetupPageViewModel page = PageViews.FirstOrDefault(p => p.FormatValueForAudit(property.Name, property.GetValue(Model, null)) != null);
+                object value = property.GetValue(Model, null);
+                ISetupPageViewModel page = PageViews.FirstOrDefault(p => Formats(p, property.Name, value));
                 if (page != null)
                 {
                     AuditChanges[property.Name] = page;
                 }
+            }
+        }
+
+        /// <summary>True when the page formats the property for the audit (a page that cannot format it yet does not).</summary>
+        private static bool Formats(ISetupPageViewModel page, string propertyName, object value)
+        {
+            try
+            {
+                return page.FormatValueForAudit(propertyName, value) != null;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 

@@ -20,7 +20,20 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("JSTATUS", "Status")
             .Column("JBILLMTH", "BillingMethod")
             .Column("JUSEPJCM", "UsePJChangeManagement")
-            .Column("JEXTRAS", "Extras");
+            .Column("JEXTRAS", "Extras")
+            .Column("JTYPE", "Type")
+            .Column("JSPHN", "SitePhoneNumber")
+            .Column("JFPHN", "FaxPhoneNumber")
+            .Column("JPHN", "MiscPhoneNumber")
+            .Column("JPRJMGR", "ProjectManager")
+            .Column("JTITL1", "MiscTitle1")
+            .Column("JTITL2", "MiscTitle2")
+            .Column("JTITL3", "MiscTitle3")
+            .Column("JTITL4", "MiscTitle4")
+            .Column("JPMEML", "ProjectManagerEmail")
+            .Column("JSPEML", "SuperintendentEmail")
+            .Column("JREVACC", "RevenueAccountJREVACC")
+            .Column("JRETPCT", "RetainagePercentJRETPCT");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JobAllFieldsRepository(IVirtualDataFolder dataFolder)
