@@ -46,21 +46,16 @@ namespace Tests015
             return stored == null ? new DataRow[0] : stored.Select();
         }
 
-        /// <summary>Adds rows of the named columns to a table of the store.</summary>
-        public void Add(string tableName, string[] columns, params object[][] rows)
+        /// <summary>Sets a column of the one record of a settings table.</summary>
+        public void Set(string tableName, string column, object value)
         {
             DataTable table = CompanyStore.Open(Folder).GetTable(tableName, true);
-            foreach (object[] values in rows)
+            if (table.Rows.Count == 0)
             {
-                DataRow row = table.NewRow();
-                for (int i = 0; i < columns.Length; i++)
-                {
-                    row[columns[i]] = values[i];
-                }
-
-                table.Rows.Add(row);
+                table.Rows.Add(table.NewRow());
             }
 
+            table.Rows[0][column] = value;
             CompanyStore.Open(Folder).Save(table);
         }
 
