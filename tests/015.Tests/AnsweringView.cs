@@ -27,9 +27,13 @@ namespace Tests015
             return Answer;
         }
 
-        /// <summary>Nothing to close.</summary>
+        /// <summary>The results the window was closed with.</summary>
+        public List<bool> Closed { get; } = new List<bool>();
+
+        /// <summary>Keeps the result.</summary>
         public void CloseWindow(bool result)
         {
+            Closed.Add(result);
         }
     }
 }

@@ -84,5 +84,23 @@ namespace Tests015
                 Assert.Contains("JCM_MASTER_JOB 400 Added", File.ReadAllText(LogEntry.GetLogFilePath(company.Folder)));
             }
         }
+
+        [Fact]
+        public void Quick_add_of_an_extra_already_on_file_does_not_close_as_added()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var key = new JCJobExtraKey { Job = "100", Extra = "A" };
+                company.Get<IExtraService>().AddAsync(new JCJobExtra { PrimaryKey = key, Job = "100", Description = "Phase A", Status = 1 }).Wait();
+                var view = new AnsweringView(true);
+                var vm = new QuickAddExtraViewModel(company.Container, key) { Description = "Again", View = view };
+
+                vm.SaveCommandAsync.ExecuteAsync(null).Wait();
+
+                Assert.Empty(view.Closed);
+                Assert.Equal("Phase A", company.Get<IExtraService>().GetAsync(key).Result.Description);
+            }
+        }
     }
 }

@@ -223,6 +223,7 @@ namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
             catch (Exception ex)
             {
                 OnHandleException(ex, VelreLor.JCSetup.Properties.Resources.IDS_SAVE_FAILED);
+                return false;
             }
             finally
             {

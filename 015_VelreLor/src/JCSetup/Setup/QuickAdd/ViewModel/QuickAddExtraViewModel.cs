@@ -192,6 +192,7 @@ namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
             catch (Exception ex)
             {
                 OnHandleException(ex, Resources.IDS_SAVE_FAILED);
+                return false;
             }
             finally
             {
