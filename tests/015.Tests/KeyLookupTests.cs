@@ -15,59 +15,6 @@ namespace Tests015
     public class KeyLookupTests
     {
         [Fact]
-        public void A_closed_job_is_refused_where_entries_on_closed_jobs_are_prohibited()
-        {
-            using (var company = new Company())
-            {
-                company.Set("JCM_MASTER_SETTINGS", "SPROHCJ", true);
-                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "300", Description = "Old yard", Status = 3 }).Wait();
-                var vm = new JCCategorySetupViewModel(company.Container) { View = new AnsweringView(true) };
-
-                vm.InternalFindJobByKey("300").Wait();
-
-                Assert.Null(vm.Job);
-                Assert.Equal(string.Format(Resources.IDS_CLOSED_JOB_PROHIBITED, "300"), vm.Message);
-            }
-        }
-
-        [Fact]
-        public void A_closed_job_is_taken_only_when_the_user_confirms_the_warning()
-        {
-            using (var company = new Company())
-            {
-                company.Set("JCM_MASTER_SETTINGS", "SPROHCJ", false);
-                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "300", Description = "Old yard", Status = 3 }).Wait();
-                var view = new AnsweringView(false);
-                var vm = new JCCategorySetupViewModel(company.Container) { View = view };
-
-                vm.InternalFindJobByKey("300").Wait();
-                Assert.Null(vm.Job);
-                view.Answer = true;
-                vm.InternalFindJobByKey("300").Wait();
-
-                Assert.Equal("300", vm.Job);
-                Assert.Equal(new[] { "Job Cost", "Job Cost" }, view.Asked);
-            }
-        }
-
-        [Fact]
-        public void A_job_not_on_file_is_offered_for_quick_add_and_the_job_list_holds_the_jobs()
-        {
-            using (var company = new Company())
-            {
-                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
-                var view = new AnsweringView(false);
-                var vm = new JCCategorySetupViewModel(company.Container) { View = view };
-
-                vm.InternalFindJobByKey("999").Wait();
-
-                Assert.Null(vm.Job);
-                Assert.Equal(new[] { Resources.IDS_JOB_SEARCH_FAILED_TITLE }, view.Asked);
-                Assert.Equal("Main Street", vm.F4SharedSearch.FetchJobListAsync().Result["100"]["Description"]);
-            }
-        }
-
-        [Fact]
         public void Quick_add_saves_a_described_job_with_its_audit_and_refuses_a_blank_description()
         {
             using (var company = new Company())

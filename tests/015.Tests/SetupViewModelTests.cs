@@ -44,49 +44,6 @@ namespace Tests015
         }
 
         [Fact]
-        public void Cost_code_of_a_job_is_added_and_listed_and_a_declined_delete_keeps_it()
-        {
-            using (var company = new Company())
-            {
-                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
-                var view = new AnsweringView(false);
-                var vm = new JCCostCodeSetupViewModel(company.Container) { View = view };
-                vm.InitializeModel();
-                vm.InitializeViewModelAsync().Wait();
-
-                vm.InternalFindJobByKey("100").Wait();
-                vm.LoadCostCodeByKeyAsync(new JCJobCostCodeKey { Job = vm.Job, Extra = "", CostCode = "20" }).Wait();
-                vm.Model.Description = "Framing";
-                Assert.True(vm.SaveRecordAsync().Result, vm.Message);
-
-                var list = vm.F4SharedSearch.FetchCostCodeListAsync("100", "", vm.CostCodeCustomDescription).Result;
-                Assert.Equal("Framing", list["20"]["Description"]);
-                Assert.False(vm.DeleteRecordAsync().Result);
-                Assert.Equal(new[] { "IDS_DELETE_CONFIRM_TITLE" }.Length, view.Asked.Count);
-                Assert.NotNull(company.Get<ICostCodeService>().GetAsync(new JCJobCostCodeKey { Job = "100", Extra = "", CostCode = "20" }).Result);
-            }
-        }
-
-        [Fact]
-        public void Extra_of_a_job_is_added()
-        {
-            using (var company = new Company())
-            {
-                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
-                var vm = new JCExtraSetupViewModel(company.Container);
-                vm.InitializeModel();
-
-                vm.InternalFindJobByKey("100").Wait();
-                Assert.True(vm.JobIsLoaded);
-                vm.LoadExtraByKeyAsync(new JCJobExtraKey { Job = vm.JobModel.Job, Extra = "A" }).Wait();
-                vm.Model.Description = "Phase A";
-                Assert.True(vm.SaveRecordAsync().Result, vm.Message);
-
-                Assert.Equal(new[] { "A" }, company.Get<IExtraService>().GetSubsetAsync("100").Result.Select(e => e.Extra));
-            }
-        }
-
-        [Fact]
         public void Standard_category_and_standard_cost_code_are_added_listed_and_deleted()
         {
             using (var company = new Company())

@@ -25,7 +25,7 @@ namespace VelreLor.JCSetup.Setup
     /// or dictionary is returned instead of the exception.
     /// </summary>
     [CLSCompliant(false)]
-    public partial class F4SharedSearch
+    public class F4SharedSearch
     {
         private IJCViewModel _jcViewModel;
         private IJCJobService _jobService;
@@ -535,7 +535,20 @@ namespace VelreLor.JCSetup.Setup
                 {
                     var extraKey = new JCJobExtraKey { Extra = formattedExtra, Job = key.Job };
                     var qaExtraVm = new QuickAddExtraViewModel(_container, extraKey);
-                    if (ShowQuickAddDialog(qaExtraVm))
+                    var setupWindow = new SetupQuickAddWindow(qaExtraVm);
+
+                    // The quick-add template is merged only when it can be loaded. Without it, the
+                    // window opens with its own resources.
+                    var extraResources = JCSetupLauncher.GetResourceDictionary("QuickAddTemplate.baml");
+                    if (extraResources != null)
+                    {
+                        setupWindow.Resources.MergedDictionaries.Add(extraResources);
+                    }
+
+                    // ShowDialog returns a nullable bool, so only an explicit true counts as
+                    // saved. The new extra is returned with the formatted key and the entered
+                    // description.
+                    if (setupWindow.ShowDialog() == true)
                     {
                         return new JCExtraList
                         {
@@ -629,7 +642,15 @@ namespace VelreLor.JCSetup.Setup
                 {
                     var qaJobVm = new QuickAddJobViewModel(_container, formattedKey);
 
-                    if (ShowQuickAddDialog(qaJobVm))
+                    var setupWindow = new SetupQuickAddWindow(qaJobVm);
+
+                    var jobResources = JCSetupLauncher.GetResourceDictionary("QuickAddTemplate.baml");
+                    if (jobResources != null)
+                    {
+                        setupWindow.Resources.MergedDictionaries.Add(jobResources);
+                    }
+
+                    if (setupWindow.ShowDialog() == true)
                     {
                         // The quick-added job is returned with the formatted key, so it matches
                         // what the lookup would have returned.
@@ -711,7 +732,15 @@ namespace VelreLor.JCSetup.Setup
                 {
                     var costCodeKey = new JCJobCostCodeKey { CostCode = formattedCostCode, Job = key.Job };
                     var qaCostCodeVm = new QuickAddCostCodeViewModel(_container, costCodeKey);
-                    if (ShowQuickAddDialog(qaCostCodeVm))
+                    var setupWindow = new SetupQuickAddWindow(qaCostCodeVm);
+
+                    var costCodeResources = JCSetupLauncher.GetResourceDictionary("QuickAddTemplate.baml");
+                    if (costCodeResources != null)
+                    {
+                        setupWindow.Resources.MergedDictionaries.Add(costCodeResources);
+                    }
+
+                    if (setupWindow.ShowDialog() == true)
                     {
                         return new JCCostCodeList
                         {
