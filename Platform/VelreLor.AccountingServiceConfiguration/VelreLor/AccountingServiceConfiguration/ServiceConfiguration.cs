@@ -70,13 +70,13 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the application status service.</summary>
-        public static void ApplicationStatusService(IUnityContainer container)
+        public static void ApplicationStatusService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the AR service.</summary>
-        public static void ARService(IUnityContainer container)
+        public static void ARService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
@@ -94,25 +94,25 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the custom description service.</summary>
-        public static void CustomDescriptionService(IUnityContainer container)
+        public static void CustomDescriptionService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the JC extra setup service.</summary>
-        public static void ExtraService(IUnityContainer container)
+        public static void ExtraService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the thread-safe formatting service.</summary>
-        public static void FormattingThreadSafeService(IUnityContainer container)
+        public static void FormattingThreadSafeService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the GL service.</summary>
-        public static void GLService(IUnityContainer container)
+        public static void GLService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
@@ -124,13 +124,13 @@ namespace VelreLor.AccountingServiceConfiguration
         }
 
         /// <summary>Registers the JC job setup service.</summary>
-        public static void JCJobService(IUnityContainer container)
+        public static void JCJobService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
 
         /// <summary>Registers the JC master service.</summary>
-        public static void JCMasterService(IUnityContainer container)
+        public static void JCMasterService(this IUnityContainer container)
         {
             AccountingServices(container);
         }
@@ -217,9 +217,12 @@ namespace VelreLor.AccountingServiceConfiguration
                 new ResolvedParameter<IAuditSetupService>("JCM_MASTER_JOB"), new ResolvedParameter<AccountingServices.JC.Common.IJCCanDeleteCompliance>(), new ResolvedParameter<bool>("usingJobRLS")));
             foreach (string prefix in new[] { "PA", "PB", "PC" })
             {
+                container.RegisterFactory<IGLPrefixRepository>(prefix, c => new GLPrefixRepository(c.Resolve<IVirtualDataFolder>(), prefix));
                 container.RegisterType<IGLPrefixService, GLPrefixService>(prefix, new InjectionConstructor(prefix, new ResolvedParameter<IGLPrefixRepository>(prefix), new ResolvedParameter<AccountingCore.Interfaces.ServiceInterfaces.ICustomDescriptionService>()));
             }
 
+            container.RegisterType<AccountingServices.Interfaces.Service.Common.Logging.ILoggingService<AccountingCore.Entities.GLMBaseAccount>, AccountingServices.GL.Logging.GLBaseAccountLoggingService>(
+                new InjectionConstructor(new AcctgInfrastructure.Repositories.AuditSetupRepository("GLM_MASTER_BASE_ACCOUNT")));
             container.RegisterType<IAttachmentSQLService, AttachmentSQLService>(new InjectionConstructor(new ResolvedParameter<IUnityContainer>(), false));
             container.RegisterType<IPJSectionedNumberService, PJSectionedNumberService>(new InjectionConstructor(12));
             PJDocumentRegistrations.Register(container);

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Practices.Unity;
+using Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
-using VelreLor.AccountingUI.UI;
 using VelreLor.MvvmInfrastructure.ViewModels;
 using VelreLor.SetupInfrastructure.Setup;
 using VelreLor.SetupInfrastructure.Setup.ViewModel;
@@ -224,6 +223,7 @@ namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
             catch (Exception ex)
             {
                 OnHandleException(ex, VelreLor.JCSetup.Properties.Resources.IDS_SAVE_FAILED);
+                return false;
             }
             finally
             {

@@ -1,0 +1,53 @@
+using System.IO;
+using Sage.Logging;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingServices.Interfaces.Service.JC;
+using VelreLor.JC.Category;
+using VelreLor.JCSetup.Properties;
+using VelreLor.JCSetup.Setup.QuickAdd.ViewModel;
+using Xunit;
+
+namespace Tests015
+{
+    /// <summary>
+    /// The key lookups and the F4 lists of the setup windows, and the quick-add dialog of a job.
+    /// </summary>
+    public class KeyLookupTests
+    {
+        [Fact]
+        public void Quick_add_saves_a_described_job_with_its_audit_and_refuses_a_blank_description()
+        {
+            using (var company = new Company())
+            {
+                var blank = new QuickAddJobViewModel(company.Container, "400");
+                blank.SaveCommandAsync.ExecuteAsync(null).Wait();
+                Assert.Null(company.Get<IJCJobService>().GetAsync("400").Result);
+                Assert.Equal(Resources.IDS_SAVE_DESCRIPTIONBLANK, blank.Message);
+
+                var vm = new QuickAddJobViewModel(company.Container, "400") { Description = "Depot" };
+                vm.SaveCommandAsync.ExecuteAsync(null).Wait();
+
+                Assert.Equal("Depot", company.Get<IJCJobService>().GetAsync("400").Result.Description);
+                Assert.Contains("JCM_MASTER_JOB 400 Added", File.ReadAllText(LogEntry.GetLogFilePath(company.Folder)));
+            }
+        }
+
+        [Fact]
+        public void Quick_add_of_an_extra_already_on_file_does_not_close_as_added()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var key = new JCJobExtraKey { Job = "100", Extra = "A" };
+                company.Get<IExtraService>().AddAsync(new JCJobExtra { PrimaryKey = key, Job = "100", Description = "Phase A", Status = 1 }).Wait();
+                var view = new AnsweringView(true);
+                var vm = new QuickAddExtraViewModel(company.Container, key) { Description = "Again", View = view };
+
+                vm.SaveCommandAsync.ExecuteAsync(null).Wait();
+
+                Assert.Empty(view.Closed);
+                Assert.Equal("Phase A", company.Get<IExtraService>().GetAsync(key).Result.Description);
+            }
+        }
+    }
+}
