@@ -26,9 +26,6 @@ namespace VelreLor.AccountingCore.Entities
         /// <summary>Gets or sets the field report index.</summary>
         public double Field_Report_Index { get; set; }
 
-        /// <summary>Gets or sets the links.</summary>
-        public string Links { get; set; }
-
         /// <summary>Gets or sets the operator stamp.</summary>
         public string Operator_Stamp { get; set; }
 

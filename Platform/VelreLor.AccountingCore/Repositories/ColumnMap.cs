@@ -109,7 +109,7 @@ namespace VelreLor.AccountingCore.Repositories
                     return null;
                 }
 
-                target = target.GetType().GetProperty(name).GetValue(target, null);
+                target = Property(target.GetType(), name).GetValue(target, null);
             }
 
             return target;
@@ -121,7 +121,7 @@ namespace VelreLor.AccountingCore.Repositories
             string[] names = path.Split('.');
             for (int i = 0; i < names.Length - 1; i++)
             {
-                PropertyInfo step = target.GetType().GetProperty(names[i]);
+                PropertyInfo step = Property(target.GetType(), names[i]);
                 object next = step.GetValue(target, null);
                 if (next == null)
                 {
@@ -132,7 +132,7 @@ namespace VelreLor.AccountingCore.Repositories
                 target = next;
             }
 
-            PropertyInfo property = target.GetType().GetProperty(names[names.Length - 1]);
+            PropertyInfo property = Property(target.GetType(), names[names.Length - 1]);
             property.SetValue(target, ConvertValue(value, property.PropertyType), null);
         }
 
@@ -143,12 +143,27 @@ namespace VelreLor.AccountingCore.Repositories
                 && m.ReturnType == to && m.GetParameters()[0].ParameterType == (from == declaring ? declaring : from) && (from == declaring || m.GetParameters()[0].ParameterType == from));
         }
 
+        /// <summary>A public property of a type by name: the most derived one where a property hides another.</summary>
+        public static PropertyInfo Property(Type type, string name)
+        {
+            for (Type declaring = type; declaring != null; declaring = declaring.BaseType)
+            {
+                PropertyInfo property = declaring.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (property != null)
+                {
+                    return property;
+                }
+            }
+
+            return null;
+        }
+
         /// <summary>The type of the member at a path of a type.</summary>
         public static Type MemberType(Type type, string path)
         {
             foreach (string name in path.Split('.'))
             {
-                type = type.GetProperty(name).PropertyType;
+                type = Property(type, name).PropertyType;
             }
 
             return Nullable.GetUnderlyingType(type) ?? type;

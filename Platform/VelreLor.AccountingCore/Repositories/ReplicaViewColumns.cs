@@ -43,7 +43,7 @@ namespace VelreLor.AccountingCore.Repositories
                 }
             }
 
-            if (map.EntityType.GetProperty(RowVersion) != null && !view.Columns.Contains(RowVersion))
+            if (ColumnMap.Property(map.EntityType, RowVersion) != null && !view.Columns.Contains(RowVersion))
             {
                 view.Columns.Add(RowVersion, typeof(string));
             }

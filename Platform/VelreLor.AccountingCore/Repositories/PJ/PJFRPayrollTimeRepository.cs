@@ -31,8 +31,7 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("PRDSTMP", "DateTimeStamp")
             .Column("PRTSTMP", "DateTimeStamp")
             .Column("PRRWID", "Row_ID")
-            .Column("__NOTES__", "Notes")
-            .Column("__LINKS__", "Links");
+            .Column("__NOTES__", "Notes");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public PJFRPayrollTimeRepository(IVirtualDataFolder dataFolder)
