@@ -1,5 +1,5 @@
 // Stand-in for SQL Server's command and reader (Sage.SQL.Command, Sage.SQL.Reader): a stored
-// procedure call on a replica database and the rows it returns.
+// procedure call on a database and the rows it returns.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -47,7 +47,7 @@ namespace Sage.SQL
         /// </summary>
         public Reader ExecuteStoredProcedure(string procedureName, int? commandTimeout)
         {
-            throw new NotImplementedException("Stored procedure " + procedureName + " is filled by the settings service issue.");
+            return new Reader(StoredProcedure.Run(Connection.Database.Name, procedureName, _parameters));
         }
 
         /// <summary>

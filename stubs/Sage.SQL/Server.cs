@@ -3,7 +3,10 @@
 // store as the Pervasive stand-in.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
+using Sage.Data.ELNETIA.Provider;
 using Sage.PersistentStorage.Interfaces;
 
 namespace Sage.SQL
@@ -49,13 +52,25 @@ namespace Sage.SQL
         /// <inheritdoc />
         public bool AskNameCheckedForTableName(string database, string tableName)
         {
-            throw new NotImplementedException("AskName table lookup is filled by the report service issue.");
+            DataRow location = FileLocations(database).FirstOrDefault(r => string.Equals(Convert.ToString(r["FILEABR"]).Trim(), tableName, StringComparison.OrdinalIgnoreCase));
+            return location != null && !(location["ASKNAME"] is DBNull) && (bool)location["ASKNAME"];
         }
 
         /// <inheritdoc />
         public IEnumerable<string> GetNamedFilesByExtension(string database, string extension, bool useSpecificTable)
         {
-            throw new NotImplementedException("Named-file lookup is filled by the report service issue.");
+            // A file type whose location asks for a name is looked for in the location's folder, else in the company folder.
+            DataRow location = FileLocations(database).FirstOrDefault(r => string.Equals(Convert.ToString(r["FILEABR"]).Trim(), extension, StringComparison.OrdinalIgnoreCase));
+            string folder = useSpecificTable && location != null && !string.IsNullOrWhiteSpace(Convert.ToString(location["DATAPTH"])) ? Convert.ToString(location["DATAPTH"]).Trim() : database;
+            return Directory.GetFiles(folder).Where(f => string.Equals(Path.GetExtension(f), "." + extension, StringComparison.OrdinalIgnoreCase))
+                .Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.OrdinalIgnoreCase).ToList();
+        }
+
+        // The file locations of the company's control file (CTL_TS_FILE_LOCATIONS: FILEABR the file type, ASKNAME, DATAPTH).
+        private static IEnumerable<DataRow> FileLocations(string database)
+        {
+            DataTable locations = CompanyStore.Open(database).GetTable("CTL_TS_FILE_LOCATIONS", false);
+            return locations == null ? Enumerable.Empty<DataRow>() : locations.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted);
         }
     }
 }

@@ -83,11 +83,11 @@ namespace Sage.Data.ELNETIA.Provider
             return (name.Substring(dot + 1) + "_" + name.Substring(0, dot) + "_").ToUpperInvariant();
         }
 
-        /// <summary>The type a schema type name stands for (String, Double, Int16, UInt16, Int32, UInt32, Byte, Boolean, DateTime, Decimal).</summary>
+        /// <summary>The type a schema type name stands for (String, Double, Int16, UInt16, Int32, UInt32, Byte, Boolean, DateTime, Decimal, Guid, TimeSpan, Byte[]).</summary>
         public static Type TypeOf(string name)
         {
             Type type = Type.GetType("System." + name, false, true);
-            if (type == null || !(type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)))
+            if (type == null || !(type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal) || type == typeof(Guid) || type == typeof(TimeSpan) || type == typeof(byte[])))
             {
                 throw new ArgumentException("Unknown column type " + name);
             }

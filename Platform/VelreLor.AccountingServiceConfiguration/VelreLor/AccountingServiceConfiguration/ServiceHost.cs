@@ -1,6 +1,7 @@
 // Stands in for the web host of the accounting services: it builds the services container for the logon
 // session's company as the desktop's setup windows do (connection, data folder, host flags, the modules whose
-// data files are present) and the SQL server and connection of the company's replica, then registers the services
+// data files are present) and the SQL server and connection of the company's replica (the GLOBAL database is the
+// folder GLOBAL of the company folder), then registers the services
 // through ServiceConfiguration.
 using System.Collections.Generic;
 using System.IO;
@@ -43,6 +44,7 @@ namespace VelreLor.AccountingServiceConfiguration
             container.RegisterInstance("blankSecurityIDValid", true);
             container.RegisterInstance<IDictionary<string, bool>>(modules);
             container.RegisterInstance<ISQLConnection>(new SQLConnection(session.CompanyDataFolder));
+            container.RegisterInstance<ISQLConnection>("GLOBAL", new SQLConnection(Path.Combine(session.CompanyDataFolder, "GLOBAL")));
             container.RegisterInstance<IServer>(new Server());
             ServiceConfiguration.AccountingServices(container);
             return container;
