@@ -11,6 +11,9 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class CMMBankAccount
     {
+        /// <summary>Gets or sets the bank account (the key).</summary>
+        public string BankAccount { get; set; }
+
         /// <summary>Gets or sets the valid rm bank account.</summary>
         public bool ValidRMBankAccount { get; set; }
 

@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class CMTBatchKey
     {
+        /// <summary>Gets or sets the application of origin.</summary>
+        public string ApplicationofOrigin { get; set; }
+
+        /// <summary>Gets or sets the batch.</summary>
+        public string Batch { get; set; }
     }
 }

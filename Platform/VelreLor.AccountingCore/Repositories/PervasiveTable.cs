@@ -128,6 +128,11 @@ namespace VelreLor.AccountingCore.Repositories
                 return string.Equals(Convert.ToString(stored).TrimEnd(), Convert.ToString(value).TrimEnd(), StringComparison.Ordinal);
             }
 
+            if (stored is DateTime || value is DateTime)
+            {
+                return Convert.ToDateTime(stored).Equals(Convert.ToDateTime(value));
+            }
+
             return Convert.ToDouble(stored).Equals(Convert.ToDouble(value));
         }
 
