@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class GLMFiscalControls
     {
+        /// <summary>Gets or sets the fiscal entity level (0 data folder, 1 to 3 the prefix that is the fiscal entity).</summary>
+        public byte Fiscal_Entity_Level { get; set; }
+
+        /// <summary>Gets or sets the current fiscal year.</summary>
+        public ushort Current_Fiscal_Year { get; set; }
     }
 }

@@ -207,9 +207,12 @@ namespace VelreLor.AccountingServiceConfiguration
                 new ResolvedParameter<IAuditSetupService>("JCM_MASTER_JOB"), new ResolvedParameter<AccountingServices.JC.Common.IJCCanDeleteCompliance>(), new ResolvedParameter<bool>("usingJobRLS")));
             foreach (string prefix in new[] { "PA", "PB", "PC" })
             {
+                container.RegisterFactory<IGLPrefixRepository>(prefix, c => new GLPrefixRepository(c.Resolve<IVirtualDataFolder>(), prefix));
                 container.RegisterType<IGLPrefixService, GLPrefixService>(prefix, new InjectionConstructor(prefix, new ResolvedParameter<IGLPrefixRepository>(prefix), new ResolvedParameter<AccountingCore.Interfaces.ServiceInterfaces.ICustomDescriptionService>()));
             }
 
+            container.RegisterType<AccountingServices.Interfaces.Service.Common.Logging.ILoggingService<AccountingCore.Entities.GLMBaseAccount>, AccountingServices.GL.Logging.GLBaseAccountLoggingService>(
+                new InjectionConstructor(new AcctgInfrastructure.Repositories.AuditSetupRepository("GLM_MASTER_BASE_ACCOUNT")));
             container.RegisterType<IAttachmentSQLService, AttachmentSQLService>(new InjectionConstructor(new ResolvedParameter<IUnityContainer>(), false));
             container.RegisterType<IPJSectionedNumberService, PJSectionedNumberService>(new InjectionConstructor(12));
             container.RegisterType<AccountingCore.Interfaces.ServiceInterfaces.Factory.IJCPostingServiceFactory, Sage.Business.ELNETIA.JobCost.JCPostingServiceFactory>();
