@@ -5,7 +5,7 @@ namespace Sage.Formatting
     /// </summary>
     public enum FormattingItemCode
     {
-        /// <summary>The general ledger account.</summary>
-        G_L_ACCOUNT = 1
+        /// <summary>The general ledger account (field code 9, as the masks of GLM_MASTER_ACCOUNT.AACCT).</summary>
+        G_L_ACCOUNT = 9
     }
 }

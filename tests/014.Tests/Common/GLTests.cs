@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Sage.Data.ELNETIA;
+using Sage.Data.ELNETIA.Provider;
+using Sage.Logging;
+using Unity;
+using VelreLor.AccountingServiceConfiguration;
+using VelreLor.AccountingServices.GL.Model;
+using VelreLor.AccountingServices.Interfaces.GL;
+using VelreLor.AccountingServices.Interfaces.Service.GL;
+using Xunit;
+using PrefixType = VelreLor.AcctgInfrastructure.Constants.GLMasterConstants.GLPrefixTypeEnum;
+
+namespace Tests014.Common
+{
+    /// <summary>
+    /// The GL services: fiscal controls, ledger settings, prefixes, accounts, base accounts with their audit, entries.
+    /// </summary>
+    public class GLTests
+    {
+        // Accounts of a two-digit prefix A and a four-digit base (XX-XXXX), fiscal controls of 2026 at prefix A.
+        private static Company GLCompany()
+        {
+            var company = new Company();
+            CompanyStore store = CompanyStore.Open(company.Folder);
+            store.CreateFile("master.glm");
+            DataTable sections = store.GetTable("CTL_TS_SECTIONS", true);
+            sections.Rows.Add(9, "1", "Division", 0, 2, "-", 0, false, false);
+            sections.Rows.Add(9, "2", "Department", 0, 0, "", 0, false, false);
+            sections.Rows.Add(9, "3", "Branch", 0, 0, "", 0, false, false);
+            sections.Rows.Add(9, "4", "Account", 0, 4, "", 0, false, false);
+            sections.Rows.Add(9, "5", "Suffix", 0, 0, "", 0, false, false);
+            store.Save(sections);
+            DataTable controls = store.GetTable("GLM_MASTER_FISCAL_CONTROLS", true);
+            controls.Rows.Add(1, 2026);
+            store.Save(controls);
+            DataTable ledger = store.GetTable("GLM_MASTER_LEDGER_SETTINGS", true);
+            ledger.Rows[0]["LSACTSUM"] = 2;
+            store.Save(ledger);
+            return company;
+        }
+
+        [Fact]
+        public void Prefixes_accounts_and_fiscal_controls_are_read_through_the_GL_service()
+        {
+            using (Company company = GLCompany())
+            {
+                // The host looks for the GL master file when it builds the container.
+                IUnityContainer container = ServiceHost.CreateContainer(ELNETIASessionFactory.GetELNETIASession());
+                company.Container.Resolve<IGLPrefixService>("PA").Add(new GLPrefixModel { PrimaryKey = "01", Description = "North" });
+                company.Get<IGLAccountService>().Add(new GLAccountModel { PrimaryKey = "01-1000", Title = "Cash" });
+                company.Get<IGLBaseAccountService>().Add(new GLBaseAccountModel { PrimaryKey = "1000", Title = "Cash" });
+                var gl = container.Resolve<IGLService>();
+
+                Assert.Equal(1, gl.GLFiscalControls.Fiscal_Entity_Level);
+                Assert.Equal(2026, gl.GLFiscalControls.Current_Fiscal_Year);
+                Assert.Equal(2, gl.ActivitySummarizationType);
+                Assert.Equal(1, gl.HighestPrefix);
+                Assert.Equal(Tuple.Create("01", "North"), gl.GetAllGLFullPrefixListAsync().Result.Single());
+                Assert.Equal(new[] { "01" }, company.Container.Resolve<IGLPrefixService>("PA").GetAllList().Keys);
+                Assert.True(gl.GLAccountExists("01", PrefixType.A).Result);
+                Assert.False(gl.GLAccountExists("02", PrefixType.A).Result);
+                Assert.Equal(string.Empty, gl.ValidateAccountSectionsExist("01-1000"));
+                Assert.Equal("Division", gl.ValidateAccountSectionsExist("02-1000"));
+                Assert.Equal("Cash", company.Get<IGLAccountService>().Get("01-1000").Title);
+                Assert.Equal(6, company.Get<IGLSectionLengths>().AccountSectionLength);
+            }
+        }
+
+        [Fact]
+        public void An_account_of_too_few_digits_is_refused_with_the_accounts_format()
+        {
+            using (Company company = GLCompany())
+            {
+                var error = Assert.Throws<ArgumentException>(() => company.Get<IGLAccountService>().Add(new GLAccountModel { PrimaryKey = "01-10", Title = "Cash" }));
+
+                Assert.Equal("Insufficient digits entered. The correct format is XX-XXXX.", error.Message);
+                Assert.Empty(company.Rows("GLM_MASTER_ACCOUNT"));
+            }
+        }
+
+        [Fact]
+        public void A_base_account_added_changed_and_removed_is_audited()
+        {
+            using (Company company = GLCompany())
+            {
+                var accounts = company.Get<IGLBaseAccountService>();
+
+                accounts.Add(new GLBaseAccountModel { PrimaryKey = "1000", Title = "Cash" });
+                accounts.Update(new GLBaseAccountModel { PrimaryKey = "1000", Title = "Cash in bank" });
+                Assert.Equal("Cash in bank", accounts.GetAll().Single().Title);
+                accounts.Remove("1000");
+
+                string log = File.ReadAllText(LogEntry.GetLogFilePath(company.Folder));
+                Assert.Contains("Base account 1000 was Added.", log);
+                Assert.Contains("Cash -&gt; Cash in bank", log);
+                Assert.Contains("Base account 1000 was Deleted.", log);
+                Assert.Empty(company.Rows("GLM_MASTER_BASE_ACCOUNT"));
+            }
+        }
+
+        [Fact]
+        public void Entries_list_the_GL_journal_and_an_unbalanced_set_is_refused()
+        {
+            using (Company company = GLCompany())
+            {
+                CompanyStore store = CompanyStore.Open(company.Folder);
+                DataTable entries = store.GetTable("GLT_CURRENT_TRANSACTION", true);
+                entries.Rows.Add("01-1000", new DateTime(2026, 12, 1), 1, 0.0, 100.0, "Deposit", "R1", null, 1, 1, "GL");
+                entries.Rows.Add("01-2000", new DateTime(2026, 12, 1), 1, 0.0, 50.0, "Invoice", "R2", null, 1, 2, "AP");
+                store.Save(entries);
+                var service = company.Get<IGLEntriesService>();
+
+                GLEntryModel entry = service.GetAll().Single();
+                var error = Assert.Throws<Exception>(() => service.Save(new[] { new GLEntryModel { Debit = 100 }, new GLEntryModel { Credit = -99.5 } }));
+
+                Assert.Equal("Deposit", entry.Description);
+                Assert.Equal("The totals are out of balance, off by 0.50", error.Message);
+                service.Save(new[] { new GLEntryModel { Debit = 100 }, new GLEntryModel { Credit = -100 } });
+            }
+        }
+    }
+}
