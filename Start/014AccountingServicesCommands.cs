@@ -16,19 +16,21 @@ namespace Start
     public static class AccountingServicesCommands
     {
         /// <summary>
-        /// Builds the services container of the session's company and user, resolves the interface, calls the
+        /// Builds the services container of the session's company and user, resolves the interface (by a name after @), calls the
         /// method with the arguments (one JSON value each; a text that is not JSON is taken as a string) and
         /// prints the result as JSON.
         /// </summary>
-        [Command("api", "<Interface>.<Method> [json args]")]
+        [Command("api", "<Interface>[@name].<Method> [json args]")]
         public static int Api(string[] args)
         {
             if (args.Length == 0 || args[0].IndexOf('.') <= 0)
             {
-                throw new ArgumentException("Usage: api <Interface>.<Method> [json args]");
+                throw new ArgumentException("Usage: api <Interface>[@name].<Method> [json args]");
             }
 
             string interfaceName = args[0].Substring(0, args[0].LastIndexOf('.'));
+            string registration = interfaceName.Contains("@") ? interfaceName.Substring(interfaceName.IndexOf('@') + 1) : null;
+            interfaceName = registration == null ? interfaceName : interfaceName.Substring(0, interfaceName.IndexOf('@'));
             string methodName = args[0].Substring(args[0].LastIndexOf('.') + 1);
             IUnityContainer container = ServiceHost.CreateContainer(ELNETIASessionFactory.GetELNETIASession());
             Type contract = new[] { typeof(ServiceConfiguration).Assembly }
@@ -62,7 +64,7 @@ namespace Start
                 throw new ArgumentException(interfaceName + " has no method " + methodName + " taking these " + (args.Length - 1) + " arguments");
             }
 
-            object service = container.Resolve(contract);
+            object service = container.Resolve(contract, registration);
             object result;
             try
             {
