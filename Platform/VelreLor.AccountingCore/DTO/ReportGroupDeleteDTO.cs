@@ -15,6 +15,6 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the row version.
         /// </summary>
-        public string RowVersion { get; set; }
+        public byte[] RowVersion { get; set; }
     }
 }

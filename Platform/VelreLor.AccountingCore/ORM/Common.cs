@@ -50,6 +50,12 @@ namespace Sage.GeneratedORM.Common
     /// </summary>
     public class Report_List : GuidRecord<Report_List, Report_List.IndexedSQLColumns>
     {
+        /// <summary>Gets or sets the report name.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Gets or sets the report description.</summary>
+        public string Description { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>

@@ -7,6 +7,11 @@ namespace Sage.SQL.Common
     public class Tag : GuidRecord<Tag, Tag.IndexedSQLColumns>
     {
         /// <summary>
+        /// The tag's name.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
         /// The indexed columns of the tag table.
         /// </summary>
         public enum IndexedSQLColumns
