@@ -123,7 +123,7 @@ namespace VelreLor.AccountingCore.Repositories
                 return value == null || value is DBNull || (value is string && ((string)value).Trim().Length == 0);
             }
 
-            if (stored is string || value is string)
+            if (stored is string || value is string || stored is Guid || value is Guid)
             {
                 return string.Equals(Convert.ToString(stored).TrimEnd(), Convert.ToString(value).TrimEnd(), StringComparison.Ordinal);
             }
