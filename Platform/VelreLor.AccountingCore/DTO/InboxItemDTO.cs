@@ -48,6 +48,8 @@ namespace VelreLor.AccountingCore.DTO
         {
             InboxItem row = inboxItem ?? new InboxItem();
             row.Status = Status;
+            row.Name = Name;
+            row.Description = Description;
             return row;
         }
     }
@@ -73,6 +75,9 @@ namespace VelreLor.AccountingCore.DTO
             {
                 Id = inboxItem._Id,
                 Status = inboxItem.Status,
+                Name = inboxItem.Name,
+                Description = inboxItem.Description,
+                AttachmentId = inboxItem.AttachmentId,
                 RowVersion = inboxItem._RowVersion
             };
         }

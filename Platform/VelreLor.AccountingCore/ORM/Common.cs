@@ -19,6 +19,18 @@ namespace Sage.GeneratedORM.Common
         /// </summary>
         public string OperationId { get; set; }
 
+        /// <summary>Gets or sets the item's name.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Gets or sets the item's description.</summary>
+        public string Description { get; set; }
+
+        /// <summary>Gets or sets the attachment the item holds.</summary>
+        public System.Guid? AttachmentId { get; set; }
+
+        /// <summary>Gets or sets when the item was saved first.</summary>
+        public System.DateTime Created { get; set; }
+
         /// <summary>
         /// The indexed columns of the table.
         /// </summary>
