@@ -1,6 +1,7 @@
 // Stand-in for the report engine (Crystal Reports): a report design with its data location,
 // table locations and parameter values. No engine that renders report designs runs with this
-// build, so an export is refused.
+// build: a text export writes the run as plain text (design, data folder, table locations,
+// parameter values); any other format is refused.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,11 +62,32 @@ namespace Sage.Business.Reporting
         }
 
         /// <summary>
-        /// Would render the report to the file in the format; refused, as no report engine runs here.
+        /// Writes the run to the file as plain text; other formats are refused, as no report engine runs here.
         /// </summary>
         public void Export(ReportPrintOptions.ExportFormat format, string outputFile)
         {
-            throw new NotSupportedException("No report engine is available to export '" + _designPath + "' for '" + _dataFolder + "' as " + format + ".");
+            if (format != ReportPrintOptions.ExportFormat.Text)
+            {
+                throw new NotSupportedException("No report engine is available to export '" + _designPath + "' for '" + _dataFolder + "' as " + format + ".");
+            }
+
+            var lines = new List<string> { "Report: " + _designPath, "Data folder: " + _dataFolder };
+            foreach (KeyValuePair<string, string> location in _tableLocations)
+            {
+                lines.Add("Table " + location.Key + ": " + location.Value);
+            }
+
+            foreach (KeyValuePair<string, Tuple<string, string>> range in Parameters.Ranges)
+            {
+                lines.Add(range.Key + ": " + range.Value.Item1 + " to " + range.Value.Item2);
+            }
+
+            foreach (KeyValuePair<string, object> value in Document.ReportClientDocument.DataDefController.ParameterFieldController.Values)
+            {
+                lines.Add(value.Key.TrimStart('|') + ": " + value.Value);
+            }
+
+            File.WriteAllLines(outputFile, lines);
         }
 
         /// <summary>
@@ -83,6 +105,9 @@ namespace Sage.Business.Reporting
     public class ReportParameters
     {
         private readonly Dictionary<string, Tuple<string, string>> _ranges = new Dictionary<string, Tuple<string, string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The ranges set, by parameter.</summary>
+        internal IDictionary<string, Tuple<string, string>> Ranges => _ranges;
 
         /// <summary>Sets the start and end of a range parameter.</summary>
         public void SetParameterRange(string name, string start, string end)
@@ -124,6 +149,9 @@ namespace Sage.Business.Reporting
     public class ParameterFieldController
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The values set, by subreport and parameter.</summary>
+        internal IDictionary<string, object> Values => _values;
 
         /// <summary>Sets the current value of a parameter field of the report or of a subreport.</summary>
         public void SetCurrentValue(string subreport, string name, object value)
