@@ -23,6 +23,18 @@ namespace Tests014.Common
             };
         }
 
+        // Adds a row of column and value pairs.
+        private static void AddRow(DataTable table, params object[] columnsAndValues)
+        {
+            DataRow row = table.NewRow();
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
+            }
+
+            table.Rows.Add(row);
+        }
+
         [Fact]
         public void A_transaction_gets_its_batch_cash_detail_and_run_numbers()
         {
@@ -64,14 +76,14 @@ namespace Tests014.Common
             {
                 CompanyStore store = CompanyStore.Open(company.Folder);
                 DataTable banks = store.GetTable("CMM_MASTER_BANK_ACCOUNT", true);
-                banks.Rows.Add("100", "1000", true, true, true, "1010", true);
-                banks.Rows.Add("200", "2000", false, false, true, null, false);
+                AddRow(banks, "BACCT", "100", "BCASH", "1000", "BMULTCASH", true, "BVALRM", true, "BRMCASH", "1010", "BRMUSEBASE", true);
+                AddRow(banks, "BACCT", "200", "BCASH", "2000", "BMULTCASH", false, "BVALRM", false);
                 store.Save(banks);
                 var accounts = company.Get<ICMBankAccountService>();
 
                 Tuple<string, bool> single = accounts.GetGLCashAccount("100", CMAppOfOrigin.AccountReceivable);
-                DataTable settings = store.GetTable("CMM_MASTER_SETTINGS", true);
-                settings.Rows.Add(true);
+                DataTable settings = store.GetTable("CMM_MASTER_CM_SETTINGS", true);
+                AddRow(settings, "SMULTCASH", true);
                 store.Save(settings);
                 Tuple<string, bool> multiple = accounts.GetGLCashAccount("100", CMAppOfOrigin.AccountReceivable);
 

@@ -108,8 +108,17 @@ namespace Tests014.Common
             {
                 CompanyStore store = CompanyStore.Open(company.Folder);
                 DataTable entries = store.GetTable("GLT_CURRENT_TRANSACTION", true);
-                entries.Rows.Add("01-1000", new DateTime(2026, 12, 1), 1, 0.0, 100.0, "Deposit", "R1", null, 1, 1, "GL");
-                entries.Rows.Add("01-2000", new DateTime(2026, 12, 1), 1, 0.0, 50.0, "Invoice", "R2", null, 1, 2, "AP");
+                foreach (object[] entry in new[] { new object[] { "01-1000", 100.0, "Deposit", 1, "GL" }, new object[] { "01-2000", 50.0, "Invoice", 2, "AP" } })
+                {
+                    DataRow row = entries.NewRow();
+                    row["TACCOUNT"] = entry[0];
+                    row["TDEBIT"] = entry[1];
+                    row["TTRANSACTIONDESC"] = entry[2];
+                    row["TSEQUENCENUMBER"] = entry[3];
+                    row["TAPP"] = entry[4];
+                    entries.Rows.Add(row);
+                }
+
                 store.Save(entries);
                 var service = company.Get<IGLEntriesService>();
 

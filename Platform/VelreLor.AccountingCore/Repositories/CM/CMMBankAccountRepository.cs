@@ -14,7 +14,7 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(CMMBankAccount), "CMM_MASTER_BANK_ACCOUNT")
-            .Key("BBANK", "BankAccount")
+            .Key("BACCT", "BankAccount")
             .Column("BCASH", "GeneralCashAccount")
             .Column("BMULTCASH", "MultipleCashAccounts")
             .Column("BVALRM", "ValidRMBankAccount")
@@ -30,7 +30,7 @@ namespace VelreLor.AccountingCore.Repositories
         /// <summary>The list entries of every bank account, in key order.</summary>
         public IEnumerable<CMBankList> GetAllList()
         {
-            return Table.Rows().OrderBy(r => Convert.ToString(r["BBANK"]).TrimEnd(), StringComparer.Ordinal)
+            return Table.Rows().OrderBy(r => Convert.ToString(r["BACCT"]).TrimEnd(), StringComparer.Ordinal)
                 .Select(r => new CMBankList { ValidAPBankAccount = r["BVALAP"] is bool && (bool)r["BVALAP"] }).ToList();
         }
     }

@@ -6,12 +6,12 @@ using System.Linq;
 namespace VelreLor.AccountingCore.Repositories
 {
     /// <summary>
-    /// The CMMSettings records of table CMM_MASTER_SETTINGS.
+    /// The CMMSettings records of table CMM_MASTER_CM_SETTINGS.
     /// </summary>
     public class CMMSettingsRepository : PervasiveRepository<CMMSettings, object>, ICMMSettingsRepository
     {
         /// <summary>The columns of the table that hold the entity.</summary>
-        public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(CMMSettings), "CMM_MASTER_SETTINGS")
+        public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(CMMSettings), "CMM_MASTER_CM_SETTINGS")
             .Column("SMULTCASH", "Multiple_Cash_Accounts");
 
         /// <summary>Opens the table in the host's data folder.</summary>
