@@ -108,14 +108,14 @@ namespace Tests014.Common
             {
                 CompanyStore store = CompanyStore.Open(company.Folder);
                 DataTable entries = store.GetTable("GLT_CURRENT_TRANSACTION", true);
-                foreach (object[] entry in new[] { new object[] { "01-1000", 100.0, "Deposit", 1, "GL" }, new object[] { "01-2000", 50.0, "Invoice", 2, "AP" } })
+                foreach (object[] values in new[] { new object[] { "01-1000", 100.0, "Deposit", 1, "GL" }, new object[] { "01-2000", 50.0, "Invoice", 2, "AP" } })
                 {
                     DataRow row = entries.NewRow();
-                    row["TACCOUNT"] = entry[0];
-                    row["TDEBIT"] = entry[1];
-                    row["TTRANSACTIONDESC"] = entry[2];
-                    row["TSEQUENCENUMBER"] = entry[3];
-                    row["TAPP"] = entry[4];
+                    row["TACCOUNT"] = values[0];
+                    row["TDEBIT"] = values[1];
+                    row["TTRANSACTIONDESC"] = values[2];
+                    row["TSEQUENCENUMBER"] = values[3];
+                    row["TAPP"] = values[4];
                     entries.Rows.Add(row);
                 }
 
