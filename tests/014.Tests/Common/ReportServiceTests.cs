@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.DTO.Enum;
 using VelreLor.AccountingCore.Models;
+using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
 using Xunit;
 
@@ -31,6 +33,27 @@ namespace Tests014.Common
                 company.Get<IReportService>().GenerateSQLReportDirect(company.Folder, design, output, parameters, "", "", ReportGenerationType.Text);
 
                 Assert.Equal(new[] { "Report: " + design, "Data folder: " + company.Folder, "Table AR: S1.AR", "Customer: A to M", "Title: " }, File.ReadAllLines(output));
+            }
+        }
+
+        [Fact]
+        public void An_AskName_parameter_lists_the_named_files_of_its_type()
+        {
+            using (var company = new Company())
+            {
+                company.Get<ICtlSettingsService>().Modify(new CtlFileLocations { PrimaryKey = new CtlFileLocationsKey { file_abbreviation = "PRT" }, file_abbreviation = "PRT", ask_name = true });
+                File.WriteAllText(Path.Combine(company.Folder, "week2.prt"), string.Empty);
+                File.WriteAllText(Path.Combine(company.Folder, "week1.prt"), string.Empty);
+                string design = Path.Combine(company.Folder, "payroll.rpt");
+                File.WriteAllLines(design, new[] { "parameter PRT AskName PRT", "parameter Employee range" });
+
+                IList<ReportParameterDTO> parameters = company.Get<IReportService>().GetParameterList(company.Folder, design, "http://localhost:8080/print");
+
+                Assert.Equal(new[] { "week1", "week2" }, parameters[0].List);
+                Assert.Equal("week1", parameters[0].Value);
+                Assert.Equal("Select a PRT data source", parameters[0].Prompt);
+                Assert.False(parameters[0].Hidden);
+                Assert.Null(parameters[1].Prompt);
             }
         }
 
