@@ -6,6 +6,8 @@ using Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.ApplicationSettings.Interfaces;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
+using VelreLor.AccountingServices.Interfaces.Services.Common;
+using VelreLor.AccountingServices.Services.Common.MetaData;
 using Xunit;
 
 namespace Tests014.Common
@@ -58,6 +60,17 @@ namespace Tests014.Common
                 Assert.False(status.IsApplicationFileAvailable("GLM"));
                 Assert.True(status.CurrentUserIsApplicationAdministrator());
                 Assert.True(company.Get<IReplicatorStateService>().IsReadyForStaticDataObservation());
+            }
+        }
+
+        [Fact]
+        public void A_metadata_group_of_no_alias_is_refused()
+        {
+            using (var company = new Company())
+            {
+                var error = Assert.Throws<ArgumentException>(() => company.Get<IMasterSQLMetaDataService>().GetMetadataForGroup((MasterSQLMetaDataService.MetaDataAlias)99));
+
+                Assert.Equal("Invalid metadata alias: 99.", error.Message);
             }
         }
     }
