@@ -123,7 +123,7 @@ namespace VelreLor.AccountingCore.Repositories
                 return value == null || value is DBNull || (value is string && ((string)value).Trim().Length == 0);
             }
 
-            if (stored is string || value is string)
+            if (stored is string || value is string || stored is Guid || value is Guid)
             {
                 // A contact id is a Guid's text, matched in either case.
                 Guid storedId, id;
@@ -133,6 +133,11 @@ namespace VelreLor.AccountingCore.Repositories
                 }
 
                 return string.Equals(Convert.ToString(stored).TrimEnd(), Convert.ToString(value).TrimEnd(), StringComparison.Ordinal);
+            }
+
+            if (stored is DateTime || value is DateTime)
+            {
+                return Convert.ToDateTime(stored).Equals(Convert.ToDateTime(value));
             }
 
             return Convert.ToDouble(stored).Equals(Convert.ToDouble(value));
