@@ -34,10 +34,15 @@ namespace Tests014.Common
             sections.Rows.Add(9, "5", "Suffix", 0, 0, "", 0, false, false);
             store.Save(sections);
             DataTable controls = store.GetTable("GLM_MASTER_FISCAL_CONTROLS", true);
-            controls.Rows.Add(1, 2026);
+            DataRow control = controls.NewRow();
+            control["FCLEVEL"] = 1;
+            control["FCYEAR"] = 2026;
+            controls.Rows.Add(control);
             store.Save(controls);
             DataTable ledger = store.GetTable("GLM_MASTER_LEDGER_SETTINGS", true);
-            ledger.Rows[0]["LSACTSUM"] = 2;
+            DataRow setting = ledger.NewRow();
+            setting["LSACTSUM"] = 2;
+            ledger.Rows.Add(setting);
             store.Save(ledger);
             return company;
         }
