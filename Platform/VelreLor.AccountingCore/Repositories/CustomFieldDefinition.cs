@@ -15,5 +15,8 @@ namespace VelreLor.AccountingCore.Repositories
 
         /// <inheritdoc/>
         public string FieldName { get; }
+
+        /// <inheritdoc/>
+        public int CorrespondenceCode => 0;
     }
 }
