@@ -88,16 +88,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A drawing log entry (replica of DOCUMENT.PJD).
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_DRAWING")]
     public class PJD_DOCUMENT__DRAWING_Thin : GuidRecord<PJD_DOCUMENT__DRAWING_Thin, PJD_DOCUMENT__DRAWING_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Drawing Index column.
         /// </summary>
+        [ReplicaColumn("DRID")]
         public double? Drawing_Index { get; set; }
 
         /// <summary>
         /// The Job Index column.
         /// </summary>
+        [ReplicaColumn("DRJOB")]
         public double? Job_Index { get; set; }
 
         /// <summary>
@@ -108,6 +111,7 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Drawing Number column.
         /// </summary>
+        [ReplicaColumn("DRNUM")]
         public string Drawing_Number { get; set; }
 
         /// <summary>
@@ -121,16 +125,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// An RFI for lists.
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_RFI")]
     public class RFI_List : GuidRecord<RFI_List, RFI_List.IndexedSQLColumns>
     {
         /// <summary>
         /// The RFI Index column.
         /// </summary>
+        [ReplicaColumn("RID")]
         public double? RFI_Index { get; set; }
 
         /// <summary>
         /// The Job Index column.
         /// </summary>
+        [ReplicaColumn("RJOB")]
         public double? Job_Index { get; set; }
 
         /// <summary>
@@ -141,11 +148,13 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Number column.
         /// </summary>
+        [ReplicaColumn("RNUM")]
         public string Number { get; set; }
 
         /// <summary>
         /// The Subject column.
         /// </summary>
+        [ReplicaColumn("RSUB")]
         public string Subject { get; set; }
 
         /// <summary>
@@ -156,21 +165,25 @@ namespace Sage.SUDA.dbo
         /// <summary>
         /// The Urgency column.
         /// </summary>
+        [ReplicaColumn("RURGEN")]
         public string Urgency { get; set; }
 
         /// <summary>
         /// The Date column.
         /// </summary>
+        [ReplicaColumn("RDATE")]
         public DateTime? Date { get; set; }
 
         /// <summary>
         /// The RNUM Sort Key column.
         /// </summary>
+        [ReplicaColumn("RSRTNUM")]
         public string RNUM_Sort_Key { get; set; }
 
         /// <summary>
         /// The Answered Date column.
         /// </summary>
+        [ReplicaColumn("RANSDT")]
         public DateTime? Answered_Date { get; set; }
 
         /// <summary>

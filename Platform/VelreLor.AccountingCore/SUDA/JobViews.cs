@@ -71,21 +71,30 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A spec section of a job (replica of MASTER.PJM).
     /// </summary>
+    [ReplicaTable("PJM_MASTER_JOB_SPEC_SECTION")]
     public class PJM_MASTER__JOB_SPEC_SECTION_VIEW : GuidRecord<PJM_MASTER__JOB_SPEC_SECTION_VIEW, PJM_MASTER__JOB_SPEC_SECTION_VIEW.IndexedSQLColumns>
     {
         /// <summary>
         /// The SpecSection column.
         /// </summary>
+        [ReplicaColumn("JSVALUE")]
         public string SpecSection { get; set; }
 
         /// <summary>
         /// The Description column.
         /// </summary>
+        [ReplicaColumn("JSDESC")]
         public string Description { get; set; }
 
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
+        /// <summary>
+        /// The job index the spec section belongs to.
+        /// </summary>
+        [ReplicaColumn("JSID")]
+        public double? Job_Index { get; set; }
+
         public enum IndexedSQLColumns
         {
         }
@@ -308,11 +317,24 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A piece of equipment for lists (replica of MASTER.EQM).
     /// </summary>
+    [ReplicaTable("EQM_MASTER_EQUIPMENT")]
     public class EQM_MASTER__EQUIPMENT_FORLIST : GuidRecord<EQM_MASTER__EQUIPMENT_FORLIST, EQM_MASTER__EQUIPMENT_FORLIST.IndexedSQLColumns>
     {
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
+        /// <summary>
+        /// The Equipment column.
+        /// </summary>
+        [ReplicaColumn("EQUIP")]
+        public string Equipment { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        [ReplicaColumn("EDESC")]
+        public string Description { get; set; }
+
         public enum IndexedSQLColumns
         {
         }
@@ -321,11 +343,36 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// An employee (replica of MASTER.PRM).
     /// </summary>
+    [ReplicaTable("PRM_MASTER_EMPLOYEE")]
     public class PRM_MASTER__EMPLOYEE_Thin : GuidRecord<PRM_MASTER__EMPLOYEE_Thin, PRM_MASTER__EMPLOYEE_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
+        /// <summary>
+        /// The Employee column.
+        /// </summary>
+        [ReplicaColumn("EMPID")]
+        public string Employee { get; set; }
+
+        /// <summary>
+        /// The Employee_Name column.
+        /// </summary>
+        [ReplicaColumn("ENAME")]
+        public string Employee_Name { get; set; }
+
+        /// <summary>
+        /// The Termination_Date column.
+        /// </summary>
+        [ReplicaColumn("ETERM")]
+        public System.DateTime? Termination_Date { get; set; }
+
+        /// <summary>
+        /// The Rehire_Date column.
+        /// </summary>
+        [ReplicaColumn("EREHIRE")]
+        public System.DateTime? Rehire_Date { get; set; }
+
         public enum IndexedSQLColumns
         {
         }
@@ -334,11 +381,36 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A pay ID (replica of SYSTEM.PRS).
     /// </summary>
+    [ReplicaTable("PRS_SYSTEM_PAY")]
     public class PRS_SYSTEM__PAY_Thin : GuidRecord<PRS_SYSTEM__PAY_Thin, PRS_SYSTEM__PAY_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
+        /// <summary>
+        /// The Pay_ID column.
+        /// </summary>
+        [ReplicaColumn("PPAYID")]
+        public string Pay_ID { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        [ReplicaColumn("PDESC")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Pay_Type column.
+        /// </summary>
+        [ReplicaColumn("PTYPE")]
+        public short? Pay_Type { get; set; }
+
+        /// <summary>
+        /// The Salary column.
+        /// </summary>
+        [ReplicaColumn("PSAL")]
+        public bool? Salary { get; set; }
+
         public enum IndexedSQLColumns
         {
         }
@@ -485,16 +557,19 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A vendor (replica of MASTER.APM).
     /// </summary>
+    [ReplicaTable("APM_MASTER_VENDOR")]
     public class APM_MASTER__VENDOR_Thin : GuidRecord<APM_MASTER__VENDOR_Thin, APM_MASTER__VENDOR_Thin.IndexedSQLColumns>
     {
         /// <summary>
         /// The Vendor column.
         /// </summary>
+        [ReplicaColumn("VVENDOR")]
         public string Vendor { get; set; }
 
         /// <summary>
         /// The Name column.
         /// </summary>
+        [ReplicaColumn("VNAME")]
         public string Name { get; set; }
 
         /// <summary>
