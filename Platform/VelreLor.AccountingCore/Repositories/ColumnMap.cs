@@ -73,7 +73,8 @@ namespace VelreLor.AccountingCore.Repositories
             var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             foreach (KeyValuePair<string, string> column in _columns)
             {
-                values[column.Key] = GetMember(entity, column.Value);
+                // A column mapped twice (a member and its key's member) keeps the value the entity has set.
+                values[column.Key] = GetMember(entity, column.Value) ?? (values.TryGetValue(column.Key, out object set) ? set : null);
             }
 
             return values;

@@ -13,7 +13,9 @@ namespace VelreLor.AccountingCore.Repositories
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(ABCompany), "ABM_MASTER_COMPANY")
             .Key("CCTID", "Contact_ID")
             .Column("CNAME", "Company_Name")
-            .Column("CSORTAS", "Sort_As");
+            .Column("CSORTAS", "Sort_As")
+            .Column("CEMAIL", "Email_Address")
+            .Column("CSNDVIA", "Send_Via");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public ABCompanyRepository(IVirtualDataFolder dataFolder)

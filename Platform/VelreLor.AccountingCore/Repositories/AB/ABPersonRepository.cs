@@ -13,7 +13,9 @@ namespace VelreLor.AccountingCore.Repositories
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(ABPerson), "ABM_MASTER_PERSON")
             .Key("PCTID", "Contact_ID")
             .Column("PNAME", "Person_Name")
-            .Column("PSORTAS", "Sort_As");
+            .Column("PSORTAS", "Sort_As")
+            .Column("PEMAIL", "Email_Address")
+            .Column("PSNDVIA", "Send_Via");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public ABPersonRepository(IVirtualDataFolder dataFolder)
