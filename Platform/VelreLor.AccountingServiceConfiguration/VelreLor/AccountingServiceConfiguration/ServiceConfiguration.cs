@@ -36,13 +36,15 @@ namespace VelreLor.AccountingServiceConfiguration
             "JCM_MASTER_STANDARD_COST_CODE", "JCM_MASTER_STANDARD_CATEGORY",
         };
 
-        /// <summary>The custom field tables by number (20 jobs, 21 extras, 22 cost codes, 23 categories) with their key columns.</summary>
+        /// <summary>The custom field tables by number (20 jobs, 21 extras, 22 cost codes, 23 categories, 3 AB companies, 7 AB persons) with their key columns.</summary>
         public static readonly Dictionary<string, string[]> CustomFieldTables = new Dictionary<string, string[]>
         {
             { "20", new[] { "JCM_MASTER_JOB_CUSTOM", "JUJOB" } },
             { "21", new[] { "JCM_MASTER_EXTRA_CUSTOM", "XUJOB", "XUEXTRA" } },
             { "22", new[] { "JCM_MASTER_COST_CODE_CUSTOM", "PUJOB", "PUEXTRA", "PUPHASE" } },
             { "23", new[] { "JCM_MASTER_CATEGORY_CUSTOM", "CUJOB", "CUEXTRA", "CUPHASE", "CUCAT" } },
+            { "3", new[] { "ABM_MASTER_COMPANY_CUSTOM", "UDCCTID" } },
+            { "7", new[] { "ABM_MASTER_PERSON_CUSTOM", "UDPCTID" } },
         };
 
         /// <summary>The field report tables (PJF_FIELDREPORTS_*) the field report logging services audit, by the kind their class names.</summary>
