@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class APApprovalList
     {
+        /// <summary>Gets or sets the approval list code.</summary>
+        public string Approval_List { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
     }
 }

@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class ARCustomerList
     {
+        /// <summary>Gets or sets the customer code.</summary>
+        public string Customer { get; set; }
+
+        /// <summary>Gets or sets the customer's name.</summary>
+        public string Name { get; set; }
+
     }
 }

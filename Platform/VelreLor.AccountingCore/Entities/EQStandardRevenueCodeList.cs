@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class EQStandardRevenueCodeList
     {
+        /// <summary>Gets or sets the standard revenue code.</summary>
+        public string Revenue_Code { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
     }
 }

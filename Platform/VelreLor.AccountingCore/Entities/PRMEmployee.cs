@@ -15,10 +15,10 @@ namespace VelreLor.AccountingCore.Entities
         public string Employee { get; set; }
 
         /// <summary>Gets or sets the rehire date.</summary>
-        public DateTime Rehire_Date { get; set; }
+        public DateTime? Rehire_Date { get; set; }
 
         /// <summary>Gets or sets the termination date.</summary>
-        public DateTime Termination_Date { get; set; }
+        public DateTime? Termination_Date { get; set; }
 
         /// <summary>Gets or sets the employee name.</summary>
         public string Employee_Name { get; set; }

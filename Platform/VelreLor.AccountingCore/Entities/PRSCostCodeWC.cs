@@ -11,6 +11,9 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class PRSCostCodeWC
     {
+        /// <summary>Gets or sets the cost code.</summary>
+        public string Cost_Code { get; set; }
+
         /// <summary>Gets or sets the group.</summary>
         public string Group { get; set; }
     }

@@ -11,5 +11,11 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class TXTaxGroupList
     {
+        /// <summary>Gets or sets the tax group.</summary>
+        public string Tax_Group { get; set; }
+
+        /// <summary>Gets or sets the description.</summary>
+        public string Description { get; set; }
+
     }
 }
