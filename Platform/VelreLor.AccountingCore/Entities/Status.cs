@@ -13,7 +13,7 @@ namespace VelreLor.AccountingCore.Entities
     {
         /// <summary>Active.</summary>
         Active = 1,
-        /// <summary>Open.</summary>
-        Open = 0,
+        /// <summary>Open (a CN contract item's status code 3).</summary>
+        Open = 3,
     }
 }

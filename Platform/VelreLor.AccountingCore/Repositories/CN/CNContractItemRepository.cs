@@ -28,10 +28,10 @@ namespace VelreLor.AccountingCore.Repositories
         {
         }
 
-        /// <summary>The item of the contract before the key's item, or null.</summary>
+        /// <summary>The item of the contract before the key's item (its last item when the key names none), or null.</summary>
         public CNContractItem GetPreviousContractItem(CNContractItemKey key)
         {
-            return Where(i => PervasiveTable.SameValue(i.Contract, key.Contract) && string.CompareOrdinal((i.ContractItem ?? string.Empty).TrimEnd(), (key.ContractItem ?? string.Empty).TrimEnd()) < 0).LastOrDefault();
+            return Where(i => PervasiveTable.SameValue(i.Contract, key.Contract) && (string.IsNullOrEmpty(key.ContractItem) || string.CompareOrdinal((i.ContractItem ?? string.Empty).TrimEnd(), (key.ContractItem ?? string.Empty).TrimEnd()) < 0)).LastOrDefault();
         }
 
         /// <summary>Sets the blank texts of a new item.</summary>
