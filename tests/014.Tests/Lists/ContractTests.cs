@@ -5,6 +5,8 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingCore.Repositories;
 using VelreLor.AccountingServices.Interfaces.Service.CN;
+using VelreLor.AccountingServices.Interfaces.Services.CN;
+using VelreLor.AccountingServices.Interfaces.Services.CN.BusinessProcess;
 using Xunit;
 
 namespace Tests014
@@ -59,6 +61,23 @@ namespace Tests014
                 Assert.Contains("No existing contract items", Assert.Throws<ValidationException>(() => items.AddContractItem(item)).Message);
                 PutItem(company, "001");
                 Assert.Contains("already exist", Assert.Throws<ValidationException>(() => items.AddContractItem(item)).Message);
+            }
+        }
+        [Fact]
+        public void Change_managed_contracts_of_a_contract_billed_job_and_their_items_are_listed()
+        {
+            using (var company = new Company())
+            {
+                new PervasiveTable(company.Folder, "PJM_MASTER_JOB", "JID").Insert(new Dictionary<string, object> { { "JID", 7.0 }, { "JNUM", "J-100" } });
+                new PervasiveTable(company.Folder, "JCM_MASTER_JOB", "JOB").Insert(new Dictionary<string, object> { { "JOB", "J-100" }, { "JBILLMTH", (short)2 } });
+                var contracts = new PervasiveTable(company.Folder, "CNC_ACTIVE_CONTRACT", "CCONTRACT");
+                contracts.Insert(new Dictionary<string, object> { { "CCONTRACT", "K1" }, { "CJOB", "J-100" }, { "CUSEPJCM", false } });
+                contracts.Insert(new Dictionary<string, object> { { "CCONTRACT", "K2" }, { "CJOB", "J-100" }, { "CUSEPJCM", true } });
+                new PervasiveTable(company.Folder, "CNC_ACTIVE_CONTRACT_ITEM", "ICONTRACT", "IITEM").Insert(new Dictionary<string, object> { { "ICONTRACT", "K2" }, { "IITEM", "101" }, { "IJOB", "J-100" }, { "IBTYPE", (byte)1 } });
+
+                Assert.Equal(new[] { "K2" }, company.Get<ICNCContractSQLService>().GetContractsByJob("J-100").Select(c => c.Contract));
+                Assert.Equal(new[] { "101" }, company.Get<ICNCContractItemSQLService>().GetContractItems(new CNGetContractItemListDTO { Contract = "K2", JCJob = "J-100" }).Select(i => i.ContractItem));
+                Assert.True(company.Get<ICNCContractItemSQLService>().CheckExisting(new CheckContractItemDTO { Contract = "K2", ContractItem = "101" }).Exist);
             }
         }
     }
