@@ -164,6 +164,17 @@ namespace Tests014
         }
 
         [Fact]
+        public void A_negative_page_of_the_drawing_log_is_refused()
+        {
+            using (var company = WithPJJob())
+            {
+                var error = Assert.Throws<ValidationException>(() => company.Get<IPJDrawingLogSQLService>().GetList(new DrawingLogListDTO { JobIndex = 7, Skip = -1 }));
+
+                Assert.Contains("Invalid: Skip", error.Message);
+            }
+        }
+
+        [Fact]
         public void Counting_the_RFIs_of_a_missing_job_is_refused()
         {
             using (var company = WithPJJob())
