@@ -113,6 +113,22 @@ namespace Tests014
         }
 
         [Fact]
+        public void An_employee_s_setup_model_carries_the_stored_fields()
+        {
+            using (var company = new Company())
+            {
+                Put(company, "PRM_MASTER_EMPLOYEE", "EMPID", "E1", "ENAME", "Ann Lee", "EADDR1", "1 Elm St", "EGENDER", (short)2, "ESMEMP", true);
+
+                var employee = company.Get<IPREmployeeSetupService>().Get("E1");
+
+                Assert.Equal("Ann Lee", employee.Name);
+                Assert.Equal("1 Elm St", employee.Address1);
+                Assert.Equal(2, (int)employee.Gender);
+                Assert.True(employee.SMEmployee);
+            }
+        }
+
+        [Fact]
         public void Pay_ids_are_chosen_by_pay_type_and_salary()
         {
             using (var company = new Company())
