@@ -11,12 +11,6 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class CMBankList
     {
-        /// <summary>Gets or sets the bank account code.</summary>
-        public string Bank_Account { get; set; }
-
-        /// <summary>Gets or sets the description.</summary>
-        public string Description { get; set; }
-
         /// <summary>Gets or sets the valid ap bank account.</summary>
         public bool ValidAPBankAccount { get; set; }
 

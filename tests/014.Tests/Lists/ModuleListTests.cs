@@ -64,7 +64,7 @@ namespace Tests014
                 Put(company, "CMM_MASTER_BANK_ACCOUNT", "BACCT", "OPER", "BDESC", "Operating", "BVALAP", true);
                 Put(company, "CMM_MASTER_BANK_ACCOUNT", "BACCT", "PAYR", "BDESC", "Payroll", "BVALAP", false);
 
-                Assert.Equal(new[] { "OPER" }, company.Get<ICMService>().GetCMBankListForAPAsync().Result.Select(b => b.Bank_Account));
+                Assert.Equal(new[] { "OPER" }, company.Get<ICMService>().GetCMBankListForAPAsync().Result.Select(b => b.BankAccount));
             }
         }
 

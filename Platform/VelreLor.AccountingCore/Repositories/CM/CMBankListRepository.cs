@@ -13,7 +13,7 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(CMBankList), "CMM_MASTER_BANK_ACCOUNT")
-            .Key("BACCT", "Bank_Account")
+            .Key("BACCT", "BankAccount")
             .Column("BDESC", "Description")
             .Column("BVALAP", "ValidAPBankAccount");
 
