@@ -97,13 +97,17 @@ namespace Tests014
         }
 
         [Fact]
-        public void A_row_level_security_check_without_a_job_and_an_update_of_an_unnumbered_job_are_refused()
+        public void Row_level_security_refuses_a_job_of_another_role_and_a_check_without_a_job_and_an_update_of_an_unnumbered_job_are_refused()
         {
             using (var company = new Company())
             {
                 PJCompany.Seed(company);
 
                 Assert.Throws<ArgumentNullException>(() => company.Get<IPJJobFullService>().JobRLSAccessDenied(string.Empty));
+                PJCompany.Add(company, "PJM_MASTER_JOB", new[] { "JID", "JNUM", "JDESC", "JSECID" }, 2.0, "300", "Vault", "Managers");
+                company.Security();
+                Assert.True(company.Get<IPJService>().PJJobRLSAccessDeniedAsync("300").Result);
+                Assert.False(company.Get<IPJService>().PJJobRLSAccessDeniedAsync("100").Result);
                 var error = Assert.Throws<AggregateException>(() => company.Get<IPJService>().UpdatePJJobAsync(new PJJob { Job = "100" }).Wait());
                 Assert.IsType<DataException>(error.InnerException);
                 Assert.Throws<DataConflictWithObjectException>(() => company.Get<IPJJobFullService>().Update(new PJJob { JobIndex = 7, Job = "700" }));

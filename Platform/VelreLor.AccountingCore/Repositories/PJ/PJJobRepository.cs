@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using Sage.Business.Security;
 using Sage.Data.ELNETIA;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
@@ -54,10 +57,15 @@ namespace VelreLor.AccountingCore.Repositories
             return GetByJcJob(job);
         }
 
-        /// <summary>False: no job is denied to the user.</summary>
+        /// <summary>
+        /// True when security is in force and the job carries a security ID (JSECID, a role) that the logged-on
+        /// user does not hold.
+        /// </summary>
         public bool JobRLSAccessDenied(string job)
         {
-            return false;
+            DataRow row = Table.Rows().FirstOrDefault(r => PervasiveTable.SameValue(r["JNUM"], job));
+            string securityId = row != null && row.Table.Columns.Contains("JSECID") ? Convert.ToString(row["JSECID"]).Trim() : string.Empty;
+            return securityId.Length > 0 && SecurityServices.EnforceSecurityRestrictions() && !SecurityServices.CurrentUserIsRoleMember(securityId);
         }
 
         private static PJJob WithKey(PJJob job)
