@@ -25,6 +25,9 @@ namespace VelreLor.JC.Category
             : base(container)
         {
             _categoryService = container.Resolve<ICategoryService>();
+            UseRecordService(model => model.PrimaryKey, key => new JCJobCategory { PrimaryKey = key }, _categoryService.GetAsync,
+                _categoryService.AddAsync, _categoryService.UpdateAsync, _categoryService.RemoveAsync,
+                _categoryService.AuditAddedAsync, _categoryService.AuditChangedAsync, _categoryService.AuditRemovedAsync);
             Title = CategoryCustomDescription + " Setup";
         }
 
@@ -47,60 +50,6 @@ namespace VelreLor.JC.Category
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
             return new JCCategorySetupSearchViewModel(this);
-        }
-
-        /// <inheritdoc/>
-        protected override JCJobCategoryKey KeyOf(JCJobCategory model)
-        {
-            return model.PrimaryKey;
-        }
-
-        /// <inheritdoc/>
-        protected override Task<JCJobCategory> GetRecordAsync(JCJobCategoryKey key)
-        {
-            return _categoryService.GetAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override JCJobCategory CreateRecord(JCJobCategoryKey key)
-        {
-            return new JCJobCategory { PrimaryKey = key };
-        }
-
-        /// <inheritdoc/>
-        protected override Task AddRecordAsync(JCJobCategory model)
-        {
-            return _categoryService.AddAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task UpdateRecordAsync(JCJobCategory model)
-        {
-            return _categoryService.UpdateAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task RemoveRecordAsync(JCJobCategoryKey key)
-        {
-            return _categoryService.RemoveAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditAddedAsync(JCJobCategoryKey key, IList<Tuple<string, string>> values)
-        {
-            return _categoryService.AuditAddedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditChangedAsync(JCJobCategoryKey key, IList<Tuple<string, string, string>> values)
-        {
-            return _categoryService.AuditChangedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditRemovedAsync(JCJobCategoryKey key, IList<Tuple<string, string>> values)
-        {
-            return _categoryService.AuditRemovedAsync(key, values);
         }
 
         /// <inheritdoc/>

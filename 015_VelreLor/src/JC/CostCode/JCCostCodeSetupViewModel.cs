@@ -10,7 +10,7 @@ using VelreLor.SetupInfrastructure.Setup.ViewModel;
 namespace VelreLor.JC.CostCode
 {
     /// <summary>
-    /// The category setup window's view model: a job's category (job, extra, cost code, category) and its custom fields.
+    /// The cost code setup window's view model: a job's cost code (job, extra, cost code), its totals and custom fields.
     /// </summary>
     [CLSCompliant(false)]
     public class JCCostCodeSetupViewModel : JCJobRecordSetupViewModel<JCJobCostCode, JCJobCostCodeKey>
@@ -25,6 +25,9 @@ namespace VelreLor.JC.CostCode
             : base(container)
         {
             _costCodeService = container.Resolve<ICostCodeService>();
+            UseRecordService(model => model.PrimaryKey, key => new JCJobCostCode { PrimaryKey = key }, _costCodeService.GetAsync,
+                model => Task.Run(() => _costCodeService.Add(model)), _costCodeService.UpdateAsync, _costCodeService.RemoveAsync,
+                _costCodeService.AuditAddedAsync, _costCodeService.AuditChangedAsync, _costCodeService.AuditRemovedAsync);
             Title = CostCodeCustomDescription + " Setup";
             CostCodeExampleFormatWithSectionNames = _costCodeService.GetExampleFormatWithSectionNames();
             var jcMasterService = container.Resolve<IJCMasterService>();
@@ -38,7 +41,7 @@ namespace VelreLor.JC.CostCode
         public string CostCodeExampleFormatWithSectionNames { get; private set; }
 
         /// <summary>
-        /// Loads the category of the key (a key not on file starts a new category).
+        /// Loads the cost code of the key (a key not on file starts a new cost code).
         /// </summary>
         public Task LoadCostCodeByKeyAsync(JCJobCostCodeKey key)
         {
@@ -69,60 +72,6 @@ namespace VelreLor.JC.CostCode
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
             return new JCCostCodeSetupSearchViewModel(this);
-        }
-
-        /// <inheritdoc/>
-        protected override JCJobCostCodeKey KeyOf(JCJobCostCode model)
-        {
-            return model.PrimaryKey;
-        }
-
-        /// <inheritdoc/>
-        protected override Task<JCJobCostCode> GetRecordAsync(JCJobCostCodeKey key)
-        {
-            return _costCodeService.GetAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override JCJobCostCode CreateRecord(JCJobCostCodeKey key)
-        {
-            return new JCJobCostCode { PrimaryKey = key };
-        }
-
-        /// <inheritdoc/>
-        protected override Task AddRecordAsync(JCJobCostCode model)
-        {
-            return Task.Run(() => _costCodeService.Add(model));
-        }
-
-        /// <inheritdoc/>
-        protected override Task UpdateRecordAsync(JCJobCostCode model)
-        {
-            return _costCodeService.UpdateAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task RemoveRecordAsync(JCJobCostCodeKey key)
-        {
-            return _costCodeService.RemoveAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditAddedAsync(JCJobCostCodeKey key, IList<Tuple<string, string>> values)
-        {
-            return _costCodeService.AuditAddedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditChangedAsync(JCJobCostCodeKey key, IList<Tuple<string, string, string>> values)
-        {
-            return _costCodeService.AuditChangedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditRemovedAsync(JCJobCostCodeKey key, IList<Tuple<string, string>> values)
-        {
-            return _costCodeService.AuditRemovedAsync(key, values);
         }
 
         /// <inheritdoc/>

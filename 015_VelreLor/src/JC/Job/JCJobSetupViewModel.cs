@@ -26,7 +26,6 @@ namespace VelreLor.JC.Job
     [CLSCompliant(false)]
     public class JCJobSetupViewModel : JCRecordSetupViewModel<JobAllFields, string>
     {
-        private readonly IJCJobService _jobService;
         private readonly IJCMasterService _jcMasterService;
         private readonly IDictionary<string, bool> _dataFiles;
         private readonly Dictionary<string, string> _customLabels = new Dictionary<string, string>();
@@ -37,7 +36,10 @@ namespace VelreLor.JC.Job
         public JCJobSetupViewModel(IUnityContainer container)
             : base(container)
         {
-            _jobService = container.Resolve<IJCJobService>();
+            var jobService = container.Resolve<IJCJobService>();
+            UseRecordService(model => model.Job, key => new JobAllFields { Job = key, PrimaryKey = key }, jobService.GetAsync,
+                jobService.AddAsync, jobService.UpdateAsync, jobService.RemoveAsync,
+                jobService.AuditAddedAsync, jobService.AuditChangedAsync, jobService.AuditDeletedAsync);
             _jcMasterService = container.Resolve<IJCMasterService>();
             _dataFiles = container.IsRegistered<IDictionary<string, bool>>() ? container.Resolve<IDictionary<string, bool>>() : new Dictionary<string, bool>();
             UsingJobRLS = container.Resolve<bool>("usingJobRLS");
@@ -226,60 +228,6 @@ namespace VelreLor.JC.Job
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
             return null;
-        }
-
-        /// <inheritdoc/>
-        protected override string KeyOf(JobAllFields model)
-        {
-            return model.Job;
-        }
-
-        /// <inheritdoc/>
-        protected override Task<JobAllFields> GetRecordAsync(string key)
-        {
-            return _jobService.GetAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override JobAllFields CreateRecord(string key)
-        {
-            return new JobAllFields { Job = key, PrimaryKey = key };
-        }
-
-        /// <inheritdoc/>
-        protected override Task AddRecordAsync(JobAllFields model)
-        {
-            return _jobService.AddAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task UpdateRecordAsync(JobAllFields model)
-        {
-            return _jobService.UpdateAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task RemoveRecordAsync(string key)
-        {
-            return _jobService.RemoveAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditAddedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _jobService.AuditAddedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditChangedAsync(string key, IList<Tuple<string, string, string>> values)
-        {
-            return _jobService.AuditChangedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditRemovedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _jobService.AuditDeletedAsync(key, values);
         }
     }
 }

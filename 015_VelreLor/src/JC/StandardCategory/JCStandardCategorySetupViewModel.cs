@@ -11,7 +11,7 @@ using VelreLor.SetupInfrastructure.Setup.ViewModel;
 namespace VelreLor.JC.StandardCategory
 {
     /// <summary>
-    /// The category setup window's view model: the company's standard record.
+    /// The standard category setup window's view model: the company's standard category.
     /// </summary>
     [CLSCompliant(false)]
     public class JCStandardCategorySetupViewModel : JCRecordSetupViewModel<JCStandardCategory, string>
@@ -25,6 +25,9 @@ namespace VelreLor.JC.StandardCategory
             : base(container)
         {
             _standardCategoryService = container.Resolve<IStandardCategoryService>();
+            UseRecordService(model => model.Category, key => new JCStandardCategory { Category = key }, _standardCategoryService.GetAsync,
+                _standardCategoryService.AddAsync, _standardCategoryService.UpdateAsync, _standardCategoryService.RemoveAsync,
+                _standardCategoryService.AuditAddedAsync, _standardCategoryService.AuditChangedAsync, _standardCategoryService.AuditRemovedAsync);
             Title = "Standard " + CustomDescriptionService.GetCustomDescription("[12]") + " Setup";
             var fieldCodes = CustomDescriptionService as ISQLCustomDescriptionService;
             CategoryCaptitalized = fieldCodes != null && fieldCodes.GetAllCapsForField(12);
@@ -63,60 +66,6 @@ namespace VelreLor.JC.StandardCategory
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
             return new JCStandardCategorySetupSearchViewModel(this);
-        }
-
-        /// <inheritdoc/>
-        protected override string KeyOf(JCStandardCategory model)
-        {
-            return model.Category;
-        }
-
-        /// <inheritdoc/>
-        protected override Task<JCStandardCategory> GetRecordAsync(string key)
-        {
-            return _standardCategoryService.GetAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override JCStandardCategory CreateRecord(string key)
-        {
-            return new JCStandardCategory { Category = key };
-        }
-
-        /// <inheritdoc/>
-        protected override Task AddRecordAsync(JCStandardCategory model)
-        {
-            return _standardCategoryService.AddAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task UpdateRecordAsync(JCStandardCategory model)
-        {
-            return _standardCategoryService.UpdateAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task RemoveRecordAsync(string key)
-        {
-            return _standardCategoryService.RemoveAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditAddedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _standardCategoryService.AuditAddedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditChangedAsync(string key, IList<Tuple<string, string, string>> values)
-        {
-            return _standardCategoryService.AuditChangedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditRemovedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _standardCategoryService.AuditRemovedAsync(key, values);
         }
     }
 }

@@ -1,8 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Windows;
-using VelreLor.AccountingUI.Interfaces;
+using Unity;
 using VelreLor.JCSetup.Setup;
+using VelreLor.SetupInfrastructure.Setup.ViewModel;
 
 namespace VelreLor.JC.StandardCategory
 {
@@ -10,30 +9,14 @@ namespace VelreLor.JC.StandardCategory
     /// Opens the standard category setup window over the host's data files (any failure is shown in a message box).
     /// </summary>
     [CLSCompliant(false)]
-    public class JCStandardCategorySetupWindowLauncher : IJCStandardCategorySetupWindowLauncher
+    public class JCStandardCategorySetupWindowLauncher : JCStandardSetupWindowLauncher, IJCStandardCategorySetupWindowLauncher
     {
         /// <inheritdoc/>
-        public void LaunchSetupWindow(int jcmFileNum, int apmFileNum, int armFileNum, int cmmFileNum, int eqsFileNum,
-            int prsFileNum, int prxFileNum, int txmFileNum, int glmFileNum, bool auditActive, bool usingJobRLS,
-            bool blankSecurityIDValid, IEndTaskNotifier endTaskNotifier)
+        protected override SetupViewModel CreateViewModel(IUnityContainer container)
         {
-            try
-            {
-                var fileNums = new Dictionary<string, int>
-                {
-                    { "MASTER.JCM", jcmFileNum }, { "MASTER.APM", apmFileNum }, { "MASTER.ARM", armFileNum },
-                    { "MASTER.CMM", cmmFileNum }, { "SYSTEM.EQS", eqsFileNum }, { "SYSTEM.PRS", prsFileNum }, { "TAX.PRX", prxFileNum },
-                    { "MASTER.TXM", txmFileNum }, { "MASTER.GLM", glmFileNum },
-                };
-                var container = JCSetupWindowHost.CreateContainer(fileNums, auditActive, usingJobRLS, blankSecurityIDValid);
-                var viewModel = new JCStandardCategorySetupViewModel(container);
-                viewModel.InitializeModel();
-                JCSetupWindowHost.Show(viewModel, null, endTaskNotifier);
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message);
-            }
+            var viewModel = new JCStandardCategorySetupViewModel(container);
+            viewModel.InitializeModel();
+            return viewModel;
         }
     }
 }

@@ -10,20 +10,21 @@ using VelreLor.SetupInfrastructure.Setup.ViewModel;
 namespace VelreLor.JC.StandardCostCode
 {
     /// <summary>
-    /// The category setup window's view model: the company's standard record.
+    /// The standard cost code setup window's view model: the company's standard cost code.
     /// </summary>
     [CLSCompliant(false)]
     public class JCStandardCostCodeSetupViewModel : JCRecordSetupViewModel<JCStandardCostCode, string>
     {
-        private readonly IStandardCostCodeService _standardCostCodeService;
-
         /// <summary>
         /// Creates the view model over the session's container.
         /// </summary>
         public JCStandardCostCodeSetupViewModel(IUnityContainer container)
             : base(container)
         {
-            _standardCostCodeService = container.Resolve<IStandardCostCodeService>();
+            var standardCostCodeService = container.Resolve<IStandardCostCodeService>();
+            UseRecordService(model => model.CostCode, key => new JCStandardCostCode { CostCode = key }, standardCostCodeService.GetAsync,
+                standardCostCodeService.AddAsync, standardCostCodeService.UpdateAsync, standardCostCodeService.RemoveAsync,
+                standardCostCodeService.AuditAddedAsync, standardCostCodeService.AuditChangedAsync, standardCostCodeService.AuditRemovedAsync);
             Title = "Standard " + CostCodeCustomDescription + " Setup";
             CostCodeExampleFormatWithSectionNames = container.Resolve<ICostCodeService>().GetExampleFormatWithSectionNames();
         }
@@ -44,7 +45,7 @@ namespace VelreLor.JC.StandardCostCode
         }
 
         /// <summary>
-        /// Loads the category of the key (a key not on file starts a new record).
+        /// Loads the standard cost code of the key (a key not on file starts a new record).
         /// </summary>
         public Task LoadStandardCostCodeByKeyAsync(string key)
         {
@@ -61,60 +62,6 @@ namespace VelreLor.JC.StandardCostCode
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
             return new JCStandardCostCodeSetupSearchViewModel(this);
-        }
-
-        /// <inheritdoc/>
-        protected override string KeyOf(JCStandardCostCode model)
-        {
-            return model.CostCode;
-        }
-
-        /// <inheritdoc/>
-        protected override Task<JCStandardCostCode> GetRecordAsync(string key)
-        {
-            return _standardCostCodeService.GetAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override JCStandardCostCode CreateRecord(string key)
-        {
-            return new JCStandardCostCode { CostCode = key };
-        }
-
-        /// <inheritdoc/>
-        protected override Task AddRecordAsync(JCStandardCostCode model)
-        {
-            return _standardCostCodeService.AddAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task UpdateRecordAsync(JCStandardCostCode model)
-        {
-            return _standardCostCodeService.UpdateAsync(model);
-        }
-
-        /// <inheritdoc/>
-        protected override Task RemoveRecordAsync(string key)
-        {
-            return _standardCostCodeService.RemoveAsync(key);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditAddedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _standardCostCodeService.AuditAddedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditChangedAsync(string key, IList<Tuple<string, string, string>> values)
-        {
-            return _standardCostCodeService.AuditChangedAsync(key, values);
-        }
-
-        /// <inheritdoc/>
-        protected override Task AuditRemovedAsync(string key, IList<Tuple<string, string>> values)
-        {
-            return _standardCostCodeService.AuditRemovedAsync(key, values);
         }
     }
 }

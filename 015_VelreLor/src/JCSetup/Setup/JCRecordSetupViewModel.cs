@@ -24,6 +24,15 @@ namespace VelreLor.JCSetup.Setup
     {
         private TModel _model;
         private TModel _originalModel;
+        private Func<TModel, TKey> _keyOf;
+        private Func<TKey, TModel> _createRecord;
+        private Func<TKey, Task<TModel>> _getRecord;
+        private Func<TModel, Task> _addRecord;
+        private Func<TModel, Task> _updateRecord;
+        private Func<TKey, Task> _removeRecord;
+        private Func<TKey, IList<Tuple<string, string>>, Task> _auditAdded;
+        private Func<TKey, IList<Tuple<string, string, string>>, Task> _auditChanged;
+        private Func<TKey, IList<Tuple<string, string>>, Task> _auditRemoved;
 
         /// <summary>
         /// Creates the view model over the session's container (its services and the flags the launcher registers).
@@ -142,16 +151,16 @@ namespace VelreLor.JCSetup.Setup
             SetBusy(true);
             try
             {
-                TModel model = await GetRecordAsync(key);
+                TModel model = await _getRecord(key);
                 if (model == null)
                 {
                     _originalModel = null;
                     IsNewRecord = true;
-                    Model = CreateRecord(key);
+                    Model = _createRecord(key);
                 }
                 else
                 {
-                    _originalModel = await GetRecordAsync(key);
+                    _originalModel = await _getRecord(key);
                     IsNewRecord = false;
                     Model = model;
                 }
@@ -190,25 +199,25 @@ namespace VelreLor.JCSetup.Setup
             SetBusy(true);
             try
             {
-                TKey key = KeyOf(Model);
+                TKey key = _keyOf(Model);
                 if (IsNewRecord)
                 {
-                    await AddRecordAsync(Model);
+                    await _addRecord(Model);
                     if (AuditActivityActive)
                     {
-                        await AuditAddedAsync(key, GetAddAuditValues(Model));
+                        await _auditAdded(key, GetAddAuditValues(Model));
                     }
                 }
                 else
                 {
-                    await UpdateRecordAsync(Model);
+                    await _updateRecord(Model);
                     if (AuditActivityActive)
                     {
-                        await AuditChangedAsync(key, GetUpdateAuditValues(OriginalModel, Model));
+                        await _auditChanged(key, GetUpdateAuditValues(OriginalModel, Model));
                     }
                 }
 
-                _originalModel = await GetRecordAsync(key);
+                _originalModel = await _getRecord(key);
                 IsNewRecord = false;
                 return true;
             }
@@ -237,11 +246,11 @@ namespace VelreLor.JCSetup.Setup
             SetBusy(true);
             try
             {
-                TKey key = KeyOf(Model);
-                await RemoveRecordAsync(key);
+                TKey key = _keyOf(Model);
+                await _removeRecord(key);
                 if (AuditActivityActive)
                 {
-                    await AuditRemovedAsync(key, GetDeleteAuditValues(OriginalModel));
+                    await _auditRemoved(key, GetDeleteAuditValues(OriginalModel));
                 }
 
                 _originalModel = null;
@@ -291,38 +300,31 @@ namespace VelreLor.JCSetup.Setup
             }
         }
 
-        /// <summary>The key of the record.</summary>
-        protected abstract TKey KeyOf(TModel model);
-
         /// <summary>The window's pages.</summary>
         protected abstract IEnumerable<ISetupPageViewModel> CreatePages();
 
         /// <summary>The window's search bar.</summary>
         protected abstract SetupSearchViewModel CreateSearchViewModel();
 
-        /// <summary>Reads the record of the key (null when it is not on file).</summary>
-        protected abstract Task<TModel> GetRecordAsync(TKey key);
-
-        /// <summary>A new record of the key.</summary>
-        protected abstract TModel CreateRecord(TKey key);
-
-        /// <summary>Adds the record.</summary>
-        protected abstract Task AddRecordAsync(TModel model);
-
-        /// <summary>Updates the record.</summary>
-        protected abstract Task UpdateRecordAsync(TModel model);
-
-        /// <summary>Deletes the record of the key.</summary>
-        protected abstract Task RemoveRecordAsync(TKey key);
-
-        /// <summary>Audits the values of an added record.</summary>
-        protected abstract Task AuditAddedAsync(TKey key, IList<Tuple<string, string>> values);
-
-        /// <summary>Audits the changed values of a record.</summary>
-        protected abstract Task AuditChangedAsync(TKey key, IList<Tuple<string, string, string>> values);
-
-        /// <summary>Audits the values of a deleted record.</summary>
-        protected abstract Task AuditRemovedAsync(TKey key, IList<Tuple<string, string>> values);
+        /// <summary>
+        /// Hands in how the record is keyed and made new, and the service calls that read, add, update, delete and
+        /// audit it.
+        /// </summary>
+        protected void UseRecordService(Func<TModel, TKey> keyOf, Func<TKey, TModel> createRecord, Func<TKey, Task<TModel>> getRecord,
+            Func<TModel, Task> addRecord, Func<TModel, Task> updateRecord, Func<TKey, Task> removeRecord,
+            Func<TKey, IList<Tuple<string, string>>, Task> auditAdded, Func<TKey, IList<Tuple<string, string, string>>, Task> auditChanged,
+            Func<TKey, IList<Tuple<string, string>>, Task> auditRemoved)
+        {
+            _keyOf = keyOf;
+            _createRecord = createRecord;
+            _getRecord = getRecord;
+            _addRecord = addRecord;
+            _updateRecord = updateRecord;
+            _removeRecord = removeRecord;
+            _auditAdded = auditAdded;
+            _auditChanged = auditChanged;
+            _auditRemoved = auditRemoved;
+        }
 
         /// <summary>Reads what the pages show beside the record (custom fields and the like).</summary>
         protected virtual Task OnRecordLoadedAsync()
