@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.IO;
-using Sage.Data.ELNETIA;
-using Sage.Data.ELNETIA.Provider;
+using Shared.Tests;
 
 namespace ComboDataProviders.Tests
 {
@@ -19,9 +16,8 @@ namespace ComboDataProviders.Tests
 
         public Company()
         {
-            Folder = Path.Combine(Path.GetTempPath(), "ComboTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = Folder, UserName = "tester", Password = "secret" });
+            Folder = CompanyFolder.Create("ComboTests_");
+            CompanyFolder.LogOn(Folder, "tester", "secret");
             Add("PJM_MASTER_JOB", new[] { "JID", "JNUM", "JDESC", "JNAME", "JSTATUS", "JDUAL", "JCNTLST" },
                 new object[] { 1.0, "100", "Bridge", "Bridge job", (short)2, true, ContactListId },
                 new object[] { 2.0, "200", "Tower", "Tower job", (short)3, true, "" },
@@ -58,19 +54,7 @@ namespace ComboDataProviders.Tests
         /// <summary>Adds rows (values in the given columns' order) to a table of the store and writes its data file.</summary>
         public void Add(string tableName, string[] columns, params object[][] rows)
         {
-            DataTable table = CompanyStore.Open(Folder).GetTable(tableName, true);
-            foreach (object[] values in rows)
-            {
-                DataRow row = table.NewRow();
-                for (int i = 0; i < columns.Length; i++)
-                {
-                    row[columns[i]] = values[i];
-                }
-
-                table.Rows.Add(row);
-            }
-
-            CompanyStore.Open(Folder).Save(table);
+            CompanyFolder.AddRows(Folder, tableName, columns, rows);
         }
     }
 }

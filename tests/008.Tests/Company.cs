@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Globalization;
-using System.IO;
 using System.Threading;
 using Sage.AOF;
 using Sage.Business.AOF;
 using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Provider;
 using Sage.ELNETIA.FieldReportsBusiness;
+using Shared.Tests;
 using Sage.FieldReports.Entities;
 
 namespace FieldReports.Tests
@@ -22,9 +22,8 @@ namespace FieldReports.Tests
         public Company()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Folder = Path.Combine(Path.GetTempPath(), "FieldReportsTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = Folder, UserName = "tester", Password = "secret" });
+            Folder = CompanyFolder.Create("FieldReportsTests_");
+            CompanyFolder.LogOn(Folder, "tester", "secret");
             AddRows("PJM_MASTER_JOB", new[] { "JID", "JNUM", "JNAME", "JSTATUS", "JDUAL" }, new object[] { 1.0, "100", "Bridge", (short)2, true });
             AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JPCTCP", "JCERT" }, new object[] { "100", "Bridge", (short)2, 0.0, (short)2 });
             AddRows("JCM_MASTER_COST_CODE", new[] { "PJOB", "PEXTRA", "PHASE", "PDESC", "PSTATUS", "PPCTCP", "PPUDESC", "PPUIPLC" }, new object[] { "100", "", "1000", "Concrete", (short)2, 0.0, "CY", 10.0 });
@@ -40,19 +39,7 @@ namespace FieldReports.Tests
         /// <summary>Adds rows (values in the given columns' order) to a table of the store and writes its data file.</summary>
         public void AddRows(string tableName, string[] columns, params object[][] rows)
         {
-            DataTable table = CompanyStore.Open(Folder).GetTable(tableName, true);
-            foreach (object[] values in rows)
-            {
-                DataRow row = table.NewRow();
-                for (int i = 0; i < columns.Length; i++)
-                {
-                    row[columns[i]] = values[i];
-                }
-
-                table.Rows.Add(row);
-            }
-
-            CompanyStore.Open(Folder).Save(table);
+            CompanyFolder.AddRows(Folder, tableName, columns, rows);
         }
 
         /// <summary>The stored rows of a table.</summary>

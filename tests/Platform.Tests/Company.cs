@@ -1,8 +1,4 @@
-using System;
-using System.Data;
-using System.IO;
-using Sage.Data.ELNETIA;
-using Sage.Data.ELNETIA.Provider;
+using Shared.Tests;
 
 namespace Platform.Tests
 {
@@ -13,9 +9,8 @@ namespace Platform.Tests
     {
         public Company()
         {
-            Folder = Path.Combine(Path.GetTempPath(), "PlatformTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            ELNETIASessionFactory.SetELNETIASession(new ELNETIASession { CompanyDataFolder = Folder, UserName = "tester", Password = "secret" });
+            Folder = CompanyFolder.Create("PlatformTests_");
+            CompanyFolder.LogOn(Folder, "tester", "secret");
         }
 
         public string Folder { get; private set; }
@@ -23,19 +18,7 @@ namespace Platform.Tests
         /// <summary>Adds rows (values in the given columns' order) to a table of the store and writes its data file.</summary>
         public void AddRows(string tableName, string[] columns, params object[][] rows)
         {
-            DataTable table = CompanyStore.Open(Folder).GetTable(tableName, true);
-            foreach (object[] values in rows)
-            {
-                DataRow row = table.NewRow();
-                for (int i = 0; i < columns.Length; i++)
-                {
-                    row[columns[i]] = values[i];
-                }
-
-                table.Rows.Add(row);
-            }
-
-            CompanyStore.Open(Folder).Save(table);
+            CompanyFolder.AddRows(Folder, tableName, columns, rows);
         }
     }
 }
