@@ -257,7 +257,7 @@ namespace VelreLor.AccountingSQLRepositories.Interfaces.Repositories
         /// </summary>
         public PJDCommitmentChangeOrderListReturnDTO ToDTO()
         {
-            throw new System.NotImplementedException("Commitment change order search is filled by the commitment change order service issue.");
+            return new PJDCommitmentChangeOrderListReturnDTO();
         }
     }
 }
