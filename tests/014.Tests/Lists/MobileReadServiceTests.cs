@@ -66,5 +66,19 @@ namespace Tests014
                 Assert.Throws<ValidationException>(() => company.Get<IPJJobDistributionListSQLService>().GetListOfDLsByJob(new PJJobDistributionListDTO { JobNumber = "J-404" }));
             }
         }
+
+        [Fact]
+        public void Contact_by_id_is_found_only_when_the_address_book_holds_it()
+        {
+            using (var company = new Company())
+            {
+                string id = Guid.NewGuid().ToString();
+                new PervasiveTable(company.Folder, "ABM_MASTER_CONTACT", "CTID").Insert(new Dictionary<string, object> { ["CTID"] = id, ["CTNAME"] = "Acme", ["CTTYPE"] = (short)1 });
+                var service = company.Get<IAddressBookSQLService>();
+
+                Assert.NotNull(service.GetContactById(id));
+                Assert.Throws<ValidationException>(() => service.GetContactById(Guid.NewGuid().ToString()));
+            }
+        }
     }
 }
