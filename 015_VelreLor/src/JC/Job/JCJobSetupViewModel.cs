@@ -227,7 +227,7 @@ namespace VelreLor.JC.Job
         /// <inheritdoc/>
         protected override SetupSearchViewModel CreateSearchViewModel()
         {
-            return null;
+            return new JCJobSetupSearchViewModel(this);
         }
     }
 }

@@ -69,9 +69,6 @@ namespace VelreLor.JCSetup.Setup
             get { return ApplicationStatusService.CurrentUserIsApplicationAdministrator(); }
         }
 
-        /// <summary>The search bar of the window.</summary>
-        public SetupSearchViewModel SearchViewModel { get; protected set; }
-
         /// <summary>Saves the record.</summary>
         public AsyncRelayCommand SaveCommand { get; private set; }
 

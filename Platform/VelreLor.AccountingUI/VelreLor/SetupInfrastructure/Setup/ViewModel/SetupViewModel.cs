@@ -53,6 +53,9 @@ namespace VelreLor.SetupInfrastructure.Setup.ViewModel
             }
         }
 
+        /// <summary>The search bar of the window (null when it has none).</summary>
+        public SetupSearchViewModel SearchViewModel { get; protected set; }
+
         /// <summary>The window showing the view model (null while none does).</summary>
         public ISetupViewModelView View { get; set; }
 
