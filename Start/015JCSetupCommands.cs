@@ -91,9 +91,9 @@ namespace Start
                 case "extra":
                     return Initialized(new JCExtraSetupViewModel(container), vm => vm.InitializeModel());
                 case "standard-cost-code":
-                    return Initialized(new JCStandardCostCodeSetupViewModel(container), vm => vm.InitializeModel());
+                    return new JCStandardCostCodeSetupWindowLauncher().CreateViewModel(container);
                 case "standard-category":
-                    return Initialized(new JCStandardCategorySetupViewModel(container), vm => vm.InitializeModel());
+                    return new JCStandardCategorySetupWindowLauncher().CreateViewModel(container);
                 default:
                     throw new ArgumentException("No setup window " + kind + " (job, cost-code, category, extra, standard-cost-code, standard-category).");
             }

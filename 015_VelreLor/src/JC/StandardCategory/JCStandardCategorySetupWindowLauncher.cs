@@ -12,7 +12,7 @@ namespace VelreLor.JC.StandardCategory
     public class JCStandardCategorySetupWindowLauncher : JCStandardSetupWindowLauncher, IJCStandardCategorySetupWindowLauncher
     {
         /// <inheritdoc/>
-        protected override SetupViewModel CreateViewModel(IUnityContainer container)
+        public override SetupViewModel CreateViewModel(IUnityContainer container)
         {
             var viewModel = new JCStandardCategorySetupViewModel(container);
             viewModel.InitializeModel();

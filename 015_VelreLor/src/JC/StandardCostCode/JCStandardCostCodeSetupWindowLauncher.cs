@@ -14,7 +14,7 @@ namespace VelreLor.JC.StandardCostCode
     public class JCStandardCostCodeSetupWindowLauncher : JCStandardSetupWindowLauncher, IJCStandardCostCodeSetupWindowLauncher
     {
         /// <inheritdoc/>
-        protected override SetupViewModel CreateViewModel(IUnityContainer container)
+        public override SetupViewModel CreateViewModel(IUnityContainer container)
         {
             // A company that uses categories sets up its standard cost codes with their categories.
             var viewModel = container.Resolve<IJCMasterService>().CategoryUsage != JCCategoryUsage.NotUsed

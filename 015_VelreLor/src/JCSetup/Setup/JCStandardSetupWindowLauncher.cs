@@ -41,6 +41,6 @@ namespace VelreLor.JCSetup.Setup
         /// <summary>
         /// Builds and initializes the window's view model over the session's container.
         /// </summary>
-        protected abstract SetupViewModel CreateViewModel(IUnityContainer container);
+        public abstract SetupViewModel CreateViewModel(IUnityContainer container);
     }
 }
