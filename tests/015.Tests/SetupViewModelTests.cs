@@ -1,22 +1,93 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
 using Sage.Logging;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
+using VelreLor.JC.Category;
 using VelreLor.JC.CostCode;
 using VelreLor.JC.Extra;
 using VelreLor.JC.Job;
 using VelreLor.JC.StandardCategory;
 using VelreLor.JC.StandardCostCode;
+using VelreLor.JCSetup.Setup;
 using Xunit;
 
 namespace Tests015
 {
     /// <summary>
-    /// The job, cost code, extra and standard setup windows' view models on a company folder.
+    /// The job, cost code, extra, category and standard setup windows' view models on a company folder, driven
+    /// through their load by key and save (the key lookups of F4SharedSearch hold a WPF window and are not run).
     /// </summary>
     public class SetupViewModelTests
     {
+        [Fact]
+        public void Cost_code_is_added_changed_with_its_change_audited_and_deleted()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var key = new JCJobCostCodeKey { Job = "100", Extra = "", CostCode = "20" };
+                var vm = new JCCostCodeSetupViewModel(company.Container);
+                AddChangeDelete(company, vm, () => vm.LoadCostCodeByKeyAsync(key), () => company.Get<ICostCodeService>().GetAsync(key).Result);
+            }
+        }
+
+        [Fact]
+        public void Extra_is_added_changed_with_its_change_audited_and_deleted()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var key = new JCJobExtraKey { Job = "100", Extra = "A" };
+                var vm = new JCExtraSetupViewModel(company.Container);
+                AddChangeDelete(company, vm, () => vm.LoadExtraByKeyAsync(key), () => company.Get<IExtraService>().GetAsync(key).Result);
+            }
+        }
+
+        [Fact]
+        public void Category_is_added_changed_with_its_change_audited_and_deleted()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var costCode = new JCJobCostCodeKey { Job = "100", Extra = "", CostCode = "10" };
+                company.Get<ICostCodeService>().Add(new JCJobCostCode { PrimaryKey = costCode, Job = "100", Extra = "", CostCode = "10", Description = "Site" });
+                var key = new JCJobCategoryKey { Job = "100", Extra = "", CostCode = "10", Category = "L" };
+                var vm = new JCCategorySetupViewModel(company.Container);
+                AddChangeDelete(company, vm, () => vm.LoadCategoryByKeyAsync(key), () => company.Get<ICategoryService>().GetAsync(key).Result);
+            }
+        }
+
+        /// <summary>
+        /// Loads a key not on file (a new record) and saves it described, loads it again and saves a new description
+        /// (the change audited), then deletes it once the window confirms.
+        /// </summary>
+        private static void AddChangeDelete<TModel, TKey>(Company company, JCRecordSetupViewModel<TModel, TKey> vm, Func<Task> load, Func<TModel> onFile)
+            where TModel : class
+        {
+            PropertyInfo description = typeof(TModel).GetProperty("Description");
+            vm.View = new AnsweringView(true);
+            vm.InitializeModel();
+            vm.InitializeViewModelAsync().Wait();
+            load().Wait();
+            Assert.True(vm.IsNewRecord, vm.Message);
+            description.SetValue(vm.Model, "Framing");
+            Assert.True(vm.SaveRecordAsync().Result, vm.Message);
+
+            load().Wait();
+            Assert.False(vm.IsNewRecord, vm.Message);
+            description.SetValue(vm.Model, "Framing and trim");
+            Assert.True(vm.SaveRecordAsync().Result, vm.Message);
+            Assert.Equal("Framing and trim", description.GetValue(onFile()));
+            Assert.Contains("Framing and trim", File.ReadAllText(LogEntry.GetLogFilePath(company.Folder)));
+
+            Assert.True(vm.DeleteRecordAsync().Result, vm.Message);
+            Assert.Null(onFile());
+        }
+
         [Fact]
         public void Job_is_added_changed_with_its_change_audited_and_deleted()
         {
