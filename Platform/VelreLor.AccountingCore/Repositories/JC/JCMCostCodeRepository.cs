@@ -18,7 +18,25 @@ namespace VelreLor.AccountingCore.Repositories
             .Key("PJOB", "PrimaryKey.Job")
             .Key("PEXTRA", "PrimaryKey.Extra")
             .Key("PHASE", "PrimaryKey.CostCode")
-            .Column("PCTYPE", "AccumulateAs");
+            .Column("PJOB", "Job")
+            .Column("PEXTRA", "Extra")
+            .Column("PHASE", "CostCode")
+            .Column("PDESC", "Description")
+            .Column("PGPHASE", "GroupCostCode")
+            .Column("PSTATUS", "Status")
+            .Column("PCTYPE", "AccumulateAs")
+            .Column("PCSTACC", "CostAccount")
+            .Column("PUDESC", "CostUnitDescription")
+            .Column("PTAXEX", "ExemptStatus")
+            .Column("PSNDBL", "SendCosttoBillings")
+            .Column("PUEWSL", "UseEmplWorkStateLocal")
+            .Column("PPUDESC", "ProductionUnitDesc")
+            .Column("PPCTCP", "PercentComplete")
+            .Column("PPUIPLC", "JTDProductionUnits")
+            .Column("PTOTEST", "TotalEstimate")
+            .Column("PREVCOM", "RevisedCommitment")
+            .Column("PJTDCST", "JTDCost")
+            .Column("PJTDBIL", "JTDWorkBilled");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCMCostCodeRepository(IVirtualDataFolder dataFolder)
