@@ -19,7 +19,8 @@ namespace VelreLor.AccountingCore.Repositories
             .Key("CEXTRA", "PrimaryKey.Extra")
             .Key("CPHASE", "PrimaryKey.CostCode")
             .Key("CAT", "PrimaryKey.Category")
-            .Column("CDESC", "Description");
+            .Column("CDESC", "Description")
+            .Column("CAT", "Category");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public JCCategoryListRepository(IVirtualDataFolder dataFolder)
