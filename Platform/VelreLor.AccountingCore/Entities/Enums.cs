@@ -60,18 +60,18 @@ namespace VelreLor.AccountingCore.Entities
         }
 
         /// <summary>
-        /// The pj custom list values the services name.
+        /// The pj custom list values the services name (the custom status terms are field codes 536 to 538).
         /// </summary>
         public enum PJCustomList
         {
             /// <summary>CR Misc.</summary>
             CRMisc = 0,
             /// <summary>CR Status Custom1.</summary>
-            CRStatusCustom1 = 1,
+            CRStatusCustom1 = 536,
             /// <summary>CR Status Custom2.</summary>
-            CRStatusCustom2 = 2,
+            CRStatusCustom2 = 537,
             /// <summary>CR Status Custom3.</summary>
-            CRStatusCustom3 = 3,
+            CRStatusCustom3 = 538,
             /// <summary>Reason.</summary>
             Reason = 4,
             /// <summary>Urgency.</summary>
