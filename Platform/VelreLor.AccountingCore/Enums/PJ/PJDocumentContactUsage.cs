@@ -4,77 +4,81 @@ using System.Collections.Generic;
 namespace VelreLor.AccountingCore.Enums.PJ
 {
     /// <summary>
-    /// The pj document contact usage values the services name.
+    /// The usages of a PJ document's contacts as stored (DCTYPE): the codes of each document type, named as the
+    /// services name them (To 1, Cc 2, From 3, received from 4, returned 5, answered 6, forwarded 7, held 8,
+    /// attendee 9, responsible 10, prepared by 11, initiated by 13, given by 14, misc 15, renting party 17, employee 18,
+    /// party involved 19, subcontractor 20, received by 21, freight company 22, purchased from 23, visiting company 24,
+    /// person visited 25, internal follow-up 26).
     /// </summary>
     public enum PJDocumentContactUsage
     {
         /// <summary>All Usage.</summary>
         AllUsage = 0,
         /// <summary>Change Order Detail.</summary>
-        ChangeOrderDetail = 1,
+        ChangeOrderDetail = 15,
         /// <summary>Change Order From.</summary>
-        ChangeOrderFrom = 2,
+        ChangeOrderFrom = 3,
         /// <summary>Change Order To.</summary>
-        ChangeOrderTo = 3,
+        ChangeOrderTo = 1,
         /// <summary>Co Applicant.</summary>
-        CoApplicant = 4,
+        CoApplicant = 2,
         /// <summary>Commitment Change Order Detail.</summary>
-        CommitmentChangeOrderDetail = 5,
+        CommitmentChangeOrderDetail = 15,
         /// <summary>Company.</summary>
-        Company = 6,
+        Company = 4,
         /// <summary>Contractor.</summary>
         Contractor = 7,
         /// <summary>Design.</summary>
-        Design = 8,
+        Design = 6,
         /// <summary>FR Employee.</summary>
-        FREmployee = 9,
+        FREmployee = 19,
         /// <summary>FR Equipment.</summary>
-        FREquipment = 10,
+        FREquipment = 17,
         /// <summary>FR Extra.</summary>
-        FRExtra = 11,
+        FRExtra = 20,
         /// <summary>FR Labor.</summary>
-        FRLabor = 12,
+        FRLabor = 18,
         /// <summary>FR Location.</summary>
-        FRLocation = 13,
+        FRLocation = 22,
         /// <summary>FR Received By.</summary>
-        FRReceivedBy = 14,
+        FRReceivedBy = 21,
         /// <summary>FR Requested By.</summary>
-        FRRequestedBy = 15,
+        FRRequestedBy = 23,
         /// <summary>Internal.</summary>
-        Internal = 16,
+        Internal = 14,
         /// <summary>JC Vendor Contact.</summary>
-        JCVendorContact = 17,
+        JCVendorContact = 10,
         /// <summary>MM Attendee.</summary>
-        MMAttendee = 18,
+        MMAttendee = 9,
         /// <summary>MM Item Originator.</summary>
-        MMItemOriginator = 19,
+        MMItemOriginator = 10,
         /// <summary>MM Orignator.</summary>
-        MMOrignator = 20,
+        MMOrignator = 11,
         /// <summary>Originator.</summary>
-        Originator = 21,
+        Originator = 3,
         /// <summary>Person.</summary>
-        Person = 22,
+        Person = 1,
         /// <summary>Prepared By.</summary>
-        PreparedBy = 23,
+        PreparedBy = 3,
         /// <summary>Primary.</summary>
-        Primary = 24,
+        Primary = 3,
         /// <summary>Request Type.</summary>
-        RequestType = 25,
+        RequestType = 13,
         /// <summary>Return Contractor1.</summary>
-        ReturnContractor1 = 26,
+        ReturnContractor1 = 5,
         /// <summary>Return Contractor2.</summary>
-        ReturnContractor2 = 27,
+        ReturnContractor2 = 8,
         /// <summary>Secondary.</summary>
-        Secondary = 28,
+        Secondary = 1,
         /// <summary>Thru Receiver.</summary>
-        ThruReceiver = 29,
+        ThruReceiver = 2,
         /// <summary>To.</summary>
-        To = 30,
+        To = 1,
         /// <summary>Visitor Primary.</summary>
-        VisitorPrimary = 31,
+        VisitorPrimary = 26,
         /// <summary>Visitor PTP Visited.</summary>
-        VisitorPTPVisited = 32,
+        VisitorPTPVisited = 25,
         /// <summary>Visitor Vendor.</summary>
-        VisitorVendor = 33,
+        VisitorVendor = 24,
     }
 }
