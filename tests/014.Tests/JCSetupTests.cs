@@ -63,6 +63,27 @@ namespace Tests014
         }
 
         [Fact]
+        public void Job_keeps_its_city_and_security_ID_and_under_security_a_job_of_another_role_is_denied()
+        {
+            using (var company = new Company())
+            {
+                var jobs = company.Get<IJCJobService>();
+                jobs.AddAsync(new JobAllFields { Job = "100", Description = "Main Street", City = "Springfield", SecurityID = "Managers" }).Wait();
+                jobs.AddAsync(new JobAllFields { Job = "200", Description = "Harbour" }).Wait();
+                JobAllFields job = jobs.GetAsync("100").Result;
+                job.City = "Shelbyville";
+                jobs.UpdateAsync(job).Wait();
+
+                Assert.Equal("Shelbyville", jobs.GetAsync("100").Result.City);
+                Assert.Equal("Managers", jobs.GetAsync("100").Result.SecurityID);
+                Assert.False(jobs.JobRLSAccessDeniedAsync("100").Result);
+                company.Security();
+                Assert.True(jobs.JobRLSAccessDeniedAsync("100").Result);
+                Assert.False(jobs.JobRLSAccessDeniedAsync("200").Result);
+            }
+        }
+
+        [Fact]
         public void Adding_an_extra_marks_its_job_as_tracking_extras()
         {
             using (var company = new Company())

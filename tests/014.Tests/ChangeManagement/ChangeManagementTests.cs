@@ -62,6 +62,20 @@ namespace Tests014
         }
 
         [Fact]
+        public void Change_request_created_as_the_company_s_term_Potential_keeps_that_status()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+
+                double index = CreateChangeRequest(services, "1", "Potential");
+
+                Assert.Equal("Potential", services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index).Status);
+                Assert.Equal((short)2, company.Rows("PJD_DOCUMENT_CHANGE_REQUEST").Single()["CESTAT"]);
+            }
+        }
+
+        [Fact]
         public void Change_request_tab_is_edited_read_and_the_request_deleted_with_its_rows()
         {
             using (var company = new Company())

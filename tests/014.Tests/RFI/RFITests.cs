@@ -4,8 +4,10 @@ using System.IO;
 using System.Linq;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
+using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
 using Xunit;
 
 namespace Tests014
@@ -31,6 +33,20 @@ namespace Tests014
                 CCContacts = new[] { Contact(PJCompany.Cid) },
                 CustomFields = new List<KeyValuePairDTO> { new KeyValuePairDTO("Floor", "3") },
             }, true);
+        }
+
+        [Fact]
+        public void RFI_s_To_contact_is_retrieved_by_its_usage()
+        {
+            using (var company = new Company())
+            {
+                PJCompany.Seed(company);
+                PJRFIFull saved = SaveFirstRFI(company);
+
+                var to = company.Get<IPJDocumentContactService>().Retrieve(saved.PJRFI.RFI_Index, PJDocumentContactUsage.To);
+
+                Assert.Equal(new[] { new Guid(PJCompany.Ann) }, to.Select(c => c.ContactId));
+            }
         }
 
         [Fact]
