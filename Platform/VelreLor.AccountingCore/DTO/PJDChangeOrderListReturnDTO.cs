@@ -5,5 +5,7 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PJDChangeOrderListReturnDTO
     {
+        /// <summary>Gets or sets the change orders found.</summary>
+        public System.Collections.Generic.List<PJDChangeOrderItemDTO> Items { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PJDCommitmentChangeOrderListReturnDTO
     {
+        /// <summary>Gets or sets the commitment change orders found.</summary>
+        public System.Collections.Generic.List<PJDCommitmentChangeOrderItemDTO> Items { get; set; }
     }
 }

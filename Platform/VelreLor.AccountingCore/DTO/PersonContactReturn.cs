@@ -5,5 +5,7 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PersonContactReturn
     {
+        /// <summary>Gets or sets the contacts found.</summary>
+        public System.Collections.Generic.List<Sage.SUDA.dbo.AddressBookPersonView> Items { get; set; }
     }
 }

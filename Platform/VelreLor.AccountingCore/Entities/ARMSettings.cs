@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class ARMSettings
     {
+        /// <summary>Gets or sets the operator who last saved the settings.</summary>
+        public string Operator_Stamp { get; set; }
+
+        /// <summary>Gets or sets the date the settings were last saved.</summary>
+        public DateTime DateTimeStamp { get; set; }
     }
 }

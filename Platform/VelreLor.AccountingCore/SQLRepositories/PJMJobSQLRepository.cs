@@ -64,10 +64,10 @@ namespace VelreLor.AccountingSQLRepositories
             return Jobs().FirstOrDefault(j => j.Job_Index == jobIndex);
         }
 
-        /// <summary>The jobs (none of the advanced search's columns stand in the replica).</summary>
+        /// <summary>Every job with its name, status and address (the search names no filter), by job.</summary>
         public PJJobAdvancedSearch.EnhancedList JobAdvancedSearch(JobAdvancedSearchDTO search)
         {
-            return new PJJobAdvancedSearch.EnhancedList();
+            return new PJJobAdvancedSearch.EnhancedList { list = ReplicaView.Read<PJJobAdvancedSearch>(_companyFolder).OrderBy(j => j.Job, StringComparer.Ordinal).ToList() };
         }
 
         /// <summary>The jobs of the status asked (all when none), sorted by the field asked or by job.</summary>

@@ -103,8 +103,75 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A job found by the advanced job search.
     /// </summary>
+    [ReplicaTable("PJM_MASTER_JOB")]
     public class PJJobAdvancedSearch : GuidRecord<PJJobAdvancedSearch, PJJobAdvancedSearch.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        [ReplicaColumn("JNUM")]
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Job Index column.
+        /// </summary>
+        [ReplicaColumn("JID")]
+        public double? Job_Index { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        [ReplicaColumn("JDESC")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Job Name column.
+        /// </summary>
+        [ReplicaColumn("JNAME")]
+        public string Job_Name { get; set; }
+
+        /// <summary>
+        /// The Job Status column.
+        /// </summary>
+        [ReplicaColumn("JSTATUS")]
+        public short? Job_Status { get; set; }
+
+        /// <summary>
+        /// The Address 1 column.
+        /// </summary>
+        [ReplicaColumn("JADDR1")]
+        public string Address_1 { get; set; }
+
+        /// <summary>
+        /// The Address 2 column.
+        /// </summary>
+        [ReplicaColumn("JADDR2")]
+        public string Address_2 { get; set; }
+
+        /// <summary>
+        /// The City column.
+        /// </summary>
+        [ReplicaColumn("JCITY")]
+        public string City { get; set; }
+
+        /// <summary>
+        /// The State column.
+        /// </summary>
+        [ReplicaColumn("JSTATE")]
+        public string State { get; set; }
+
+        /// <summary>
+        /// The Zip Code column.
+        /// </summary>
+        [ReplicaColumn("JZIP")]
+        public string Zip_Code { get; set; }
+
+        /// <summary>
+        /// The Phone column.
+        /// </summary>
+        [ReplicaColumn("JPHN")]
+        public string Phone { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>

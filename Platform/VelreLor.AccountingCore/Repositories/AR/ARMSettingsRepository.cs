@@ -9,6 +9,11 @@ namespace VelreLor.AccountingCore.Repositories
     /// </summary>
     public class ARMSettingsRepository : IARMSettingsRepository
     {
+        /// <summary>The columns of the settings record.</summary>
+        public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(ARMSettings), "ARM_MASTER_AR_SETTINGS")
+            .Column("SOPSTMP", "Operator_Stamp")
+            .Column("SDTSTMP", "DateTimeStamp");
+
         private readonly PervasiveTable _settings;
 
         /// <summary>Reads the company's data folder.</summary>
@@ -17,10 +22,10 @@ namespace VelreLor.AccountingCore.Repositories
             _settings = new PervasiveTable(dataFolder.Folder, "ARM_MASTER_AR_SETTINGS");
         }
 
-        /// <summary>The AR settings record (one a company; its members are none the services read), or null when the file holds none.</summary>
+        /// <summary>The AR settings record (one a company), or null when the file holds none.</summary>
         public ARMSettings GetSettings()
         {
-            return _settings.Rows().Count == 0 ? null : new ARMSettings();
+            return _settings.Rows().Count == 0 ? null : (ARMSettings)ColumnMap.FromRow(_settings.Rows()[0]);
         }
     }
 }

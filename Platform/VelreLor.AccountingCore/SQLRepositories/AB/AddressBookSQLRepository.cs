@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
-using Sage.Data.ELNETIA.Provider;
 using Sage.SUDA.dbo;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
@@ -11,8 +9,9 @@ using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
 namespace VelreLor.AccountingSQLRepositories
 {
     /// <summary>
-    /// Reads the address book contacts (ABM_MASTER_CONTACT) and the job contact lists (PJM_MASTER_JOB_CONTACT_LIST)
-    /// from the company's store. The contact returns carry no member any caller reads, so the searches return them empty.
+    /// Reads the address book contacts (ABM_MASTER_CONTACT, ABM_MASTER_COMPANY, ABM_MASTER_PERSON; a company's persons are
+    /// the members of its group in ABM_MASTER_GROUP_MEMBER) and the job contact lists (PJM_MASTER_JOB_CONTACT_LIST) from the
+    /// company's store.
     /// </summary>
     public class AddressBookSQLRepository : IAddressBookSQLRepository
     {
@@ -24,16 +23,13 @@ namespace VelreLor.AccountingSQLRepositories
             _database = connection.Database;
         }
 
-        /// <summary>A page of the contacts on the job's contact list: one entry a stored job contact.</summary>
+        /// <summary>A page of the contacts on the job's contact list, each with its address book name.</summary>
         public JobContactAdvancedList.EnhancedList AdvancedSearch(JCLAdvancedSearchDTO search)
         {
-            IEnumerable<DataRow> contacts = Rows("PJM_MASTER_JOB_CONTACT_LIST").Where(r => Convert.ToDouble(r["JCLJID"]) == search.JobIndex).Skip(search.Skip);
-            if (search.Take > 0)
-            {
-                contacts = contacts.Take(search.Take);
-            }
-
-            return new JobContactAdvancedList.EnhancedList { list = contacts.Select(r => new JobContactAdvancedList()).ToList() };
+            Dictionary<string, string> names = Names();
+            List<JobContactAdvancedList> contacts = ReplicaView.Read<JobContactAdvancedList>(_database).Where(c => c.Job_Index == search.JobIndex).ToList();
+            contacts.ForEach(c => c.Contact_Name = Name(names, c.Contact_ID));
+            return new JobContactAdvancedList.EnhancedList { list = ReplicaPage.Of(contacts, null, SortDirection.ASC, search.Skip, search.Take) };
         }
 
         /// <summary>The contact whose ID is <paramref name="contactId"/>, or null when the store has none.</summary>
@@ -41,31 +37,57 @@ namespace VelreLor.AccountingSQLRepositories
         {
             Guid id = Guid.Parse(contactId);
             Guid stored;
-            return Rows("ABM_MASTER_CONTACT").Any(r => Guid.TryParse(r["CTID"] as string, out stored) && stored == id) ? new ABM_MASTER__CONTACT_VIEW() : null;
+            return ReplicaView.Read<ABM_MASTER__CONTACT_VIEW>(_database).FirstOrDefault(c => Guid.TryParse(c.Contact_ID, out stored) && stored == id);
         }
 
-        /// <summary>The companies that meet the search.</summary>
+        /// <summary>The companies, ordered by the search's column (else by sort name) and taken as it asks.</summary>
         public CompanyContactReturn SearchCompanyContacts(AdvancedSearchDTO search)
         {
-            return new CompanyContactReturn();
+            return new CompanyContactReturn { Items = Page(ReplicaView.Read<AddressBookCompanyView>(_database), search) };
         }
 
-        /// <summary>The persons with their companies that meet the search.</summary>
+        /// <summary>The persons with the names of their companies, ordered by the search's column (else by sort name) and taken as it asks.</summary>
         public PersonCompanyContactReturn SearchPersonCompanyContacts(AdvancedSearchDTO search)
         {
-            return new PersonCompanyContactReturn();
+            Dictionary<string, string> companies = ReplicaView.Read<AddressBookCompanyView>(_database).Where(c => c.Contact_ID != null)
+                .GroupBy(c => c.Contact_ID.TrimEnd(), StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Company_Name, StringComparer.OrdinalIgnoreCase);
+            List<AddressBookDistributionListView> members = ReplicaView.Read<AddressBookDistributionListView>(_database);
+            List<AddressBookPersonCompanyView> persons = ReplicaView.Read<AddressBookPersonCompanyView>(_database);
+            foreach (AddressBookPersonCompanyView person in persons)
+            {
+                AddressBookDistributionListView membership = members.FirstOrDefault(m => Same(m.Contact_ID, person.Contact_ID) && m.Group_Contact_ID != null && companies.ContainsKey(m.Group_Contact_ID.TrimEnd()));
+                person.Company_Name = membership == null ? null : companies[membership.Group_Contact_ID.TrimEnd()];
+            }
+
+            return new PersonCompanyContactReturn { Items = Page(persons, search) };
         }
 
-        /// <summary>The persons that meet the search.</summary>
+        /// <summary>The persons, ordered by the search's column (else by sort name) and taken as it asks.</summary>
         public PersonContactReturn SearchPersonContacts(AdvancedSearchDTO search)
         {
-            return new PersonContactReturn();
+            return new PersonContactReturn { Items = Page(ReplicaView.Read<AddressBookPersonView>(_database), search) };
         }
 
-        private IEnumerable<DataRow> Rows(string tableName)
+        private static List<TView> Page<TView>(IEnumerable<TView> rows, AdvancedSearchDTO search)
         {
-            DataTable table = CompanyStore.Open(_database).GetTable(tableName, false);
-            return table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted);
+            return ReplicaPage.Of(rows, string.IsNullOrEmpty(search.SortBy) ? "Sort_As" : search.SortBy, SortDirection.ASC, 0, search.Take);
+        }
+
+        private Dictionary<string, string> Names()
+        {
+            return ReplicaView.Read<ABM_MASTER__CONTACT_VIEW>(_database).Where(c => c.Contact_ID != null)
+                .GroupBy(c => c.Contact_ID.TrimEnd(), StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Contact_Name?.TrimEnd(), StringComparer.OrdinalIgnoreCase);
+        }
+
+        private static string Name(Dictionary<string, string> names, string contactId)
+        {
+            string name;
+            return contactId != null && names.TryGetValue(contactId.TrimEnd(), out name) ? name : null;
+        }
+
+        private static bool Same(string stored, string value)
+        {
+            return stored != null && value != null && string.Equals(stored.TrimEnd(), value.TrimEnd(), StringComparison.OrdinalIgnoreCase);
         }
     }
 }

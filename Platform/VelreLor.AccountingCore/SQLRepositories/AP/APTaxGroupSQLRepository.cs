@@ -29,7 +29,12 @@ namespace VelreLor.AccountingSQLRepositories
                 return new List<APMTaxGroupDTO>();
             }
 
-            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => new APMTaxGroupDTO()).ToList();
+            return table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => new APMTaxGroupDTO { TaxGroup = Text(r, "GTAXGRP"), Description = Text(r, "GDESC") }).ToList();
+        }
+
+        private static string Text(DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? (row[column] as string)?.TrimEnd() : null;
         }
     }
 }

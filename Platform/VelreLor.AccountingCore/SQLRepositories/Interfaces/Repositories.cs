@@ -253,11 +253,16 @@ namespace VelreLor.AccountingSQLRepositories.Interfaces.Repositories
     public class PJDCommitmentChangeOrderSearchResult
     {
         /// <summary>
+        /// The commitment change orders found.
+        /// </summary>
+        public List<PJDCommitmentChangeOrderItemDTO> Items { get; set; } = new List<PJDCommitmentChangeOrderItemDTO>();
+
+        /// <summary>
         /// The list the search service returns.
         /// </summary>
         public PJDCommitmentChangeOrderListReturnDTO ToDTO()
         {
-            return new PJDCommitmentChangeOrderListReturnDTO();
+            return new PJDCommitmentChangeOrderListReturnDTO { Items = Items };
         }
     }
 }

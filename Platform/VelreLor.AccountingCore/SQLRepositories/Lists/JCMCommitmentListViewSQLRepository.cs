@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
 using VelreLor.AccountingCore.Repositories;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories;
@@ -31,10 +32,18 @@ namespace VelreLor.AccountingSQLRepositories
             return new JCMCommitmentListReturnDTO { Items = ReplicaPage.Of(items, search.SortField ?? nameof(JCMCommitmentListItemDTO.Commitment), search.SortDirection, search.Skip, search.Take) };
         }
 
-        /// <summary>The commitment items found (the result carries no rows).</summary>
+        /// <summary>A page of the items of the search's commitment (of its job only, when given), by item number.</summary>
         public JCMCommitmentItemListReturnDTO CommitmentItemSearch(JCMCommitmentItemSearchDTO search)
         {
-            return new JCMCommitmentItemListReturnDTO();
+            IEnumerable<JCMCommitmentItemListItemDTO> items = new PervasiveTable(Database, "JCM_MASTER_COMMITMENT_ITEM").Rows()
+                .Select(r => (JCMCommitmentItem)JCMCommitmentItemRepository.ColumnMap.FromRow(r))
+                .Where(i => Same(i.Commitment, search.Commitment) && (string.IsNullOrEmpty(search.Job) || Same(i.Job, search.Job)))
+                .Select(i => new JCMCommitmentItemListItemDTO
+                {
+                    Commitment = i.Commitment?.TrimEnd(), ItemNumber = i.Item_Number, Description = i.Description?.TrimEnd(), Job = i.Job?.TrimEnd(), Extra = i.Extra?.TrimEnd(),
+                    CostCode = i.Cost_Code?.TrimEnd(), Category = i.Category?.TrimEnd(), Units = i.Units, UnitCost = i.Unit_Cost, Amount = i.Amount,
+                });
+            return new JCMCommitmentItemListReturnDTO { Items = ReplicaPage.Of(items, nameof(JCMCommitmentItemListItemDTO.ItemNumber), SortDirection.ASC, search.Skip, search.Take) };
         }
 
         private static string Text(object value)
