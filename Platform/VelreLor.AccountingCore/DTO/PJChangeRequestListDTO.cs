@@ -10,7 +10,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the columns.
         /// </summary>
-        public IEnumerable<string> Columns { get; set; }
+        public IEnumerable<string> Columns { get; set; } = new List<string>();
 
         /// <summary>
         /// Gets or sets the job.

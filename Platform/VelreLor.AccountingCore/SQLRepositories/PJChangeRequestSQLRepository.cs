@@ -65,13 +65,13 @@ namespace VelreLor.AccountingSQLRepositories
                 .Where(c => request.Job.Equals(0d) || c.Job_Index.Equals(request.Job))
                 .Where(c => request.Status == 0 || c.Status == request.Status)
                 .OrderBy(c => c.Job_Index).ThenBy(c => c.Number_Sort_Key, StringComparer.Ordinal);
-            return new PJD_DOCUMENT__CHANGE_REQUEST_Thin.EnhancedList { list = changeRequests.Select(ToThin).ToList() };
+            return new PJD_DOCUMENT__CHANGE_REQUEST_Thin.EnhancedList { list = ReplicaPage.Of(changeRequests.Select(ToThin), request.SortField, SortDirection.ASC, 0, 0) };
         }
 
         /// <summary>One row per document contact of the change request.</summary>
         public IEnumerable<PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW> GetContactRecordsByID(double changeRequestIndex)
         {
-            return _contacts.Rows().Where(r => PervasiveTable.SameValue(r["DID"], changeRequestIndex)).Select(r => new PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW()).ToList();
+            return _contacts.Rows().Where(r => PervasiveTable.SameValue(r["DID"], changeRequestIndex)).Select(ReplicaView.FromRow<PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW>).ToList();
         }
 
         /// <summary>The job's change request with the highest number, or null.</summary>
@@ -91,7 +91,11 @@ namespace VelreLor.AccountingSQLRepositories
         {
             string status = changeRequest.Status > 0 && changeRequest.Status < _statuses.Length
                 ? _statuses[changeRequest.Status] : changeRequest.Status.ToString(CultureInfo.InvariantCulture);
-            return new PJD_DOCUMENT__CHANGE_REQUEST_Thin { Number = changeRequest.Number, Status = status };
+            return new PJD_DOCUMENT__CHANGE_REQUEST_Thin
+            {
+                Number = changeRequest.Number, Status = status, Change_Request_Index = changeRequest.Change_Request_Index, Job_Index = changeRequest.Job_Index,
+                Job = changeRequest.Job, Description = changeRequest.Description, Date = changeRequest.Date, Total_Price = changeRequest.Total_Price,
+            };
         }
     }
 }

@@ -19,12 +19,16 @@ namespace VelreLor.AccountingSQLRepositories
             _addOns = new PJDAddOnRepository(dataFolder);
         }
 
-        /// <summary>One row per add-on line of the change request, in sequence order.</summary>
+        /// <summary>One row per add-on line of the change request, in sequence order (or sorted by the request's field).</summary>
         public PJD_DOCUMENT__ADDON_ChangeRequestListView.EnhancedList GetChangeRequestAddOns(PJCRPriceCostEstimateListDTO request)
         {
             return new PJD_DOCUMENT__ADDON_ChangeRequestListView.EnhancedList
             {
-                list = _addOns.GetAddOnList(request.ChangeRequestIndex).OrderBy(a => a.Sequence).Select(a => new PJD_DOCUMENT__ADDON_ChangeRequestListView()).ToList(),
+                list = ReplicaPage.Of(_addOns.GetAddOnList(request.ChangeRequestIndex).OrderBy(a => a.Sequence).Select(a => new PJD_DOCUMENT__ADDON_ChangeRequestListView
+                {
+                    Addon_Index = a.Addon_Index, Change_Request_Index = a.Change_Request_Index, Sequence = a.Sequence, Description = a.Description, Type = a.Type,
+                    Price_Base = a.Price_Base, Price_Percent = a.Price_Percent, Price = a.Price, Cost_Base = a.Cost_Base, Cost_Percent = a.Cost_Percent, Cost = a.Cost,
+                }), request.SortField, SortDirection.ASC, 0, 0),
             };
         }
     }

@@ -22,20 +22,129 @@ namespace Sage.SUDA.dbo
         public string Number { get; set; }
 
         /// <summary>
+        /// The Change Request Index column.
+        /// </summary>
+        public double? Change_Request_Index { get; set; }
+
+        /// <summary>
+        /// The Job Index column.
+        /// </summary>
+        public double? Job_Index { get; set; }
+
+        /// <summary>
+        /// The Job column.
+        /// </summary>
+        public string Job { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Date column.
+        /// </summary>
+        public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// The Total Price column.
+        /// </summary>
+        public double? Total_Price { get; set; }
+
+        /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
         {
             /// <summary>Status.</summary>
-            Status = 2
+            Status = 2,
+
+            /// <summary>Number.</summary>
+            Number = 3,
+
+            /// <summary>Change Request Index.</summary>
+            Change_Request_Index = 4,
+
+            /// <summary>Job Index.</summary>
+            Job_Index = 5,
+
+            /// <summary>Job.</summary>
+            Job = 6
         }
     }
 
     /// <summary>
     /// An add-on of a change request.
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_ADD_ON")]
     public class PJD_DOCUMENT__ADDON_ChangeRequestListView : GuidRecord<PJD_DOCUMENT__ADDON_ChangeRequestListView, PJD_DOCUMENT__ADDON_ChangeRequestListView.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The Addon Index column.
+        /// </summary>
+        [ReplicaColumn("AINDEX")]
+        public double? Addon_Index { get; set; }
+
+        /// <summary>
+        /// The Change Request Index column.
+        /// </summary>
+        [ReplicaColumn("ACEID")]
+        public double? Change_Request_Index { get; set; }
+
+        /// <summary>
+        /// The Sequence column.
+        /// </summary>
+        [ReplicaColumn("ASEQ")]
+        public double? Sequence { get; set; }
+
+        /// <summary>
+        /// The Description column.
+        /// </summary>
+        [ReplicaColumn("ADESC")]
+        public string Description { get; set; }
+
+        /// <summary>
+        /// The Type column.
+        /// </summary>
+        [ReplicaColumn("ATYPE")]
+        public short? Type { get; set; }
+
+        /// <summary>
+        /// The Price Base column.
+        /// </summary>
+        [ReplicaColumn("ABASE")]
+        public double? Price_Base { get; set; }
+
+        /// <summary>
+        /// The Price Percent column.
+        /// </summary>
+        [ReplicaColumn("APCT")]
+        public double? Price_Percent { get; set; }
+
+        /// <summary>
+        /// The Price column.
+        /// </summary>
+        [ReplicaColumn("AAMT")]
+        public double? Price { get; set; }
+
+        /// <summary>
+        /// The Cost Base column.
+        /// </summary>
+        [ReplicaColumn("ACBASE")]
+        public double? Cost_Base { get; set; }
+
+        /// <summary>
+        /// The Cost Percent column.
+        /// </summary>
+        [ReplicaColumn("ACTPCT")]
+        public double? Cost_Percent { get; set; }
+
+        /// <summary>
+        /// The Cost column.
+        /// </summary>
+        [ReplicaColumn("ACTAMT")]
+        public double? Cost { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
@@ -73,14 +182,52 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A contact of a project document (replica of DOCUMENT.PJD).
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_DOCUMENT_CONTACT")]
     public class PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW : GuidRecord<PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW, PJD_DOCUMENT__DOCUMENT_CONTACT_VIEW.IndexedSQLColumns>
     {
+        /// <summary>
+        /// The DocumentIndex column.
+        /// </summary>
+        [ReplicaColumn("DID")]
+        public double? DocumentIndex { get; set; }
+
+        /// <summary>
+        /// The Contact Usage column.
+        /// </summary>
+        [ReplicaColumn("DCTYPE")]
+        public short? Contact_Usage { get; set; }
+
+        /// <summary>
+        /// The Display Sequence column.
+        /// </summary>
+        [ReplicaColumn("DSEQ")]
+        public long? Display_Sequence { get; set; }
+
+        /// <summary>
+        /// The Contact ID column.
+        /// </summary>
+        [ReplicaColumn("DCID")]
+        public string Contact_ID { get; set; }
+
+        /// <summary>
+        /// The Job Index column.
+        /// </summary>
+        [ReplicaColumn("DDJOB")]
+        public double? Job_Index { get; set; }
+
+        /// <summary>
+        /// The Document Type column.
+        /// </summary>
+        [ReplicaColumn("DDTYPE")]
+        public short? Document_Type { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
         public enum IndexedSQLColumns
         {
             /// <summary>DocumentIndex.</summary>
+            [ReplicaColumn("DID")]
             DocumentIndex = 2
         }
     }
