@@ -7,9 +7,10 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The Value Required record, with the fields the services use.
+    /// Marks a DTO property whose value a save requires (the DPP property lists read it).
     /// </summary>
-    public class ValueRequired
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class ValueRequired : Attribute
     {
     }
 }

@@ -115,6 +115,7 @@ namespace Tests014
                 Assert.Equal(10.0, changeRequests.GetChangeRequestAddOns(new PJCRPriceCostEstimateListDTO { ChangeRequestIndex = 4 }).Single().Price_Percent);
                 Assert.Equal("c-1", changeRequests.GetContactRecordsByID(4).Single().Contact_ID);
                 Assert.NotNull(company.Get<IARService>().ARMSettings);
+                Assert.Contains("Regular_Hours_Worked", company.Get<IDppSQLMetaDataService>().GetPropertyMetadataList(new[] { "PJFLabor" }).Single().MetadataList.Select(m => m.Key));
             }
         }
 
