@@ -104,7 +104,10 @@ namespace Sage.ELNETIA.EstimatingInterface
             if (String.IsNullOrEmpty(fullEstimateName))
                 return;
 
-            ProjectManagementInterfaceProxy.OpenEstimate(fullEstimateName);
+            // The plug-in answers a failure as text with an "ERROR:" prefix; it goes to the caller as an error.
+            string opened = ProjectManagementInterfaceProxy.OpenEstimate(fullEstimateName);
+            if (opened != null && opened.StartsWith("ERROR:", StringComparison.Ordinal))
+                throw new InvalidOperationException(opened.Substring(6).Trim());
         }
 
         public static bool ImportEstimate(string strEstimateName, string strJobID, out string ostrXML)
