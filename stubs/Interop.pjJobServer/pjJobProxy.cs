@@ -1,7 +1,9 @@
 // Stand-in for the P/J job COM server's job proxy (ProgID Solvinor.pjComServer.pjJobProxy): it reads and writes
 // the job record (PJM_MASTER_JOB) and the job contact list (PJM_MASTER_JOB_CONTACT_LIST) of the company folder
 // that the suite manager's data connection names, through the data engine stand-in. Its errors are
-// COMExceptions with the server's HRESULTs (0x80440338: the record is locked by another session).
+// COMExceptions with the server's HRESULTs (0x80440338: the record is locked by another session; 0x80440346:
+// row-level security denies the job: with security in force, a job whose security ID JSECID, a role, the
+// logged-on user does not hold, the rule of the PJ job repository's JobRLSAccessDenied).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,6 +11,7 @@ using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Interop.tsGoldSuiteManager;
+using Sage.Business.Security;
 using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Provider;
 using Sage.Data.ELNETIA.Transactional;
@@ -21,6 +24,9 @@ namespace Interop.pjJobServer
     {
         /// <summary>HRESULT: the record is locked by another session.</summary>
         public const int RecordIsLocked = unchecked((int)0x80440338);
+
+        /// <summary>HRESULT: row-level security denies the logged-on user the job.</summary>
+        public const int AccessDenied = unchecked((int)0x80440346);
 
         /// <summary>HRESULT: the call failed (no job, a duplicate number, no data connection).</summary>
         public const int Failed = unchecked((int)0x80004005);
@@ -140,13 +146,13 @@ namespace Interop.pjJobServer
         /// <inheritdoc/>
         public bool JobExists(string number)
         {
-            return Find("JNUM = __paramJNUM", "__paramJNUM", number ?? string.Empty).Rows.Count > 0;
+            return Authorized(Find("JNUM = __paramJNUM", "__paramJNUM", number ?? string.Empty)).Rows.Count > 0;
         }
 
         /// <inheritdoc/>
         public void Load(string number)
         {
-            DataTable found = Find("JNUM = __paramJNUM", "__paramJNUM", number ?? string.Empty);
+            DataTable found = Authorized(Find("JNUM = __paramJNUM", "__paramJNUM", number ?? string.Empty));
             if (found.Rows.Count == 0)
             {
                 throw new COMException("Job " + number + " was not found.", Failed);
@@ -288,6 +294,20 @@ namespace Interop.pjJobServer
             }
 
             return Bridge.ExecuteScan(JobTable, filter, parameters, null, null, null, LockAction.None, null);
+        }
+
+        /// <summary>
+        /// Refuses the job found when security is in force and its security ID is a role the logged-on user does not hold.
+        /// </summary>
+        private static DataTable Authorized(DataTable found)
+        {
+            string securityId = found.Rows.Count > 0 ? Convert.ToString(found.Rows[0]["JSECID"]).Trim() : string.Empty;
+            if (securityId.Length > 0 && SecurityServices.EnforceSecurityRestrictions() && !SecurityServices.CurrentUserIsRoleMember(securityId))
+            {
+                throw new COMException("Access to job " + found.Rows[0]["JNUM"] + " is denied.", AccessDenied);
+            }
+
+            return found;
         }
 
         private string Text(string column)

@@ -133,6 +133,28 @@ namespace ProjectManagement.Tests
         }
 
         [Fact]
+        public void WithSecurityInForceAClerkIsDeniedAJobOfTheManagersRole()
+        {
+            TaskSession added = Run("GetPJJob", "ABC");
+            JobRow(added)["JNUM"] = "ABC";
+            JobRow(added)["JSECID"] = "Managers";
+            Run("UpdatePJJob", "ABC", added);
+            Directory.CreateDirectory(Path.Combine(_folder, "Security"));
+            File.WriteAllText(Path.Combine(_folder, "Security", "security.xml"), "<Security><UserRole><USERNAME>bob</USERNAME><ROLE>Clerk</ROLE></UserRole>"
+                + "<UserRole><USERNAME>alice</USERNAME><ROLE>Managers</ROLE></UserRole><RoleTask><ROLE>Clerk</ROLE><APP>PJ</APP><TASK>0</TASK></RoleTask></Security>");
+
+            ELNETIASessionFactory.GetELNETIASession().UserName = "bob";
+            TaskSession denied = Run("PJJobExists", "ABC");
+            Assert.True((bool)denied.GetValue("PJJobRLSAuthFailure"));
+            Assert.False(denied.Contains("PJJobExists"));
+            Exception error = Assert.ThrowsAny<Exception>(() => Run("GetPJJob", "ABC"));
+            Assert.Equal(unchecked((int)0x80440346), ((System.Runtime.InteropServices.COMException)(error.InnerException ?? error)).ErrorCode);
+
+            ELNETIASessionFactory.GetELNETIASession().UserName = "alice";
+            Assert.True((bool)Run("PJJobExists", "ABC").GetValue("PJJobExists"));
+        }
+
+        [Fact]
         public void ATaskLockTakenTwiceIsHeldByTheFirstSessionUntilItUnlocks()
         {
             ELNETIASession first = NewSession();
