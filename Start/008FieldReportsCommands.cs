@@ -25,17 +25,20 @@ namespace Start
         /// field-report new|show|save|finalize|delete|prefill|send-payroll|job-used ...: creates, loads, saves,
         /// finalizes (JC posting and audit log) and deletes a field report through FieldReportDataManager, prefills
         /// a section from the previous report, sends payroll time to PR, and asks whether a job is used on a report.
+        /// save --add-contacts also adds the report's contacts to the P/J job's contact list.
         /// Each prints the report or the result.
         /// </summary>
-        [Command("field-report", "new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>")]
+        [Command("field-report", "new <job> | show <id> | save <file> [--add-contacts] | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>")]
         private static int FieldReport(string[] args)
         {
             string verb = args.Length > 0 ? args[0] : string.Empty;
+            bool addContacts = verb == "save" && args.Contains("--add-contacts");
+            args = addContacts ? args.Where(a => a != "--add-contacts").ToArray() : args;
             int[] counts = { 2, 2, 2, 2, 2, 3, 4, 2, 4, 2 };
             int index = Array.IndexOf(new[] { "new", "show", "save", "finalize", "delete", "prefill", "send-payroll", "job-used", "lookup", "next-key" }, verb);
             if (index < 0 || args.Length != counts[index])
             {
-                throw new ArgumentException("Usage: field-report new <job> | show <id> | save <file> | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>");
+                throw new ArgumentException("Usage: field-report new <job> | show <id> | save <file> [--add-contacts] | finalize <id> | delete <id> | prefill <id> <section> | send-payroll <id> <begin> <end> | job-used <job> | lookup <job> <cost code> <contact id> | next-key <name>");
             }
 
             if (verb == "job-used")
@@ -73,6 +76,8 @@ namespace Start
                         manager.Save(false);
                         break;
                     case "save":
+                        // As the window does when a contact is picked: the report's contacts go to the job contact list.
+                        manager.NeedSaveContactsToJCL = addContacts;
                         manager.Save(false);
                         break;
                     case "finalize":

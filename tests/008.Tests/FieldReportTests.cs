@@ -159,6 +159,28 @@ namespace FieldReports.Tests
         }
 
         [Fact]
+        public void Save_AddsTheReportsContactsToTheJobContactList_WhenAsked()
+        {
+            Company company = new Company();
+            const string contact = "11111111-2222-3333-4444-555555555555";
+            company.AddRows("ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, new object[] { contact, "Pat Jones", (short)2 });
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                manager.ParentRow["FRJOB"] = "100";
+                manager.ParentRow["FRPREP"] = contact;
+                manager.Save(false);
+                Assert.Null(company.Table("PJM_MASTER_JOB_CONTACT_LIST"));
+
+                manager.NeedSaveContactsToJCL = true;
+                manager.Save(false);
+            }
+
+            DataRow listed = Assert.Single(company.Table("PJM_MASTER_JOB_CONTACT_LIST").Rows.Cast<DataRow>());
+            Assert.Equal(1.0, listed["JCLJID"]);
+            Assert.Equal(contact, listed["JCLCNID"]);
+        }
+
+        [Fact]
         public void Save_OfAReportFinalizedBefore_IsRefusedUnlessItIsFinalizedAgain()
         {
             Company company = new Company();
