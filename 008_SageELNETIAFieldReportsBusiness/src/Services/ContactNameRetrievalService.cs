@@ -58,7 +58,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
                     DataSet data = _entityService.GetEntity(ABContactEntityName, ABOperationSetContactByIdName, parms, new WorkingSet());
                     if (data.Tables[0].Rows.Count == 0)
                     {
-                        response = Resources.ContactNotFound;
+                        response = String.Format(Resources.ContactNotFound, contactGuid);
                     }
                     else
                     {
@@ -73,7 +73,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Services
                 {
                     // Failures are not cached, so a transient error does not stick for the life of
                     // this instance.
-                    response = Resources.ContactCouldNotBeLoaded;
+                    response = String.Format(Resources.ContactCouldNotBeLoaded, contactGuid);
                 }
             }
 
