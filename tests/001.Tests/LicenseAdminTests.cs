@@ -215,6 +215,30 @@ namespace VelreLor.LicenseAdmin.Tests
         }
 
         [Fact]
+        public void MobileLicense_LicensesNoMoreUsersThanItsUses()
+        {
+            OpenCompany("40404040", "Harbor Lane Builders");
+            XElement store = XElement.Load(Path.Combine(_company, "License", "licensing.xml"));
+            store.Add(new XElement("License", new XAttribute("Id", "PJ"), new XAttribute("Expiring", false), new XAttribute("UseCounted", true),
+                new XAttribute("UseCount", 1), new XAttribute("TotalUseCount", 1)));
+            store.Save(Path.Combine(_company, "License", "licensing.xml"));
+            _viewModel.RefreshAllData();
+            LicenseInfoRow pj = _viewModel.MobileLicenseViewModel.LicenseInfoList.Single();
+            foreach (string user in new[] { "ann", "bob", "cy" })
+            {
+                pj.MobileLicenseInfoList.Add(new MobileLicenseInfoRow { UserID = user });
+            }
+
+            _viewModel.MobileLicenseViewModel.IsDirty = true;
+            _viewModel.UpdateMobileLicenses();
+
+            Assert.Equal(3, _mobile.ReadMobileUsers().Count());
+            Assert.True(_mobile.IsMobileUserLicensed("PJ", "ann"));
+            Assert.False(_mobile.IsMobileUserLicensed("PJ", "bob"));
+            Assert.False(_mobile.IsMobileUserLicensed("PJ", "cy"));
+        }
+
+        [Fact]
         public async Task MobileTab_ListsTheMobilePlatformsUsersAndOnlyMobileLicenses()
         {
             OpenCompany("40404040", "Harbor Lane Builders");

@@ -19,7 +19,8 @@ namespace VelreLor.LicenseAdmin.Core.Interfaces
         IEnumerable<MobileLicenseInfoRow> ReadMobileUsers();
 
         /// <summary>
-        /// True when the licence is granted and the user (the logged-on user when empty) is assigned a mobile use of it.
+        /// True when the user (the logged-on user when empty) is one of the first assigned users of the licence, as
+        /// many as its granted uses: a licence licenses at most its uses.
         /// </summary>
         bool IsMobileUserLicensed(string licenseId, string userId);
     }

@@ -52,8 +52,9 @@ namespace VelreLor.LicenseAdmin.Core.Services
         public bool IsMobileUserLicensed(string licenseId, string userId)
         {
             string user = string.IsNullOrEmpty(userId) ? ELNETIASessionFactory.GetELNETIASession().UserName : userId;
-            return _licenseAdminService.LicenseInfo.Any(l => l.License.LicenseId == licenseId && l.License.UseCount > 0)
-                && ReadMobileUsers().Any(m => m.LicenseID == licenseId && string.Equals(m.UserID, user, StringComparison.OrdinalIgnoreCase));
+            int uses = _licenseAdminService.LicenseInfo.Where(l => l.License.LicenseId == licenseId).Select(l => l.License.UseCount).FirstOrDefault();
+            return ReadMobileUsers().Where(m => m.LicenseID == licenseId).Take(uses)
+                .Any(m => string.Equals(m.UserID, user, StringComparison.OrdinalIgnoreCase));
         }
     }
 }
