@@ -56,7 +56,7 @@ namespace VelreLor.LicenseAdmin.ViewModels.ViewModels
 			// registration is not flagged on first display.
 			_licenseServiceInitialized = true;
 
-			RefreshLicenseInfoRows();
+			RefreshAllInfoTabs();
 		}
 
 		#endregion PUBLIC METHODS
