@@ -10,7 +10,7 @@ namespace Start
     /// <summary>Commands of part 001 (the License Admin program).</summary>
     internal static class LicenseAdminCommands
     {
-        /// <summary>license-admin: opens the License Admin window over the company's licence store; prints the registration when it closes.</summary>
+        /// <summary>license-admin: opens the License Admin window over the company's licence store; prints the registration when it closes; a cancelled or refused logon is an error.</summary>
         [Command("license-admin", "")]
         private static int LicenseAdmin(string[] args)
         {
@@ -22,7 +22,13 @@ namespace Start
             var licenseAdminService = new LicenseAdminService(Program.CompanyFolder, new LicenseServerClient());
             var viewModel = new MainWindowViewModel(licenseAdminService, new MobileLicenseService(Program.CompanyFolder, licenseAdminService));
             Application.EnableVisualStyles();
-            Application.Run(new MainWindow(viewModel));
+            var window = new MainWindow(viewModel);
+            Application.Run(window);
+            if (window.LogonRefused)
+            {
+                throw new UnauthorizedAccessException("The logon was cancelled or refused: License Admin needs an Application Administrator.");
+            }
+
             Console.WriteLine(licenseAdminService.RegistrationInfo.ClientId + " " + licenseAdminService.RegistrationInfo.RegistrationName);
             return 0;
         }

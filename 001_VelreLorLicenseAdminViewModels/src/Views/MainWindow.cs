@@ -117,9 +117,16 @@ namespace VelreLor.LicenseAdmin.Views
             }
         }
 
+        /// <summary>
+        /// True when the view model closed the window because the logon was cancelled or refused.
+        /// </summary>
+        public bool LogonRefused { get; private set; }
+
         /// <inheritdoc/>
         void IMainWindowViewModelView.Close()
         {
+            // The view model closes the window only when the security check is cancelled or fails.
+            LogonRefused = true;
             BeginInvoke(new Action(Close));
         }
 
@@ -208,6 +215,11 @@ namespace VelreLor.LicenseAdmin.Views
             base.OnLoad(e);
             _viewModel.MobileLicenseViewModel.Initialize();
             _viewModel.RefreshAllData();
+            if (LogonRefused)
+            {
+                return;
+            }
+
             _viewModel.GenerateSystemID();
             _serverName.Text = _viewModel.GetServerName();
             try
