@@ -96,5 +96,21 @@ namespace Tests014.Common
                 Assert.Equal("Enter a valid bank account", Assert.Throws<Exception>(() => accounts.LoadBankForTransaction(new CMTTransaction { BankAccount = "300" })).Message);
             }
         }
+
+        [Fact]
+        public void The_bank_list_gives_each_account_with_its_description()
+        {
+            using (var company = new Company())
+            {
+                CompanyStore store = CompanyStore.Open(company.Folder);
+                DataTable banks = store.GetTable("CMM_MASTER_BANK_ACCOUNT", true);
+                AddRow(banks, "BACCT", "100", "BDESC", "Operating", "BVALAP", true);
+                store.Save(banks);
+
+                CMBankList bank = System.Linq.Enumerable.Single(company.Get<ICMBankAccountService>().GetAllList());
+
+                Assert.Equal(new object[] { "100", "Operating", true }, new object[] { bank.BankAccount, bank.Description, bank.ValidAPBankAccount });
+            }
+        }
     }
 }

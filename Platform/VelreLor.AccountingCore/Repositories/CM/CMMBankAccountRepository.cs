@@ -31,7 +31,7 @@ namespace VelreLor.AccountingCore.Repositories
         public IEnumerable<CMBankList> GetAllList()
         {
             return Table.Rows().OrderBy(r => Convert.ToString(r["BACCT"]).TrimEnd(), StringComparer.Ordinal)
-                .Select(r => new CMBankList { ValidAPBankAccount = r["BVALAP"] is bool && (bool)r["BVALAP"] }).ToList();
+                .Select(r => (CMBankList)CMBankListRepository.ColumnMap.FromRow(r)).ToList();
         }
     }
 }
