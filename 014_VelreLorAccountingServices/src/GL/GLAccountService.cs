@@ -112,7 +112,7 @@ namespace VelreLor.AccountingServices.GL
 			// the formatted key.
 			CustomFields customFields = _repository.GetCustomFields(key);
 
-			return EntityToModel(entity, customFields);
+			return entity == null ? null : EntityToModel(entity, customFields);
 		}
 
 		/// <summary>

@@ -87,6 +87,18 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void An_unknown_account_is_answered_null()
+        {
+            using (Company company = GLCompany())
+            {
+                var accounts = company.Get<IGLAccountService>();
+
+                Assert.Null(accounts.Get("09-9999"));
+                Assert.Null(accounts.GetUpdated(new GLAccountModel { PrimaryKey = "09-9999" }));
+            }
+        }
+
+        [Fact]
         public void A_base_account_added_changed_and_removed_is_audited()
         {
             using (Company company = GLCompany())
