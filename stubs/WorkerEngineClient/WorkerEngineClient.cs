@@ -1,5 +1,5 @@
 // Stand-in for the client of the background worker engine. No worker engine runs with this
-// build, so no background operation is ever running and a cancellation finds none.
+// build, so no background operation is ever running: a cancellation has nothing to stop and goes through.
 using System;
 using Sage.PersistentStorage.Interfaces;
 using VelreLor.AccountingCore.DTO;
@@ -29,7 +29,6 @@ namespace VelreLor.WorkerEngineClient
             {
                 throw new ArgumentException("An operation id is required.", nameof(operationId));
             }
-            throw new InvalidOperationException("No background operation '" + operationId + "' is running.");
         }
     }
 }

@@ -48,17 +48,16 @@ namespace Tests014.Common
         }
 
         [Fact]
-        public void An_item_whose_operation_the_worker_engine_cannot_cancel_is_kept()
+        public void An_item_in_progress_is_deleted_once_its_operation_is_cancelled()
         {
             using (var company = new Company())
             {
                 var inbox = company.Get<IInboxSQLService>();
                 InboxItem item = inbox.UpsertInboxItem(new InboxItem { Name = "Report", Status = "InProgress", OperationId = "op-7" });
 
-                var error = Assert.Throws<InvalidOperationException>(() => inbox.DeleteInboxItem(item._Id));
+                inbox.DeleteInboxItem(item._Id);
 
-                Assert.Contains("op-7", error.Message);
-                Assert.NotNull(inbox.GetInboxItemById(item._Id));
+                Assert.Null(inbox.GetInboxItemById(item._Id));
             }
         }
     }
