@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -6,6 +7,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Sage.Data.ELNETIA;
 using Unity;
+using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServiceConfiguration;
 
 namespace Start
@@ -118,7 +120,48 @@ namespace Start
                 token = new JValue(text);
             }
 
-            return token.ToObject(type.IsByRef ? type.GetElementType() : type);
+            return token.ToObject(type.IsByRef ? type.GetElementType() : type, JsonSerializer.Create(new JsonSerializerSettings { Converters = { new CustomFieldsConverter() } }));
+        }
+
+        /// <summary>
+        /// Reads a record's custom fields as printed, {"PrimaryKey":{column:value},"Fields":{name:value}}: each field is built on the
+        /// custom fields it belongs to, from its value or from an object of its members.
+        /// </summary>
+        private sealed class CustomFieldsConverter : JsonConverter
+        {
+            public override bool CanWrite => false;
+
+            public override bool CanConvert(Type objectType)
+            {
+                return objectType == typeof(CustomFields);
+            }
+
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                JObject json = JObject.Load(reader);
+                var customFields = new CustomFields { PrimaryKey = json["PrimaryKey"]?.ToObject<Dictionary<string, object>>() };
+                foreach (JProperty property in ((JObject)json["Fields"] ?? new JObject()).Properties())
+                {
+                    var field = new CustomFields.CustomFieldData(customFields) { FieldName = property.Name };
+                    if (property.Value is JObject)
+                    {
+                        serializer.Populate(property.Value.CreateReader(), field);
+                    }
+                    else
+                    {
+                        field.CurrentValue = ((JValue)property.Value).Value;
+                    }
+
+                    customFields.Fields[property.Name] = field;
+                }
+
+                return customFields;
+            }
+
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+            {
+                throw new NotSupportedException();
+            }
         }
     }
 }
