@@ -97,6 +97,21 @@ namespace Tests014
         }
 
         [Fact]
+        public void A_job_made_by_Add_takes_an_RFI_s_contact_on_its_contact_list()
+        {
+            using (var company = new Company())
+            {
+                PJCompany.Seed(company);
+                company.Get<IPJJobFullService>().Add(new PJJob { Job = "200", Description = "Harbour bridge" });
+                var ann = new PJContact { ABContact = new ABContact { Contact_ID = PJCompany.Ann, PrimaryKey = new ABContactKey { Contact_ID = PJCompany.Ann } } };
+
+                company.Get<IPJRFIFullService>().Save(new PJRFISave { PJRFI = new PJRFI { Job_Index = 2, Number = "1", Subject = "Deck" }, ToContact = ann }, true);
+
+                Assert.Equal(new[] { "Ann Architect" }, company.Get<IPJJCLGroupService>().GetContactsForJob(2).Select(m => m.Contact_Name));
+            }
+        }
+
+        [Fact]
         public void Row_level_security_refuses_a_job_of_another_role_and_a_check_without_a_job_and_an_update_of_an_unnumbered_job_are_refused()
         {
             using (var company = new Company())

@@ -27,6 +27,21 @@ namespace VelreLor.AccountingCore.Repositories
             return WithKey(base.Get(key));
         }
 
+        /// <summary>
+        /// Adds the job with its master job contact list (JCNTLST): a new Address Book group (contact type 3) that the job's
+        /// contacts join.
+        /// </summary>
+        public override void Add(PJJob job)
+        {
+            Dictionary<string, object> values = Map.ToValues(job);
+            values["JCNTLST"] = Guid.NewGuid().ToString().ToUpperInvariant();
+            Table.Insert(values);
+            new PervasiveTable(DataFolder, "ABM_MASTER_CONTACT", "CTID").Insert(new Dictionary<string, object>
+            {
+                { "CTID", values["JCNTLST"] }, { "CTNAME", "Job " + job.Job + " contacts" }, { "CTTYPE", (short)3 },
+            });
+        }
+
         /// <summary>Adds the job.</summary>
         public void AddAndIgnoreAuthFailure(PJJob job)
         {
