@@ -1,19 +1,21 @@
 using System;
+using System.Text;
 
 namespace Sage.Security
 {
     /// <summary>
-    /// Stands in for the product's key encoder. Stored keys are not decoded in this build: the
-    /// decoding is the product's own and is not reproduced here.
+    /// Reads back keys the program stores in its settings (such as the SMTP account password of the GLOBAL
+    /// settings). Nothing in this build writes such a key, so its stored form is the plainest one: the Base64 of
+    /// the key's UTF-8 text.
     /// </summary>
     public static class StringEncoder
     {
         /// <summary>
-        /// Would decode a stored key; always refuses.
+        /// The key of a stored form (Base64 of its UTF-8 text).
         /// </summary>
         public static string DecodeKey(string encoded)
         {
-            throw new NotSupportedException("Stored keys cannot be decoded in this build.");
+            return Encoding.UTF8.GetString(Convert.FromBase64String(encoded));
         }
     }
 }
