@@ -21,8 +21,8 @@ namespace Sage.Business.ELNETIA
     {
         /// <summary>The whole mask.</summary>
         Entire = 0,
-        /// <summary>The phase: the first section.</summary>
-        Phase = 1,
+        /// <summary>The phase (the cost code): its whole mask.</summary>
+        Phase = 0,
     }
 
     /// <summary>Applications whose field lengths can be asked for.</summary>
@@ -66,7 +66,20 @@ namespace Sage.Business.ELNETIA
             { 18, "Cost Code" },
         };
 
-        private static readonly Regex _token = new Regex(@"\[(\d+)([ILP]*)\]");
+        // The field codes of the field names of <G$NAME> tokens.
+        private static readonly Dictionary<string, int> _namedFields = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "JOB", 16 },
+            { "JOBNUM", 16 },
+            { "EXTRA", 15 },
+            { "COSTCODE", 18 },
+            { "PHASE", 18 },
+            { "CATEGORY", 12 },
+        };
+
+        private static readonly Regex _token = new Regex(@"\[(\d+)([FILP]*)\]");
+
+        private static readonly Regex _namedToken = new Regex(@"<G\$(\w+)\s*(?:;\((.*?)\))?>");
 
         private readonly string _folder;
         private Dictionary<int, List<DataRow>> _sections;
@@ -135,7 +148,7 @@ namespace Sage.Business.ELNETIA
                 return value;
             }
 
-            string unformatted = Unformat(sections, value);
+            string unformatted = Unformat(sections, value, true);
             List<string> parts = Split(sections, unformatted);
             int last = parts.Count - 1;
             while (last >= 0 && parts[last].Trim().Length == 0)
@@ -158,8 +171,8 @@ namespace Sage.Business.ELNETIA
 
         /// <summary>
         /// Unformats a value with a segment of a field code's mask: the sections without punctuation, each padded
-        /// to its length (right-justified sections on the left), trailing blanks dropped.
-        /// Throws <see cref="DataException"/> when the value does not fit.
+        /// to its length (right-justified sections on the left), trailing blanks dropped. Characters past the
+        /// mask stay at the end, so a value that does not fit is left to the checks that format it.
         /// </summary>
         public string UnformatText(int fieldCode, int segment, string value)
         {
@@ -169,7 +182,7 @@ namespace Sage.Business.ELNETIA
                 return value;
             }
 
-            return Unformat(sections, value);
+            return Unformat(sections, value, false);
         }
 
         /// <summary>
@@ -205,7 +218,7 @@ namespace Sage.Business.ELNETIA
             }
 
             List<DataRow> sections = GetSections(fieldCode, 0);
-            List<string> parts = Split(sections, Unformat(sections, value ?? string.Empty));
+            List<string> parts = Split(sections, Unformat(sections, value ?? string.Empty, true));
             return section >= 1 && section <= parts.Count ? parts[section - 1] : string.Empty;
         }
 
@@ -224,8 +237,10 @@ namespace Sage.Business.ELNETIA
         }
 
         /// <summary>
-        /// Replaces each <c>[code]</c> token with the company's term for the field code: <c>I</c> after the code gives
-        /// it an initial capital, <c>L</c> lower case, <c>P</c> the plural. Tokens of unknown codes stay as they are.
+        /// Replaces each <c>[code]</c> token with the company's term for the field code: <c>F</c> after the code gives
+        /// the term as it stands, <c>I</c> with an initial capital, <c>L</c> lower case, <c>P</c> the plural. A
+        /// <c>&lt;G$NAME&gt;</c> token gives the term of the named field, <c>&lt;G$NAME ;(value)&gt;</c> the value.
+        /// Tokens of unknown codes or names stay as they are.
         /// </summary>
         public string ReplaceDescriptions(string text)
         {
@@ -234,6 +249,17 @@ namespace Sage.Business.ELNETIA
                 return text;
             }
 
+            text = _namedToken.Replace(text, match =>
+            {
+                int fieldCode;
+                string term;
+                if (match.Groups[2].Success)
+                {
+                    return match.Groups[2].Value;
+                }
+
+                return _namedFields.TryGetValue(match.Groups[1].Value, out fieldCode) && Terms.TryGetValue(fieldCode, out term) ? term : match.Value;
+            });
             return _token.Replace(text, match =>
             {
                 string term;
@@ -340,7 +366,7 @@ namespace Sage.Business.ELNETIA
             return sections;
         }
 
-        private static string Unformat(List<DataRow> sections, string value)
+        private static string Unformat(List<DataRow> sections, string value, bool mustFit)
         {
             StringBuilder unformatted = new StringBuilder();
             string rest = value;
@@ -371,12 +397,12 @@ namespace Sage.Business.ELNETIA
                 unformatted.Append(right ? part.PadLeft(length) : part.PadRight(length));
             }
 
-            if (rest.Trim().Length > 0)
+            if (rest.Trim().Length > 0 && mustFit)
             {
                 throw new DataException("The value '" + value + "' does not fit its mask.");
             }
 
-            return unformatted.ToString().TrimEnd();
+            return (unformatted.ToString() + rest).TrimEnd();
         }
 
         private static List<string> Split(List<DataRow> sections, string unformatted)
