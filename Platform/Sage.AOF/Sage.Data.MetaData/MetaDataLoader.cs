@@ -7,7 +7,8 @@ namespace Sage.Data.MetaData
 {
     /// <summary>
     /// Loads the data dictionary of a table: its fields (the schema's columns) and the field code each one
-    /// corresponds to. The columns that hold a job, extra, cost code or category are the ones named here.
+    /// corresponds to. The columns that hold a job, extra, cost code or category are the ones named here, and the
+    /// field report columns whose values come from a custom list (CTL_TS_CUSTOM_LIST), by the list's field code.
     /// </summary>
     public class MetaDataLoader
     {
@@ -19,6 +20,18 @@ namespace Sage.Data.MetaData
             { "JCM_MASTER_EXTRA.EXTRA", 15 },
             { "JCM_MASTER_COST_CODE.PHASE", 18 },
             { "JCM_MASTER_CATEGORY.CAT", 12 },
+            { "PJF_FIELDREPORTS_FIELD_REPORT.FRTYPE", 585 },
+            { "PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS.WTWTHR", 586 },
+            { "PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS.WTHMDTY", 587 },
+            { "PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS.WTWIND", 588 },
+            { "PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS.WTSKY", 589 },
+            { "PJF_FIELDREPORTS_FR_WEATHER_SITE_CONDITIONS.WTGDCDN", 590 },
+            { "PJF_FIELDREPORTS_SUBCONTRACTOR_HRS_WORKED.SHWCLS", 591 },
+            { "PJF_FIELDREPORTS_EVENT.EVTYPE", 592 },
+            { "PJF_FIELDREPORTS_JOURNAL_ENTRY.JCAT", 459 },
+            { "PJF_FIELDREPORTS_SUBCONTRACTOR.STRADE", 694 },
+            { "PJF_FIELDREPORTS_EQUIPMENT.EQRDUOM", 658 },
+            { "PJF_FIELDREPORTS_MATERIAL.MTQTUOM", 658 },
         };
 
         /// <summary>Where the data dictionary is read from.</summary>

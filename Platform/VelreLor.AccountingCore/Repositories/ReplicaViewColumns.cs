@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using Sage.Data.ELNETIA.Provider;
+using Sage.SQL;
 
 namespace VelreLor.AccountingCore.Repositories
 {
@@ -20,18 +21,20 @@ namespace VelreLor.AccountingCore.Repositories
         private static List<ColumnMap> _maps;
 
         /// <summary>
-        /// An empty table of the view's columns, each typed as its entity member; null when no repository
-        /// keeps an entity in the store table.
+        /// An empty table of the view's columns, each typed as its entity member (the view's name and the store
+        /// table's match ignoring underscores: <c>PJD_DOCUMENT__ADDON</c> copies <c>PJD_DOCUMENT_ADD_ON</c>); a view
+        /// no repository keeps gives the replica columns of its replica view class (<c>PJD_DOCUMENT__DRAWING_Thin</c>);
+        /// null when there is neither.
         /// </summary>
         public static DataTable CreateTable(string viewName)
         {
-            string tableName = viewName.Replace("__", "_");
-            ColumnMap map = Maps().Where(m => string.Equals(m.TableName, tableName, StringComparison.OrdinalIgnoreCase))
+            string tableName = viewName.Replace("_", string.Empty);
+            ColumnMap map = Maps().Where(m => string.Equals(m.TableName.Replace("_", string.Empty), tableName, StringComparison.OrdinalIgnoreCase))
                 .OrderByDescending(m => m.Columns.Count()).FirstOrDefault();
             DataTable store = map == null ? null : Schema.CreateTable(map.TableName);
             if (store == null)
             {
-                return null;
+                return ReplicaClassView(viewName);
             }
 
             var view = new DataTable(viewName);
@@ -39,13 +42,52 @@ namespace VelreLor.AccountingCore.Repositories
             {
                 if (!view.Columns.Contains(column.Value))
                 {
-                    view.Columns.Add(column.Value, ColumnMap.MemberType(map.EntityType, column.Value));
+                    DataColumn added = view.Columns.Add(column.Value, ColumnMap.MemberType(map.EntityType, column.Value));
+                    CopyDefinition(store.Columns[column.Key], added);
                 }
             }
 
             if (ColumnMap.Property(map.EntityType, RowVersion) != null && !view.Columns.Contains(RowVersion))
             {
                 view.Columns.Add(RowVersion, typeof(string));
+            }
+
+            return view;
+        }
+
+        /// <summary>
+        /// Gives a view column the definition of the store column it copies: the store table and column
+        /// (extended properties <c>Table</c> and <c>Column</c>, for the data dictionary) and the column's number format.
+        /// </summary>
+        public static void CopyDefinition(DataColumn store, DataColumn view)
+        {
+            foreach (object key in store.ExtendedProperties.Keys)
+            {
+                view.ExtendedProperties[key] = store.ExtendedProperties[key];
+            }
+
+            view.ExtendedProperties["Table"] = store.Table.TableName;
+            view.ExtendedProperties["Column"] = store.ColumnName;
+        }
+
+        private static DataTable ReplicaClassView(string viewName)
+        {
+            Type type = typeof(ColumnMap).Assembly.GetTypes().FirstOrDefault(t => t.Name.StartsWith(viewName + "_", StringComparison.OrdinalIgnoreCase)
+                && t.GetCustomAttribute<ReplicaTableAttribute>() != null);
+            DataTable store = type == null ? null : Schema.CreateTable(type.GetCustomAttribute<ReplicaTableAttribute>().TableName);
+            if (store == null)
+            {
+                return null;
+            }
+
+            var view = new DataTable(viewName);
+            foreach (PropertyInfo property in type.GetProperties())
+            {
+                ReplicaColumnAttribute replica = property.GetCustomAttribute<ReplicaColumnAttribute>();
+                if (replica != null && store.Columns.Contains(replica.ColumnName))
+                {
+                    CopyDefinition(store.Columns[replica.ColumnName], view.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType));
+                }
             }
 
             return view;

@@ -9,6 +9,7 @@ using Sage.Business.ELNETIA;
 using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Provider;
 using Sage.Data.ELNETIA.Transactional;
+using Sage.Data.MetaData;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
@@ -44,14 +45,20 @@ namespace VelreLor.AccountingCore.Services
             return Task.Run(() => GetCustomDescription(text));
         }
 
-        /// <summary>The example format of a field code's mask ("XXX-XX"), with section names, and its unformatted length.</summary>
+        /// <summary>
+        /// The example format of a field code's mask ("XXX-XX"), with section names, and its unformatted length.
+        /// Field code 0 is the GL module (<see cref="SystemModule.GL"/>): its key field is the account (field code 9)
+        /// in a layout (<see cref="GlSetupLayoutType"/>): prefix A its section 1, B sections 1-2, C sections 1-3,
+        /// the base accounts the base and suffix (sections 4-5).
+        /// </summary>
         public KeyFieldInfo GetKeyFieldInfo(int fieldCode, int segment)
         {
-            List<DataRow> sections = Sections(fieldCode);
+            List<DataRow> sections = fieldCode != (int)SystemModule.GL ? Sections(fieldCode)
+                : Sections(9).Where(s => segment == (int)GlSetupLayoutType.BaseAccounts ? Convert.ToInt32(s["SECTION"]) >= 4 : Convert.ToInt32(s["SECTION"]) <= segment).ToList();
             return new KeyFieldInfo
             {
-                ExampleFormat = string.Concat(sections.Select(s => new string('X', Convert.ToInt32(s["CSLEN"])) + Convert.ToString(s["CNPUNCT"]))),
-                ExampleFormatWithSectionNames = string.Concat(sections.Select(s => Convert.ToString(s["CNDESC"]).Trim() + Convert.ToString(s["CNPUNCT"]))),
+                ExampleFormat = string.Concat(sections.Select((s, i) => new string('X', Convert.ToInt32(s["CSLEN"])) + Punctuation(sections, i))),
+                ExampleFormatWithSectionNames = string.Concat(sections.Select((s, i) => Convert.ToString(s["CNDESC"]).Trim() + Punctuation(sections, i))),
                 UnformattedMaxLength = sections.Sum(s => Convert.ToInt32(s["CSLEN"])),
             };
         }
@@ -156,8 +163,14 @@ namespace VelreLor.AccountingCore.Services
             return new KeyFieldMetaDataInfo();
         }
 
-        private static TsFieldMetaData MetaDataOf(DataColumn column)
+        // A column's definition: a number's digits, decimals and sign from its format in the schema (else 15 digits,
+        // no decimals, signed unless its type is unsigned); the custom list of the field code the data dictionary
+        // gives its store column, when the company keeps one (else none).
+        private TsFieldMetaData MetaDataOf(DataColumn column)
         {
+            bool text = column.DataType == typeof(string);
+            int digits = column.ExtendedProperties["Digits"] as int? ?? 15;
+            Tuple<string, IEnumerable<string>> list = CustomListOf(column);
             return new TsFieldMetaData
             {
                 FieldDefinition = new FieldDefinition
@@ -167,15 +180,25 @@ namespace VelreLor.AccountingCore.Services
                     DataType = column.DataType.FullName,
                     Description = column.Caption,
                     FieldType = (int)CustomFieldType(column.DataType),
-                    Length = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 15,
-                    FieldLength = column.DataType == typeof(string) ? TextLength(column.ColumnName) : 15,
-                    IsSignedValue = column.DataType != typeof(string),
+                    Length = text ? TextLength(column.ColumnName) : digits,
+                    FieldLength = text ? TextLength(column.ColumnName) : digits,
+                    NumberDecimalDigits = column.ExtendedProperties["Decimals"] as int? ?? 0,
+                    IsSignedValue = column.ExtendedProperties["Signed"] as bool? ?? (!text && Type.GetTypeCode(column.DataType) != TypeCode.Byte && !column.DataType.Name.StartsWith("UInt", StringComparison.Ordinal)),
                 },
-                CustomList = new List<string>(),
-                CustomListDefault = string.Empty,
+                CustomList = list == null ? null : list.Item2.ToList(),
+                CustomListDefault = list == null ? string.Empty : list.Item1,
                 Sections = new List<string>(),
                 IsRequired = false,
             };
+        }
+
+        private Tuple<string, IEnumerable<string>> CustomListOf(DataColumn column)
+        {
+            string table = column.ExtendedProperties["Table"] as string ?? column.Table.TableName;
+            string name = column.ExtendedProperties["Column"] as string ?? column.ColumnName;
+            IDataField field = Schema.CreateTable(table) == null ? null : new MetaDataLoader().GetMetaData(table, MetaDataLoader.ConnectionType.ClientOffline)[name];
+            Tuple<string, IEnumerable<string>> list = field == null || field.CorrespondenceCode == 0 ? null : GetCustomListWithDefault(field.CorrespondenceCode);
+            return list != null && list.Item2.Any() ? list : null;
         }
 
         // A custom field table's view (FILE__TABLE_CUSTOM_FIELDS): the columns of the company's table, which
@@ -197,6 +220,12 @@ namespace VelreLor.AccountingCore.Services
         {
             return type == typeof(string) ? PervasiveCustomFieldTypes.Type.X_ALPHA : type == typeof(bool) ? PervasiveCustomFieldTypes.Type.X_CHECKBOX
                 : type == typeof(DateTime) ? PervasiveCustomFieldTypes.Type.X_DATE : PervasiveCustomFieldTypes.Type.X_NUMERIC;
+        }
+
+        // The punctuation after a section, none after the last.
+        private static string Punctuation(List<DataRow> sections, int index)
+        {
+            return index < sections.Count - 1 ? Convert.ToString(sections[index]["CNPUNCT"]) : string.Empty;
         }
 
         private List<DataRow> Sections(int fieldCode)

@@ -16,6 +16,9 @@ namespace Sage.Data.ELNETIA.Provider
 
         private static Dictionary<string, List<KeyValuePair<string, Type>>> _tables;
 
+        // The number formats the dictionary gives numeric columns ("TABLE.COLUMN" -> "7.2" or "-5.1").
+        private static readonly Dictionary<string, string> _numberFormats = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
         /// <summary>The names of the tables the schema lists.</summary>
         public static IEnumerable<string> TableNames
         {
@@ -40,7 +43,11 @@ namespace Sage.Data.ELNETIA.Provider
             }
         }
 
-        /// <summary>A new empty table with the schema's columns (null when the schema does not list it).</summary>
+        /// <summary>
+        /// A new empty table with the schema's columns (null when the schema does not list it). A numeric column
+        /// with a number format in the schema carries it in its extended properties: <c>Digits</c> (all digits),
+        /// <c>Decimals</c> and <c>Signed</c> (whether it may be negative).
+        /// </summary>
         public static DataTable CreateTable(string tableName)
         {
             List<KeyValuePair<string, Type>> columns;
@@ -52,7 +59,15 @@ namespace Sage.Data.ELNETIA.Provider
             DataTable table = new DataTable(tableName.ToUpperInvariant());
             foreach (KeyValuePair<string, Type> column in columns)
             {
-                table.Columns.Add(column.Key, column.Value);
+                DataColumn added = table.Columns.Add(column.Key, column.Value);
+                string format;
+                if (_numberFormats.TryGetValue(tableName + "." + column.Key, out format))
+                {
+                    string[] parts = format.TrimStart('-').Split('.');
+                    added.ExtendedProperties["Digits"] = int.Parse(parts[0]);
+                    added.ExtendedProperties["Decimals"] = parts.Length > 1 ? int.Parse(parts[1]) : 0;
+                    added.ExtendedProperties["Signed"] = format.StartsWith("-", StringComparison.Ordinal);
+                }
             }
 
             return table;
@@ -96,6 +111,8 @@ namespace Sage.Data.ELNETIA.Provider
         }
 
         // Each line: TABLE_NAME COLUMN:Type COLUMN:Type ...; '#' starts a comment; a table may stand on several lines.
+        // A numeric column may add its number format: COLUMN:Double:7.2 (7 digits, 2 of them decimals, not negative),
+        // COLUMN:Double:-5.1 (5 digits, 1 decimal, may be negative).
         private static Dictionary<string, List<KeyValuePair<string, Type>>> Load(string path)
         {
             var tables = new Dictionary<string, List<KeyValuePair<string, Type>>>(StringComparer.OrdinalIgnoreCase);
@@ -111,8 +128,12 @@ namespace Sage.Data.ELNETIA.Provider
                 var columns = new List<KeyValuePair<string, Type>>();
                 for (int i = 1; i < words.Length; i++)
                 {
-                    int colon = words[i].IndexOf(':');
-                    columns.Add(new KeyValuePair<string, Type>(words[i].Substring(0, colon), TypeOf(words[i].Substring(colon + 1))));
+                    string[] parts = words[i].Split(':');
+                    columns.Add(new KeyValuePair<string, Type>(parts[0], TypeOf(parts[1])));
+                    if (parts.Length > 2)
+                    {
+                        _numberFormats[words[0] + "." + parts[0]] = parts[2];
+                    }
                 }
 
                 // A table named again on a later line gets that line's further columns.
