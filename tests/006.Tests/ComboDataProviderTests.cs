@@ -67,6 +67,32 @@ namespace ComboDataProviders.Tests
         }
 
         [Fact]
+        public void JobProvider_TypedClosedJob_IsAskedAboutWithItsNumber()
+        {
+            Company company = new Company();
+            DataTable settings = CompanyStore.Open(company.Folder).GetTable("JCM_MASTER_SETTINGS", false);
+            settings.Rows[0]["SPROHCJ"] = false;
+            CompanyStore.Open(company.Folder).Save(settings);
+            JobProvider jobs = Init(new JobProvider(), p => p.ShowInProgress = true);
+            ComboBoxExt combo = new ComboBoxExt { DataProvider = jobs };
+            combo.TextBox.Text = "200";
+            var messages = new System.Collections.Generic.List<string>();
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                // The message box's text (Mono's MessageBoxForm keeps it in msgbox_text); No closes it.
+                timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList().ForEach(box =>
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.No;
+                });
+                timer.Start();
+                jobs.Validate(combo, new CancelEventArgs());
+            }
+
+            Assert.Equal(new[] { "The job 200 is closed." }, messages);
+        }
+
+        [Fact]
         public void PREmployeeProvider_RejectsATerminatedEmployee_ButNotOneRehiredSince()
         {
             new Company();

@@ -86,6 +86,22 @@ namespace Estimating.Tests
         }
 
         [Fact]
+        public void CostCodesOfATwoSectionMask_Import_AndOneLongerThanTheMaskIsReported()
+        {
+            Company company = new Company();
+            company.AddRows("CTL_TS_SECTIONS", new[] { "FLDCODE", "SECTION", "CNDESC", "CSLEN", "CNPUNCT", "CNTRJ", "CNTCAP" },
+                new object[] { (ushort)18, "1", "Division", (byte)2, "-", false, false },
+                new object[] { (ushort)18, "2", "Item", (byte)3, "", false, false });
+
+            Assert.True(Import(Estimate(Item("PH1", "01-100", "L", "CY", "500"))).Valid);
+
+            Result result = Import(Estimate(Item("PH1", "1-1000", "L", "CY", "500")), DialogAnswerer.Click("No"));
+
+            Assert.False(result.Valid);
+            Assert.Contains("The Cost Code and Category/Cost Code are not in the correct format for Estimating.", result.Problems);
+        }
+
+        [Fact]
         public void CategoryInNeitherJobNorStandard_IsReported()
         {
             Company company = new Company();

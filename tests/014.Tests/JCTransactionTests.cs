@@ -37,6 +37,21 @@ namespace Tests014
         }
 
         [Fact]
+        public void A_cost_code_in_no_standard_is_refused_in_the_companys_term()
+        {
+            using (var company = Job())
+            {
+                Shared.Tests.CompanyFolder.AddRows(company.Folder, "CTL_TS_SECTIONS", new[] { "FLDCODE", "SECTION", "CNDESC" }, new object[] { (ushort)18, "0", "Phase" });
+                string job = "100";
+                string extra = "A";
+
+                var error = Assert.Throws<DataException>(() => company.Get<IJCCostCodeService>().CreateCostCode(ref job, ref extra, "09-999", company.Get<ITaskSecurityService>()));
+
+                Assert.StartsWith("Phase '09-999' is not in the Standard Phase table.", error.Message);
+            }
+        }
+
+        [Fact]
         public void A_transaction_is_entered_in_a_batch_and_posted_with_a_journal()
         {
             using (var company = Job())

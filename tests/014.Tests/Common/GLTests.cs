@@ -87,6 +87,18 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void Prefix_and_base_account_keys_give_their_layouts_format()
+        {
+            using (Company company = GLCompany())
+            {
+                Assert.Equal("XX", company.Container.Resolve<IGLPrefixService>("PA").GetKeyFieldInfo().ExampleFormat);
+                var error = Assert.Throws<ArgumentException>(() => company.Get<IGLBaseAccountService>().Exists(string.Empty));
+
+                Assert.Equal("Insufficient digits entered. The correct format is XXXX.", error.Message);
+            }
+        }
+
+        [Fact]
         public void A_base_account_added_changed_and_removed_is_audited()
         {
             using (Company company = GLCompany())

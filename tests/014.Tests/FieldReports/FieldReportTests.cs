@@ -150,6 +150,27 @@ namespace Tests014.FieldReports
         }
 
         [Fact]
+        public void Labor_hours_and_material_units_are_checked_by_their_field_definitions()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                Shared.Tests.CompanyFolder.AddRows(company.Folder, "CTL_TS_CUSTOM_LIST", new[] { "FLDCODE", "CLID", "CLDESC" }, new object[] { (ushort)658, 1u, "CY" });
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                Func<double, PJFRLaborFull> labor = hours => company.Get<IPJFRLaborFullService>().Save(
+                    new PJFRLaborFull { Labor = new PJFRLabor { Regular_Hours_Worked = hours }, FieldReportParentContext = company.Parent(frid) }, true);
+
+                Assert.Equal(3.5, labor(3.5).Labor.Regular_Hours_Worked);
+                Assert.Contains("Signed value not allowed", Assert.Throws<ServiceValidationException>(() => labor(-2)).Message);
+                Assert.Contains("Field required format not met", Assert.Throws<ServiceValidationException>(() => labor(123456)).Message);
+                company.Get<IPJFRMaterialFullService>().Save(new PJFRMaterialFull
+                {
+                    Material = new PJFRMaterial { Description = "Gravel", Quantity = 2.5, Quantity_UOM = "CY" },
+                    FieldReportParentContext = company.Parent(frid),
+                }, true);
+            }
+        }
+
+        [Fact]
         public void A_finalized_report_refuses_new_observations_from_the_mobile_client_and_audits_the_others()
         {
             using (var company = new FieldReportCompany())
