@@ -148,9 +148,9 @@ namespace Sage.Data.ELNETIA.Provider
         }
 
         /// <summary>
-        /// Creates a data file holding the empty tables of its prefix; an existing file is left as it is. Created as
-        /// the engine's CREATE FILE creates it (<paramref name="withRecords"/>), its one-record settings and processing
-        /// control tables hold their one record.
+        /// Creates a data file holding the empty tables of its prefix that the schema or the company's own data
+        /// dictionary defines; an existing file is left as it is. Created as the engine's CREATE FILE creates it
+        /// (<paramref name="withRecords"/>), its one-record settings and processing control tables hold their one record.
         /// </summary>
         public void CreateFile(string fileName, bool withRecords = false)
         {
@@ -161,9 +161,15 @@ namespace Sage.Data.ELNETIA.Provider
 
             string prefix = Schema.TablePrefixOf(fileName);
             DataSet data = new DataSet(DataSetName);
-            foreach (string name in Schema.TableNames.Where(n => n.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)))
+            foreach (DataTable table in Schema.TableNames.Select(Schema.CreateTable).Concat(Schema.CompanyTables(Folder))
+                .Where(t => t.TableName.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)))
             {
-                DataTable table = Schema.CreateTable(name);
+                string name = table.TableName;
+                if (data.Tables.Contains(name))
+                {
+                    continue;
+                }
+
                 data.Tables.Add(table);
                 if (withRecords && (name.EndsWith("_SETTINGS", StringComparison.OrdinalIgnoreCase) || name.EndsWith("_PROCESSING_CONTROLS", StringComparison.OrdinalIgnoreCase)))
                 {

@@ -44,18 +44,17 @@ namespace Sage.Data.ELNETIA.Provider
         public static DataTable CreateTable(string tableName)
         {
             List<KeyValuePair<string, Type>> columns;
-            if (!Tables.TryGetValue(tableName, out columns))
-            {
-                return null;
-            }
+            return Tables.TryGetValue(tableName, out columns) ? NewTable(tableName, columns) : null;
+        }
 
-            DataTable table = new DataTable(tableName.ToUpperInvariant());
-            foreach (KeyValuePair<string, Type> column in columns)
-            {
-                table.Columns.Add(column.Key, column.Value);
-            }
-
-            return table;
+        /// <summary>
+        /// New empty tables of those a company's own data dictionary defines: a file of the schema file's form and
+        /// name in the company's control folder <c>PVData/ts_ctl</c> (none when the company has none).
+        /// </summary>
+        public static IEnumerable<DataTable> CompanyTables(string folder)
+        {
+            string path = Path.Combine(folder, "PVData", "ts_ctl", FileName);
+            return File.Exists(path) ? Load(path).Select(t => NewTable(t.Key, t.Value)) : Enumerable.Empty<DataTable>();
         }
 
         /// <summary>The data file a table lives in: <c>PFX_BASE_RECORD</c> lives in <c>base.pfx</c>.</summary>
@@ -93,6 +92,17 @@ namespace Sage.Data.ELNETIA.Provider
             }
 
             return type;
+        }
+
+        private static DataTable NewTable(string tableName, IEnumerable<KeyValuePair<string, Type>> columns)
+        {
+            DataTable table = new DataTable(tableName.ToUpperInvariant());
+            foreach (KeyValuePair<string, Type> column in columns)
+            {
+                table.Columns.Add(column.Key, column.Value);
+            }
+
+            return table;
         }
 
         // Each line: TABLE_NAME COLUMN:Type COLUMN:Type ...; '#' starts a comment; a table may stand on several lines.
