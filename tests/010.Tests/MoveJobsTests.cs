@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using Interop.tsDataFolder;
 using Sage.AOF;
 using Sage.Data.ELNETIA;
+using Sage.Data.ELNETIA.Provider;
 using Sage.ELNETIA.PJMoveJobsBusiness;
+using Sage.ELNETIA.PJMoveJobsData;
 using Sage.ELNETIA.PJMoveJobsForms;
 using Sage.IO;
 using Sage.Windows.Forms;
@@ -153,6 +155,33 @@ namespace PJMoveJobs.Tests
             finally
             {
                 Directory.Delete(archive, true);
+            }
+        }
+
+        [Fact]
+        public void AMoveIntoANewFolderTakesTheJobsCustomLogRowsAlong()
+        {
+            File.WriteAllLines(Path.Combine(_source, "PVData", "ts_ctl", Schema.FileName),
+                Enumerable.Range(1, 20).Select(i => string.Format("PJL_LOG_{0} L{0}JID:String L{0}NOTE:String", i)));
+            new DataBridge(_source, "current").CreateFile("LOG.PJL", "PJL", 0);
+            CommandProvider.EraseCustomLogTableNamesDictionary();
+            try
+            {
+                Companies.Add(_source, "JobCustomLogTable1", "L1JID", "5", "L1NOTE", "ladder");
+                Companies.Add(_source, "JobCustomLogTable1", "L1JID", "6", "L1NOTE", "helmet");
+                _moveData.DestinationFolderPath = _destination + Path.DirectorySeparatorChar;
+                Utilities.PrepareDestinationFolder(_workingSet);
+                DataTable selected = Companies.Rows(_source, "PJ_Job");
+                selected.Rows.Remove(selected.Select("JID = 6")[0]);
+                _moveData.SelectedJobs = selected;
+
+                Assert.Equal(1, new DataMover(_moveData, _workingSet).Move());
+                Assert.Equal("ladder", Companies.Rows(_destination, "JobCustomLogTable1").Rows.Cast<DataRow>().Single()["L1NOTE"]);
+                Assert.Equal("helmet", Companies.Rows(_source, "JobCustomLogTable1").Rows.Cast<DataRow>().Single()["L1NOTE"]);
+            }
+            finally
+            {
+                CommandProvider.EraseCustomLogTableNamesDictionary();
             }
         }
 
