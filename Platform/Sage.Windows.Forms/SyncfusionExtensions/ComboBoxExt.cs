@@ -29,12 +29,20 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
             _grid.RowHeadersVisible = false;
             _grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             _grid.Size = new Size(300, 150);
-            _grid.CellDoubleClick += (sender, e) => PickCurrentRow();
+            // The grid binds before the drop-down hosts it, so it keeps a binding context of its own.
+            _grid.BindingContext = new BindingContext();
+            _grid.CellClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0)
+                {
+                    PickRow(_grid.Rows[e.RowIndex]);
+                }
+            };
             _grid.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode == Keys.Enter)
                 {
-                    PickCurrentRow();
+                    PickRow(_grid.CurrentRow);
                 }
             };
             PopupControl = _grid;
@@ -131,9 +139,9 @@ namespace Sage.Windows.Forms.SyncfusionExtensions
             }
         }
 
-        private void PickCurrentRow()
+        private void PickRow(DataGridViewRow gridRow)
         {
-            DataRowView row = _grid.CurrentRow == null ? null : _grid.CurrentRow.DataBoundItem as DataRowView;
+            DataRowView row = gridRow == null ? null : gridRow.DataBoundItem as DataRowView;
             if (row != null)
             {
                 SelectedValue = Convert.ToString(row[_dataProvider.ValueMember]);
