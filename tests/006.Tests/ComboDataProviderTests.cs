@@ -36,6 +36,23 @@ namespace ComboDataProviders.Tests
         }
 
         [Fact]
+        public void ComboDropDown_ListsTheProvidersRows()
+        {
+            new Company();
+            JobProvider jobs = Init(new JobProvider(), p => { p.ShowUnstarted = true; p.ShowInProgress = true; });
+            ComboBoxExt combo = new ComboBoxExt { DataProvider = jobs };
+            using (Form form = new Form())
+            {
+                form.Controls.Add(combo);
+                form.Show();
+                combo.ShowDropDown();
+
+                Assert.Equal(new[] { "100", "300" }, combo.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["JNUM"].Value.ToString()).OrderBy(v => v));
+                combo.HideDropDown();
+            }
+        }
+
+        [Fact]
         public void JobProvider_ListsTheClosedJobOnceClosedJobsAreShown()
         {
             new Company();
