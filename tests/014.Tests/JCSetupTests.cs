@@ -5,8 +5,10 @@ using System.IO;
 using System.Linq;
 using Sage.Data.ELNETIA.Provider;
 using Sage.Logging;
+using Shared.Tests;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
+using VelreLor.AccountingServices.JC.Common;
 using Xunit;
 
 namespace Tests014
@@ -137,6 +139,23 @@ namespace Tests014
                 Assert.Equal(string.Empty, costCode.Category1);
                 Assert.Equal("M", costCode.Category2);
                 Assert.Equal(new[] { "M" }, standardCategories.GetSubsetAsync().Result.Select(c => c.Category));
+            }
+        }
+
+        [Fact]
+        public void A_job_with_a_lien_waiver_is_refused_for_delete_and_a_commitment_s_secondary_vendors_are_removed()
+        {
+            using (var company = new Company())
+            {
+                CompanyStore.Open(company.Folder).CreateFile("master.apm");
+                CompanyFolder.AddRows(company.Folder, "JCM_MASTER_LIEN_WAIVER", new[] { "LWJOB", "LWVENDOR", "LWCOMMIT" }, new object[] { "100", "V1", "C1" });
+                CompanyFolder.AddRows(company.Folder, "JCM_MASTER_SECONDARY_VENDOR", new[] { "SVCOMMIT", "SVVENDOR" }, new object[] { "C1", "V2" }, new object[] { "C2", "V3" });
+                var jobs = company.Get<IJCJobService>();
+
+                Assert.False(jobs.CanDeleteJobAsync("100").Result);
+                Assert.Equal("This Job cannot be deleted because it has lien waivers.", jobs.CanDeleteMessageAsync().Result);
+                company.Get<IJCCanDeleteCompliance>().DeleteSecondaryVendorsForCommitment("C1");
+                Assert.Equal(new object[] { "C2" }, company.Rows("JCM_MASTER_SECONDARY_VENDOR").Select(r => r["SVCOMMIT"]));
             }
         }
     }

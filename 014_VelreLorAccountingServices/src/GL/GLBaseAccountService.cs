@@ -107,7 +107,7 @@ namespace VelreLor.AccountingServices.GL
             // key exactly as passed in, while Update and Add write them with the formatted key.
             var entity = _baseAccountRepository.Get(formattedKey);
             var customFields = this._baseAccountRepository.GetCustomFields(key);
-            return EntityToModel(entity, customFields);
+            return entity == null ? null : EntityToModel(entity, customFields);
         }
 
         /// <summary>

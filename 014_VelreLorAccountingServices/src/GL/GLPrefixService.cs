@@ -70,7 +70,7 @@ namespace VelreLor.AccountingServices.GL
             // Custom fields are read with the raw key, which is the same as the formatted key
             // because GetFormattedKey returns its input unchanged.
             var customFields = this._prefixRepository.GetCustomFields(key);
-            return EntityToModel(entity, customFields);
+            return entity == null ? null : EntityToModel(entity, customFields);
         }
 
         /// <summary>

@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public class EQEquipment : EntityBase<EQEquipmentKey>
     {
+        /// <summary>The equipment (EQUIP).</summary>
+        public string Equipment { get; set; }
+
+        /// <summary>The equipment's description (EDESC).</summary>
+        public string Description { get; set; }
     }
 }

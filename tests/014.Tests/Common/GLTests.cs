@@ -99,6 +99,19 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void An_unknown_prefix_or_base_account_is_answered_null()
+        {
+            using (Company company = GLCompany())
+            {
+                var prefixes = company.Container.Resolve<IGLPrefixService>("PA");
+
+                Assert.Null(prefixes.Get("09"));
+                Assert.Null(prefixes.GetUpdated(new GLPrefixModel { PrimaryKey = "09" }));
+                Assert.Null(company.Get<IGLBaseAccountService>().Get("9999"));
+            }
+        }
+
+        [Fact]
         public void Prefix_and_base_account_keys_give_their_layouts_format()
         {
             using (Company company = GLCompany())

@@ -7,6 +7,7 @@ using VelreLor.AccountingServiceConfiguration;
 using VelreLor.AccountingCore.Repositories;
 using VelreLor.AccountingServices.Interfaces.Service.AP;
 using VelreLor.AccountingServices.Interfaces.Service.AR;
+using VelreLor.AccountingServices.Interfaces.Service.Common.MetaData;
 using VelreLor.AccountingServices.Interfaces.Service.CM;
 using VelreLor.AccountingServices.Interfaces.Service.EQ;
 using VelreLor.AccountingServices.Interfaces.Service.PR;
@@ -125,6 +126,30 @@ namespace Tests014
                 Assert.Equal("1 Elm St", employee.Address1);
                 Assert.Equal(2, (int)employee.Gender);
                 Assert.True(employee.SMEmployee);
+            }
+        }
+
+        [Fact]
+        public void An_employee_field_label_set_is_read_back()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IPREmployeeSetupService>().SetCustomLabel("Employee_Name", "Worker");
+                company.Get<IPREmployeeSetupService>().SetCustomLabel("Employee_Name", "Worker name");
+
+                Assert.Equal("Worker name", company.Get<IPREmployeeSetupService>().GetCustomLabel("Employee_Name"));
+            }
+        }
+
+        [Fact]
+        public void Equipment_metadata_has_the_equipment_required_and_its_description()
+        {
+            using (var company = new Company())
+            {
+                var metadata = company.Container.Resolve<IMetaDataService>("EQEquipmentMetaDataService").CreateMetadata();
+
+                Assert.True(metadata["Equipment"].RequiredField == true && metadata["Equipment"].ReadOnly);
+                Assert.Equal(30, metadata["Description"].FormattedMaxLength);
             }
         }
 

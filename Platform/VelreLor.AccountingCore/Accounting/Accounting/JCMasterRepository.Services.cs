@@ -10,8 +10,8 @@ namespace VelreLor.Accounting
 {
     /// <summary>
     /// The JC master file as the accounting services read it: the company's cost controls and batch counter
-    /// (JCM_MASTER_SETTINGS), the jobs' settings, and the commitments' jobs and vendors. The company store keeps
-    /// no AP compliance files (certified reports, lien waivers, secondary vendors), so those lists are empty.
+    /// (JCM_MASTER_SETTINGS), the jobs' settings, the commitments' jobs and vendors, and the compliance records
+    /// (lien waivers, certified reports, miscellaneous job items, secondary vendors) of the JCM_MASTER_* tables.
     /// </summary>
     public partial class JCMasterRepository : IJCMasterRepository
     {
@@ -39,35 +39,40 @@ namespace VelreLor.Accounting
         }
 
         /// <inheritdoc/>
-        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJob(string job) => new ICertifiedReport[0];
+        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJob(string job) => Records("JCM_MASTER_CERTIFIED_REPORT", "CR", "JOB", job);
 
         /// <inheritdoc/>
-        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJobVendor(string job, string vendor) => new ICertifiedReport[0];
+        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByJobVendor(string job, string vendor) => Records("JCM_MASTER_CERTIFIED_REPORT", "CR", "JOB", job, "VENDOR", vendor);
 
         /// <inheritdoc/>
-        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByPrimaryVendor(string vendor) => new ICertifiedReport[0];
+        public IEnumerable<ICertifiedReport> GetAllCertifiedReportsByPrimaryVendor(string vendor) => Records("JCM_MASTER_CERTIFIED_REPORT", "CR", "VENDOR", vendor);
 
         /// <inheritdoc/>
-        public IEnumerable<ICertifiedReport> GetAllJobMiscByJob(string job) => new ICertifiedReport[0];
+        public IEnumerable<ICertifiedReport> GetAllJobMiscByJob(string job) => Records("JCM_MASTER_JOB_MISC", "JM", "JOB", job);
 
         /// <inheritdoc/>
-        public IEnumerable<ICertifiedReport> GetAllJobMiscByPrimaryVendor(string vendor) => new ICertifiedReport[0];
+        public IEnumerable<ICertifiedReport> GetAllJobMiscByPrimaryVendor(string vendor) => Records("JCM_MASTER_JOB_MISC", "JM", "VENDOR", vendor);
 
         /// <inheritdoc/>
-        public IEnumerable<ILienWaiverCompliance> GetAllLienWaiversByJobVendor(string job, string vendor, bool forceRefresh) => new ILienWaiverCompliance[0];
+        public IEnumerable<ILienWaiverCompliance> GetAllLienWaiversByJobVendor(string job, string vendor, bool forceRefresh) => Records("JCM_MASTER_LIEN_WAIVER", "LW", "JOB", job, "VENDOR", vendor);
 
         /// <inheritdoc/>
-        public IEnumerable<ILienWaiverCompliance> GetLienWaiversByJob(string job, bool forceRefresh) => new ILienWaiverCompliance[0];
+        public IEnumerable<ILienWaiverCompliance> GetLienWaiversByJob(string job, bool forceRefresh) => Records("JCM_MASTER_LIEN_WAIVER", "LW", "JOB", job);
 
         /// <inheritdoc/>
-        public IEnumerable<ILienWaiverCompliance> GetLienWaiversByVendor(string vendor) => new ILienWaiverCompliance[0];
+        public IEnumerable<ILienWaiverCompliance> GetLienWaiversByVendor(string vendor) => Records("JCM_MASTER_LIEN_WAIVER", "LW", "VENDOR", vendor);
 
         /// <inheritdoc/>
-        public IEnumerable<JCSecondaryVendor> GetSecondaryVendors(string commitment) => new JCSecondaryVendor[0];
+        public IEnumerable<JCSecondaryVendor> GetSecondaryVendors(string commitment)
+        {
+            return new PervasiveTable(_folder, "JCM_MASTER_SECONDARY_VENDOR").Rows().Where(r => PervasiveTable.SameValue(r["SVCOMMIT"], commitment))
+                .Select(r => new JCSecondaryVendor { Commitment = Convert.ToString(r["SVCOMMIT"]).TrimEnd(), Vendor = Convert.ToString(r["SVVENDOR"]).TrimEnd() }).ToList();
+        }
 
         /// <inheritdoc/>
         public void Remove(JCSecondaryVendor vendor)
         {
+            new PervasiveTable(_folder, "JCM_MASTER_SECONDARY_VENDOR", "SVCOMMIT", "SVVENDOR").Delete(vendor.Commitment, vendor.Vendor);
         }
 
         /// <inheritdoc/>
@@ -102,6 +107,15 @@ namespace VelreLor.Accounting
         public string IncrementAndReturnLastBatch()
         {
             return Settings.Increment("SLASTBAT").ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The compliance records of a table (columns: prefix + JOB, VENDOR, COMMIT) whose columns hold the values (column, value, ...).</summary>
+        private List<JCComplianceRecord> Records(string table, string prefix, params string[] match)
+        {
+            return new PervasiveTable(_folder, table).Rows()
+                .Where(r => Enumerable.Range(0, match.Length / 2).All(i => PervasiveTable.SameValue(r[prefix + match[2 * i]], match[2 * i + 1])))
+                .Select(r => new JCComplianceRecord { Job = Convert.ToString(r[prefix + "JOB"]).TrimEnd(), Vendor = Convert.ToString(r[prefix + "VENDOR"]).TrimEnd(), Commitment = Convert.ToString(r[prefix + "COMMIT"]).TrimEnd() })
+                .ToList();
         }
     }
 }

@@ -12,7 +12,9 @@ namespace VelreLor.AccountingCore.Repositories
     {
         /// <summary>The columns of the table that hold the entity.</summary>
         public static readonly ColumnMap ColumnMap = new ColumnMap(typeof(EQEquipment), "EQM_MASTER_EQUIPMENT")
-            .Key("EQUIP", "PrimaryKey.Equipment");
+            .Key("EQUIP", "PrimaryKey.Equipment")
+            .Column("EQUIP", "Equipment")
+            .Column("EDESC", "Description");
 
         /// <summary>Opens the table in the host's data folder.</summary>
         public EQEquipmentRepository(IVirtualDataFolder dataFolder)

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Sage.Data.ELNETIA;
+using VelreLor.Accounting;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Interfaces;
 
@@ -41,6 +43,8 @@ namespace VelreLor.AccountingCore.Repositories
             .Column("EBIRTH", "Birth_Date")
             .Column("EETHNIC", "Ethnic");
 
+        private static readonly ConcurrentDictionary<Tuple<string, string>, string> _labels = new ConcurrentDictionary<Tuple<string, string>, string>();
+
         /// <summary>Opens the table in the host's data folder.</summary>
         public PRMEmployeeRepository(IVirtualDataFolder dataFolder)
             : base(dataFolder, ColumnMap)
@@ -59,16 +63,17 @@ namespace VelreLor.AccountingCore.Repositories
             return GetAll();
         }
 
-        /// <summary>Field labels are kept by the payroll setup, not in the company store.</summary>
+        /// <summary>The label of an employee field as renamed in this session, else the field with the company's terms (as 015's job setup keeps its labels).</summary>
         public string GetLabel(string field)
         {
-            throw new NotSupportedException("The employee field labels are not kept in the company store.");
+            string label;
+            return _labels.TryGetValue(Tuple.Create(DataFolder, field), out label) ? label : RepTermCodeWrapper.ReplaceCustomDescriptions(field);
         }
 
-        /// <summary>Field labels are kept by the payroll setup, not in the company store.</summary>
+        /// <summary>Adds or renames an employee field's label for the session.</summary>
         public void SetLabel(string field, string label)
         {
-            throw new NotSupportedException("The employee field labels are not kept in the company store.");
+            _labels[Tuple.Create(DataFolder, field)] = label;
         }
     }
 }

@@ -5,5 +5,10 @@ namespace VelreLor.Accounting.Domain
     /// </summary>
     public class JCSecondaryVendor
     {
+        /// <summary>The commitment.</summary>
+        public string Commitment { get; set; }
+
+        /// <summary>The secondary vendor.</summary>
+        public string Vendor { get; set; }
     }
 }
