@@ -120,6 +120,32 @@ namespace Sage.SUDA.dbo
         /// </summary>
         public enum IndexedSQLColumns
         {
+            /// <summary>Field Report Index.</summary>
+            Field_Report_Index = 2,
+
+            /// <summary>Job.</summary>
+            Job = 3,
+
+            /// <summary>Date.</summary>
+            Date = 4,
+
+            /// <summary>Description.</summary>
+            Description = 5,
+
+            /// <summary>FR Type.</summary>
+            FR_Type = 6,
+
+            /// <summary>Number.</summary>
+            Number = 7,
+
+            /// <summary>Finalized.</summary>
+            Finalized = 8,
+
+            /// <summary>JobName.</summary>
+            JobName = 9,
+
+            /// <summary>JobDescription.</summary>
+            JobDescription = 10
         }
     }
 

@@ -21,6 +21,8 @@ namespace Tests014.FieldReports
     /// </summary>
     public class FieldReportTests
     {
+        private const string Pat = "5C7A0E1B-2D3F-4A5B-8C9D-0E1F2A3B4C5D";
+
         private static PJFREquipmentFull AddEquipment(FieldReportCompany company, double fieldReportIndex, PJFRFieldReportParentContext parent = null)
         {
             return company.Get<IPJFREquipmentFullService>().Save(new PJFREquipmentSave
@@ -263,6 +265,37 @@ namespace Tests014.FieldReports
                 Assert.Null(queries.GetPreviousFieldReport(first));
                 Assert.Equal(1, queries.GetUnsentToPayrollFieldReportCount("100"));
                 Assert.Equal("Pat Doe", company.Get<IPJFRPayrollSQLService>().GetList(new PJFRObservationListDTO { FRID = first, SortField = "Payroll_Index" }).list.Single().Employee_Name);
+            }
+        }
+
+        [Fact]
+        public void Field_reports_are_listed_when_asked_with_columns()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                company.AddFieldReport("Day one");
+
+                FieldReportListDTO request = new FieldReportListDTO { Job = "100", SortField = "Date", Status = ReportStatus.All, Columns = new[] { "Job", "FR_Type" } };
+                Assert.Equal("Day one", company.Get<IPJFieldReportSQLService>().GetFieldReports(request).list.Single().Description);
+            }
+        }
+
+        [Fact]
+        public void Labor_is_prefilled_from_the_previous_report_of_the_same_type()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double daily = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                Shared.Tests.CompanyFolder.AddRows(company.Folder, "ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, new object[] { Pat, "Pat Doe", (short)2 });
+                company.Get<IPJFRLaborFullService>().Save(new PJFRLaborFull { Employee = new PJContact { ABContact = new ABContact { Contact_ID = Pat } }, Labor = new PJFRLabor { Regular_Hours_Worked = 8 }, FieldReportParentContext = company.Parent(daily) }, true);
+                Func<string, int, double> add = (type, day) => company.Get<IPJFRFieldReportFullService>().Save(
+                    new PJFRFieldReportSave { FieldReport = new PJFRFieldReport { Job = "100", Date = new DateTime(2026, 12, day), FR_Type = type } }, true).FieldReport.Field_Report_Index;
+                add("Safety", 2);
+                double next = add("Daily", 3);
+
+                company.Get<IPJFRLaborPrefillService>().SavePrefillPrevious((int)next);
+
+                Assert.Equal(Pat, company.Get<IPJFRLaborFullService>().GetListByFieldReport(new PJFObservationListDTO { frid = next }).List.Single().Employee.ABContact.Contact_ID);
             }
         }
 

@@ -69,7 +69,7 @@ namespace VelreLor.AccountingSQLRepositories
             return new FieldReportWithJobInfo.EnhancedList { list = reports.Select(WithJob).ToList() };
         }
 
-        /// <summary>The job's field report before the one given (by date, then index), or null.</summary>
+        /// <summary>The job's field report of the same type before the one given (by date, then index), or null.</summary>
         public PJF_FIELDREPORTS__FIELD_REPORT_VIEW GetPreviousFieldReport(PJF_FIELDREPORTS__FIELD_REPORT_VIEW fieldReport)
         {
             if (fieldReport == null)
@@ -80,6 +80,7 @@ namespace VelreLor.AccountingSQLRepositories
             DateTime date = fieldReport.Date ?? DateTime.MinValue;
             double index = fieldReport.Field_Report_Index ?? 0;
             PJFRFieldReport previous = _fieldReports.GetListByJob(fieldReport.Job)
+                .Where(r => r.FR_Type == fieldReport.FR_Type)
                 .Where(r => r.Date < date || (r.Date == date && r.Field_Report_Index < index))
                 .OrderBy(r => r.Date).ThenBy(r => r.Field_Report_Index).LastOrDefault();
             return previous == null ? null : View(previous);
