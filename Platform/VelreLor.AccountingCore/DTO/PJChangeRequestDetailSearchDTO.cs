@@ -5,5 +5,7 @@ namespace VelreLor.AccountingCore.DTO
     /// </summary>
     public class PJChangeRequestDetailSearchDTO
     {
+        /// <summary>Gets or sets the change request index whose lines are listed.</summary>
+        public double ChangeRequestIndex { get; set; }
     }
 }

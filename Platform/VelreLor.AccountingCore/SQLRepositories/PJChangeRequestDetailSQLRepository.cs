@@ -16,35 +16,44 @@ namespace VelreLor.AccountingSQLRepositories
     public class PJChangeRequestDetailSQLRepository : IPJChangeRequestDetailSQLRepository
     {
         private readonly PJChangeRequestDetailRepository _details;
+        private readonly string _companyFolder;
 
         /// <summary>Reads the lines of the host's data folder.</summary>
         public PJChangeRequestDetailSQLRepository(IVirtualDataFolder dataFolder)
         {
             _details = new PJChangeRequestDetailRepository(dataFolder);
+            _companyFolder = dataFolder.Folder;
         }
 
-        /// <summary>The lines (the search names no criteria).</summary>
+        /// <summary>The stored lines of the search's change request, in sequence order.</summary>
         public PJChangeRequestDetailSearchResult GetChangeRequestDetailList(PJChangeRequestDetailSearchDTO search)
         {
-            return new PJChangeRequestDetailSearchResult();
+            return new PJChangeRequestDetailSearchResult { Items = Lines(search.ChangeRequestIndex).ToList() };
         }
 
-        /// <summary>One row per lump-sum line of the change request.</summary>
+        /// <summary>The change request's lines with their lump-sum columns, by the sort field (else in sequence order).</summary>
         public PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.EnhancedList GetChangeRequestDetailLumpSumView(PJCRPriceCostEstimateListDTO request)
         {
             return new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.EnhancedList
             {
-                list = Lines(request.ChangeRequestIndex).Where(d => d.Type == 0).Select(d => new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View()).ToList(),
+                list = Rows<PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View>(request, v => v.Change_Request_Index, v => v.Sequence),
             };
         }
 
-        /// <summary>One row per time-and-materials line of the change request.</summary>
+        /// <summary>The change request's lines with their time-and-materials columns, by the sort field (else in sequence order).</summary>
         public PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.EnhancedList GetChangeRequestDetailTimeAndMaterialsView(PJCRPriceCostEstimateListDTO request)
         {
             return new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.EnhancedList
             {
-                list = Lines(request.ChangeRequestIndex).Where(d => d.Type != 0).Select(d => new PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View()).ToList(),
+                list = Rows<PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View>(request, v => v.Change_Request_Index, v => v.Sequence),
             };
+        }
+
+        private List<TView> Rows<TView>(PJCRPriceCostEstimateListDTO request, System.Func<TView, double?> changeRequestIndex, System.Func<TView, double?> sequence)
+            where TView : new()
+        {
+            var rows = ReplicaView.Read<TView>(_companyFolder).Where(v => changeRequestIndex(v) == request.ChangeRequestIndex).OrderBy(sequence);
+            return ReplicaPage.Of(rows, request.SortField, SortDirection.ASC, 0, 0);
         }
 
         private IEnumerable<PJChangeRequestDetail> Lines(double changeRequestIndex)

@@ -156,8 +156,81 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A lump-sum detail line of a change request.
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_CHANGE_REQUEST_DETAIL")]
     public class PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View : GuidRecord<PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View, PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Lump_Sum_View.IndexedSQLColumns>
     {
+        /// <summary>The Change Request Detail Index column.</summary>
+        [ReplicaColumn("CDID")]
+        public double? Change_Request_Detail_Index { get; set; }
+
+        /// <summary>The Change Request Index column.</summary>
+        [ReplicaColumn("CDCEID")]
+        public double? Change_Request_Index { get; set; }
+
+        /// <summary>The Sequence column.</summary>
+        [ReplicaColumn("CDSEQ")]
+        public double? Sequence { get; set; }
+
+        /// <summary>The Job column.</summary>
+        [ReplicaColumn("CDJOB")]
+        public string Job { get; set; }
+
+        /// <summary>The Extra column.</summary>
+        [ReplicaColumn("CDEXTRA")]
+        public string Extra { get; set; }
+
+        /// <summary>The Cost Code column.</summary>
+        [ReplicaColumn("CDCTCD")]
+        public string Cost_Code { get; set; }
+
+        /// <summary>The Category column.</summary>
+        [ReplicaColumn("CDCAT")]
+        public string Category { get; set; }
+
+        /// <summary>The Item Number column.</summary>
+        [ReplicaColumn("CDNUM")]
+        public string Item_Number { get; set; }
+
+        /// <summary>The Description column.</summary>
+        [ReplicaColumn("CDDESC")]
+        public string Description { get; set; }
+
+        /// <summary>The Type column.</summary>
+        [ReplicaColumn("CDTYPE")]
+        public short? Type { get; set; }
+
+        /// <summary>The Quantity column.</summary>
+        [ReplicaColumn("CDQT")]
+        public double? Quantity { get; set; }
+
+        /// <summary>The Unit Of Measure column.</summary>
+        [ReplicaColumn("CDUOM")]
+        public string Unit_Of_Measure { get; set; }
+
+        /// <summary>The Unit Price column.</summary>
+        [ReplicaColumn("CDUPRC")]
+        public double? Unit_Price { get; set; }
+
+        /// <summary>The Price column.</summary>
+        [ReplicaColumn("CDAMT")]
+        public double? Price { get; set; }
+
+        /// <summary>The Unit Cost column.</summary>
+        [ReplicaColumn("CDUCST")]
+        public double? Unit_Cost { get; set; }
+
+        /// <summary>The Cost column.</summary>
+        [ReplicaColumn("CDCSTAM")]
+        public double? Cost { get; set; }
+
+        /// <summary>The Total Price column.</summary>
+        [ReplicaColumn("CDTAMT")]
+        public double? Total_Price { get; set; }
+
+        /// <summary>The Total Cost column.</summary>
+        [ReplicaColumn("CDTCST")]
+        public double? Total_Cost { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>
@@ -169,8 +242,149 @@ namespace Sage.SUDA.dbo
     /// <summary>
     /// A time-and-materials detail line of a change request.
     /// </summary>
+    [ReplicaTable("PJD_DOCUMENT_CHANGE_REQUEST_DETAIL")]
     public class PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View : GuidRecord<PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View, PJD_DOCUMENT__CHANGE_REQUEST_DETAIL_Time_And_Materials_View.IndexedSQLColumns>
     {
+        /// <summary>The Change Request Detail Index column.</summary>
+        [ReplicaColumn("CDID")]
+        public double? Change_Request_Detail_Index { get; set; }
+
+        /// <summary>The Change Request Index column.</summary>
+        [ReplicaColumn("CDCEID")]
+        public double? Change_Request_Index { get; set; }
+
+        /// <summary>The Sequence column.</summary>
+        [ReplicaColumn("CDSEQ")]
+        public double? Sequence { get; set; }
+
+        /// <summary>The Job column.</summary>
+        [ReplicaColumn("CDJOB")]
+        public string Job { get; set; }
+
+        /// <summary>The Extra column.</summary>
+        [ReplicaColumn("CDEXTRA")]
+        public string Extra { get; set; }
+
+        /// <summary>The Cost Code column.</summary>
+        [ReplicaColumn("CDCTCD")]
+        public string Cost_Code { get; set; }
+
+        /// <summary>The Description column.</summary>
+        [ReplicaColumn("CDDESC")]
+        public string Description { get; set; }
+
+        /// <summary>The Type column.</summary>
+        [ReplicaColumn("CDTYPE")]
+        public short? Type { get; set; }
+
+        /// <summary>The Quantity column.</summary>
+        [ReplicaColumn("CDQT")]
+        public double? Quantity { get; set; }
+
+        /// <summary>The Labor Category column.</summary>
+        [ReplicaColumn("CDLCAT")]
+        public string Labor_Category { get; set; }
+
+        /// <summary>The Labor Quantity column.</summary>
+        [ReplicaColumn("CDLQT")]
+        public double? Labor_Quantity { get; set; }
+
+        /// <summary>The Labor Price column.</summary>
+        [ReplicaColumn("CDLPAMT")]
+        public double? Labor_Price { get; set; }
+
+        /// <summary>The Labor Cost column.</summary>
+        [ReplicaColumn("CDLCAMT")]
+        public double? Labor_Cost { get; set; }
+
+        /// <summary>The Material Category column.</summary>
+        [ReplicaColumn("CDMCAT")]
+        public string Material_Category { get; set; }
+
+        /// <summary>The Material Quantity column.</summary>
+        [ReplicaColumn("CDMQT")]
+        public double? Material_Quantity { get; set; }
+
+        /// <summary>The Material Price column.</summary>
+        [ReplicaColumn("CDMPAMT")]
+        public double? Material_Price { get; set; }
+
+        /// <summary>The Material Cost column.</summary>
+        [ReplicaColumn("CDMCAMT")]
+        public double? Material_Cost { get; set; }
+
+        /// <summary>The Equipment Category column.</summary>
+        [ReplicaColumn("CDECAT")]
+        public string Equipment_Category { get; set; }
+
+        /// <summary>The Equipment Quantity column.</summary>
+        [ReplicaColumn("CDEQT")]
+        public double? Equipment_Quantity { get; set; }
+
+        /// <summary>The Equipment Price column.</summary>
+        [ReplicaColumn("CDEPAMT")]
+        public double? Equipment_Price { get; set; }
+
+        /// <summary>The Equipment Cost column.</summary>
+        [ReplicaColumn("CDECAMT")]
+        public double? Equipment_Cost { get; set; }
+
+        /// <summary>The Subcontract Category column.</summary>
+        [ReplicaColumn("CDSCAT")]
+        public string Subcontract_Category { get; set; }
+
+        /// <summary>The Subcontract Quantity column.</summary>
+        [ReplicaColumn("CDSQT")]
+        public double? Subcontract_Quantity { get; set; }
+
+        /// <summary>The Subcontract Price column.</summary>
+        [ReplicaColumn("CDSPAMT")]
+        public double? Subcontract_Price { get; set; }
+
+        /// <summary>The Subcontract Cost column.</summary>
+        [ReplicaColumn("CDSCAMT")]
+        public double? Subcontract_Cost { get; set; }
+
+        /// <summary>The Other Category column.</summary>
+        [ReplicaColumn("CDOTCAT")]
+        public string Other_Category { get; set; }
+
+        /// <summary>The Other Quantity column.</summary>
+        [ReplicaColumn("CDOTQT")]
+        public double? Other_Quantity { get; set; }
+
+        /// <summary>The Other Price column.</summary>
+        [ReplicaColumn("CDOTPAM")]
+        public double? Other_Price { get; set; }
+
+        /// <summary>The Other Cost column.</summary>
+        [ReplicaColumn("CDOTCAM")]
+        public double? Other_Cost { get; set; }
+
+        /// <summary>The Overhead Category column.</summary>
+        [ReplicaColumn("CDOVCAT")]
+        public string Overhead_Category { get; set; }
+
+        /// <summary>The Overhead Quantity column.</summary>
+        [ReplicaColumn("CDOVQT")]
+        public double? Overhead_Quantity { get; set; }
+
+        /// <summary>The Overhead Price column.</summary>
+        [ReplicaColumn("CDOVPAM")]
+        public double? Overhead_Price { get; set; }
+
+        /// <summary>The Overhead Cost column.</summary>
+        [ReplicaColumn("CDOVCAM")]
+        public double? Overhead_Cost { get; set; }
+
+        /// <summary>The Total Price column.</summary>
+        [ReplicaColumn("CDTAMT")]
+        public double? Total_Price { get; set; }
+
+        /// <summary>The Total Cost column.</summary>
+        [ReplicaColumn("CDTCST")]
+        public double? Total_Cost { get; set; }
+
         /// <summary>
         /// The indexed columns of the view.
         /// </summary>

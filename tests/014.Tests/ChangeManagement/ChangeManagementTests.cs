@@ -4,6 +4,7 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.ChangeManagement.ChangeRequest.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingServices.Interfaces.Services.PJ.BusinessProcess;
 using Unity;
 using Xunit;
@@ -123,6 +124,37 @@ namespace Tests014
         }
 
         [Fact]
+        public void Not_issued_request_s_price_goes_to_its_not_issued_bucket()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                SaveLaborLine(services, index, 0, 10);
+
+                var request = company.Rows("PJD_DOCUMENT_CHANGE_REQUEST").Single();
+                Assert.Equal(new[] { 500d, 0d }, new[] { (double)request["CENIPR"], (double)request["CEAPPR"] });
+            }
+        }
+
+        [Fact]
+        public void Change_request_details_list_the_stored_lines_and_the_views_sort_by_their_columns()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+                SaveLaborLine(services, index, 0, 10);
+                IPJChangeRequestDetailSQLService details = services.Resolve<IPJChangeRequestDetailSQLService>();
+
+                Assert.Equal("Excavate footing", details.GetChangeRequestDetailList(new PJChangeRequestDetailSearchDTO { ChangeRequestIndex = index }).Items.Single().Description);
+                Assert.Equal(500, details.GetChangeRequestDetailLumpSumView(new PJCRPriceCostEstimateListDTO { ChangeRequestIndex = index, SortField = "TotalPrice" }).Single().Total_Price);
+                Assert.Equal(500, details.GetChangeRequestDetailTimeAndMaterialsView(new PJCRPriceCostEstimateListDTO { ChangeRequestIndex = index, SortField = "LaborPrice" }).Single().Labor_Price);
+            }
+        }
+
+        [Fact]
         public void Totals_are_recalculated_when_a_line_changes()
         {
             using (var company = new Company())
@@ -207,6 +239,21 @@ namespace Tests014
                 Assert.Equal("C-100", services.Resolve<IPJDCommitmentChangeOrderFullService>().GetByCCOIndex(index).CommitmentCOItem.Commitment);
                 Assert.Equal(1, lines.SavedCCODCount);
                 Assert.Equal(detailIndex, (double)company.Rows("PJD_DOCUMENT_COMMITMENT_CO_DETAIL").Single()["CCDCDID"]);
+            }
+        }
+
+        [Fact]
+        public void Not_Issued_commitment_change_order_search_finds_a_new_change_order()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                services.Resolve<IPJDCommitmentChangeOrderFullService>().CreateCCOFromCommitment(
+                    new PJDCommitmentChangeOrderCreateFromCommitmentRequestDTO { Commitment = "C-100", ChangeRequestDetailIdList = new System.Collections.Generic.List<double>() });
+
+                var found = services.Resolve<IPJDCommitmentChangeOrderSQLService>().Search(new PJDCommitmentChangeOrderListSearchDTO { Statuses = new System.Collections.Generic.List<string> { "Not Issued" } });
+
+                Assert.Equal("Not Issued", found.Items.Single().StatusText);
             }
         }
     }

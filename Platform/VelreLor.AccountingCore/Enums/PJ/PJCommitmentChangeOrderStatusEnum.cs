@@ -5,12 +5,13 @@ using System.Reflection;
 namespace VelreLor.AccountingCore.Enums.PJ
 {
     /// <summary>
-    /// The statuses of a commitment change order, stored as their number; the description is the text shown.
+    /// The statuses of a commitment change order, stored as their number (PJCCOStatus 0 to 4); the description is the
+    /// text shown and searched, as the search validator names them.
     /// </summary>
     public enum PJCommitmentChangeOrderStatusEnum : short
     {
-        /// <summary>Estimate (not yet pending).</summary>
-        [Description("Estimate")]
+        /// <summary>Not issued (an estimate, not yet pending).</summary>
+        [Description("Not Issued")]
         Estimate = 0,
 
         /// <summary>Pending approval.</summary>
@@ -20,6 +21,14 @@ namespace VelreLor.AccountingCore.Enums.PJ
         /// <summary>Approved.</summary>
         [Description("Approved")]
         Approved = 2,
+
+        /// <summary>Denied.</summary>
+        [Description("Denied")]
+        Denied = 3,
+
+        /// <summary>Voided.</summary>
+        [Description("Voided")]
+        Voided = 4,
     }
 
     /// <summary>

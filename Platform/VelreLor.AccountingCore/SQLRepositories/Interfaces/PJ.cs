@@ -23,12 +23,15 @@ namespace VelreLor.AccountingSQLRepositories.Interfaces.Repositories.PJ
     /// </summary>
     public class PJChangeRequestDetailSearchResult
     {
+        /// <summary>The detail lines found.</summary>
+        public System.Collections.Generic.List<VelreLor.AccountingCore.Entities.PJChangeRequestDetail> Items { get; set; }
+
         /// <summary>
         /// The list the detail service returns.
         /// </summary>
         public PJChangeRequestDetailReturnDTO ToDTO()
         {
-            return new PJChangeRequestDetailReturnDTO();
+            return new PJChangeRequestDetailReturnDTO { Items = Items };
         }
     }
 }
