@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Enums.PJ;
 
@@ -9,6 +10,23 @@ namespace VelreLor.AccountingCore.BusinessEntity
     /// </summary>
     public class PJDocumentContactEntry
     {
+        // The column that holds a document's index, by its type (as the RFI, change request and field report saves write it).
+        private static readonly Dictionary<PJDocumentType, Action<PJDocumentContact, double>> IndexColumns = new Dictionary<PJDocumentType, Action<PJDocumentContact, double>>
+        {
+            { PJDocumentType.RFI, (c, i) => c.RFI_Index = i },
+            { PJDocumentType.ChangeRequest, (c, i) => c.Change_Request_Index = i },
+            { PJDocumentType.ChangeRequestDetail, (c, i) => c.Change_Request_Detail_Index = i },
+            { PJDocumentType.FRFieldReport, (c, i) => c.FR_Key_Index = i },
+            { PJDocumentType.FREquipment, (c, i) => c.Equipment_Key_Index = i },
+            { PJDocumentType.FREvent, (c, i) => c.Event_Key_Index = i },
+            { PJDocumentType.FRExtra, (c, i) => c.Extra_Key_Index = i },
+            { PJDocumentType.FRLabor, (c, i) => c.Labor_Key_Index = i },
+            { PJDocumentType.FRMaterial, (c, i) => c.Material_Key_Index = i },
+            { PJDocumentType.FRSubcontractor, (c, i) => c.FR_SUB_Key_Index = i },
+            { PJDocumentType.Visitor, (c, i) => c.Visitor_Key_Index = i },
+            { PJDocumentType.WorkActivity, (c, i) => c.Work_Act_Key_Index = i },
+        };
+
         /// <summary>Creates an empty entry.</summary>
         public PJDocumentContactEntry()
         {
@@ -52,10 +70,10 @@ namespace VelreLor.AccountingCore.BusinessEntity
         /// <summary>Gets or sets the display sequence.</summary>
         public int Sequence { get; set; }
 
-        /// <summary>Returns the document contact row to store for this entry.</summary>
+        /// <summary>Returns the document contact row to store for this entry (the document's index also in the column of its type).</summary>
         public PJDocumentContact ToPJDocumentContact()
         {
-            return new PJDocumentContact
+            var contact = new PJDocumentContact
             {
                 Contact_ID = ContactId.ToString(),
                 Contact_Usage = (short)ContactUsage,
@@ -64,6 +82,13 @@ namespace VelreLor.AccountingCore.BusinessEntity
                 Job_Index = PJJobIndex,
                 Display_Sequence = (uint)Sequence,
             };
+            Action<PJDocumentContact, double> setIndex;
+            if (IndexColumns.TryGetValue(DocumentType, out setIndex))
+            {
+                setIndex(contact, DocumentIndex);
+            }
+
+            return contact;
         }
     }
 }

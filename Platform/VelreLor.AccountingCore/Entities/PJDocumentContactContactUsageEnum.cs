@@ -7,15 +7,15 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The pj document contact contact usage enum values the services name.
+    /// The usages of a visitor's contacts as stored (DCTYPE): visiting company 24, person visited 25, internal follow-up 26.
     /// </summary>
     public enum PJDocumentContactContactUsageEnum
     {
         /// <summary>Visitor Internal Follow Up.</summary>
-        VisitorInternalFollowUp = 0,
+        VisitorInternalFollowUp = 26,
         /// <summary>Visitor Person.</summary>
-        VisitorPerson = 1,
+        VisitorPerson = 25,
         /// <summary>Visitor Visiting From.</summary>
-        VisitorVisitingFrom = 2,
+        VisitorVisitingFrom = 24,
     }
 }

@@ -7,11 +7,11 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The pj document type enum values the services name.
+    /// The pj document type enum values the services name, numbered as stored (DDTYPE; a visitor is 21).
     /// </summary>
     public enum PJDocumentTypeEnum
     {
         /// <summary>Visitor.</summary>
-        Visitor = 0,
+        Visitor = 21,
     }
 }

@@ -7,15 +7,15 @@ using VelreLor.AccountingCore.Interfaces;
 namespace VelreLor.AccountingCore.Entities
 {
     /// <summary>
-    /// The pjfr contact usage selection enum values the services name.
+    /// The usages of a material's contacts as stored (DCTYPE): received by 21, freight company 22, purchased from 23.
     /// </summary>
     public enum PJFRContactUsageSelectionEnum
     {
         /// <summary>FR Material Freight Company.</summary>
-        FRMaterialFreightCompany = 0,
+        FRMaterialFreightCompany = 22,
         /// <summary>FR Material Purchased From.</summary>
-        FRMaterialPurchasedFrom = 1,
+        FRMaterialPurchasedFrom = 23,
         /// <summary>FR Material Received By.</summary>
-        FRMaterialReceivedBy = 2,
+        FRMaterialReceivedBy = 21,
     }
 }

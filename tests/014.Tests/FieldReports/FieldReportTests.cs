@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Sage.Logging;
+using Shared.Tests;
 using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingCore.Models;
@@ -112,6 +113,25 @@ namespace Tests014.FieldReports
                 company.Security("MP > Field Reports", "MP > Finalize Field Reports");
                 Finalize(company, frid);
                 Assert.True(company.Parent(frid).Finalized);
+            }
+        }
+
+        [Fact]
+        public void Visitor_written_by_the_field_reports_window_reads_back_its_person_visited_and_visiting_company()
+        {
+            using (var company = new FieldReportCompany())
+            {
+                double frid = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                CompanyFolder.AddRows(company.Folder, "ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, new object[] { PJCompany.Ann, "Ann Architect", (short)1 }, new object[] { PJCompany.Bob, "Bob Builder", (short)1 });
+                CompanyFolder.AddRows(company.Folder, "PJF_FIELDREPORTS_VISITOR", new[] { "VSID", "VSFRID", "VSNAMES" }, new object[] { 50.0, frid, "Inspector" });
+                // The rows 008's contact integrator writes: document type 21 (visitor), usages 25 (person visited) and 24 (visiting company).
+                string[] columns = { "DID", "DCTYPE", "DSEQ", "DCID", "DDJOB", "DDTYPE", "DDFRID", "DDFRVID" };
+                CompanyFolder.AddRows(company.Folder, "PJD_DOCUMENT_DOCUMENT_CONTACT", columns, new object[] { 50.0, (short)25, 1u, PJCompany.Ann, 1.0, (short)21, frid, 50.0 }, new object[] { 50.0, (short)24, 1u, PJCompany.Bob, 1.0, (short)21, frid, 50.0 });
+
+                PJFRVisitorFull visitor = company.Get<IPJFRVisitorFullService>().GetByVisitorIndex(50);
+
+                Assert.Equal("Ann Architect", visitor.PersonVisited.ABContact.Contact_name);
+                Assert.Equal("Bob Builder", visitor.VisitingCompany.ABContact.Contact_name);
             }
         }
 

@@ -8,6 +8,7 @@ using VelreLor.AccountingCore.Enums.PJ;
 using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.PJ.BusinessProcess;
+using VelreLor.AccountingServices.Interfaces.Services.Common;
 using Xunit;
 
 namespace Tests014
@@ -46,6 +47,32 @@ namespace Tests014
                 var to = company.Get<IPJDocumentContactService>().Retrieve(saved.PJRFI.RFI_Index, PJDocumentContactUsage.To);
 
                 Assert.Equal(new[] { new Guid(PJCompany.Ann) }, to.Select(c => c.ContactId));
+            }
+        }
+
+        [Fact]
+        public void A_To_contact_associated_with_an_RFI_is_the_RFI_s_To_contact()
+        {
+            using (var company = new Company())
+            {
+                PJCompany.Seed(company);
+                double rfi = company.Get<IPJRFIFullService>().Save(new PJRFISave { PJRFI = new PJRFI { Job_Index = 1, Number = "1", Subject = "Door hardware", Date = new DateTime(2026, 12, 1) } }, true).PJRFI.RFI_Index;
+
+                company.Get<IPJDocumentContactService>().AssociateContacts(rfi, PJDocumentContactUsage.To, new[] { new Guid(PJCompany.Bob) }, 1);
+
+                Assert.Equal("Bob Builder", company.Get<IPJRFIFullService>().GetFullRFIEntity(rfi).ToContact.ABContact.Contact_name);
+            }
+        }
+
+        [Fact]
+        public void RFI_property_list_names_the_RFI_s_fields()
+        {
+            using (var company = new Company())
+            {
+                var keys = company.Get<IDppSQLMetaDataService>().GetPropertyMetadataList(new[] { "PJDRFI" }).Single().MetadataList.Select(m => m.Key);
+
+                Assert.Contains("Subject", keys);
+                Assert.Contains("Required_Date", keys);
             }
         }
 

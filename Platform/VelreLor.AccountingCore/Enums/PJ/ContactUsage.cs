@@ -4,11 +4,11 @@ using System.Collections.Generic;
 namespace VelreLor.AccountingCore.Enums.PJ
 {
     /// <summary>
-    /// The contact usage values the services name.
+    /// The contact usage values the services name, as stored (DCTYPE; a field report's preparer is 11, prepared by).
     /// </summary>
     public enum ContactUsage
     {
         /// <summary>Field Report Contact.</summary>
-        FieldReportContact = 0,
+        FieldReportContact = 11,
     }
 }

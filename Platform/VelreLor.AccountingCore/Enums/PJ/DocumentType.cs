@@ -4,11 +4,11 @@ using System.Collections.Generic;
 namespace VelreLor.AccountingCore.Enums.PJ
 {
     /// <summary>
-    /// The document type values the services name.
+    /// The document type values the services name, as stored (DDTYPE; a field report is 14).
     /// </summary>
     public enum DocumentType
     {
         /// <summary>Field Report.</summary>
-        FieldReport = 0,
+        FieldReport = 14,
     }
 }
