@@ -11,5 +11,10 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public enum CommitmentType
     {
+        /// <summary>A subcontract.</summary>
+        Subcontract = 1,
+
+        /// <summary>A material commitment.</summary>
+        Material = 2,
     }
 }

@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Sage.Data.ELNETIA;
 using Sage.SUDA.dbo;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Enums.JC;
 using VelreLor.AccountingCore.Repositories;
 using VelreLor.AccountingSQLRepositories.Interfaces.Repositories.CN;
 
@@ -14,6 +16,15 @@ namespace VelreLor.AccountingSQLRepositories
     /// </summary>
     public class CNCContractItemSQLRepository : ICNCContractItemSQLRepository
     {
+        // The texts the view gives for the stored billing type and status codes (the services compare them:
+        // "Unit Price", "Approved", the CNBillingTypes names).
+        private static readonly Dictionary<int, string> BillingTypes = new Dictionary<int, string>
+        {
+            { 1, "Amount" }, { 2, "Unit Price" }, { 3, "Unit Only" }, { 4, "Time and Material" },
+        };
+
+        private static readonly Dictionary<int, string> Statuses = Enum.GetValues(typeof(CNObjectStatus)).Cast<CNObjectStatus>().ToDictionary(s => (int)s, s => s.ToString());
+
         private readonly PervasiveTable _items;
 
         /// <summary>Reads the contract items of the host's data folder.</summary>
@@ -47,11 +58,18 @@ namespace VelreLor.AccountingSQLRepositories
                 {
                     Job = Text(r["IJOB"]),
                     ContractItem = Text(r["IITEM"]),
-                    BillingType = Text(r["IBTYPE"]),
-                    Status = Text(r["ISTATUS"]),
+                    BillingType = Name(BillingTypes, r["IBTYPE"]),
+                    Status = Name(Statuses, r["ISTATUS"]),
                     UnitPrice = (double?)ColumnMap.ConvertValue(r["IUPRICE"], typeof(double?)),
                 })
                 .OrderBy(i => i.ContractItem).ToList();
+        }
+
+        private static string Name(Dictionary<int, string> names, object value)
+        {
+            int? code = (int?)ColumnMap.ConvertValue(value, typeof(int?));
+            string name;
+            return code.HasValue && names.TryGetValue(code.Value, out name) ? name : Text(value);
         }
 
         private static string Text(object value)

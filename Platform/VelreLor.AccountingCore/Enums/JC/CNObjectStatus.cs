@@ -10,5 +10,7 @@ namespace VelreLor.AccountingCore.Enums.JC
     {
         /// <summary>Approved.</summary>
         Approved = 0,
+        /// <summary>Open (an item added through the services).</summary>
+        Open = 3,
     }
 }

@@ -10,9 +10,9 @@ namespace VelreLor.AccountingCore.Enums.PJ
     {
         /// <summary>Commitment.</summary>
         Commitment = 0,
-        /// <summary>Commitment Job.</summary>
+        /// <summary>Commitment Job: a commitment change order's To contact (stored as Secondary).</summary>
         Commitment_Job = 1,
-        /// <summary>Commitment Vendor.</summary>
-        Commitment_Vendor = 2,
+        /// <summary>Commitment Vendor: a commitment change order's From contact (stored as Primary).</summary>
+        Commitment_Vendor = 3,
     }
 }

@@ -55,6 +55,20 @@ namespace VelreLor.AccountingCore.Repositories
         {
         }
 
+        /// <summary>Adds the add-on line, stamped with the time.</summary>
+        public override void Add(PJDAddOn entity)
+        {
+            entity.DateTimeStamp = DateTime.Now;
+            base.Add(entity);
+        }
+
+        /// <summary>Writes the add-on line back, stamped with the time.</summary>
+        public override void Update(PJDAddOn entity)
+        {
+            entity.DateTimeStamp = DateTime.Now;
+            base.Update(entity);
+        }
+
         /// <summary>The add-on lines of a change request.</summary>
         public IEnumerable<PJDAddOn> GetAddOnList(double changeRequestIndex)
         {

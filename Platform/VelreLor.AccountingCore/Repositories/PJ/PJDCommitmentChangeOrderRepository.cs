@@ -52,6 +52,20 @@ namespace VelreLor.AccountingCore.Repositories
         {
         }
 
+        /// <summary>Adds the change order, stamped with the time (whole seconds: the stamp travels as "M/d/yyyy H:m:s").</summary>
+        public override void Add(PJDCommitmentChangeOrder entity)
+        {
+            entity.DateTimeStamp = Now();
+            base.Add(entity);
+        }
+
+        /// <summary>Writes the change order back, stamped with the time.</summary>
+        public override void Update(PJDCommitmentChangeOrder entity)
+        {
+            entity.DateTimeStamp = Now();
+            base.Update(entity);
+        }
+
         /// <summary>The highest number of the change orders of a commitment (0 when it has none or none is a number).</summary>
         public int GetLastCCONumberByCommitmentCOIndex(double commitmentIndex)
         {
@@ -66,6 +80,12 @@ namespace VelreLor.AccountingCore.Repositories
             }
 
             return number;
+        }
+
+        private static DateTime Now()
+        {
+            DateTime now = DateTime.Now;
+            return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
         }
     }
 }

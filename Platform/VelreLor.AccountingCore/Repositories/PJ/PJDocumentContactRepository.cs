@@ -146,11 +146,11 @@ namespace VelreLor.AccountingCore.Repositories
             return Find(c => c.Visitor_Key_Index.Equals(index));
         }
 
-        /// <summary>The contacts of a document in one usage.</summary>
+        /// <summary>The contacts of a document in one usage (every usage for usage 0, AllUsage).</summary>
         public IEnumerable<PJDocumentContact> GetList(object documentIndex, short contactUsage)
         {
             double index = Convert.ToDouble(documentIndex);
-            return Find(c => c.Document_Index.Equals(index) && c.Contact_Usage == contactUsage);
+            return Find(c => c.Document_Index.Equals(index) && (contactUsage == 0 || c.Contact_Usage == contactUsage));
         }
 
         /// <summary>The contacts of the key's document (in the key's usage when it names one).</summary>
