@@ -189,6 +189,65 @@ namespace Tests014
             }
         }
 
+        private static PJDCommitmentChangeOrderSaveDTO SaveCCO(IUnityContainer services, PJDCommitmentChangeOrderSaveDTO dto)
+        {
+            return services.Resolve<IPJDCommitmentChangeOrderFullService>().Save(dto ?? new PJDCommitmentChangeOrderSaveDTO
+            {
+                Commitment = "C-100", CommitmentIndex = 50, Vendor = "V-1", Job = "J-100", JobIndex = 1, Description = "Extra rebar",
+                Date = new DateTime(2026, 12, 1), Status = "Pending", ToContactID = CMCompany.Ann, FromContactID = CMCompany.Bob,
+            });
+        }
+
+        [Fact]
+        public void Commitment_change_order_reads_back_its_To_and_From_contacts_and_its_commitment_s_type()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+
+                var read = services.Resolve<IPJDCommitmentChangeOrderFullService>().GetByCCOIndex(SaveCCO(services, null).CommitmentCOIndex);
+
+                Assert.Equal(CMCompany.Ann, read.ToContactID, StringComparer.OrdinalIgnoreCase);
+                Assert.Equal(CMCompany.Bob, read.FromContactID, StringComparer.OrdinalIgnoreCase);
+                Assert.Equal("Material", read.CommitmentTypeText);
+            }
+        }
+
+        [Fact]
+        public void Commitment_change_order_saved_from_a_copy_read_before_the_last_save_is_refused()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                PJDCommitmentChangeOrderSaveDTO copy = SaveCCO(services, null);
+                System.Threading.Thread.Sleep(1000);
+
+                SaveCCO(services, copy);
+
+                Assert.Throws<ConcurrencyException>(() => SaveCCO(services, copy));
+            }
+        }
+
+        [Fact]
+        public void Approved_contract_item_is_accepted_on_a_change_request()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT", new[] { "CCONTRACT", "CJOB", "CUSEPJCM" }, "K1", "J-100", true);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", new[] { "ICONTRACT", "IITEM", "IJOB", "IBTYPE", "ISTATUS" }, "K1", "001", "J-100", (byte)1, (short)0);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                services.Resolve<IPJChangeRequestFullService>().SaveCRDetailTab(new PJDCRDetailTabDTO
+                {
+                    Change_Request_Index = index, Contract = "K1", Contract_Item = "001",
+                    DateTimeStamp = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index).DateTimeStamp,
+                });
+
+                Assert.Equal("001", services.Resolve<IPJChangeRequestFullService>().GetCRDetailTab(index).Contract_Item);
+            }
+        }
+
         [Fact]
         public void Commitment_change_order_is_created_from_a_commitment_and_given_lines_from_change_request_details()
         {

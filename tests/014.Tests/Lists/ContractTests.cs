@@ -51,6 +51,29 @@ namespace Tests014
         }
 
         [Fact]
+        public void An_added_contract_item_reads_back_its_origin_approval_and_the_fields_copied_from_the_last_item()
+        {
+            using (var company = WithContract())
+            {
+                new PervasiveTable(company.Folder, "CNC_ACTIVE_CONTRACT_ITEM", "ICONTRACT", "IITEM").Insert(new Dictionary<string, object>
+                {
+                    { "ICONTRACT", "K1" }, { "IITEM", "001" }, { "IJOB", "100" }, { "IBTYPE", (byte)1 }, { "IMKUPTBL", "MK1" }, { "IRETPCT", 10.0 }, { "ITGLAB", "TXL" },
+                });
+                var items = company.Get<ICNContractItemService>();
+
+                items.AddContractItem(new CNContractItemForAdd { Contract = "K1", ContractItem = "010", Job = "100", Description = "Site work" });
+
+                var added = items.Get(new VelreLor.AccountingCore.Entities.CNContractItemKey { Contract = "K1", ContractItem = "010" });
+                Assert.Equal(1, added.Origin);
+                Assert.Equal(1, added.FinanceChargeType);
+                Assert.Equal(System.DateTime.Today, added.ApprovalDate.Date);
+                Assert.Equal("MK1", added.MarkupTable.TrimEnd());
+                Assert.Equal(10.0, added.RetainagePercent);
+                Assert.Equal("TXL", added.TaxGroupLabor.TrimEnd());
+            }
+        }
+
+        [Fact]
         public void A_contract_item_is_refused_when_the_contract_has_none_yet_or_it_stands_already()
         {
             using (var company = WithContract())
