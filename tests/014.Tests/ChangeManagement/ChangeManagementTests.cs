@@ -267,7 +267,7 @@ namespace Tests014
             {
                 IUnityContainer services = CMCompany.Seed(company);
                 PJCompany.Add(company, "CNC_ACTIVE_CONTRACT", new[] { "CCONTRACT", "CJOB", "CUSEPJCM" }, "K1", "J-100", true);
-                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", new[] { "ICONTRACT", "IITEM", "IJOB", "IBTYPE", "ISTATUS" }, "K1", "001", "J-100", (byte)1, (short)0);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", new[] { "ICONTRACT", "IITEM", "IJOB", "IBTYPE", "ISTATUS" }, "K1", "001", "J-100", (byte)1, (short)4);
                 double index = CreateChangeRequest(services, "1", "Not issued");
 
                 services.Resolve<IPJChangeRequestFullService>().SaveCRDetailTab(new PJDCRDetailTabDTO

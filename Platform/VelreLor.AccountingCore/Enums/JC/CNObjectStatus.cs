@@ -8,9 +8,9 @@ namespace VelreLor.AccountingCore.Enums.JC
     /// </summary>
     public enum CNObjectStatus
     {
-        /// <summary>Approved.</summary>
-        Approved = 0,
         /// <summary>Open (an item added through the services).</summary>
         Open = 3,
+        /// <summary>Approved (above the statuses not yet approved, which JC transactions refuse).</summary>
+        Approved = 4,
     }
 }
