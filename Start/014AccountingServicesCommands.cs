@@ -20,10 +20,28 @@ namespace Start
         /// <summary>
         /// Builds the services container of the session's company and user, resolves the interface (by a name after @), calls the
         /// method with the arguments (one JSON value each; a text that is not JSON is taken as a string) and
-        /// prints the result as JSON.
+        /// prints the result as JSON. Calls joined by --then run in turn on the same services, as the host holds them.
         /// </summary>
-        [Command("api", "<Interface>[@name].<Method> [json args]")]
+        [Command("api", "<Interface>[@name].<Method> [json args] [--then <Interface>[@name].<Method> [json args]]...")]
         public static int Api(string[] args)
+        {
+            IUnityContainer container = ServiceHost.CreateContainer(ELNETIASessionFactory.GetELNETIASession());
+            var services = new Dictionary<string, object>();
+            int start = 0;
+            for (int i = 0; i <= args.Length; i++)
+            {
+                if (i == args.Length || args[i] == "--then")
+                {
+                    Call(args.Skip(start).Take(i - start).ToArray(), container, services);
+                    start = i + 1;
+                }
+            }
+
+            return 0;
+        }
+
+        // Calls one method of a service, resolved once a run.
+        private static void Call(string[] args, IUnityContainer container, Dictionary<string, object> services)
         {
             if (args.Length == 0 || args[0].IndexOf('.') <= 0)
             {
@@ -34,7 +52,6 @@ namespace Start
             string registration = interfaceName.Contains("@") ? interfaceName.Substring(interfaceName.IndexOf('@') + 1) : null;
             interfaceName = registration == null ? interfaceName : interfaceName.Substring(0, interfaceName.IndexOf('@'));
             string methodName = args[0].Substring(args[0].LastIndexOf('.') + 1);
-            IUnityContainer container = ServiceHost.CreateContainer(ELNETIASessionFactory.GetELNETIASession());
             Type contract = new[] { typeof(ServiceConfiguration).Assembly }
                 .Concat(typeof(ServiceConfiguration).Assembly.GetReferencedAssemblies().Select(Assembly.Load))
                 .SelectMany(a => a.GetExportedTypes())
@@ -66,7 +83,12 @@ namespace Start
                 throw new ArgumentException(interfaceName + " has no method " + methodName + " taking these " + (args.Length - 1) + " arguments");
             }
 
-            object service = container.Resolve(contract, registration);
+            object service;
+            if (!services.TryGetValue(contract.FullName + "@" + registration, out service))
+            {
+                service = services[contract.FullName + "@" + registration] = container.Resolve(contract, registration);
+            }
+
             object result;
             try
             {
@@ -99,7 +121,6 @@ namespace Start
             }
 
             Console.WriteLine(JsonConvert.SerializeObject(result, Formatting.Indented, settings));
-            return 0;
         }
 
         // A service the host hands in (an interface given as null) comes from the container.
