@@ -11,8 +11,8 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public enum Extras
     {
-        /// <summary>Active.</summary>
-        Active = 0,
+        /// <summary>Active (extras tracked: the job's code 2, as 014's ExtraService stores it).</summary>
+        Active = 2,
         /// <summary>Yes.</summary>
         Yes = 1,
     }

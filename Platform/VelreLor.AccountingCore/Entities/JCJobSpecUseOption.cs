@@ -11,7 +11,7 @@ namespace VelreLor.AccountingCore.Entities
     /// </summary>
     public enum JCJobSpecUseOption
     {
-        /// <summary>use.</summary>
-        use = 0,
+        /// <summary>use (the job tracks extras: code 2).</summary>
+        use = 2,
     }
 }

@@ -43,7 +43,7 @@ namespace Tests014
         }
 
         /// <summary>Sets a column of a settings table's one record (made when there is none yet).</summary>
-        private static void SetSettings(Company company, string table, string column, object value)
+        internal static void SetSettings(Company company, string table, string column, object value)
         {
             CompanyStore store = CompanyStore.Open(company.Folder);
             DataTable settings = store.GetTable(table, true);

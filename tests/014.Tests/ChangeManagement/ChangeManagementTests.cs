@@ -281,6 +281,29 @@ namespace Tests014
         }
 
         [Fact]
+        public void Detail_tab_reads_the_job_settings_as_texts_an_extra_of_a_tracking_job_taken_a_contract_of_a_quick_bill_job_refused()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                PJCompany.Add(company, "JCM_MASTER_EXTRA", new[] { "XJOB", "EXTRA", "XSTATUS" }, "J-100", "A", (short)1);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT", new[] { "CCONTRACT", "CJOB", "CUSEPJCM" }, "K1", "J-100", true);
+                CMCompany.SetSettings(company, "JCM_MASTER_SETTINGS", "PTRACKX", (byte)2);
+                CMCompany.SetSettings(company, "JCM_MASTER_JOB", "JEXTRAS", (short)2);
+                CMCompany.SetSettings(company, "JCM_MASTER_JOB", "JBILLMTH", (short)1);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+                var changeRequests = services.Resolve<IPJChangeRequestFullService>();
+
+                changeRequests.SaveCRDetailTab(new PJDCRDetailTabDTO { Change_Request_Index = index, Extra = "A", DateTimeStamp = changeRequests.GetCRHeader(index).DateTimeStamp });
+                Assert.Equal("A", changeRequests.GetCRDetailTab(index).Extra);
+                Assert.Contains("not linked", Assert.Throws<ValidationException>(() => changeRequests.SaveCRDetailTab(new PJDCRDetailTabDTO
+                {
+                    Change_Request_Index = index, Extra = "A", Contract = "K1", DateTimeStamp = changeRequests.GetCRHeader(index).DateTimeStamp,
+                })).Message);
+            }
+        }
+
+        [Fact]
         public void Commitment_change_order_is_created_from_a_commitment_and_given_lines_from_change_request_details()
         {
             using (var company = new Company())

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Sage.SUDA.dbo;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AcctgInfrastructure.Constants;
 using VelreLor.AccountingCore.Interfaces.DataConnection;
 
 namespace VelreLor.AccountingSQLRepositories
@@ -41,10 +42,20 @@ namespace VelreLor.AccountingSQLRepositories
             return GetList();
         }
 
-        /// <inheritdoc/>
+        /// <summary>
+        /// The job's JC settings with the texts the services compare: billing method "Use Quick Bill" (code 1) or
+        /// "Use Contracts", extras "Tracking extras" (code 2) or "Not tracking extras".
+        /// </summary>
         public JCM_MASTER__JOB_SETTINGS GetJobSettings(string job)
         {
-            return Read<JCM_MASTER__JOB_SETTINGS>(j => Same(j.Job, job)).FirstOrDefault();
+            JCM_MASTER__JOB_SETTINGS settings = Read<JCM_MASTER__JOB_SETTINGS>(j => Same(j.Job, job)).FirstOrDefault();
+            if (settings != null)
+            {
+                settings.BillingMethod = settings.Billing_Method = settings.Billing_Method == ((int)JCMConstants.eBillingMethod.BillingMethodQuick).ToString() ? "Use Quick Bill" : "Use Contracts";
+                settings.Extras = settings.Extras == "2" ? "Tracking extras" : "Not tracking extras";
+            }
+
+            return settings;
         }
     }
 }

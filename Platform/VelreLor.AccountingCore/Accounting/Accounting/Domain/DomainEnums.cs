@@ -77,7 +77,7 @@ namespace VelreLor.Accounting.Domain
     {
         /// <summary>Extras are not tracked.</summary>
         NotTracked = 0,
-        /// <summary>Extras are tracked for all jobs.</summary>
-        EnabledForAllJobs = 1
+        /// <summary>Extras are tracked for all jobs (PTRACKX 2, as 008 reads it).</summary>
+        EnabledForAllJobs = 2
     }
 }
