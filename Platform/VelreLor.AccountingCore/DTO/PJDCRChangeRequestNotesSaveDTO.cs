@@ -1,3 +1,5 @@
+using System;
+
 namespace VelreLor.AccountingCore.DTO
 {
     /// <summary>
@@ -13,7 +15,7 @@ namespace VelreLor.AccountingCore.DTO
         /// <summary>
         /// Gets or sets the date time stamp.
         /// </summary>
-        public double? DateTimeStamp { get; set; }
+        public DateTime? DateTimeStamp { get; set; }
 
         /// <summary>
         /// Gets or sets the notes.

@@ -45,10 +45,11 @@ namespace VelreLor.AccountingSQLRepositories
             return Items(contract).FirstOrDefault(i => PervasiveTable.SameValue(i.Job, job));
         }
 
-        /// <summary>The items of the contract asked, in item order.</summary>
+        /// <summary>The items of the contract asked on its job (any job when it names none), in item order; Unit Price items only when allowed.</summary>
         public IEnumerable<CNC_ACTIVE__CONTRACT_ITEM_Thin> GetContractItems(CNGetContractItemListDTO request)
         {
-            return Items(request.Contract);
+            return Items(request.Contract).Where(i => (string.IsNullOrEmpty(request.JCJob) || PervasiveTable.SameValue(i.Job, request.JCJob))
+                && (request.AllowUnitPrice || i.BillingType != BillingTypes[2]));
         }
 
         private List<CNC_ACTIVE__CONTRACT_ITEM_Thin> Items(string contract)

@@ -79,7 +79,7 @@ namespace VelreLor.AccountingSQLRepositories
                 jobs = jobs.Where(j => j.Job_Status == (short)search.JobStatus.Value);
             }
 
-            return new PJM_MASTER__JOB_SETTINGS.EnhancedList { list = jobs.OrderBy(j => j.Job, StringComparer.Ordinal).ToList() };
+            return new PJM_MASTER__JOB_SETTINGS.EnhancedList { list = ReplicaPage.Of(jobs.OrderBy(j => j.Job, StringComparer.Ordinal), search?.SortField, SortDirection.Ascending, 0, 0) };
         }
 
         private List<PJM_MASTER__JOB_SETTINGS> Jobs()

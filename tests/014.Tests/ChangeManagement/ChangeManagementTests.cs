@@ -338,5 +338,42 @@ namespace Tests014
                 Assert.Equal("Not Issued", found.Items.Single().StatusText);
             }
         }
+
+        [Fact]
+        public void Contract_items_are_those_of_the_job_asked_and_a_new_change_request_takes_the_contract_s_one_Amount_item()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT", new[] { "CCONTRACT", "CJOB", "CUSEPJCM" }, "K1", "J-100", true);
+                string[] item = { "ICONTRACT", "IITEM", "IJOB", "IBTYPE", "ISTATUS" };
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", item, "K1", "001", "J-100", (byte)1, (short)4);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", item, "K1", "002", "J-100", (byte)2, (short)4);
+
+                double index = CreateChangeRequest(services, "1", "Not issued");
+                Assert.Equal("001", services.Resolve<IPJChangeRequestFullService>().GetCRDetailTab(index).Contract_Item);
+
+                PJCompany.Add(company, "JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS" }, "J-200", "Annex", (short)1);
+                PJCompany.Add(company, "CNC_ACTIVE_CONTRACT_ITEM", item, "K1", "003", "J-200", (byte)1, (short)4);
+                var items = services.Resolve<VelreLor.AccountingServices.Interfaces.Services.CN.BusinessProcess.ICNCContractItemSQLService>();
+                Assert.Equal(new[] { "003" }, items.GetContractItems(new CNGetContractItemListDTO { Contract = "K1", JCJob = "J-200" }).Select(i => i.ContractItem));
+            }
+        }
+
+        [Fact]
+        public void Change_request_notes_saved_with_a_stale_stamp_are_refused()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+                var request = new PJDCRChangeRequestNotesSaveDTO { ChangeRequestIndex = index, Notes = "first", DateTimeStamp = services.Resolve<IPJChangeRequestFullService>().GetCRHeader(index).DateTimeStamp };
+
+                services.Resolve<IPJChangeRequestNotesService>().SaveChangeRequestNotes(request);
+                request.Notes = "second";
+
+                Assert.Throws<ConcurrencyException>(() => services.Resolve<IPJChangeRequestNotesService>().SaveChangeRequestNotes(request));
+            }
+        }
     }
 }

@@ -289,14 +289,26 @@ namespace Tests014.FieldReports
         }
 
         [Fact]
-        public void Field_reports_are_listed_when_asked_with_columns()
+        public void Field_reports_their_observations_and_jobs_are_listed_sorted_by_the_fields_asked()
         {
             using (var company = new FieldReportCompany())
             {
-                company.AddFieldReport("Day one");
+                company.Get<IPJFRFieldReportFullService>().Save(
+                    new PJFRFieldReportSave { FieldReport = new PJFRFieldReport { Job = "100", Description = "Walkthrough", Date = new DateTime(2026, 12, 1), FR_Type = "Safety" } }, true);
+                double daily = company.AddFieldReport("Day one").FieldReport.Field_Report_Index;
+                company.Get<VelreLor.AccountingCore.Interfaces.IPRMEmployeeRepository>().Add(new PRMEmployee { Employee = "E2", Employee_Name = "Ann Archer" });
+                AddPayrollTime(company, daily, "E1");
+                AddPayrollTime(company, daily, "E2");
+                CompanyFolder.AddRows(company.Folder, "PJM_MASTER_JOB", new[] { "JID", "JNUM", "JSTATUS" }, new object[] { 2.0, "200", (short)3 }, new object[] { 3.0, "300", (short)2 });
 
-                FieldReportListDTO request = new FieldReportListDTO { Job = "100", SortField = "Date", Status = ReportStatus.All, Columns = new[] { "Job", "FR_Type" } };
-                Assert.Equal("Day one", company.Get<IPJFieldReportSQLService>().GetFieldReports(request).list.Single().Description);
+                FieldReportListDTO request = new FieldReportListDTO { Job = "100", SortField = "FRType", Status = ReportStatus.All, Columns = new[] { "Job", "FR_Type" } };
+                Assert.Equal(new[] { "Daily", "Safety" }, company.Get<IPJFieldReportSQLService>().GetFieldReports(request).list.Select(r => r.FR_Type));
+                var payroll = new PJFRObservationListDTO { FRID = daily, SortField = "Employee_Name", SortDirection = SortDirection.Descending, Take = 1 };
+                Assert.Equal("Pat Doe", company.Get<IPJFRPayrollSQLService>().GetList(payroll).list.Single().Employee_Name);
+                payroll.SortDirection = SortDirection.Ascending;
+                Assert.Equal("Ann Archer", company.Get<IPJFRPayrollSQLService>().GetList(payroll).list.Single().Employee_Name);
+                var jobs = company.Get<VelreLor.AccountingServices.Interfaces.Services.IPJMJobSQLService>().Search(new JobSearchDTO { JobStatus = VelreLor.AccountingCore.DTO.Enum.PJJobStatus.All, SortField = "Job_Status" });
+                Assert.Equal(new[] { "100", "300", "200" }, jobs.list.Select(j => j.Job));
             }
         }
 

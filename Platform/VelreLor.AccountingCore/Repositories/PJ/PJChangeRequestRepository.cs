@@ -147,10 +147,17 @@ namespace VelreLor.AccountingCore.Repositories
             return changeRequest;
         }
 
-        /// <summary>Writes the notes of a change request.</summary>
+        /// <summary>Writes the notes of a change request whose stamp is the one the request read (another throws <see cref="DataConflictWithObjectException"/>).</summary>
         public PJDCRChangeRequestNotesSaveOutputDTO SaveNotes(PJDCRChangeRequestNotesSaveDTO dto)
         {
-            var values = new Dictionary<string, object> { { "CEID", dto.ChangeRequestIndex }, { "__NOTES__", dto.Notes ?? string.Empty }, { "CEDTSTP", DateTime.Now }, { "CETMSTP", DateTime.Now } };
+            PJChangeRequest changeRequest = Get(new PJChangeRequestKey { Change_Request_Index = dto.ChangeRequestIndex });
+            if (changeRequest != null && changeRequest.DateTimeStamp != dto.DateTimeStamp)
+            {
+                throw new DataConflictWithObjectException("The change request was changed by another user.");
+            }
+
+            DateTime now = DateTime.Now;
+            var values = new Dictionary<string, object> { { "CEID", dto.ChangeRequestIndex }, { "__NOTES__", dto.Notes ?? string.Empty }, { "CEDTSTP", now }, { "CETMSTP", now } };
             Table.Update(values);
             return new PJDCRChangeRequestNotesSaveOutputDTO();
         }

@@ -34,25 +34,13 @@ namespace VelreLor.AccountingSQLRepositories
         /// <summary>The contacts of the observations.</summary>
         protected PJDocumentContactRepository Contacts { get; }
 
-        /// <summary>A page of a field report's observations as view rows, sorted by the request's member (in index order when it names none).</summary>
-        protected List<TView> List<TView>(PJFRObservationListDTO request, Func<TEntity, PJDocumentContact> contactOf)
+        /// <summary>A page of a field report's observations as view rows (completed by <paramref name="complete"/>), sorted by the request's view column (in index order when it names none).</summary>
+        protected List<TView> List<TView>(PJFRObservationListDTO request, Func<TEntity, PJDocumentContact> contactOf, Action<TView> complete = null)
             where TView : new()
         {
-            IEnumerable<TEntity> records = _records.GetListByFieldReport(request.FRID);
-            PropertyInfo sort = string.IsNullOrEmpty(request.SortField) ? null
-                : typeof(TEntity).GetProperty(request.SortField, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            if (sort != null)
-            {
-                records = request.SortDirection == SortDirection.Descending ? records.OrderByDescending(r => sort.GetValue(r, null)) : records.OrderBy(r => sort.GetValue(r, null));
-            }
-
-            records = records.Skip(request.Skip);
-            if (request.Take > 0)
-            {
-                records = records.Take(request.Take);
-            }
-
-            return records.Select(r => ToView<TView>(r, contactOf == null ? null : contactOf(r))).ToList();
+            List<TView> views = _records.GetListByFieldReport(request.FRID).Select(r => ToView<TView>(r, contactOf == null ? null : contactOf(r))).ToList();
+            views.ForEach(v => complete?.Invoke(v));
+            return ReplicaPage.Of(views, request.SortField, request.SortDirection, request.Skip, request.Take);
         }
 
         /// <summary>A view row of a record: each member of the view takes the record's member of its name.</summary>

@@ -26,9 +26,7 @@ namespace VelreLor.AccountingSQLRepositories
         /// <summary>A page of a field report's payroll time observations.</summary>
         public PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList GetList(PJFRObservationListDTO request)
         {
-            var list = new PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList { list = List<PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE>(request, null) };
-            list.list.ForEach(p => p.Employee_Name = _employees.Get(p.PR_Employee_ID)?.Employee_Name);
-            return list;
+            return new PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE.EnhancedList { list = List<PJF_FIELDREPORTS__PAYROLL_TIME_WITH_EMPLOYEE>(request, null, p => p.Employee_Name = _employees.Get(p.PR_Employee_ID)?.Employee_Name) };
         }
 
         /// <summary>The payroll time observations of a (previous) field report, to prefill another from.</summary>

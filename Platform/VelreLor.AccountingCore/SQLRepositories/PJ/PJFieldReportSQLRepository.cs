@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Sage.Data.ELNETIA;
 using Sage.SUDA.dbo;
 using VelreLor.AccountingCore.DTO;
@@ -54,19 +53,12 @@ namespace VelreLor.AccountingSQLRepositories
             return job == null ? 0 : _fieldReports.GetListByJob(job.Job).Count();
         }
 
-        /// <summary>The field reports of the request's job (every job when it names none) and status, sorted by its member.</summary>
+        /// <summary>The field reports of the request's job (every job when it names none) and status, sorted by the view column asked.</summary>
         public FieldReportWithJobInfo.EnhancedList GetFieldReports(FieldReportListDTO request)
         {
             IEnumerable<PJFRFieldReport> reports = request.Job == null ? _fieldReports.GetList() : _fieldReports.GetListByJob(request.Job);
             reports = reports.Where(r => request.Status == ReportStatus.All || r.Finalized == (request.Status == ReportStatus.Finalized));
-            PropertyInfo sort = string.IsNullOrEmpty(request.SortField) ? null
-                : typeof(PJFRFieldReport).GetProperty(request.SortField, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            if (sort != null)
-            {
-                reports = reports.OrderBy(r => sort.GetValue(r, null));
-            }
-
-            return new FieldReportWithJobInfo.EnhancedList { list = reports.Select(WithJob).ToList() };
+            return new FieldReportWithJobInfo.EnhancedList { list = ReplicaPage.Of(reports.Select(WithJob), request.SortField, SortDirection.Ascending, 0, 0) };
         }
 
         /// <summary>The job's field report of the same type before the one given (by date, then index), or null.</summary>
