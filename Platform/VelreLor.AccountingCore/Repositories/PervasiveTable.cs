@@ -57,7 +57,7 @@ namespace VelreLor.AccountingCore.Repositories
             return Rows().FirstOrDefault(r => Matches(r, key));
         }
 
-        /// <summary>Adds a row of column values; throws <see cref="ConstraintException"/> when its key stands already.</summary>
+        /// <summary>Adds a row of column values (numbers and flags not given at zero); throws <see cref="ConstraintException"/> when its key stands already.</summary>
         public void Insert(IDictionary<string, object> values)
         {
             lock (_store)
@@ -70,6 +70,12 @@ namespace VelreLor.AccountingCore.Repositories
 
                 DataTable table = _store.GetTable(TableName, true);
                 DataRow row = table.NewRow();
+                // The numbers and flags the values leave out are zero (false), as in the rows the engine adds.
+                foreach (DataColumn column in table.Columns.Cast<DataColumn>().Where(c => c.DataType.IsPrimitive || c.DataType == typeof(decimal)))
+                {
+                    row[column] = Activator.CreateInstance(column.DataType);
+                }
+
                 Fill(row, values);
                 table.Rows.Add(row);
                 _store.Save(table);

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using Sage.AOF;
+using Sage.Business.ELNETIA.ProjectManagement;
 using Sage.Data.ELNETIA;
 using VelreLor.AccountingCore.BusinessEntity;
 using VelreLor.AccountingCore.DTO;
@@ -93,6 +95,29 @@ namespace Tests014
                 Assert.Equal(new[] { "100", "200" }, jobs.GetAllPJJobs().Select(j => j.Job));
                 Assert.False(jobs.JobRLSAccessDenied("200"));
                 Assert.True(company.Get<IPJService>().PJJobExistsAsync("200").Result);
+            }
+        }
+
+        [Fact]
+        public void A_PJ_job_added_through_the_service_is_read_and_updated_through_the_job_agents()
+        {
+            using (var company = new Company())
+            {
+                PJCompany.Seed(company);
+                company.Get<IPJJobFullService>().Add(new PJJob { Job = "200", Description = "Harbour bridge" });
+                var agents = new PJAgentFactory();
+                var workingSet = new TaskSession();
+                workingSet.SetValue("PJJobID", "200");
+
+                agents.GetAgent("GetPJJob").Activate(workingSet);
+                DataRow row = ((DataSet)workingSet.GetValue("PJData")).Tables["PJJobTable"].Rows[0];
+                Assert.Equal((short)0, row["JSTATUS"]);
+                row["JSTATUS"] = (short)2;
+                row["JDESC"] = "Harbour bridge, phase 2";
+                agents.GetAgent("UpdatePJJob").Activate(workingSet);
+
+                Assert.Equal("Harbour bridge, phase 2", company.Get<IPJJobFullService>().Get(2).Description);
+                Assert.Equal((short)2, company.Rows("PJM_MASTER_JOB").Single(r => (string)r["JNUM"] == "200")["JSTATUS"]);
             }
         }
 
