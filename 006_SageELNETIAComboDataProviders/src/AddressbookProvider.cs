@@ -264,7 +264,8 @@ namespace Sage.ELNETIA.ComboDataProviders
                 {
                     // Because this code knows the contact is new (not previously on this contact list) 
                     // it will inform the currently cached contact list that it needs to import this row
-                    CurrentJCL.AddContact(dataRowContact);
+                    if (CurrentJCL != null)
+                        CurrentJCL.AddContact(dataRowContact);
 
                     // We also need to alert the local combo's datasource of the newly added row because we want to requery, blindly add another query
                     if (FindExactMatch(pickListSelection, ValueMember, UnfilteredGridDataSource) == null)
