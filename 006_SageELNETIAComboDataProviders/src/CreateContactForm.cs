@@ -24,6 +24,7 @@ namespace Sage.ELNETIA.ComboDataProviders
         // holds form's behaviour info, like title, label text, etc.
         private TextStyle _textStyle;
         private ContactButton _contactButton;
+        private bool _contactButtonSet;
         #endregion
 
         /// <summary>
@@ -76,10 +77,11 @@ namespace Sage.ELNETIA.ComboDataProviders
                     return ContactButton.SELECT_EXISTING_PERSON;
             }
             // Load checks a default button whenever any allow flag is true. A value set before the
-            // form is shown is therefore replaced when it loads.
+            // form is shown is applied again after that default when it loads.
             set
             {
                 _contactButton = value;
+                _contactButtonSet = true;
                 switch (_contactButton)
                 {
                     case ContactButton.CREATE_NEW_COMPANY:
@@ -150,6 +152,9 @@ namespace Sage.ELNETIA.ComboDataProviders
                 this.companyRadioButton.Checked = true;
             else if (_allowPerson)
                 this.personRadioButton.Checked = true;
+
+            if (_contactButtonSet)
+                ContactButtonChecked = _contactButton;
         }
 
         /// <summary>
