@@ -49,9 +49,9 @@ namespace Sage.ELNETIA.ComboDataProviders
             SourceTableName = "PJM_MASTER_JOB";
             Command = "Jobs,GetPJJobNames";
 
-            // Registered per instance and never removed, so the application keeps every
-            // JobProvider alive.
-            Application.AddMessageFilter(this);
+            // Registered per instance through a weak wrapper, which removes itself once this
+            // JobProvider has been collected.
+            Application.AddMessageFilter(new WeakMessageFilter(this));
         }
 
         /// <summary>
@@ -392,6 +392,27 @@ namespace Sage.ELNETIA.ComboDataProviders
             _message = m;
             // Returning false never blocks a message, so it still reaches the control.
             return false;
+        }
+
+        private sealed class WeakMessageFilter : IMessageFilter
+        {
+            private readonly WeakReference _target;
+
+            public WeakMessageFilter(IMessageFilter target)
+            {
+                _target = new WeakReference(target);
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                IMessageFilter target = _target.Target as IMessageFilter;
+                if (target == null)
+                {
+                    Application.RemoveMessageFilter(this);
+                    return false;
+                }
+                return target.PreFilterMessage(ref m);
+            }
         }
         #endregion
     }
