@@ -120,15 +120,13 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation.Checks
 
 				// Give user a chance to correct the bad exported item...
 				FixCostCodeCategory dlg;
-				string lastCostCode;
+				string lastCostCode = info.JobCostPhase;
 				DialogResult dialogResult;
 				do
 				{
-					// lastCostCode is updated on every pass, so the "replace all" key is the value
-					// that was entered last and rejected, which after a retry is not the original
-					// code.
-					lastCostCode = info.JobCostPhase;
-					dlg = new FixCostCodeCategory(DialogType.CostCode, DataAccessor, lastCostCode, info);
+					// lastCostCode keeps the original code, so the "replace all" key is the code
+					// found in the take-off item, even after a retry.
+					dlg = new FixCostCodeCategory(DialogType.CostCode, DataAccessor, info.JobCostPhase, info);
 					dialogResult = dlg.ShowDialog(Parent);
 					if (dialogResult != DialogResult.OK)
 						break;
