@@ -141,8 +141,8 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation
 					m_validationAuditLog.AddAuditEntry(
 						String.Format(
 						System.Globalization.CultureInfo.CurrentCulture,
-						"Validate() Item step '{0}' failed " + itemImfo,
-						check.Name));
+						"Validate() Item step '{0}' failed {1}",
+						check.Name, itemImfo));
 
 					val = false;
 				}
@@ -198,8 +198,8 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation
 					m_validationAuditLog.AddAuditEntry(
 						String.Format(
 						System.Globalization.CultureInfo.CurrentCulture,
-						"Validate() Addon step '{0}' failed " + addonInfoStr,
-						check.Name));
+						"Validate() Addon step '{0}' failed {1}",
+						check.Name, addonInfoStr));
 
 					val = false;
 				}
@@ -213,17 +213,16 @@ namespace Sage.ELNETIA.EstimatingInterface.Validation
 					String.Format(
 					System.Globalization.CultureInfo.CurrentCulture,
 					"Validate() Addon method successful and " +
-					"DidChange='{0}'." + addonInfoStr,
-					addonInfo.DidChange));
+					"DidChange='{0}'.{1}",
+					addonInfo.DidChange, addonInfoStr));
 			}
 			else
 			{
 				m_validationAuditLog.AddAuditEntry(
 					String.Format(
 					System.Globalization.CultureInfo.CurrentCulture,
-					"Validate() Addon method failed and DidChange='{0}'." +
-					addonInfoStr,
-					addonInfo.DidChange));
+					"Validate() Addon method failed and DidChange='{0}'.{1}",
+					addonInfo.DidChange, addonInfoStr));
 			}
 
 			return val;
