@@ -78,6 +78,7 @@ namespace Sage.ELNETIA.EstimatingInterface
             this.helpBtn.Name = "helpBtn";
             this.helpBtn.Tag = "4";
             this.helpBtn.UseVisualStyleBackColor = true;
+            this.helpBtn.Click += new System.EventHandler(this.helpBtn_Click);
             this.persistWindowStateComponent1.Form = this;
             this.persistWindowStateComponent1.PersistenceEnabled = true;
             this.persistWindowStateComponent1.SettingsFileName = "ListWBSWindowState";
@@ -107,6 +108,11 @@ namespace Sage.ELNETIA.EstimatingInterface
         {
             // Takes the current text even when nothing is selected, so SelectedValue can be empty.
             this.selectedValue = this.listBox.Text;
+        }
+
+        private void helpBtn_Click(object sender, EventArgs e)
+        {
+            this.OnHelpRequested(new HelpEventArgs(Control.MousePosition));
         }
 
         private void listBox_MouseDoubleClick(object sender, MouseEventArgs e)
