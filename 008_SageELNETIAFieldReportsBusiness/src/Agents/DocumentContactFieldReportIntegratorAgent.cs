@@ -606,7 +606,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 {
                     // These writes go to the contact table, whose handlers are not hooked here, so
                     // they do not reenter HandleContactColumnChanged.
-                    r[Constants.PJDocumentContact.JobIndex] = jobIndex;
+                    if (DataRowState.Deleted != r.RowState)
+                        r[Constants.PJDocumentContact.JobIndex] = jobIndex;
                 }
             }
             else if (Constants.FieldReport.PreparedBy == e.Column.ColumnName)
