@@ -35,7 +35,11 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 if (!row.IsFRNUMNull() && !string.IsNullOrEmpty(row.FRNUM))
                 {
                     string job = e.Row[Constants.FieldReport.Job].ToString();
-                    // Throws on cast if the report date is null.
+                    // No duplicate check while the report date is empty.
+                    if (e.Row.IsNull(Constants.FieldReport.ReportDate))
+                    {
+                        return;
+                    }
                     System.DateTime date = (System.DateTime)e.Row[Constants.FieldReport.ReportDate];
                     string type = e.Row[Constants.FieldReport.ReportType].ToString();
                     string number = e.Row[Constants.FieldReport.ReportNumber].ToString();
