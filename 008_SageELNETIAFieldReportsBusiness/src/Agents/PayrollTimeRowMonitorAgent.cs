@@ -77,9 +77,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 {
                     return;
                 }
-                // An empty pay ID string stops here; a null pay ID still goes on to the lookup
-                // with the empty text.
-                if ((e.Row[Constants.FieldReportPayrollTime.PayID].GetType() != typeof(DBNull)) && (e.Row[Constants.FieldReportPayrollTime.PayID].ToString().Length < 1))
+                // A null or empty pay ID stops here.
+                if ((e.Row[Constants.FieldReportPayrollTime.PayID].GetType() == typeof(DBNull)) || (e.Row[Constants.FieldReportPayrollTime.PayID].ToString().Length < 1))
                 {
                     return;
                 }
@@ -99,7 +98,11 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
 
                 DataSet result = this.entityService.GetEntity("PRData", "GetDescByPayID", this.parameters);
 
-                // Assumes the lookup returns at least one row; an unknown pay ID throws here.
+                // An unknown pay ID returns no row and leaves the category unset.
+                if (result.Tables[0].Rows.Count < 1)
+                {
+                    return;
+                }
                 string jobCategory = result.Tables[0].Rows[0]["PCAT"].ToString();
 
                 e.Row[Constants.FieldReportPayrollTime.Category] = jobCategory;
