@@ -41,9 +41,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
         {
             if (e.Column.ColumnName == Constants.FieldReportWeatherSiteCondition.Precipitation)
             {
-                // Unboxes ProposedValue directly, so the column value must be a boxed double; zero
-                // means nothing was measured.
-                if (((double) e.ProposedValue).CompareTo(0) != 0)
+                // Unboxes ProposedValue directly unless it is null, so a set column value must be a
+                // boxed double; zero means nothing was measured.
+                if (e.ProposedValue != null && e.ProposedValue != DBNull.Value
+                    && ((double) e.ProposedValue).CompareTo(0) != 0)
                 {
                     if (e.Row[Constants.FieldReportWeatherSiteCondition.PrecipitationUOM]
                         .ToString().Length == 0)
@@ -76,7 +77,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
             else if (e.Column.ColumnName
                      == Constants.FieldReportWeatherSiteCondition.Temperature)
             {
-                if (((double) e.ProposedValue).CompareTo(0) != 0)
+                if (e.ProposedValue != null && e.ProposedValue != DBNull.Value
+                    && ((double) e.ProposedValue).CompareTo(0) != 0)
                 {
                     if (e.Row[Constants.FieldReportWeatherSiteCondition.TemperatureUOM].ToString()
                             .Length == 0)
