@@ -502,6 +502,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 {
                     throw new FieldReportSaveException(Resources.PostErrorMessage);
                 }
+                else
+                {
+                    throw;
+                }
             }
             finally
             {
