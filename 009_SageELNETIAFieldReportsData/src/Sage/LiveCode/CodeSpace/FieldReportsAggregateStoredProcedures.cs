@@ -97,13 +97,18 @@ namespace Sage.LiveCode.CodeSpace
 			// This guard avoids dividing by zero. With no rows the average stays 0.0. Values 2, 4
 			// and 9 give 15 / 3 = 5.
 			if (dt.Rows.Count > 0) {
+				int valueCount = 0;
 				foreach (DataRow dRow in dt.Rows) {
-					// Every cell must convert to double. A value that cannot be converted throws
-					// out of this method.
+					if (dRow.IsNull(fieldName))
+						continue;
+					// Every non-null cell must convert to double. A value that cannot be converted
+					// throws out of this method.
 					double convertedValue = (double)Convert.ChangeType(dRow[fieldName], typeof(double));
 					average += convertedValue;
+					valueCount++;
 				}
-				average /= dt.Rows.Count;
+				if (valueCount > 0)
+					average /= valueCount;
 			}
 
 			UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), average);
@@ -131,6 +136,8 @@ namespace Sage.LiveCode.CodeSpace
 			double sum = 0.0;
 			// An empty table sums to 0.0.
 			foreach (DataRow dRow in dt.Rows) {
+				if (dRow.IsNull(fieldName))
+					continue;
 				double convertedValue = (double)Convert.ChangeType(dRow[fieldName], typeof(double));
 				sum += convertedValue;
 			}
@@ -222,13 +229,14 @@ namespace Sage.LiveCode.CodeSpace
 		}
 
 		/// <summary>
-		/// Only these primitive types count as numeric for AVG and SUM. Any other column type
+		/// Only these types count as numeric for AVG and SUM. Any other column type
 		/// yields 0.
 		/// </summary>
 		private static bool IsNumberType(Type t) {
 			bool isType = false;
 	
 			if (t == typeof(double) || 
+				t == typeof(decimal) ||
 				t == typeof(uint) || 
 				t == typeof(int) || 
 				t == typeof(ushort) || 
