@@ -35,7 +35,7 @@ namespace Sage.LiveCode.CodeSpace
                 return;
             }
 
-            // Decimal is not in the numeric list, so a decimal column reports 0 rather than its
+            // A column whose type is not in the numeric list reports 0 rather than its
             // average.
             if (!IsNumberType(dataColumn.DataType))
             {
@@ -46,16 +46,24 @@ namespace Sage.LiveCode.CodeSpace
             double sum = 0.0;
             if (dataTable.Rows.Count != 0)
             {
+                int count = 0;
                 foreach (DataRow currRow in dataTable.Rows)
                 {
-                    // Convert.ChangeType throws on DBNull, so a null cell in the column aborts the
-                    // average instead of being skipped.
+                    // A null cell in the column is skipped and not counted.
+                    if (currRow.IsNull(fieldName))
+                    {
+                        continue;
+                    }
                     double value = (double)Convert.ChangeType(currRow[fieldName], typeof(double));
                     sum = sum + value;
+                    count++;
                 }
-                // Divides by every row, e.g. values 2, 4, 9 give 15 / 3 = 5. The Rows.Count check
-                // keeps an empty table at 0 rather than NaN.
-                sum = sum / dataTable.Rows.Count;
+                // Divides by the non-null cells, e.g. values 2, 4, 9 give 15 / 3 = 5. The count
+                // check keeps a column of nulls at 0 rather than NaN.
+                if (count != 0)
+                {
+                    sum = sum / count;
+                }
             }
 
             Aggregates.UpdateDataSetWithValue(dataSet, "AVG_RESULTS", typeof(double), sum);
@@ -86,6 +94,10 @@ namespace Sage.LiveCode.CodeSpace
             double sum = 0.0;
             foreach (DataRow currRow in dataTable.Rows)
             {
+                if (currRow.IsNull(fieldName))
+                {
+                    continue;
+                }
                 // Each cell goes through Convert.ChangeType to double. Large long or ulong values
                 // can lose precision in the sum.
                 double value = (double)Convert.ChangeType(currRow[fieldName], typeof(double));
@@ -220,7 +232,7 @@ namespace Sage.LiveCode.CodeSpace
         }
 
         /// <summary>
-        /// Only the listed primitive types count as numbers. Char is included, so a char column is
+        /// Only the listed types count as numbers. Char is included, so a char column is
         /// summed by its character code.
         /// </summary>
         private static bool IsNumberType(System.Type t)
@@ -235,6 +247,7 @@ namespace Sage.LiveCode.CodeSpace
                 t == typeof(long) ||
                 t == typeof(float) ||
                 t == typeof(byte) ||
+                t == typeof(decimal) ||
                 t == typeof(char))
             {
                 isNumberType = true;
