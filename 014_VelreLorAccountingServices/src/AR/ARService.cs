@@ -74,6 +74,10 @@ namespace VelreLor.AccountingServices.AR
         /// <returns></returns>
         public async Task<IEnumerable<ARCustomerList>> GetSubsetARCustomerListAsync()
         {
+            if (this._arCustomerListRepository == null)
+            {
+                return Enumerable.Empty<ARCustomerList>();
+            }
             return await Task.Run(() =>
             {
                 return this._arCustomerListRepository.GetAllARCustomerList();
