@@ -108,9 +108,8 @@ namespace VelreLor.AccountingServices.GL
 			string formattedKey = GetFormattedKey(key);
 
 			GLMAccount entity = _repository.Get(formattedKey);
-			// Custom fields are fetched with the key as given, while the entity is fetched with
-			// the formatted key.
-			CustomFields customFields = _repository.GetCustomFields(key);
+			// Custom fields are fetched with the same formatted key as the entity.
+			CustomFields customFields = _repository.GetCustomFields(formattedKey);
 
 			return entity == null ? null : EntityToModel(entity, customFields);
 		}
@@ -181,12 +180,13 @@ namespace VelreLor.AccountingServices.GL
 		/// <param name="key">the account primary key</param>
 		public void Remove(string key)
 		{
-			// The key is used as given, without validation or formatting. The account is removed
+			// The key is formatted but not validated. The account is removed
 			// first, then its custom fields, then all of its activity history.
-			_repository.Get(key);
-			_repository.Remove(key);
-			_repository.RemoveCustomFields(key);
-			_accountActivityHistoryRepository.RemoveAllForAccount(key);
+			string formattedKey = GetFormattedKey(key);
+			_repository.Get(formattedKey);
+			_repository.Remove(formattedKey);
+			_repository.RemoveCustomFields(formattedKey);
+			_accountActivityHistoryRepository.RemoveAllForAccount(formattedKey);
 		}
 
 		/// <summary>
