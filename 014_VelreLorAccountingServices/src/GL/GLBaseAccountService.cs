@@ -103,10 +103,10 @@ namespace VelreLor.AccountingServices.GL
             ValidateKey(key);
             var formattedKey = GetFormattedKey(key);
 
-            // The record is read with the formatted key, but custom fields below are read with the
-            // key exactly as passed in, while Update and Add write them with the formatted key.
+            // The record and its custom fields are read with the formatted key, as Update and Add
+            // write them.
             var entity = _baseAccountRepository.Get(formattedKey);
-            var customFields = this._baseAccountRepository.GetCustomFields(key);
+            var customFields = this._baseAccountRepository.GetCustomFields(formattedKey);
             return entity == null ? null : EntityToModel(entity, customFields);
         }
 
@@ -234,13 +234,13 @@ namespace VelreLor.AccountingServices.GL
         /// <param name="key">The primary key.</param>
         public void Remove(string key)
         {
-            // Remove uses the key as given, with no validation or formatting, unlike Get and
-            // Exists.
-            var entity = _baseAccountRepository.Get(key);
+            // Remove formats the key, as Get and Exists do, but does not validate it.
+            var formattedKey = GetFormattedKey(key);
+            var entity = _baseAccountRepository.Get(formattedKey);
             // The entity is read before removal so the log entry can still hold the deleted
             // record.
-            _baseAccountRepository.Remove(key);
-            _baseAccountRepository.RemoveCustomFields(key);
+            _baseAccountRepository.Remove(formattedKey);
+            _baseAccountRepository.RemoveCustomFields(formattedKey);
             _loggingService.LogRemove(entity, _logTask);
         }
 
