@@ -267,12 +267,15 @@ namespace VelreLor.AccountingServices.GL
             string fullPrefixUnformattedKey, int sectionCode)
         {
             // Only section code 1 (prefix A) is looked up; every other code returns Undefined. A
-            // missing prefix A record makes result null and throws here.
+            // missing prefix A record also returns Undefined.
             if (sectionCode == 1)
             {
                 string formattedPrefix = GetPrefixAString(fullPrefixUnformattedKey);
                 var result = _glPrefixARepository.Get(formattedPrefix);
-                return (GLFiscalEntityLevelDataFolderOrSpecificPrefix)result.FiscalEntityLevel;
+                if (result != null)
+                {
+                    return (GLFiscalEntityLevelDataFolderOrSpecificPrefix)result.FiscalEntityLevel;
+                }
             }
 
             return GLFiscalEntityLevelDataFolderOrSpecificPrefix.Undefined;
