@@ -45,7 +45,7 @@ namespace VelreLor.AccountingServices.GL.Model
         }
         public DateTime? AccountingDate
         {
-            get { return GetPropertyValue<DateTime>(); }
+            get { return GetPropertyValue<DateTime?>(); }
             set { SetPropertyValue(value); }
         }
         /// <summary>
