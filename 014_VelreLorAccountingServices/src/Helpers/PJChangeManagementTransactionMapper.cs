@@ -371,7 +371,7 @@ namespace VelreLor.AccountingServices.Helpers
 
                         return false;
                     }
-                    else if (jcTransactionPropertyInfo.NewValue != jcTransactionPropertyInfo.OldValue)
+                    else if (!object.Equals(jcTransactionPropertyInfo.NewValue, jcTransactionPropertyInfo.OldValue))
                     {
                         return false;
                     }
