@@ -128,10 +128,9 @@ namespace VelreLor.AccountingServices.Helpers
                 Row_ID = saveDTO.RowID
             };
 
-            // The stamps are parsed with the current culture, but MapEntityToSaveDto writes them
-            // with invariant "M/d/yyyy H:m:s". On a day-first culture, 3/5/2020 can read back as 3
-            // May. If the parse fails, DateTimeStamp keeps its default.
-            if (DateTime.TryParse(saveDTO.DateStamp + " " + saveDTO.TimeStamp, out var date))
+            // The stamps are parsed with invariant culture, matching how MapEntityToSaveDto writes
+            // them with invariant "M/d/yyyy H:m:s". If the parse fails, DateTimeStamp keeps its default.
+            if (DateTime.TryParse(saveDTO.DateStamp + " " + saveDTO.TimeStamp, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
             {
                 entity.DateTimeStamp = date;
             }
