@@ -44,7 +44,7 @@ namespace VelreLor.AccountingServices.JC.Common
 
                 int intMatchPos = roundedBy;
 
-                for (; intMatchPos > roundedBy - sectionLength; intMatchPos--)
+                for (; intMatchPos > roundedBy - sectionLength && intMatchPos >= 0; intMatchPos--)
                 {
                     roundedCostCode[intMatchPos] = '0';
                 }
