@@ -325,7 +325,7 @@ namespace VelreLor.AccountingServices.Services.AB
             {
                 var addressCheck = _abCompanyPersonAddressRepository.Get(new ABCompanyPersonAddressKey()
                 {
-                    Contact_ID = abPersonID.ToString(),
+                    Contact_ID = abPersonID.ToString().ToUpperInvariant(),
                     Address_Type = (short)ABConstants.AddressTypeEnum.ABCompanyPersonAddressTypeKeyPerson
                 });
 
@@ -341,9 +341,10 @@ namespace VelreLor.AccountingServices.Services.AB
                 }
 
                 addressCheck = primaryAddress;//Set all the values from passed in value.
+                addressCheck.Contact_ID = abPersonID.ToString().ToUpperInvariant();
+                addressCheck.Address_Type = (short)ABConstants.AddressTypeEnum.ABCompanyPersonAddressTypeKeyPerson;
                 if (addAddress)
                 {
-                    addressCheck.Contact_ID = abPersonID.ToString();
                     entities.AddEntity(addressCheck, _abCompanyPersonAddressRepository);
                 }
                 else if(updateAddress)
