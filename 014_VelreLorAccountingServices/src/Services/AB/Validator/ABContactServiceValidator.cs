@@ -550,11 +550,11 @@ namespace VelreLor.AccountingServices.Services.AB.Validator
             {
                 if (entity.ABContact.Type == (short)ABConstants.ContactTypeEnum.Company)
                 {
-                    this.ExistsAndIsCompanyContact(entity.ABContact.PrimaryKey);
+                    errorList.AddRange(this.ExistsAndIsCompanyContact(entity.ABContact.PrimaryKey));
                 }
                 else if (entity.ABContact.Type == (short)ABConstants.ContactTypeEnum.Person)
                 {
-                    this.ExistsAndIsPersonContact(entity.ABContact.PrimaryKey);
+                    errorList.AddRange(this.ExistsAndIsPersonContact(entity.ABContact.PrimaryKey));
                 }
                 // The stored row is read again so its DateTimeStamp can be compared with the one
                 // the caller loaded.
@@ -562,7 +562,7 @@ namespace VelreLor.AccountingServices.Services.AB.Validator
 
                 // Any difference in timestamp means the record was changed after it was read, and
                 // the update fails.
-                if (!IsEntityConcurrent(entity.ABContact.DateTimeStamp, originalAbContact.DateTimeStamp))
+                if (originalAbContact != null && !IsEntityConcurrent(entity.ABContact.DateTimeStamp, originalAbContact.DateTimeStamp))
                 {
                     errorList.Add(string.Format(CultureInfo.InvariantCulture, ValidationMessages.ConcurrencyGeneric, "ABContact"));
                 }
@@ -601,14 +601,14 @@ namespace VelreLor.AccountingServices.Services.AB.Validator
         {
             // The comparison ignores case, so Guid strings that differ only in letter case still
             // match. A null address or trade list counts as matching.
-            return string.Equals(contactId, entityContactId, StringComparison.OrdinalIgnoreCase)
+            return string.Equals(contactId, entityContactId ?? string.Empty, StringComparison.OrdinalIgnoreCase)
                    && (addressList == null
                        || addressList.All(
-                           address => string.Equals(contactId, address.Contact_ID, StringComparison.OrdinalIgnoreCase)))
+                           address => string.Equals(contactId, address.Contact_ID ?? string.Empty, StringComparison.OrdinalIgnoreCase)))
                    && (tradeList == null
                        || tradeList.All(
                            trade =>
-                           string.Equals(contactId, trade.Company_Contact_ID, StringComparison.OrdinalIgnoreCase)));
+                           string.Equals(contactId, trade.Company_Contact_ID ?? string.Empty, StringComparison.OrdinalIgnoreCase)));
         }
     }
 }
