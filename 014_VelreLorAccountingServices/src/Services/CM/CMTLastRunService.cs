@@ -7,6 +7,7 @@ namespace VelreLor.AccountingServices.Services.CM
     public class CMTLastRunService : ICMTLastRunService
     {
         private readonly ICMTGeneralRepository _generalRepository;
+        private static readonly object _lastRunLock = new object();
 
         public CMTLastRunService(ICMTGeneralRepository generalRepository)
         {
@@ -14,25 +15,31 @@ namespace VelreLor.AccountingServices.Services.CM
         }
         /// <summary>
         /// Returns the value before the increment, so the first caller gets the stored number. The
-        /// read and the update are separate calls with no lock here, so two callers can get the
-        /// same number. A uint at its maximum wraps to 0 unless checked arithmetic is on.
+        /// read and the update run under one lock shared within this process, so callers in the
+        /// same process get distinct numbers. A uint at its maximum wraps to 0 unless checked arithmetic is on.
         /// </summary>
         public uint GetAndIncrementLastRun()
         {
-            var general = _generalRepository.Get();
-            var originalLastRun = general.Last_Run;
-            general.Last_Run++;
-            _generalRepository.Update(general);
-            return originalLastRun;
+            lock (_lastRunLock)
+            {
+                var general = _generalRepository.Get();
+                var originalLastRun = general.Last_Run;
+                general.Last_Run++;
+                _generalRepository.Update(general);
+                return originalLastRun;
+            }
         }
 
         public uint GetAndIncrementLastCashDetailRun()
         {
-            var general = _generalRepository.Get();
-            var originalLastRun = general.Last_Cash_Detail_Run;
-            general.Last_Cash_Detail_Run++;
-            _generalRepository.Update(general);
-            return originalLastRun;
+            lock (_lastRunLock)
+            {
+                var general = _generalRepository.Get();
+                var originalLastRun = general.Last_Cash_Detail_Run;
+                general.Last_Cash_Detail_Run++;
+                _generalRepository.Update(general);
+                return originalLastRun;
+            }
         }
     }
 }
