@@ -328,11 +328,12 @@ namespace VelreLor.AccountingServices.Services.Common.MetaData
                 return false;
             }
 
+            dtoPropertyMetadata = dtoPropertyMetadata.Clone();
             CustomListValuesAttribute customListAttribute = dtoProperty.GetCustomAttribute<CustomListValuesAttribute>();
             if (customListAttribute != null)
             {
-                // The flags set here are written to the metadata object found in the table list,
-                // not to a copy, so any other list holding the same object sees them too.
+                // The flags set here are written to a copy of the metadata object found in the table list,
+                // so no other list holding the original object sees them.
                 dtoPropertyMetadata.CustomList = GetStaticCustomList(customListAttribute);
             }
 
