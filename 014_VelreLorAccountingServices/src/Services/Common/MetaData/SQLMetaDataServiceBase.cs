@@ -52,7 +52,7 @@ namespace VelreLor.AccountingServices.Services.Common.MetaData
             {
                 foreach (var field in table.TableMetaData)
                 {
-                    var p = ConvertFullFieldDefinitionToMetadata(field);
+                    var p = ConvertFullFieldDefinitionToMetadata(field, PervasiveDataTableNames.CustomFieldsTables.Contains(table.TableName));
 
                     if (!dict.ContainsKey(p.Name))
                     {
