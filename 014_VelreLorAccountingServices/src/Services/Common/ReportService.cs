@@ -245,8 +245,8 @@ namespace VelreLor.AccountingServices.Services.Common
         private string GetParameterPrompt(string fileType)
         {
             // Uses the first three characters of the file type. A file type shorter than three
-            // characters makes Substring throw.
-            return String.Format(CultureInfo.CurrentCulture, "Select a {0} data source", fileType.Substring(0, 3));
+            // characters is used whole.
+            return String.Format(CultureInfo.CurrentCulture, "Select a {0} data source", fileType.Substring(0, Math.Min(3, fileType.Length)));
         }
     }
 }
