@@ -220,7 +220,7 @@ namespace VelreLor.AccountingServices.Services.Common.Validator
 			}
 			else if (fieldMetadata.FieldType.Equals(typeof(decimal?).ToString()))
 			{
-				if (!((double?)value).Equals(null))
+				if (value != null)
 				{
 					return true;
 				}
