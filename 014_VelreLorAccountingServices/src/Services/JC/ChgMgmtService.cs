@@ -427,9 +427,11 @@ namespace VelreLor.AccountingServices.Services.JC
 
             public int GetHashCode(ContractItemKey objKey)
             {
-                // Hashes are case-sensitive while Equals is not, so two keys differing only in
-                // case usually land in different hash buckets. Null parts also throw here.
-                return objKey.Job.GetHashCode() + objKey.Contract.GetHashCode() + objKey.ContractItem.GetHashCode();
+                // Hashes ignore case like Equals, so two keys differing only in case land in
+                // the same hash bucket. Null parts also throw here.
+                return StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Job)
+                    + StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.Contract)
+                    + StringComparer.CurrentCultureIgnoreCase.GetHashCode(objKey.ContractItem);
             }
         }
 
