@@ -39,10 +39,9 @@ namespace VelreLor.AccountingServices.Services.JC.Helper
                     return length;
                 }
 
-                // Starts at index 1, so the first section's length is never counted; only sections
-                // 1 onward add to the expected digit count. For sections of lengths 4, 3 and 2 the
-                // result is 5.
-                for (var i = 1; i < sections.Count(); i++)
+                // Every section's length adds to the expected digit count. For sections of
+                // lengths 4, 3 and 2 the result is 9.
+                for (var i = 0; i < sections.Count(); i++)
                 {
                     length = length + sections.ElementAt(i).Length;
                 }
