@@ -262,7 +262,7 @@ namespace VelreLor.AccountingServices.Services.JC.Validator
                 rules.Add(
                     new ValidatorRule<TMetadata>
                     {
-                        Test = i => ((i as string).ToString(CultureInfo.InvariantCulture).Length <= (int)metadata.FormattedMaxLength),
+                        Test = i => ((i as string) == null || (i as string).ToString(CultureInfo.InvariantCulture).Length <= (int)metadata.FormattedMaxLength),
                         Message = fieldName + " out of range",
                     }
                 );
