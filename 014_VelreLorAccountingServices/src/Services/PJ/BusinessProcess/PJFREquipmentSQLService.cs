@@ -70,7 +70,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
 
             return new PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__EQUIPMENT_PREFILL_PREVIOUS.EnhancedList>
             {
-                FRID = (double)previousFieldReport.FieldReportIndex.Value,
+                FRID = (double)previousFieldReport.Field_Report_Index.Value,
                 PrefillList = entity
             };
         }
