@@ -140,7 +140,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
             // The FRID returned is the previous report's index.
             return new PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__SUBCONTRACTOR_PREFILL_PREVIOUS.EnhancedList>()
             {
-                FRID = (double)previousFR.FieldReportIndex,
+                FRID = (double)previousFR.Field_Report_Index,
                 PrefillList = prefills
             };
         }
