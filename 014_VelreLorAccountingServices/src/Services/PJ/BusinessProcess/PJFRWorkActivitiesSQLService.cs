@@ -96,7 +96,7 @@ namespace VelreLor.AccountingServices.Services.PJ.BusinessProcess
             // from.
             return new PJFRObservationPrefillListDTO<PJF_FIELDREPORTS__WORK_ACTIVITIES_PREFILL_PREVIOUS.EnhancedList>
             {
-                FRID = previousFrId.FieldReportIndex.Value,
+                FRID = previousFrId.Field_Report_Index.Value,
                 PrefillList = result
             };
         }
