@@ -44,7 +44,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     if (AcctgMath.IsNotEqual((double)o1, (double)o2))
                         return false;
                 }
-                else if (p.PropertyType == typeof(K))
+                else if (p.PropertyType == typeof(K) && p.DeclaringType == typeof(EntityBase<K>))
                 {
                     // Primary key - skip it.
                 }
