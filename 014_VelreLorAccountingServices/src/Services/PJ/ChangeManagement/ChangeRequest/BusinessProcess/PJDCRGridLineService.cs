@@ -190,8 +190,9 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     AddToDatabase(newDetail);
 
                     // Runs after the add so that the contacts point at a detail row that now
-                    // exists. For a new line, the request's index is not in the list, so no
+                    // exists. For a new line, the request carries the new line's index so its
                     // contacts are written.
+                    request.Change_Request_Detail_Index = detailIndex;
                     UpdateDocumentContacts(pjCRDetailList, request);
 
                     PJChangeRequestDetail savedLine = pjCRDetailList.Where(x => x.Change_Request_Detail_Index == detailIndex).FirstOrDefault();
@@ -366,9 +367,9 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     Change_Request_Detail_Index = gridLine.Change_Request_Detail_Index
                 });
 
-            // Totals are recalculated from the remaining lines before the row is removed. The same
-            // sequence is passed as both the current and the original lines.
-            CalculateTotalsAndSave(changeRequest, otherGridLines, otherGridLines, addons, totals);
+            // Totals are recalculated from the remaining lines before the row is removed. A
+            // snapshot of the lines is passed as the original lines.
+            CalculateTotalsAndSave(changeRequest, otherGridLines, CopyEnumerable(otherGridLines), addons, totals);
             _pjChangeRequestDetailRepository.Remove(new PJChangeRequestDetailKey { Change_Request_Detail_Index = request.ChangeRequestDetailIndex });
 
             // No new line is passed, so the history records the whole line as removed.
