@@ -147,6 +147,10 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                     ReportConcurrencyError(errors, ValidationMessages.CRConcurrencyError,
                         string.IsNullOrEmpty(_changeRequest?.Number) ? request.Change_Request_Index.ToString(System.Globalization.CultureInfo.InvariantCulture) : _changeRequest.Number);
                 }
+                else
+                {
+                    throw;
+                }
             }
 
             return errors;
@@ -155,9 +159,10 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         private void CreatePricingLineChangeTransactions(PJCRSavePriceCostSectionDTO request)
         {
             // The deleted rows and the pre-merge snapshot of tracked rows both go out as the old
-            // side. Added and changed rows go out as the new side.
+            // side. Every current row (tracked and added) goes out as the new side, so a tracked
+            // row that did not change pairs with its snapshot and is not taken as deleted.
             IEnumerable<PJChangeRequestDetail> deleted = _details.Deleted.Concat(_details.Original);
-            IEnumerable<PJChangeRequestDetail> updated = _details.Added.Concat(_details.Changed);
+            IEnumerable<PJChangeRequestDetail> updated = _details.Current;
 
             _pjdCRTransactionHandler.CreatePricingLineChangeTransactions(_changeRequest, request.CR_Status, deleted, updated, _addOns.Original, _addOns.Current);
         }
