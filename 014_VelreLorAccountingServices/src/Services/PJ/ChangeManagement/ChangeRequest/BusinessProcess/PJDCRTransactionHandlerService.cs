@@ -58,7 +58,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
             oldPricingItems = oldPricingItems.OrderBy(i => i?.Change_Request_Detail_Index);
             newPricingItems = newPricingItems.OrderBy(i => i?.Change_Request_Detail_Index);
 
-            // Items left in one list after the other list is used up are never visited here.
+            // Items left in one list after the other list is used up are handled after this loop.
             while (oldListIndex < oldPricingItems.Count() && newListIndex < newPricingItems.Count())
             {
                 PJChangeRequestDetail oldEntity = oldPricingItems.ElementAtOrDefault(oldListIndex);
@@ -80,6 +80,24 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
                 {
                     PopulateTransactionMap(crEntity, null, newEntity, estimateMapper, revenueMapper);
                     ++newListIndex;
+                }
+            }
+
+            // Remaining old items are deleted lines, remaining new items are created lines.
+            for (; oldListIndex < oldPricingItems.Count(); ++oldListIndex)
+            {
+                PJChangeRequestDetail oldEntity = oldPricingItems.ElementAt(oldListIndex);
+                if (oldEntity != null)
+                {
+                    PopulateTransactionMap(crEntity, oldEntity, null, estimateMapper, revenueMapper);
+                }
+            }
+            for (; newListIndex < newPricingItems.Count(); ++newListIndex)
+            {
+                PJChangeRequestDetail newEntity = newPricingItems.ElementAt(newListIndex);
+                if (newEntity != null)
+                {
+                    PopulateTransactionMap(crEntity, null, newEntity, estimateMapper, revenueMapper);
                 }
             }
 
