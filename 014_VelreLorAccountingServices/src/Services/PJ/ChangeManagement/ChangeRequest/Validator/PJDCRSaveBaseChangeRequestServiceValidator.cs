@@ -113,10 +113,8 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
             }
             else
             {
-                // The approved statuses are matched by enum name, not by the display strings
-                // listed above. A status passes this check only if one of those enum names equals
-                // a display string.
-                if (new[] { PJDChangeRequestRevenueStatus.ApprovedReleased.ToString(), PJDChangeRequestRevenueStatus.ApprovedNotReleased.ToString(), PJDChangeRequestRevenueStatus.Approved.ToString() }.Contains(request.Status))
+                // The approved statuses are matched by the display strings listed above.
+                if (new[] { "Approved/Released", "Apprvd./Not released", "Approved" }.Contains(request.Status))
                 {
                     if (!_rolesProviderService.AuthorizeForCurrentUser("MP > Edit Approved Change Requests"))
                     {
