@@ -60,7 +60,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         {
             ValidateDto(dto);
             // Status runs first, so an approved status with no linked change order fails before
-            // the index checks. The repository lookup there assumes the index already resolves to
+            // the index checks. The repository lookup there first confirms the index resolves to
             // a record.
             ValidateChangeRequestStatus(dto);
             ValidateSource(dto);
@@ -89,10 +89,11 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
             {
                 // Reads the stored record, not the dto. A change order index of 0 means nothing is
                 // linked.
+                ValidateChangeRequestIndexExistInDatabase(changeRequest);
                 var pjChangeRequest = _pjChangeRequestRepository.Get(new PJChangeRequestKey { Change_Request_Index = changeRequest.ChangeRequestIndex });
 
-                // This dereference assumes Get returned a record. If the index does not exist, the
-                // failure surfaces here instead of at ChangeRequestNotFound.
+                // The existence check above throws ChangeRequestNotFound for a missing index, so
+                // Get returns a record here.
                 if (pjChangeRequest.Change_Order_Index == 0)
                 {
                     ReportValidationError(VelreLor.AccountingServices.Properties.ValidationMessages.ChangeRequestNoCOLinked, changeRequest.ChangeRequestIndex, changeRequest.Status);
