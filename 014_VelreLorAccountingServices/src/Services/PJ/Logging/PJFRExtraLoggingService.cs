@@ -65,7 +65,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             fields.Add(++i, null);
             if (entity.Subcontractor != null)
             {
-                fields[i] = new Tuple<string, string, string>("Subcontractor", entity.Subcontractor.ABContact.Contact_name, null);
+                fields[i] = new Tuple<string, string, string>("Subcontractor", entity.Subcontractor.ABContact?.Contact_name, null);
             }
             fields.Add(++i, GetFieldModificationInfo(metaData["Extra_Type"], entity.Extra.Extra_Type));
             fields.Add(++i, GetFieldModificationInfo(metaData["Identification_Number"], entity.Extra.Identification_Number));
