@@ -185,8 +185,8 @@ namespace VelreLor.AccountingServices.Services.PJ
                 var fromContacts = new List<Guid>{fromContactGuid};
                 var toContacts = new List<Guid>{toContactGuid};
 
-                this.pjDocumentContactService.AssociateContacts(coIndex, PJDocumentContactUsage.ChangeOrderTo, fromContacts, jobIndex);
-                this.pjDocumentContactService.AssociateContacts(coIndex, PJDocumentContactUsage.ChangeOrderFrom, toContacts, jobIndex);
+                this.pjDocumentContactService.AssociateContacts(coIndex, PJDocumentContactUsage.ChangeOrderFrom, fromContacts, jobIndex);
+                this.pjDocumentContactService.AssociateContacts(coIndex, PJDocumentContactUsage.ChangeOrderTo, toContacts, jobIndex);
             }
         }
 
