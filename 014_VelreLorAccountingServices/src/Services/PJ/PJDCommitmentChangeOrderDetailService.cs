@@ -379,7 +379,7 @@ namespace VelreLor.AccountingServices.Services.PJ
                     // Handle total update if amount changed
                     if (!object.Equals(pjdCCODOrig.Amount, pjdCCOD.Amount))
                     {
-                        if (!IsDefault(pjdCCOD.Amount))
+                        if (!IsDefault(pjdCCOD.Amount) || !IsDefault(pjdCCODOrig.Amount))
                         {
                             UpdateCCOTotal(pjdCCOD.Commitment_CO_Index);
                         }
@@ -511,7 +511,7 @@ namespace VelreLor.AccountingServices.Services.PJ
 
                             // The tax group percent is stored as a whole number. With 8 percent
                             // and a pre-tax amount of 200, tax is 16 and the amount is 216.
-                            var taxPercent = _txmMasterTaxGroupGeneralRepository.Get(txmMasterTaxGroupGeneralKey).Total_Group_Percent / 100;
+                            var taxPercent = (_txmMasterTaxGroupGeneralRepository.Get(txmMasterTaxGroupGeneralKey)?.Total_Group_Percent ?? 0) / 100;
                             pjdCCOD.Tax = pjdCCOD.Pre_Tax_Amount * taxPercent;
                             pjdCCOD.Amount = pjdCCOD.Pre_Tax_Amount + pjdCCOD.Tax;
                         }
