@@ -170,6 +170,7 @@ namespace VelreLor.AccountingServices.Services.PJ
         /// </summary>
         /// <param name="fullEntity">The Extra entity containing all data to save</param>
         /// <returns>the full updated entity</returns>
+        [SageRequiredPermission(Task = "MP > Field Reports")]
         public PJFRExtraFull Save(PJFRExtraFull fullEntity)
         {
             _pjfrExtraValidator.ValidateSave(fullEntity);
