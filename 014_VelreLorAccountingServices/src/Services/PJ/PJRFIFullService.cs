@@ -488,8 +488,8 @@ namespace VelreLor.AccountingServices.Services.PJ
                     string value;
                     if (fieldDefinition.FieldType == ComboFieldType)
                     {
-                        // A stored index outside the custom list makes ElementAt throw.
-                        value = fieldMetaData.CustomList.ElementAt(Convert.ToInt32(customFields[fieldDefinition.DictionaryColumnName]));
+                        // A stored index outside the custom list gives an empty value.
+                        value = fieldMetaData.CustomList.ElementAtOrDefault(Convert.ToInt32(customFields[fieldDefinition.DictionaryColumnName])) ?? string.Empty;
                     }
                     else
                     {
