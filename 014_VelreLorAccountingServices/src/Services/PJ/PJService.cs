@@ -44,8 +44,8 @@ namespace VelreLor.AccountingServices.Services.PJ
             bool dupeKeyError = false;
             // Takes a fresh index for each attempt. If the insert throws a ConstraintException
             // whose message contains "Duplicate", the loop retries with the next counter value.
-            // Any other ConstraintException is swallowed and ends the loop with nothing added, and
-            // other exception types propagate.
+            // Any other ConstraintException propagates to the caller, as do
+            // other exception types.
             do
             {
                 var pjKey2 = _pjKeyFactoryRepository.IncrementIndex(pjKey);
@@ -60,6 +60,10 @@ namespace VelreLor.AccountingServices.Services.PJ
                     if (dke.Message.Contains("Duplicate"))
                     {
                         dupeKeyError = true;
+                    }
+                    else
+                    {
+                        throw;
                     }
                 }
             } while (dupeKeyError);
