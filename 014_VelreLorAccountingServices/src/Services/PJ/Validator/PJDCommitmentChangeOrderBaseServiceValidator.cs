@@ -109,9 +109,9 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 			}
 
 			// validate that the status is valid.
-			if (!validUpperCasedCCOStatus.Contains(dto.Status.ToUpperInvariant()))
+			if (dto.Status == null || !validUpperCasedCCOStatus.Contains(dto.Status.ToUpperInvariant()))
 			{
-				// A null Status throws NullReferenceException here rather than adding a message.
+				// A null Status adds the same message as an unknown one.
 				validationMessages.Add(string.Format(CultureInfo.InvariantCulture, AccountingServicesMessages.PJCCOStatusInvalid).ApplyCustomDescriptions(customDescriptionService));                
 			}
 
@@ -166,7 +166,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 			}
 
 			// concurrency check
-			if (DateTime.Parse(dto.DateStamp +" "+ dto.TimeStamp) != cco.DateTimeStamp || !string.Equals(dto.OperatorStamp, cco.Operator_Stamp))
+			if (DateTime.Parse(dto.DateStamp +" "+ dto.TimeStamp, CultureInfo.InvariantCulture) != cco.DateTimeStamp || !string.Equals(dto.OperatorStamp, cco.Operator_Stamp))
 			{
 				// Thrown straight away, so any messages collected so far are dropped.
 				throw new ConcurrencyException(string.Format(CultureInfo.CurrentCulture, AccountingServicesMessages.PJCCOConcurrencyDiffer, dto.OperatorStamp).ApplyCustomDescriptions(customDescriptionService));
