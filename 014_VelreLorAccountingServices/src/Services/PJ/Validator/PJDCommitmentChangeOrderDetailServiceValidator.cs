@@ -208,8 +208,8 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
 
 		private void ValidateCommitmentItem(PJDCommitmentChangeOrderDetailSaveDTO pjdCCODSaveDTO)
 		{
-			// In case the Commitment_Item_Index was supplied the job and the amount is required
-			if (object.Equals(pjdCCODSaveDTO.Amount, new double()) && string.IsNullOrEmpty(pjdCCODSaveDTO.Job) && !object.Equals(pjdCCODSaveDTO.CommitmentItemIndex, new double()))
+			// In case the Commitment_Item_Index was supplied the job is required; the amount may be 0 (lines made from a commitment item carry none)
+			if (string.IsNullOrEmpty(pjdCCODSaveDTO.Job) && !object.Equals(pjdCCODSaveDTO.CommitmentItemIndex, new double()))
 			{
 				throw new ValidationException(ValidationMessages.JobAndAmountRequiredCIIndexSupplied.ApplyCustomDescriptions(customDescriptionService));
 			}
