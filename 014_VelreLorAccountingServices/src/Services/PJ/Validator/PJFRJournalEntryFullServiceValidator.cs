@@ -102,10 +102,11 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
         {
             if (observationListDTO == null)
             {
-                throw new ValidationException(string.Empty, string.Empty, string.Format(
+                throw new ServiceValidationException(string.Empty, string.Empty, new List<string> { string.Format(
                   System.Globalization.CultureInfo.CurrentCulture,
                   ValidationMessages.NullInvalid,
-                  nameof(PJFObservationListDTO)));
+                  nameof(PJFObservationListDTO)) },
+                  (int)ValidationException.Severity.Error);
             }
 
             // The sort field must match a PJFRJournalEntry property, ignoring case.
