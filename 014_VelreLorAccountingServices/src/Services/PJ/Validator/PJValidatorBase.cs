@@ -287,7 +287,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
             {
                 rules.Add(new ValidatorRule<object>()
                 {
-                    Test = i => i.ToString().Length <= metadata.FormattedMaxLength,
+                    Test = i => i == null || i.ToString().Length <= metadata.FormattedMaxLength,
                     Message = string.Format(CultureInfo.CurrentCulture, ValidationMessages.OutOfRange, fieldName),
                 });
             }
