@@ -182,7 +182,7 @@ namespace VelreLor.Mobile.SettingsService
             // The column names and order must match the table type behind the @items parameter,
             // because the table is bound by structure.
             DataTable table = new DataTable();
-            // Time is declared as SqlDateTime even though Setting.TimeValue is a TimeSpan.
+            // Time is declared as TimeSpan to match Setting.TimeValue.
             DataColumn[] columns = new DataColumn[]
             {
                 new DataColumn("_Id", typeof(System.Guid)),
@@ -196,7 +196,7 @@ namespace VelreLor.Mobile.SettingsService
                 new DataColumn("Integer", typeof(long)),
                 new DataColumn("Number", typeof(decimal)),
                 new DataColumn("Date", typeof(SqlDateTime)),
-                new DataColumn("Time", typeof(SqlDateTime)),
+                new DataColumn("Time", typeof(TimeSpan)),
                 new DataColumn("DateTime", typeof(SqlDateTime)),
                 new DataColumn("Guid", typeof(System.Guid)),
                 new DataColumn("Text", typeof(string))
