@@ -101,12 +101,14 @@ namespace VelreLor.JC.Extra
 
 			// Raise the property changed event for all properties if the setup view model 
 			// updates the underlying model. This can occur if the setup view model resets 
-			// the model after a cancel operation.
+			// the model after a cancel operation. Errors are cleared, so text typed for the old
+			// record is not shown in place of the new record's values.
 			_setupViewModel.PropertyChanged += (_, prop) =>
 				{
 					if (prop.PropertyName == "Model")
 					{
 						RaisePropertyChangedForAllProperties();
+						ClearErrors();
 					}
 				};
 
@@ -1500,6 +1502,14 @@ namespace VelreLor.JC.Extra
 				IsInitialized = true;
 
 				RaisePropertyChangedForAllProperties();
+
+				foreach (var descriptionName in new[] { "MscExtraAmt1Description", "MscExtraAmt2Description", "MscExtraAmt3Description",
+					"MscCCAmt1Description", "MscCCAmt2Description", "MscCCAmt3Description", "MscCCAmt4Description", "MscCCAmt5Description", "MscCCAmt6Description",
+					"MscCatAmt1Description", "MscCatAmt2Description", "MscCatAmt3Description", "MscCatAmt4Description",
+					"CustomTotal1Description", "CustomTotal2Description", "CustomTotal3Description", "CustomTotal4Description", "CustomTotal5Description", "CustomTotal6Description" })
+				{
+					RaisePropertyChanged(descriptionName);
+				}
 			}
 			catch (Exception exception)
 			{
