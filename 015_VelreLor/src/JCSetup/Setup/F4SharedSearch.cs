@@ -493,8 +493,8 @@ namespace VelreLor.JCSetup.Setup
             }
 
             // The confirmation is only asked when there are unsaved changes. OnConfirm returns
-            // false when there is no view, so with no view the search goes on.
-            if (_jcViewModel.IsDirty && OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE,
+            // false when there is no view, so with no view the search stops.
+            if (_jcViewModel.IsDirty && !OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE,
                                               Resources.IDS_CONTINUE_WITHOUT_SAVING))
             {
                 return new JCExtraList();
@@ -522,7 +522,7 @@ namespace VelreLor.JCSetup.Setup
 
                 // A missing record may be hidden by row-level security. That check comes before
                 // the quick-add offer, so a restricted key is never offered for creation.
-                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(formattedExtra))
+                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(key.Job))
                 {
                     _jcViewModel.OnShowMessage(Resources.IDS_RESTRICTED_JOB_MESSAGE);
                     return new JCExtraList();
@@ -592,7 +592,7 @@ namespace VelreLor.JCSetup.Setup
                 return new JobListFields();
             }
 
-            if (_jcViewModel.IsDirty && OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE, Resources.IDS_CONTINUE_WITHOUT_SAVING))
+            if (_jcViewModel.IsDirty && !OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE, Resources.IDS_CONTINUE_WITHOUT_SAVING))
             {
                 return new JobListFields();
             }
@@ -720,7 +720,7 @@ namespace VelreLor.JCSetup.Setup
                     return result;
                 }
 
-                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(formattedCostCode))
+                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(key.Job))
                     return new JCCostCodeList();
 
                 // Custom label used in the not-found prompt. It is the first format argument, and
@@ -782,7 +782,7 @@ namespace VelreLor.JCSetup.Setup
                 return new JCCategoryList();
             }
 
-            if (_jcViewModel.IsDirty && OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE, Resources.IDS_CONTINUE_WITHOUT_SAVING))
+            if (_jcViewModel.IsDirty && !OnConfirm(Resources.IDS_CONTINUE_WITHOUT_SAVING_TITLE, Resources.IDS_CONTINUE_WITHOUT_SAVING))
             {
                 return new JCCategoryList();
             }
@@ -806,7 +806,7 @@ namespace VelreLor.JCSetup.Setup
                     return result;
                 }
 
-                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(formattedExtra))
+                if (_usingJobRLS && await _jobService.JobRLSAccessDeniedAsync(key.Job))
                     return new JCCategoryList();
 
                 var message = string.Format(CultureInfo.InvariantCulture, Resources.IDS_JOB_SEARCH_FAILED, formattedExtra);
