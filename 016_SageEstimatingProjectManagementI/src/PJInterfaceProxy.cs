@@ -162,9 +162,13 @@ namespace Sage.Estimating.ProjectManagementInterfaceProxy
 
         public void SetEstimatesDbConnectionInfo(object connectionInfo)
         {
-            // Each call switches to the test version before forwarding, so it replaces an earlier
-            // SelectVersion choice when that switch succeeds.
-            SelectTestVersion();
+            // Switches to the test version before forwarding only when no version is selected yet,
+            // so an earlier SelectVersion choice is kept.
+            if (string.IsNullOrEmpty(SelectedVersion))
+            {
+                SelectTestVersion();
+            }
+
             ThrowIfUninitalized();
             MethodInfo method = GetMethod("SetEstimatesDbConnectionInfo");
             object[] parameters = { connectionInfo };
