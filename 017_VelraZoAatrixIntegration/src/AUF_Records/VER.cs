@@ -1,5 +1,6 @@
 namespace VelraZo.AatrixIntegration.AUF_Records
 {
+	using System.Globalization;
 	using System.Text;
 
 	/// <summary>
@@ -35,8 +36,8 @@ namespace VelraZo.AatrixIntegration.AUF_Records
 			// 2.62 with vendor V and program P gives "VER\t2.62\tV\tP".
 			StringBuilder rtnStr = new StringBuilder();
 			rtnStr.Append("VER\t");
-			// decimal.ToString() formats with the current culture.
-			rtnStr.Append(aufVersion.ToString() + "\t");
+			// The invariant culture keeps a dot as the decimal separator.
+			rtnStr.Append(aufVersion.ToString(CultureInfo.InvariantCulture) + "\t");
 			rtnStr.Append(vendor + "\t");
 			// A null vendor or program is added as an empty string, so the field stays present but
 			// blank.
