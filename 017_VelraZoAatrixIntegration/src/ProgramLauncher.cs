@@ -78,39 +78,42 @@ namespace VelraZo.AatrixIntegration {
       checkingForUpdates = true;
 
       eUpdateCheckResult retVal;
-      string executablePath = Path.Combine(_aatrixLocation, "AatrixForms.exe");
-      ValidateExecutablePath(executablePath);
+      try {
+        string executablePath = Path.Combine(_aatrixLocation, "AatrixForms.exe");
+        ValidateExecutablePath(executablePath);
 
-      StringBuilder argBuilder = new StringBuilder();
-      argBuilder.Append("/v " + _vendorCode + " ");
-      argBuilder.Append("/update check");
+        StringBuilder argBuilder = new StringBuilder();
+        argBuilder.Append("/v " + _vendorCode + " ");
+        argBuilder.Append("/update check");
 
-      Process updateProcess = new Process();
-      updateProcess.StartInfo.UseShellExecute = false;
-      updateProcess.StartInfo.FileName = executablePath;
-      updateProcess.StartInfo.Arguments = argBuilder.ToString();
-      updateProcess.EnableRaisingEvents = true;
+        Process updateProcess = new Process();
+        updateProcess.StartInfo.UseShellExecute = false;
+        updateProcess.StartInfo.FileName = executablePath;
+        updateProcess.StartInfo.Arguments = argBuilder.ToString();
+        updateProcess.EnableRaisingEvents = true;
 
-      if (updateProcess.Start())
-      {
-        // Waits on the update check while pumping messages so the UI stays responsive; 50 ms is
-        // the poll interval.
-        while (!updateProcess.HasExited)
+        if (updateProcess.Start())
         {
-          Thread.Sleep(50);
-          Application.DoEvents();
+          // Waits on the update check while pumping messages so the UI stays responsive; 50 ms is
+          // the poll interval.
+          while (!updateProcess.HasExited)
+          {
+            Thread.Sleep(50);
+            Application.DoEvents();
+          }
+          // The exit code is cast straight to the result enum, so the tool's codes must match its
+          // values.
+          retVal = (eUpdateCheckResult)updateProcess.ExitCode;
         }
-        // The exit code is cast straight to the result enum, so the tool's codes must match its
-        // values.
-        retVal = (eUpdateCheckResult)updateProcess.ExitCode;
-      }
-      else
-      {
-        retVal = eUpdateCheckResult.Failure;
-      }
+        else
+        {
+          retVal = eUpdateCheckResult.Failure;
+        }
 
-      // If anything above throws, the flag stays set and later checks are rejected.
-      checkingForUpdates = false;
+      } finally {
+        // The flag is cleared even if anything above throws.
+        checkingForUpdates = false;
+      }
 
       return retVal;
     }
