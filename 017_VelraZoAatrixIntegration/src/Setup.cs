@@ -639,10 +639,10 @@ namespace VelraZo.AatrixIntegration {
             {
                 first = XeEditName(nameToParse, XeEditNameOption.XE_FIRST_NAME);
                 string tempLast = XeEditName(nameToParse, XeEditNameOption.XE_SWITCH_NAMES);
-                // XE_SWITCH_NAMES returns first name, a space, then last name, so removing the
-                // first name's length leaves " Doe" with its leading space.
-                tempLast = tempLast.Remove(0, first.Length);
-                last = tempLast;
+                // XE_SWITCH_NAMES returns the whole given-name part (middle initial included), a
+                // space, then last name, so removing that part's length and the space leaves "Doe".
+                tempLast = tempLast.Remove(0, nameToParse.Split(';')[1].Trim().Length);
+                last = tempLast.TrimStart();
             }
             else
             {
