@@ -175,6 +175,19 @@ namespace ComboDataProviders.Tests
         }
 
         [Fact]
+        public void QuickAdd_WithoutAJob_SelectsTheNewContact()
+        {
+            new Company();
+            ABProvider contacts = Init(new ABProvider(), p => p.PickList = new ABPicklist { CompanyViewAllowed = true, PersonViewAllowed = true });
+            ComboBoxExt1 combo = new ComboBoxExt1 { DataProvider = contacts };
+
+            string id = new TestPicklist().QuickAdd(combo, "Northern Concrete", ContactButton.CREATE_NEW_COMPANY);
+            contacts.SetResultFromPickList(id, combo);
+
+            Assert.Equal(id, combo.SelectedValue);
+        }
+
+        [Fact]
         public void QuickAdd_WithoutAName_IsAnsweredWithAnError()
         {
             new Company();
