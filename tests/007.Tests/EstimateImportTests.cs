@@ -71,6 +71,19 @@ namespace Estimating.Tests
         }
 
         [Fact]
+        public void AddonWithBracesInItsDescription_Imports()
+        {
+            new Company();
+            string estimate = Estimate(Item("PH1", "01-100", "L", "CY", "500"),
+                "<Addon Number='1' Description='Permit {city}' CostBasis='' Amount='100' JobCostPhase='' JobCostCode='' JobCostCategory=''/>");
+
+            Result result = Import(estimate);
+
+            Assert.True(result.Valid);
+            Assert.Equal("Permit {city}", (string)XElement.Parse(result.Xml).Element("Addons").Elements().Single().Attribute("Description"));
+        }
+
+        [Fact]
         public void CostCodeNotInTheCompanysFormat_IsReported()
         {
             Company company = new Company();
