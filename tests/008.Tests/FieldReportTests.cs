@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Sage.AOF;
 using Sage.Business.AOF;
+using Sage.Data.ELNETIA.Provider;
 using Sage.ELNETIA.FieldReportsBusiness;
 using Sage.ELNETIA.FieldReportsBusiness.Services;
 using Xunit;
@@ -181,6 +182,34 @@ namespace FieldReports.Tests
         }
 
         [Fact]
+        public void JobChange_AfterTheReportsContactWasCleared_IsSaved()
+        {
+            Company company = new Company();
+            const string contact = "11111111-2222-3333-4444-555555555555";
+            company.AddRows("ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, new object[] { contact, "Pat Jones", (short)2 });
+            company.AddRows("PJM_MASTER_JOB", new[] { "JID", "JNUM", "JNAME", "JSTATUS", "JDUAL" }, new object[] { 2.0, "200", "Road", (short)2, true });
+            company.AddRows("JCM_MASTER_JOB", new[] { "JOB", "JDESC", "JSTATUS", "JPCTCP", "JCERT" }, new object[] { "200", "Road", (short)2, 0.0, (short)2 });
+            double id;
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                manager.ParentRow["FRJOB"] = "100";
+                manager.ParentRow["FRPREP"] = contact;
+                manager.Save(false);
+                id = (double)manager.ParentRow["FRID"];
+            }
+
+            using (FieldReportDataManager manager = company.Open(id))
+            {
+                manager.ParentRow["FRPREP"] = "";
+                manager.ParentRow["FRJOB"] = "200";
+                manager.Save(false);
+            }
+
+            Assert.Equal("200", company.Table("PJF_FIELDREPORTS_FIELD_REPORT").Rows[0]["FRJOB"]);
+            Assert.Empty(company.Table("PJD_DOCUMENT_DOCUMENT_CONTACT").Rows);
+        }
+
+        [Fact]
         public void Save_OfAReportFinalizedBefore_IsRefusedUnlessItIsFinalizedAgain()
         {
             Company company = new Company();
@@ -251,6 +280,42 @@ namespace FieldReports.Tests
             Assert.Equal(8.0, sent["TUNITS"]);
             Assert.Equal(true, company.Table("PRX_BATCH_HEADER").Rows[0]["XCLOSED"]);
             Assert.Equal("1", company.Table("PJM_MASTER_PROCESSING_CONTROLS").Rows[0]["SLSTBAT"]);
+        }
+
+        [Fact]
+        public void PayrollTime_WithAPayIDNotOnFile_LeavesTheCategoryUnset()
+        {
+            Company company = new Company();
+            DataTable settings = company.Table("JCM_MASTER_SETTINGS");
+            settings.Rows[0]["CCATUSG"] = (byte)1;
+            CompanyStore.Open(company.Folder).Save(settings);
+            using (FieldReportDataManager manager = company.NewReport())
+            {
+                DataTable time = manager.ParentRow.Table.DataSet.Tables["FieldReportPayrollTime"];
+                DataRow row = time.NewRow();
+                time.Rows.Add(row);
+
+                row["PRTPID"] = "OT";
+                Assert.Equal("", row["PRCAT"]);
+                row["PRTPID"] = "REG";
+                Assert.Equal("L", row["PRCAT"]);
+            }
+        }
+
+        [Fact]
+        public void WeatherTemperature_Cleared_IsAccepted()
+        {
+            using (FieldReportDataManager manager = new Company().NewReport())
+            {
+                DataTable weather = manager.ParentRow.Table.DataSet.Tables["FieldReportWeatherSiteCondition"];
+                DataRow row = weather.NewRow();
+                row["WTFRID"] = manager.ParentRow["FRID"];
+                weather.Rows.Add(row);
+
+                row["WTTMP"] = DBNull.Value;
+                row["WTPRCPT"] = DBNull.Value;
+                Assert.True(row.IsNull("WTTMP"));
+            }
         }
 
         [Fact]
