@@ -360,12 +360,12 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
         private void ValidateConcurrency(PJDChangeOrderSaveDTO dto)
         {
             var existingCO = GetChangeOrder(dto.ChangeOrderIndex);
-            // The date and time are joined with a space and parsed with the current culture, so
-            // the stamps must arrive in that culture's format. If they do not parse, only the
+            // The date and time are joined with a space and parsed with the invariant culture, as
+            // PJDChangeOrderMapper writes them. If they do not parse, only the
             // operator stamp is compared. A parsed value must equal the stored DateTimeStamp
             // exactly; a null stored stamp never matches.
-            if (DateTime.TryParse(string.Format(CultureInfo.CurrentCulture, "{0} {1}", dto.DateStamp, dto.TimeStamp),
-                out var parsedDate) && !Equals(parsedDate, existingCO?.DateTimeStamp)
+            if (DateTime.TryParse(string.Format(CultureInfo.InvariantCulture, "{0} {1}", dto.DateStamp, dto.TimeStamp),
+                CultureInfo.InvariantCulture, DateTimeStyles.None, out var parsedDate) && !Equals(parsedDate, existingCO?.DateTimeStamp)
                                       || !string.Equals(dto.OperatorStamp, existingCO?.Operator_Stamp))
             {
                 throw new ValidationException(string.Format(CultureInfo.InvariantCulture,
