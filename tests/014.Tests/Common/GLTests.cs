@@ -99,6 +99,29 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void An_account_given_without_its_dash_is_removed()
+        {
+            using (Company company = GLCompany())
+            {
+                var accounts = company.Get<IGLAccountService>();
+                accounts.Add(new GLAccountModel { PrimaryKey = "01-1000", Title = "Cash" });
+
+                accounts.Remove("011000");
+
+                Assert.Empty(company.Rows("GLM_MASTER_ACCOUNT"));
+            }
+        }
+
+        [Fact]
+        public void A_prefix_not_on_file_has_an_undefined_fiscal_entity_level()
+        {
+            using (Company company = GLCompany())
+            {
+                Assert.Equal(GLFiscalEntityLevelDataFolderOrSpecificPrefix.Undefined, company.Get<IGLService>().GetPrefixFiscalEntityLevel("02", 1));
+            }
+        }
+
+        [Fact]
         public void An_unknown_prefix_or_base_account_is_answered_null()
         {
             using (Company company = GLCompany())
