@@ -58,6 +58,20 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void An_AskName_parameter_of_a_two_letter_type_is_prompted_with_it()
+        {
+            using (var company = new Company())
+            {
+                string design = Path.Combine(company.Folder, "aging.rpt");
+                File.WriteAllLines(design, new[] { "parameter AR AskName AR" });
+
+                IList<ReportParameterDTO> parameters = company.Get<IReportService>().GetParameterList(company.Folder, design, "http://localhost:8080/print");
+
+                Assert.Equal("Select a AR data source", parameters[0].Prompt);
+            }
+        }
+
+        [Fact]
         public void A_missing_design_is_refused()
         {
             using (var company = new Company())
