@@ -45,6 +45,21 @@ namespace Tests014
         }
 
         [Fact]
+        public void A_new_person_with_an_address_is_saved_and_read_back_with_it()
+        {
+            using (var company = new Company())
+            {
+                var contacts = company.Get<IABContactService>();
+                ABContactFull person = NewPerson("Ann Lee", "Lee, Ann");
+                person.ABCompanyPersonAddress = new[] { new ABCompanyPersonAddress { Address_Type = 5, Address_1 = "1 Elm St", City = "Elm" } };
+
+                ABContactFull saved = contacts.SavePerson(person);
+
+                Assert.Equal("Elm", contacts.Get(saved.ABContact.Contact_ID).ABCompanyPersonAddress.Single().City);
+            }
+        }
+
+        [Fact]
         public void A_person_given_an_id_other_than_the_contact_s_is_refused()
         {
             using (var company = new Company())
