@@ -58,6 +58,15 @@ namespace Tests014
         }
 
         [Fact]
+        public void No_AR_customers_are_listed_when_the_AR_file_is_not_there()
+        {
+            using (var company = new Company())
+            {
+                Assert.Empty(company.Get<IARService>().GetSubsetARCustomerListAsync().Result);
+            }
+        }
+
+        [Fact]
         public void Only_the_bank_accounts_valid_for_AP_are_listed()
         {
             using (var company = new Company())
