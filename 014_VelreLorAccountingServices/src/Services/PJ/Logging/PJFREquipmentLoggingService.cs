@@ -74,7 +74,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             fields.Add(++i, null);
             if (entity.RentingParty != null)
             {
-                fields[i] = new Tuple<string, string, string>("Renting Party", entity.RentingParty.ABContact.Contact_name, null);
+                fields[i] = new Tuple<string, string, string>("Renting Party", entity.RentingParty.ABContact?.Contact_name, null);
             }
             fields.Add(++i, GetFieldModificationInfo(metaData["FR_EQP_UD_Txt"], entity.Equipment.FR_EQP_UD_Txt));
             fields.Add(++i, GetFieldModificationInfo(metaData["FR_EQP_UD_Dt"], entity.Equipment.FR_EQP_UD_Dt));
