@@ -63,13 +63,13 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             fields.Add(++i, null);
             if (entity.Employee != null)
             {
-                fields[i] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact.Contact_name, null);
+                fields[i] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact?.Contact_name, null);
             }
             // The slot stays null when there is no party involved, for the same reason.
             fields.Add(++i, null);
             if (entity.PartyInvolved != null)
             {
-                fields[i] = new Tuple<string, string, string>("Party Involved", entity.PartyInvolved.ABContact.Contact_name, null);
+                fields[i] = new Tuple<string, string, string>("Party Involved", entity.PartyInvolved.ABContact?.Contact_name, null);
             }
             fields.Add(++i, GetFieldModificationInfo(metaData["From_Time"], entity.Event.From_Time));
             fields.Add(++i, GetFieldModificationInfo(metaData["To_Time"], entity.Event.To_Time));
