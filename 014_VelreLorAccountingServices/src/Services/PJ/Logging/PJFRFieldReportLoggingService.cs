@@ -65,7 +65,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             fields.Add(++i, null);
             if (entity.PreparedBy != null)
             {
-                fields[i] = new Tuple<string, string, string>("Prepared By", entity.PreparedBy.ABContact.Contact_name, null);
+                fields[i] = new Tuple<string, string, string>("Prepared By", entity.PreparedBy.ABContact?.Contact_name, null);
             }
             fields.Add(++i, GetFieldModificationInfo(metaData["Finalized"], entity.FieldReport.Finalized));
             fields.Add(++i, GetFieldModificationInfo(metaData["Job"], entity.FieldReport.Job));
