@@ -70,8 +70,8 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             if (entity.Employee != null)
             {
                 // The employee name is logged as a plain new value with a null old value;
-                // ABContact is dereferenced here without the null check used in GetKeyFields.
-                fieldLogDictionary[i] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact.Contact_name, null);
+                // a missing ABContact gives a null name, as in GetKeyFields.
+                fieldLogDictionary[i] = new Tuple<string, string, string>("Employee", entity.Employee.ABContact?.Contact_name, null);
             }
 
             fieldLogDictionary.Add(++i, GetFieldModificationInfo(metadata["Regular_Hours_Worked"], entity.Labor.Regular_Hours_Worked));
