@@ -70,21 +70,21 @@ namespace VelreLor.AccountingServices.Services.PJ.Logging
             fieldLogDictionary.Add(++i, null);
             if (entity.ReceivedBy != null)
             {
-                // Contact names are logged as new values with a null old value; ABContact must be
-                // set whenever the contact itself is set.
-                fieldLogDictionary[i] = new Tuple<string, string, string>("Received By", entity.ReceivedBy.ABContact.Contact_name, null);
+                // Contact names are logged as new values with a null old value; a missing ABContact
+                // gives a null name.
+                fieldLogDictionary[i] = new Tuple<string, string, string>("Received By", entity.ReceivedBy.ABContact?.Contact_name, null);
             }
 
             fieldLogDictionary.Add(++i, null);
             if (entity.PurchasedFrom != null)
             {
-                fieldLogDictionary[i] = new Tuple<string, string, string>("Purchased From", entity.PurchasedFrom.ABContact.Contact_name, null);
+                fieldLogDictionary[i] = new Tuple<string, string, string>("Purchased From", entity.PurchasedFrom.ABContact?.Contact_name, null);
             }
 
             fieldLogDictionary.Add(++i, null);
             if (entity.FreightCompany != null)
             {
-                fieldLogDictionary[i] = new Tuple<string, string, string>("Freight Company", entity.FreightCompany.ABContact.Contact_name, null);
+                fieldLogDictionary[i] = new Tuple<string, string, string>("Freight Company", entity.FreightCompany.ABContact?.Contact_name, null);
             }
 
             fieldLogDictionary.Add(++i, GetFieldModificationInfo(metadata["Ticket_Number"], entity.Material.Ticket_Number));
