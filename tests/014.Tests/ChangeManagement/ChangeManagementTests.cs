@@ -26,7 +26,7 @@ namespace Tests014
             });
         }
 
-        private static void SaveLaborLine(IUnityContainer services, double changeRequestIndex, double detailIndex, double quantity)
+        private static void SaveLaborLine(IUnityContainer services, double changeRequestIndex, double detailIndex, double quantity, string vendorContact = null)
         {
             IPJDCRGridLineService gridLines = services.Resolve<IPJDCRGridLineService>();
             PJDCRPricingGridLineDTO line = gridLines.NewPricingGridLine(changeRequestIndex);
@@ -41,6 +41,7 @@ namespace Tests014
             line.Labor_Quantity = quantity;
             line.Labor_Price_Per_Unit = 50;
             line.Labor_Cost_Per_Unit = 40;
+            line.VendorContact = vendorContact;
             gridLines.SavePricingGridLine(line);
         }
 
@@ -173,6 +174,21 @@ namespace Tests014
         }
 
         [Fact]
+        public void New_pricing_line_keeps_its_vendor_contact()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = CreateChangeRequest(services, "1", "Not issued");
+
+                SaveLaborLine(services, index, 0, 10, CMCompany.Bob);
+
+                double detailIndex = (double)company.Rows("PJD_DOCUMENT_CHANGE_REQUEST_DETAIL").Single()["CDID"];
+                Assert.Contains(company.Rows("PJD_DOCUMENT_DOCUMENT_CONTACT"), r => Convert.ToDouble(r["DID"]) == detailIndex && ((string)r["DCID"]).Trim() == CMCompany.Bob);
+            }
+        }
+
+        [Fact]
         public void Change_request_lookups_count_the_unapproved_and_find_a_number_in_use()
         {
             using (var company = new Company())
@@ -203,6 +219,19 @@ namespace Tests014
         }
 
         [Fact]
+        public void Approved_released_and_approved_not_released_change_requests_need_the_edit_approved_permission()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                company.Security("MP > Field Reports");
+
+                Assert.Throws<UnauthorizedAccessException>(() => CreateChangeRequest(services, "1", "Approved/Released"));
+                Assert.Throws<UnauthorizedAccessException>(() => CreateChangeRequest(services, "2", "Apprvd./Not released"));
+            }
+        }
+
+        [Fact]
         public void Owner_change_order_is_saved_and_read_and_refused_with_a_contract_without_the_AR_and_JC_licences()
         {
             using (var company = new Company())
@@ -218,6 +247,24 @@ namespace Tests014
                     Job = "J-100", JobIndex = 1, Number = "2", Description = "With contract", Date = new DateTime(2026, 12, 5), Status = "0", Contract = "C-1",
                 }));
                 Assert.Single(company.Rows("PJD_DOCUMENT_CHANGE_ORDER"));
+            }
+        }
+
+        [Fact]
+        public void Owner_change_order_stores_its_From_and_To_contacts_under_their_usages()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+
+                double index = services.Resolve<IPJDChangeOrderFullService>().Save(new PJDChangeOrderSaveDTO
+                {
+                    Job = "J-100", JobIndex = 1, Number = "1", Description = "Owner CO", Date = new DateTime(2026, 12, 5), Status = "0", FromContact = CMCompany.Ann, ToContact = CMCompany.Bob,
+                });
+
+                var contacts = company.Rows("PJD_DOCUMENT_DOCUMENT_CONTACT").Where(r => Convert.ToDouble(r["DID"]) == index).ToList();
+                Assert.Equal(CMCompany.Ann, ((string)contacts.Single(r => Convert.ToInt32(r["DCTYPE"]) == 3)["DCID"]).Trim(), StringComparer.OrdinalIgnoreCase);
+                Assert.Equal(CMCompany.Bob, ((string)contacts.Single(r => Convert.ToInt32(r["DCTYPE"]) == 1)["DCID"]).Trim(), StringComparer.OrdinalIgnoreCase);
             }
         }
 
@@ -321,6 +368,22 @@ namespace Tests014
                 Assert.Equal("C-100", services.Resolve<IPJDCommitmentChangeOrderFullService>().GetByCCOIndex(index).CommitmentCOItem.Commitment);
                 Assert.Equal(1, lines.SavedCCODCount);
                 Assert.Equal(detailIndex, (double)company.Rows("PJD_DOCUMENT_COMMITMENT_CO_DETAIL").Single()["CCDCDID"]);
+            }
+        }
+
+        [Fact]
+        public void Commitment_change_order_line_is_made_from_a_commitment_item()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                double index = services.Resolve<IPJDCommitmentChangeOrderFullService>().CreateCCOFromCommitment(
+                    new PJDCommitmentChangeOrderCreateFromCommitmentRequestDTO { Commitment = "C-100", ChangeRequestDetailIdList = new System.Collections.Generic.List<double>() }).CommitmentCOIndex;
+
+                var lines = services.Resolve<IPJDCommitmentChangeOrderDetailService>().CreateCCODsFromCommitmentItem(
+                    new PJDCommitmentChangeOrderDetailCreateFromCommitmentItemSaveDTO { CommitmentCoIndex = index, CommitmentItemIndexes = new[] { 51d } });
+
+                Assert.Equal(51d, lines.Single().CommitmentItemIndex);
             }
         }
 
