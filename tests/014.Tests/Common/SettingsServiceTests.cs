@@ -31,5 +31,18 @@ namespace Tests014.Common
                 Assert.Empty(settings.ListSettingsSingleSetting("pc1", "Mobile", "Theme"));
             }
         }
+
+        [Fact]
+        public void A_time_setting_is_saved_and_read_back()
+        {
+            using (var company = new Company())
+            {
+                var settings = company.Get<ISettingsService>();
+
+                settings.CreateUserSettings(new[] { new Setting { Name = "Reminder", Product = "Mobile", Machine = "pc1", TimeValue = new System.TimeSpan(7, 30, 0) } });
+
+                Assert.Equal(new System.TimeSpan(7, 30, 0), settings.ListSettingsSingleSetting("pc1", "Mobile", "Reminder").Single().TimeValue);
+            }
+        }
     }
 }
