@@ -1162,9 +1162,15 @@ namespace VelreLor.JC.CostCode
                 // and the error goes to the parent's handler with the load-failed message.
                 IsInitialized = true;
 
-                // All amount fields are re-raised so the bound controls read their values once the
-                // lookups are done.
+                // All amount fields and their descriptions are re-raised so the bound controls read
+                // their values once the lookups are done.
                 RaisePropertyChangedForAllProperties();
+                foreach (var descriptionName in new[] { "MscCCAmt1Description", "MscCCAmt2Description", "MscCCAmt3Description", "MscCCAmt4Description", "MscCCAmt5Description", "MscCCAmt6Description",
+                    "MscCatAmt1Description", "MscCatAmt2Description", "MscCatAmt3Description", "MscCatAmt4Description",
+                    "CustomTotal1Description", "CustomTotal2Description", "CustomTotal3Description", "CustomTotal4Description", "CustomTotal5Description", "CustomTotal6Description" })
+                {
+                    RaisePropertyChanged(descriptionName);
+                }
             }
             catch (Exception exception)
             {
