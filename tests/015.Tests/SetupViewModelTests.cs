@@ -48,6 +48,33 @@ namespace Tests015
         }
 
         [Fact]
+        public void Extra_totals_pages_drop_a_rejected_entry_when_the_next_extra_is_loaded()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var first = new JCJobExtraKey { Job = "100", Extra = "A" };
+                var second = new JCJobExtraKey { Job = "100", Extra = "B" };
+                company.Get<IExtraService>().AddAsync(new JCJobExtra { PrimaryKey = first, Job = "100", Description = "Phase A", Status = 1 }).Wait();
+                company.Get<IExtraService>().AddAsync(new JCJobExtra { PrimaryKey = second, Job = "100", Description = "Phase B", Status = 1 }).Wait();
+                var vm = new JCExtraSetupViewModel(company.Container) { View = new AnsweringView(true) };
+                vm.InitializeModel();
+                vm.InitializeViewModelAsync().Wait();
+                var totals = vm.PageViews.OfType<JCExtraSetupContractTotalsPageViewModel>().Single();
+                var misc = vm.PageViews.OfType<JCExtraSetupMWandCustomTotalPageViewModel>().Single();
+
+                vm.LoadExtraByKeyAsync(first).Wait();
+                totals.OriginalContractAmount = "12x";
+                misc.PercentComplete = "12x";
+                Assert.Equal("12x", totals.OriginalContractAmount);
+                vm.LoadExtraByKeyAsync(second).Wait();
+
+                Assert.Equal(string.Empty, totals.OriginalContractAmount);
+                Assert.Equal(string.Empty, misc.PercentComplete);
+            }
+        }
+
+        [Fact]
         public void Category_is_added_changed_with_its_change_audited_and_deleted()
         {
             using (var company = new Company())
