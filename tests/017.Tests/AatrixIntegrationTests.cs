@@ -60,6 +60,28 @@ namespace VelraZo.AatrixIntegration.Tests
         }
 
         [Fact]
+        public void UpdateCheck_WithoutTheProgram_FailsTheSameWayAgain()
+        {
+            var launcher = new ProgramLauncher(_company, "VENDOR");
+
+            Assert.Throws<FileNotFoundException>(() => launcher.CheckForUpdates());
+            Assert.Throws<FileNotFoundException>(() => launcher.CheckForUpdates());
+        }
+
+        [Theory]
+        [InlineData("Doe;John Q.", "John", "Doe")]
+        [InlineData("Doe;John", "John", "Doe")]
+        public void FirstAndLastNames_LeaveTheInitialOutOfTheLastName(string name, string first, string last)
+        {
+            string parsedFirst, parsedLast;
+
+            Setup.ParseFirstAndLastNames(name, out parsedFirst, out parsedLast);
+
+            Assert.Equal(first, parsedFirst);
+            Assert.Equal(last, parsedLast);
+        }
+
+        [Fact]
         public void FormsCatalogue_SkipsABadLineAndAppliesTheListRules()
         {
             string forms = Path.Combine(_company, "forms.txt");
