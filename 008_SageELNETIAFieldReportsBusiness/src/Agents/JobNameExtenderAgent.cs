@@ -59,7 +59,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness.Agents
                 _jobKeyToNameCache = workingSet.GetValue(jobKeyToNameCache) as Dictionary<string, string>;
             }
 
-            //Jira 900 - removing offline key column to resolve offline sync issue
+            //removing offline key column to resolve offline sync issue
             if (dataTable.Columns.Contains("FRRWID"))
             {
                 dataTable.Columns.Remove("FRRWID");
