@@ -104,7 +104,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static string DefaultFieldReportType()
         {
             FormattingService fm = new FormattingService();
-            DataTable dt = fm.GetCustomListForFieldCode(585);
+            DataTable dt = fm.GetCustomListForFieldCode(Constants.FieldReport.ReportTypeCustomListFieldCode);
 
             //Get the text of the Field Report Default Custom Item, if any.
             string defaultText = "";
@@ -129,7 +129,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         public static uint DefaultFieldReportTypeId()
         {
             FormattingService fm = new FormattingService();
-            DataTable dt = fm.GetCustomListForFieldCode(585);
+            DataTable dt = fm.GetCustomListForFieldCode(Constants.FieldReport.ReportTypeCustomListFieldCode);
 
             //Get the text of the Field Report Default Custom Item, if any.
             string defaultText = "";
