@@ -68,22 +68,22 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         /// <summary>
         /// The Dictionary that caches percent complete for this JobCostData instance.
         /// </summary>
-        private Dictionary<string, double> cashedPC = new Dictionary<string, double>();
+        private Dictionary<string, double> cachedPC = new Dictionary<string, double>();
 
         /// <summary>
         /// The Dictionary that caches cost code description for this JobCostData instance.
         /// </summary>
-        private Dictionary<string, string> cashedCCDesc = new Dictionary<string, string>();
+        private Dictionary<string, string> cachedCCDesc = new Dictionary<string, string>();
 
         /// <summary>
         /// The Dictionary that caches production units in place for this JobCostData instance.
         /// </summary>
-        private Dictionary<string, double> cashedPUIP = new Dictionary<string, double>();
+        private Dictionary<string, double> cachedPUIP = new Dictionary<string, double>();
 
         /// <summary>
         /// The Dictionary that caches production units UOM for this JobCostData instance.
         /// </summary>
-        private Dictionary<string, string> cashedPUIPUOM = new Dictionary<string, string>();
+        private Dictionary<string, string> cachedPUIPUOM = new Dictionary<string, string>();
 
         #endregion
 
@@ -94,10 +94,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
         {
             // Job status and certified caches are not cleared here, so a job's status or daily
             // entry stays as first read for the life of this instance.
-            cashedPC.Clear();
-            cashedCCDesc.Clear();
-            cashedPUIP.Clear();
-            cashedPUIPUOM.Clear();
+            cachedPC.Clear();
+            cachedCCDesc.Clear();
+            cachedPUIP.Clear();
+            cachedPUIPUOM.Clear();
          }
 
         /// <summary>
@@ -259,12 +259,12 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 ArgumentValidator.ValidateNonEmptyString(strJob, "Job", typeof(JobCostData).Name);
 
                 //check the "cache" first
-                string strCashedPCKey = strJob + strExtra + strCostCode + strCategory;
+                string strCachedPCKey = strJob + strExtra + strCostCode + strCategory;
 
                 // The key is a plain concatenation, so for example job "10" with extra "1" and job
                 // "101" with no extra both give "101" and share one cached value.
-                if(cashedPC.ContainsKey(strCashedPCKey))
-                    return cashedPC[strCashedPCKey];
+                if(cachedPC.ContainsKey(strCachedPCKey))
+                    return cachedPC[strCachedPCKey];
 
                 // Entity and operation set are chosen together from which of extra, cost code and
                 // category are empty.
@@ -444,10 +444,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 					dPercentComplete = (double)dt.Rows[0][strPercentCompleteFieldName];
 
 					//add to the cache 
-					string strCashedPCKey = strJob + strExtra + strCostCode + strCategory;
+					string strCachedPCKey = strJob + strExtra + strCostCode + strCategory;
 					// Add throws on a duplicate key; it is reached only after GetPercentComplete
 					// found no cache entry for this key.
-					cashedPC.Add(strCashedPCKey, dPercentComplete);
+					cachedPC.Add(strCachedPCKey, dPercentComplete);
 				}
 
             }
@@ -531,8 +531,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 string strCostCodeKey = strJob + strExtra + strCostCode;
 
                 //check the "cache" first
-                if (cashedCCDesc.ContainsKey(strCostCodeKey))
-                    strCostCodeDescription = cashedCCDesc[strCostCodeKey];
+                if (cachedCCDesc.ContainsKey(strCostCodeKey))
+                    strCostCodeDescription = cachedCCDesc[strCostCodeKey];
                 else
                 {
                     //not there?  Let's go get it and check again.
@@ -540,8 +540,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                     // Checked again because the fetch caches nothing unless exactly one cost code
                     // row comes back.
-                    if (cashedCCDesc.ContainsKey(strCostCodeKey))
-                        strCostCodeDescription = cashedCCDesc[strCostCodeKey];
+                    if (cachedCCDesc.ContainsKey(strCostCodeKey))
+                        strCostCodeDescription = cachedCCDesc[strCostCodeKey];
                 }
             }
 
@@ -576,8 +576,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 string strCostCodeKey = strJob + strExtra + strCostCode;
 
                 //check the "cache" first
-                if (cashedPUIP.ContainsKey(strCostCodeKey))
-                    dProductionUnits = cashedPUIP[strCostCodeKey];
+                if (cachedPUIP.ContainsKey(strCostCodeKey))
+                    dProductionUnits = cachedPUIP[strCostCodeKey];
                 else
                 {
                     //not there?  Let's go get it and check again.
@@ -585,8 +585,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                     // Checked again because the fetch caches nothing unless exactly one cost code
                     // row comes back.
-                    if (cashedPUIP.ContainsKey(strCostCodeKey))
-                        dProductionUnits = cashedPUIP[strCostCodeKey];
+                    if (cachedPUIP.ContainsKey(strCostCodeKey))
+                        dProductionUnits = cachedPUIP[strCostCodeKey];
                 }    
             }
 
@@ -621,8 +621,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 string strCostCodeKey = strJob + strExtra + strCostCode;
                 
                 //check the "cache" first
-                if (cashedPUIPUOM.ContainsKey(strCostCodeKey))
-                    strUOM = cashedPUIPUOM[strCostCodeKey];
+                if (cachedPUIPUOM.ContainsKey(strCostCodeKey))
+                    strUOM = cachedPUIPUOM[strCostCodeKey];
                 else
                 {
                     //not there?  Let's go get it and check again.
@@ -630,8 +630,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                     // Checked again because the fetch caches nothing unless exactly one cost code
                     // row comes back.
-                    if (cashedPUIPUOM.ContainsKey(strCostCodeKey))
-                        strUOM = cashedPUIPUOM[strCostCodeKey];
+                    if (cachedPUIPUOM.ContainsKey(strCostCodeKey))
+                        strUOM = cachedPUIPUOM[strCostCodeKey];
                 }
             }
 
@@ -672,7 +672,7 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 string strCostCodeKey = strJob + strExtra + strCostCode;
 
                 //only fetch if not already cached.
-                if (!cashedCCDesc.ContainsKey(strCostCodeKey))
+                if (!cachedCCDesc.ContainsKey(strCostCodeKey))
                 {
 
                     // Extra is always sent, even when empty, so the query can match cost codes
@@ -697,11 +697,11 @@ namespace Sage.ELNETIA.FieldReportsBusiness
 
                         //place the descriptions inside the "cache"
 
-                        cashedCCDesc.Add(strCostCodeKey, strCostCodeDescription);
+                        cachedCCDesc.Add(strCostCodeKey, strCostCodeDescription);
                         // The three Adds run together, so a key present in the description cache
                         // is also present in the other two.
-                        cashedPUIP.Add(strCostCodeKey, dProductionUnits);
-                        cashedPUIPUOM.Add(strCostCodeKey, strUOM);
+                        cachedPUIP.Add(strCostCodeKey, dProductionUnits);
+                        cachedPUIPUOM.Add(strCostCodeKey, strUOM);
 
                     }
                 }
