@@ -133,10 +133,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 string req = "[16I] is required.";
                 string msg = fs.ReplaceDescriptions(req);
 
-                WorkingSet workingSet = new WorkingSet();
-                string strMessage = msg;
                 throw new RowColumnException(frRow, Constants.FieldReport.Job,
-                    strMessage, DataRowAction.Change, RowColumnException.MessageType.ErrorWithoutCorrection);
+                    msg, DataRowAction.Change, RowColumnException.MessageType.ErrorWithoutCorrection);
             }
 
             if (job.Length > 0)
@@ -151,10 +149,8 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                     string msg = fs.ReplaceDescriptions(invalidMsg);
 
                     //Business rule: please enter a valid job
-                    WorkingSet workingSet = new WorkingSet();
-                    string strMessage = msg;
                     throw new RowColumnException(frRow, Constants.FieldReport.Job,
-                        strMessage, DataRowAction.Change, RowColumnException.MessageType.ErrorWithoutCorrection);
+                        msg, DataRowAction.Change, RowColumnException.MessageType.ErrorWithoutCorrection);
                 }
                 #endregion
             }
