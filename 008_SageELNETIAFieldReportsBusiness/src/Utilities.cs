@@ -547,10 +547,10 @@ namespace Sage.ELNETIA.FieldReportsBusiness
                 {
                     // Convert.ToBoolean throws on DBNull, so both process flags must hold a value
                     // on every row that is not deleted.
-                    value = (Boolean)(Convert.ToBoolean(row[Constants.FieldReportWorkActivitiesAndProgress.ProcessPCTransactions]));
+                    value = Convert.ToBoolean(row[Constants.FieldReportWorkActivitiesAndProgress.ProcessPCTransactions]);
                     if (!value)
                     {
-                        value = (Boolean)(Convert.ToBoolean(row[Constants.FieldReportWorkActivitiesAndProgress.ProcessPUIPTransactions]));
+                        value = Convert.ToBoolean(row[Constants.FieldReportWorkActivitiesAndProgress.ProcessPUIPTransactions]);
                     }
                     if (value)
                     {
