@@ -55,13 +55,13 @@ namespace Sage.ELNETIA.ComboDataProviders
         {
             // Only non-empty text that no earlier handler has cancelled is checked, so an empty
             // box always passes validation.
-            if (e.Cancel == false && ((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text.Length > 0)
+            if (e.Cancel == false && ((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text.Length > 0)
             {
                 // An exact display-member match means the category is in the current list, so no
                 // message is shown and nothing is cancelled.
-                if (this.FindExactDisplayMember(((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text) == false)
+                if (this.FindExactDisplayMember(((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text) == false)
                 {
-                    DetermineCategoryEnteredError(((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text);
+                    DetermineCategoryEnteredError(((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text);
                     // Cancelling keeps focus in the combo until the user enters a category that is
                     // in the list.
                     e.Cancel = true;

@@ -69,9 +69,9 @@ namespace Sage.ELNETIA.ComboDataProviders
         {
             // Only non-empty text that no earlier handler has cancelled is checked, so an empty
             // box passes.
-            if (e.Cancel == false && ((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text.Length > 0)
+            if (e.Cancel == false && ((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text.Length > 0)
             {
-                if (this.FindExactDisplayMember(((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text) == false)
+                if (this.FindExactDisplayMember(((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text) == false)
                 {
                     //Format the entered text and select it if it matches an existing cost code
                     string formattedValue = String.Empty;
@@ -80,7 +80,7 @@ namespace Sage.ELNETIA.ComboDataProviders
                         // Format turns the typed text into stored cost-code form. A DataException
                         // means it cannot be formatted. Its message is shown as is, and validation
                         // is cancelled without any database lookup.
-                        formattedValue = Format(((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text);
+                        formattedValue = Format(((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text);
                     }
                     catch (System.Data.DataException de)
                     {
@@ -99,7 +99,7 @@ namespace Sage.ELNETIA.ComboDataProviders
                     {
                         // The formatted code is used for the lookup, and the raw text for the
                         // not-set-up message.
-                        DetermineCostCodeEnteredError(formattedValue, ((Syncfusion.Windows.Forms.Tools.ComboDropDown)((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender)).TextBox.Text);
+                        DetermineCostCodeEnteredError(formattedValue, ((Sage.Windows.Forms.SyncfusionExtensions.ComboBoxExt1)sender).TextBox.Text);
                         e.Cancel = true;
                     }
                 }
