@@ -80,7 +80,7 @@ namespace Sage.ELNETIA.EstimatingInterface
                     {
                         // 9 restores a minimized window. It is only applied when the window is
                         // iconic, so a maximized window keeps its state.
-                        NativeMethods.ShowWindow(hwnd, 9);
+                        NativeMethods.ShowWindow(hwnd, RESTORE_CMD);
                     }
                     NativeMethods.SetForegroundWindow(hwnd);
                     // A fresh GUID per call identifies this target inside the message. The target
