@@ -43,35 +43,35 @@ namespace Sage.ELNETIA.EstimatingInterface
         {
             try
             {
-                bool flag = false;
+                bool windowFound = false;
                 IntPtr hwnd = User32.FindWindow("PrecisionFrame", null);
                 if (hwnd != IntPtr.Zero)
                 {
-                    flag = true;
+                    windowFound = true;
                 }
-                if (!flag)
+                if (!windowFound)
                 {
                     string fileName = EstimatingSettings.Settings.GetSettingsByName("PEWin").GetFullPathExe();
                     Path.ChangeExtension(Path.GetFileName(fileName), null);
-                    Process withValue = new Process {
+                    Process process = new Process {
                         StartInfo = { FileName = fileName }
                     };
-                    string str3 = string.Format("NOCHAIN \"{0}\" \"{1}\" \"{2}\"", EscapeArgument(userId), EscapeArgument(password), EscapeArgument(estimateToLoad));
-                    withValue.StartInfo.Arguments = str3;
-                    withValue.Start();
-                    int num = 0;
+                    string arguments = string.Format("NOCHAIN \"{0}\" \"{1}\" \"{2}\"", EscapeArgument(userId), EscapeArgument(password), EscapeArgument(estimateToLoad));
+                    process.StartInfo.Arguments = arguments;
+                    process.Start();
+                    int waits = 0;
                     // One check right after launch, then up to 5 more one-second waits, so the
                     // window has about 5 seconds to appear.
                     hwnd = User32.FindWindow("PrecisionFrame", null);
-                    while ((hwnd == IntPtr.Zero) && (num < 5))
+                    while ((hwnd == IntPtr.Zero) && (waits < 5))
                     {
                         Thread.Sleep(0x3e8);
                         hwnd = User32.FindWindow("PrecisionFrame", null);
-                        num++;
+                        waits++;
                     }
-                    flag = hwnd != IntPtr.Zero;
+                    windowFound = hwnd != IntPtr.Zero;
                 }
-                if (flag)
+                if (windowFound)
                 {
                     // SendMessage blocks until the window has handled the message, so this
                     // finishes before the board message goes out.
@@ -96,9 +96,9 @@ namespace Sage.ELNETIA.EstimatingInterface
                     innerXml = ReplaceXMLSpecialCharacters(innerXml);
                     document.LoadXml(innerXml);
                     MessageResponseCollection messages = null;
-                    int num2 = 0;
+                    int sends = 0;
                     // Retries until at least one receiver accepts, with up to 11 sends and a
-                    // one-second pause after each failure. num2 is above 10 only when all attempts
+                    // one-second pause after each failure. sends is above 10 only when all attempts
                     // failed.
                     do
                     {
@@ -107,10 +107,10 @@ namespace Sage.ELNETIA.EstimatingInterface
                         {
                             Thread.Sleep(0x3e8);
                         }
-                        num2++;
+                        sends++;
                     }
-                    while ((messages.SuccessCount == 0) && (num2 <= 10));
-                    if (num2 > 10)
+                    while ((messages.SuccessCount == 0) && (sends <= 10));
+                    if (sends > 10)
                     {
                         MessageBox.Show(null, Strings.ErrorUnableToStart, Strings.ErrorMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, 0);
                     }
