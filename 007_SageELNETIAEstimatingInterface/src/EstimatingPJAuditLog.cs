@@ -62,18 +62,18 @@ namespace Sage.ELNETIA.EstimatingInterface
             // '/' cannot appear in a file name. Other short-date separators pass through
             // unchanged.
             shortDateString = shortDateString.Replace('/', '_');
-            string str3 = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
+            string fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
             for (int i = 0; i < 0x2710; i++)
             {
                 if (i == 0)
                 {
-                    str3 = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
+                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
                 }
                 else
                 {
-                    str3 = string.Format(CultureInfo.CurrentCulture, "{0}_{1}_{2}.txt", new object[] { "EstimatingPJ", shortDateString, i });
+                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}_{2}.txt", new object[] { "EstimatingPJ", shortDateString, i });
                 }
-                path = Paths.Estimating.LogfileFolderItem(str3);
+                path = Paths.Estimating.LogfileFolderItem(fileName);
                 if (!File.Exists(path))
                 {
                     break;
