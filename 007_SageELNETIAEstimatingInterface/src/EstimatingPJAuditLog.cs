@@ -62,16 +62,16 @@ namespace Sage.ELNETIA.EstimatingInterface
             // '/' cannot appear in a file name. Other short-date separators pass through
             // unchanged.
             shortDateString = shortDateString.Replace('/', '_');
-            string fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
+            string fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { m_baseFilename, shortDateString });
             for (int i = 0; i < 0x2710; i++)
             {
                 if (i == 0)
                 {
-                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { "EstimatingPJ", shortDateString });
+                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}.txt", new object[] { m_baseFilename, shortDateString });
                 }
                 else
                 {
-                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}_{2}.txt", new object[] { "EstimatingPJ", shortDateString, i });
+                    fileName = string.Format(CultureInfo.CurrentCulture, "{0}_{1}_{2}.txt", new object[] { m_baseFilename, shortDateString, i });
                 }
                 path = Paths.Estimating.LogfileFolderItem(fileName);
                 if (!File.Exists(path))
