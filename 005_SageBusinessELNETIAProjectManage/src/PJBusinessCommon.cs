@@ -69,7 +69,7 @@ namespace Sage.Business.ELNETIA.ProjectManagement
                 }
 
                 // Tell SQL to lock the specifed task
-                DataTable dtLock = accessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJLockTask", sql);
+                accessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJLockTask", sql);
                 // Reaching this line means the lock command did not throw. Any failure comes back
                 // as false or as an exception, never as true.
                 return true;
@@ -136,7 +136,7 @@ namespace Sage.Business.ELNETIA.ProjectManagement
                 DataAccessor accessor = new DataAccessor(elnetiaSession.CompanyDataFolderConnection);
                 // Unlike LockTask, no parameters are passed here, so taskToUnlock is used only to
                 // name the task in an error message.
-                DataTable dtUnlock = accessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJUnlockTask");
+                accessor.GetDataTable("ELNETIA_PJ_DbCommands", "PJUnlockTask");
                 return true;
             }
             catch (Exception e)
