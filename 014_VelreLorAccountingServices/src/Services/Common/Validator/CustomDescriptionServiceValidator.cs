@@ -2,7 +2,7 @@ using VelreLor.AccountingCore.DTO;
 using VelreLor.AccountingServices.Interfaces.Service.Common.Validator;
 using System.Collections.Generic;
 using System.Globalization;
-using SomeProps = VelreLor.AccountingServices.Properties.ValidationMessages;
+using ValidationMessages = VelreLor.AccountingServices.Properties.ValidationMessages;
 
 namespace VelreLor.AccountingServices.Services.Common.Validator
 {
@@ -29,11 +29,11 @@ namespace VelreLor.AccountingServices.Services.Common.Validator
             {
                 // The type name fills the placeholder in the resource message, formatted in the
                 // current culture for display.
-                validationErrs.Add(string.Format(CultureInfo.CurrentCulture, SomeProps.NullInvalid, nameof(CustomLabelsDTO)));
+                validationErrs.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NullInvalid, nameof(CustomLabelsDTO)));
             }
             else if(request.CodePhrases == null)
             {
-                validationErrs.Add(string.Format(CultureInfo.CurrentCulture, SomeProps.NullInvalid, nameof(CustomLabelsDTO.CodePhrases)));
+                validationErrs.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.NullInvalid, nameof(CustomLabelsDTO.CodePhrases)));
             }
 
             return validationErrs;
