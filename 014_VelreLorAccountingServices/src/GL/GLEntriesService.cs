@@ -60,7 +60,7 @@ namespace VelreLor.AccountingServices.GL
         /// <exception cref="System.Exception"></exception>
         public void Save(IList<GLEntryModel> entries)
         {
-            // [DE35350]: Check for errors reported in the application and stop saving
+            // Check for errors reported in the application and stop saving
             // and inform the user.
             foreach (GLEntryModel model in entries)
             {

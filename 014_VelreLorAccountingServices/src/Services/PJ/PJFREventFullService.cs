@@ -219,7 +219,7 @@ namespace VelreLor.AccountingServices.Services.PJ
             // add new object to db
             _pjfrEventRepository.Add(fullEntity.Event);
 
-            // update parent record and update (DE19436: touch all children)
+            // update parent record and update (touch all children)
             UpdateFieldReportParent(fullEntity.FieldReportParentContext);
 
             // Re-get the added object out of the DB since its value may have been changed by a
@@ -293,7 +293,7 @@ namespace VelreLor.AccountingServices.Services.PJ
 
             if (touchParent)
             {
-                // update the parent field report record (DE19436: touch all children)
+                // update the parent field report record (touch all children)
                 UpdateFieldReportParent(fullEntity.FieldReportParentContext);
             }
 
@@ -382,7 +382,7 @@ namespace VelreLor.AccountingServices.Services.PJ
             // update the Event object
             UpdateAndHandleInUse(_pjfrEventRepository, fullEntity.Event);
 
-            // update the parent record (DE19436: touch all children)
+            // update the parent record (touch all children)
             UpdateFieldReportParent(fullEntity.FieldReportParentContext);
 
             // Re-get the updated object out of the DB since its value may have been changed by a

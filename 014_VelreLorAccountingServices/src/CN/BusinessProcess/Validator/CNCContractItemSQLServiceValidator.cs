@@ -58,7 +58,6 @@ namespace VelreLor.AccountingServices.CN.BusinessProcess.Validator
 			}
 			else if (!_cncContractSQLService.CheckIfContractExists(contract))
 			{
-				// [ELNETIA-31752]
 				errorMessages.Add(string.Format(System.Globalization.CultureInfo.CurrentCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidContract, contract));
 			}
 			return errorMessages;
@@ -92,12 +91,12 @@ namespace VelreLor.AccountingServices.CN.BusinessProcess.Validator
 			}
 			if (string.IsNullOrWhiteSpace(request.Contract))
 			{
-				// [ELNETIA-31752] ApplyCustomDescription (Contract)
+				// ApplyCustomDescription (Contract)
 				throw new ValidationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidContractCustomDescription.ApplyCustomDescriptions(_customDescriptionService), request.Contract));
 			}
 			if (string.IsNullOrWhiteSpace(request.ContractItem))
 			{
-				// [ELNETIA-31752] ApplyCustomDescription (Contract Item)
+				// ApplyCustomDescription (Contract Item)
 				throw new ValidationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidContractItemCustomDescription.ApplyCustomDescriptions(_customDescriptionService), request.ContractItem));
 			}
 
@@ -105,7 +104,7 @@ namespace VelreLor.AccountingServices.CN.BusinessProcess.Validator
 			// failures above, which throw ValidationException.
 			if (!_cncContractSQLService.CheckIfContractExists(request.Contract))
 			{
-				// [ELNETIA-31752] ApplyCustomDescription (Contract)
+				// ApplyCustomDescription (Contract)
 				throw new ItemNotFoundException(string.Format(System.Globalization.CultureInfo.CurrentCulture, VelreLor.AccountingServices.Properties.ValidationMessages.InvalidContractCustomDescription.ApplyCustomDescriptions(_customDescriptionService), request.Contract));
 			}
 		}
@@ -131,7 +130,7 @@ namespace VelreLor.AccountingServices.CN.BusinessProcess.Validator
 			// JCM repository.
 			if (!_pjmJobSQLRepository.CheckIfJobExist(request.JCJob))
 			{
-				// Modified as per PM1.0 [SAAS-7.6.13-6363 SAGE300 : [ELNETIA] [Job Number] Custom Description needs to be applied in the Job Cost Prefill Service logic]
+				// The job number's custom description needs to be applied in the Job Cost Prefill Service logic.
 				throw new ValidationException(string.Format(System.Globalization.CultureInfo.CurrentCulture, VelreLor.AccountingServices.Properties.ValidationMessages.JobNotFound, request.JCJob).ApplyCustomDescriptions(_customDescriptionService));
 			}
 			
