@@ -237,16 +237,16 @@ namespace VelreLor.AccountingServices.Services.PJ
                     // against the stored version; rows with no match are left as sent.
                     subcontractorHoursWorked.ForEach(hw =>
                     {
-                        var pjfrequipmenthrs =
+                        var matchingHoursWorked =
                             updateList.Where(h => h.Sub_Hrs_Wrkd_Index == hw.Sub_Hrs_Wrkd_Index)
                                 .FirstOrDefault();
 
-                        if (pjfrequipmenthrs != null)
+                        if (matchingHoursWorked != null)
                         {
-                            pjfrequipmenthrs.DateTimeStamp = hw.DateTimeStamp;
-                            pjfrequipmenthrs.Row_ID = hw.Row_ID;
-                            pjfrequipmenthrs.Row_Version = hw.Row_Version;
-                            pjfrequipmenthrs.Operator_Stamp = hw.Operator_Stamp;
+                            matchingHoursWorked.DateTimeStamp = hw.DateTimeStamp;
+                            matchingHoursWorked.Row_ID = hw.Row_ID;
+                            matchingHoursWorked.Row_Version = hw.Row_Version;
+                            matchingHoursWorked.Operator_Stamp = hw.Operator_Stamp;
                         }
                     });
 
