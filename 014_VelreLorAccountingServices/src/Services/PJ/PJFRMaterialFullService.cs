@@ -242,17 +242,17 @@ namespace VelreLor.AccountingServices.Services.PJ
 
             // The entry is reloaded so the result and the log entry reflect what was actually
             // stored.
-            PJFRMaterialFull addedVisitor = Get(fullEntity.Material.PrimaryKey);
+            PJFRMaterialFull addedMaterial = Get(fullEntity.Material.PrimaryKey);
 
             // Changes are logged only when the parent report is finalized. Edits to draft reports
             // are not recorded.
-            if (addedVisitor.FieldReportParentContext.Finalized)
+            if (addedMaterial.FieldReportParentContext.Finalized)
             {
                 var task = FieldReportLoggingConstants.GetTaskDescriptionFromEnum(FieldReportLoggingConstants.LogTask.FIELD_REPORT_VISITOR);
-                _pjfrLoggingService.LogAdd(addedVisitor, task);
+                _pjfrLoggingService.LogAdd(addedMaterial, task);
             }
 
-            return addedVisitor;
+            return addedMaterial;
         }
 
         private void AddFreightCompany(string contactId, double parentIndex, double frid, double jobIndex)

@@ -343,14 +343,14 @@ namespace VelreLor.AccountingServices.Services.PJ
             UpdateFieldReportParent(fullEntity.FieldReportParentContext);
             // Reloaded after the update so the log and the return value show the saved contacts
             // and the current parent context.
-            var legendCheckUpdatedVisitor = Get(fullEntity.Visitor.PrimaryKey);
-            if (legendCheckUpdatedVisitor.FieldReportParentContext.Finalized)
+            var updatedVisitor = Get(fullEntity.Visitor.PrimaryKey);
+            if (updatedVisitor.FieldReportParentContext.Finalized)
             {
                 string taskDescription = FieldReportLoggingConstants.GetTaskDescriptionFromEnum(LogTask.Observation);
-                _pjfrLoggingService.LogUpdate(dbVisitor, legendCheckUpdatedVisitor, taskDescription);
+                _pjfrLoggingService.LogUpdate(dbVisitor, updatedVisitor, taskDescription);
             }
 
-            return legendCheckUpdatedVisitor;
+            return updatedVisitor;
         }
 
         /// <summary>
