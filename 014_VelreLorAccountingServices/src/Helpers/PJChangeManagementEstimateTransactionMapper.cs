@@ -199,7 +199,7 @@ namespace VelreLor.AccountingServices.Helpers
                     Job = transaction.Job
                 });
 
-                accumulateAs = (JCMAccumulateAs)costCode.AccumulateAs;
+                accumulateAs = costCode.AccumulateAs;
             }
 
             // Each accumulate-as type maps to its own tracking flag in the settings. Any unlisted

@@ -61,7 +61,7 @@ namespace VelreLor.AccountingServices.Helpers
         {
             return new TransactionPropertyHandlerState()
             {
-                BillingLevel = (BillingLevels) _jobDetail.BillingLevel,
+                BillingLevel = _jobDetail.BillingLevel,
                 BillingMethod = (JobBillingMethods) _jobDetail.BillingMethod,
             };
         }
@@ -303,7 +303,7 @@ namespace VelreLor.AccountingServices.Helpers
 
             //Make sure both the Category cost code field is in use and a category is specified on the item being processed
             // Then the accumulate method is pulled from the category. Otherwise it is pulled from the cost code.
-            var accumulateAs = (JCMAccumulateAs)(checkCategoryAccum && !string.IsNullOrWhiteSpace(transaction.Category) 
+            var accumulateAs = (checkCategoryAccum && !string.IsNullOrWhiteSpace(transaction.Category) 
                 ? _standardCategoryRepository.Get(transaction.Category).AccumulateAs 
                 : !string.IsNullOrWhiteSpace(costCode) 
                     ? _costCodeRepository.Get(new JCMCostCodeKey { CostCode = costCode, Extra = transaction.Extra, Job = transaction.Job}).AccumulateAs 

@@ -42,7 +42,7 @@ namespace VelreLor.AccountingServices.Helpers
 				prTransaction.PeriodEndDate = endDate.Value;
 			}
 			// Every mapped transaction goes to the first check sequence.
-			prTransaction.CheckSequence = (short)1;
+			prTransaction.CheckSequence = 1;
 
 			prTransaction.Job = entity.FieldReportParentContext.Job;  // From PJFR Context - JC Job Number
 			prTransaction.Extra = entity.PayrollTime.Extra; // From FR -->Extra

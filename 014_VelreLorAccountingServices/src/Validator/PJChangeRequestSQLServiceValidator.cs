@@ -69,7 +69,7 @@ namespace VelreLor.AccountingServices.Validator
 
             // The status must lie between zero and the largest value of PJChangeRequestStatus.
             // Gaps inside that range are not rejected.
-            if ((int)request.Status < 0 || (int)request.Status > Enum.GetValues(typeof(PJChangeRequestStatus)).Cast<int>().Max())
+            if (request.Status < 0 || request.Status > Enum.GetValues(typeof(PJChangeRequestStatus)).Cast<int>().Max())
             {
                 validationErrors.Add(string.Format(CultureInfo.CurrentCulture, ValidationMessages.DoesNotExist, PJD_DOCUMENT__CHANGE_REQUEST_Thin.SQLColumnNames[(int)PJD_DOCUMENT__CHANGE_REQUEST_Thin.IndexedSQLColumns.Status]));
             }

@@ -202,7 +202,7 @@ namespace VelreLor.AccountingServices.JC.Common
 			{
 				return BillingLevels.Detail;
 			}
-			return (BillingLevels)jobDetailModel.BillingLevel;
+			return jobDetailModel.BillingLevel;
 		}
 
 		public Int16 GetJobBillingMethod(string job)

@@ -38,7 +38,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    {
 		    // The cast throws InvalidCastException if the repository returns a record of another
 		    // type.
-		    APM_MASTER__AP_CONTROLS_VIEW tmp = (APM_MASTER__AP_CONTROLS_VIEW) _repository.GetSettings();
+		    APM_MASTER__AP_CONTROLS_VIEW tmp = _repository.GetSettings();
 		    APTaxUsage Taxusage = new APTaxUsage()
                 {
                     TaxUsage_String = tmp.Tax_Usage,
@@ -53,7 +53,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 
         public APM_MASTER__AP_CONTROLS_VIEW GetAPControlsSettings()
         {
-            return (APM_MASTER__AP_CONTROLS_VIEW)_repository.GetSettings();
+            return _repository.GetSettings();
         }
 	    /// <summary>
 	    /// True only for the two actual-tax modes; NotUsed and any other value give false.

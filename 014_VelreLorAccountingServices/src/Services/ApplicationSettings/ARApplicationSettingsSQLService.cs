@@ -36,7 +36,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    public ARM_MASTER__AR_SETTINGS_VIEW GetSettings()
 	    {
 		    // Throws InvalidCastException if the repository returns a record of another type.
-		    return (ARM_MASTER__AR_SETTINGS_VIEW)_arSettingsSQLRepository.GetSettings();
+		    return _arSettingsSQLRepository.GetSettings();
 	    }
     }
 }

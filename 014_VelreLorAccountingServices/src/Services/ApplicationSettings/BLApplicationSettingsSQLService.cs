@@ -36,12 +36,12 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 
 	    public BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW GetBLPrintTimeSettings()
 	    {
-		    return (BLM_MASTER__BL_PRINT_TIME_SETTINGS_VIEW)_blPrintSettingsSQLRepository.GetSettings();
+		    return _blPrintSettingsSQLRepository.GetSettings();
 	    }
 
 	    public BLM_MASTER__BL_SETTINGS_VIEW GetSettings()
 	    {
-		    return (BLM_MASTER__BL_SETTINGS_VIEW)_blSettingsSQLRepository.GetSettings();
+		    return _blSettingsSQLRepository.GetSettings();
 	    }
 
 	    public Dictionary<string, GuidRecord> GetApplicationSettings()

@@ -36,7 +36,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    public CMM_MASTER__CM_SETTINGS_VIEW GetSettings()
 	    {
 		    // Throws InvalidCastException if the repository returns a record of another type.
-		    return (CMM_MASTER__CM_SETTINGS_VIEW)_cmSettingsSQLRepository.GetSettings();
+		    return _cmSettingsSQLRepository.GetSettings();
 	    }
     }
 }

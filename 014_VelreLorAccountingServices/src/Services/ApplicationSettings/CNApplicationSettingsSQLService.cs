@@ -36,7 +36,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    public CNS_SETTINGS__CN_SETTINGS_VIEW GetSettings()
 	    {
 		    // Throws InvalidCastException if the repository returns a record of another type.
-		    return (CNS_SETTINGS__CN_SETTINGS_VIEW)_cnSettingsSQLRepository.GetSettings();
+		    return _cnSettingsSQLRepository.GetSettings();
 	    }
     }
 }

@@ -39,7 +39,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    public EQM_MASTER__EQ_CONTROLS_VIEW GetSettings()
 	    {
 		    // Throws InvalidCastException if the repository returns a record of another type.
-		    return (EQM_MASTER__EQ_CONTROLS_VIEW)_eqSettingsSQLRepository.GetSettings();
+		    return _eqSettingsSQLRepository.GetSettings();
 	    }
     }
 }

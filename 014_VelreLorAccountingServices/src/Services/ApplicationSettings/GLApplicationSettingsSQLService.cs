@@ -36,24 +36,24 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 
 	    public GLM_MASTER__FISCAL_CONTROLS_VIEW GetSettings()
 	    {
-		    return (GLM_MASTER__FISCAL_CONTROLS_VIEW)_glSettingsSQLRepository.GetSettings();
+		    return _glSettingsSQLRepository.GetSettings();
 	    }
 
 	    public GLM_MASTER__ACCOUNT_FORMAT_VIEW GetAccountFormatSettings()
 	    {
-		    return (GLM_MASTER__ACCOUNT_FORMAT_VIEW)_glSettingsSQLRepository.GetAccountFormatSettings();
+		    return _glSettingsSQLRepository.GetAccountFormatSettings();
 	    }
 
 	    public GLM_MASTER__DERIVED_FLDS__FS_VIEW GetDerivedFldsFsSettings()
 	    {
 		    // The repository method name is spelled as it is declared and must stay that way to
 		    // compile.
-		    return (GLM_MASTER__DERIVED_FLDS__FS_VIEW)_glSettingsSQLRepository.GetDerviedFLDSFSSettings();
+		    return _glSettingsSQLRepository.GetDerviedFLDSFSSettings();
 	    }
 
 	    public GLM_MASTER__LEDGER_SETTINGS_VIEW GetLedgerSettings()
 	    {
-		    return (GLM_MASTER__LEDGER_SETTINGS_VIEW)_glSettingsSQLRepository.GetLedgerSettings();
+		    return _glSettingsSQLRepository.GetLedgerSettings();
 	    }
 
     }

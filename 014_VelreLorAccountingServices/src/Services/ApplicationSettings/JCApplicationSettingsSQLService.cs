@@ -31,7 +31,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
         public JCUsageSettings GetExtendedSettings()
         {
             // Read once, so every field of the summary comes from the same record.
-            JCM_MASTER__JC_COST_CONTROLS_VIEW tmp = (JCM_MASTER__JC_COST_CONTROLS_VIEW)_repository.GetSettings();
+            JCM_MASTER__JC_COST_CONTROLS_VIEW tmp = _repository.GetSettings();
             // Each .Value throws InvalidOperationException if that nullable tracking flag is null
             // in the stored record.
             JCUsageSettings usage = new JCUsageSettings()
@@ -57,7 +57,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 
         public JCM_MASTER__JC_COST_CONTROLS_VIEW GetSettings()
         {
-            return (JCM_MASTER__JC_COST_CONTROLS_VIEW)_repository.GetSettings();
+            return _repository.GetSettings();
         }
     }
 }

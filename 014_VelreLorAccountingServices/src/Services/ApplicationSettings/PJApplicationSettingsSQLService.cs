@@ -30,7 +30,7 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    }
 	    public PJM_MASTER__SETTINGS_VIEW GetSettings()
 	    {
-		    return (PJM_MASTER__SETTINGS_VIEW)_repository.GetSettings();
+		    return _repository.GetSettings();
 	    }
 
         public Dictionary<string, GuidRecord> GetApplicationSettings()

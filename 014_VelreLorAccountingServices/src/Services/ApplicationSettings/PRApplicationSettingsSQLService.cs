@@ -61,39 +61,39 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    {
 		    // The doubled "Settings" in this and similar method names is part of the interface and
 		    // must be kept.
-		    return (PRS_SYSTEM__EQ_ENTRY_SETTINGS_VIEW)_prEQEntrySettingsSQLRepository.GetSettings();
+		    return _prEQEntrySettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW GetBlDistributionControlsSettings()
 	    {
-		    return (PRS_SYSTEM__BL_DISTRIBUTION_CONTROLS_VIEW)_prBLDistSettingsSQLRepository.GetSettings();
+		    return _prBLDistSettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRS_SYSTEM__CM_SETTINGS_VIEW GetPRSCmSettings()
 	    {
-		    return (PRS_SYSTEM__CM_SETTINGS_VIEW)_prCMEntrySettingsSQLRepository.GetSettings();
+		    return _prCMEntrySettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRM_MASTER__PAYROLL_CONTROLS_VIEW GetPayrollControlsSettings()
 	    {
 		    // Throws InvalidCastException if the repository returns a record of another type, the
 		    // same as the other typed getters here.
-		    return (PRM_MASTER__PAYROLL_CONTROLS_VIEW)_prSettingsSQLRepository.GetSettings();
+		    return _prSettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW GetGlEntrySettingsSettings()
 	    {
-		    return (PRS_SYSTEM__GL_ENTRY_SETTINGS_VIEW)_prGLEntrySettingsSQLRepository.GetSettings();
+		    return _prGLEntrySettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW GetJcEntrySettingsSettings()
 	    {
-		    return (PRS_SYSTEM__JC_ENTRY_SETTINGS_VIEW)_prJCEntrySettingsSQLRepository.GetSettings();
+		    return _prJCEntrySettingsSQLRepository.GetSettings();
 	    }
 
 	    public PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW GetAutoOvertimeSettings()
 	    {
-		    return (PRS_SYSTEM__AUTO_OVERTIME_SETTINGS_VIEW)_prAutoOvertimeSettingsSQLRepository.GetSettings();
+		    return _prAutoOvertimeSettingsSQLRepository.GetSettings();
 	    }
     }
 }

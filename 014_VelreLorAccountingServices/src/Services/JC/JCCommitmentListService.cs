@@ -57,7 +57,7 @@ namespace VelreLor.AccountingServices.Services.JC
         {
             // The cast throws InvalidCastException if the repository returns anything other than a
             // List.
-            var jcmCommitmentList = (List<JCMCommitmentForList>)_jcCommitmentForListRepository.GetList();
+            var jcmCommitmentList = _jcCommitmentForListRepository.GetList();
 
             var apVendors = new List<APVendorForList>();
 

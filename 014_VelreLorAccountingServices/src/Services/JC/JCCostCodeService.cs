@@ -92,7 +92,7 @@ namespace VelreLor.AccountingServices.Services.JC
             {
                 if (string.IsNullOrEmpty(_ccCustDesc))
                 {
-                    _ccCustDesc = _custDesc.Value.ReplaceCustomDescriptions("[" + (int)CustomDescriptions.CostCodeFormat + "F]");
+                    _ccCustDesc = _custDesc.Value.ReplaceCustomDescriptions("[" + CustomDescriptions.CostCodeFormat + "F]");
                 }
 
                 return _ccCustDesc;
@@ -155,15 +155,15 @@ namespace VelreLor.AccountingServices.Services.JC
 
             // Rejects a cost code whose length or characters do not fit the cost code custom
             // description format. Nothing after this point runs on an entry that fails.
-            if (!_custDesc.Value.IsValidEntry((int)CustomDescriptions.CostCodeFormat, 0, jcCCKey.CostCode, ref errMessage))
+            if (!_custDesc.Value.IsValidEntry(CustomDescriptions.CostCodeFormat, 0, jcCCKey.CostCode, ref errMessage))
             {
                 throw new DataException(errMessage);
             }
 
             // Unformatting and then reformatting turns the code into its canonical formatted form.
             // The section parsing and the final case-insensitive comparison depend on that form.
-            jcCCKey.CostCode = _formatter.UnformatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, jcCCKey.CostCode);
-            jcCCKey.CostCode = _formatter.FormatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, jcCCKey.CostCode);
+            jcCCKey.CostCode = _formatter.UnformatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, jcCCKey.CostCode);
+            jcCCKey.CostCode = _formatter.FormatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, jcCCKey.CostCode);
 
             // Check if can parse sub sections of cost code, e.g. 1000-19010
             int nSectionCount = _formatter.GetSectionCount("JCM_MASTER_COST_CODE", "PHASE") + 1;
@@ -212,7 +212,7 @@ namespace VelreLor.AccountingServices.Services.JC
             }
             else
             {
-                lastSubSection = _formatter.FormatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, lastSubSection);
+                lastSubSection = _formatter.FormatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, lastSubSection);
 
                 // An Info message is returned only when the trimmed code differs from the entry,
                 // ignoring case. When the entry already matches the level, msg stays null.
@@ -861,8 +861,8 @@ namespace VelreLor.AccountingServices.Services.JC
                 CostCode = string.Empty,
                 Extra = string.Empty,
                 Category = string.Empty,
-                Status = (short)1,
-                AccumulateAs = (short)1,
+                Status = 1,
+                AccumulateAs = 1,
                 ExemptStatus = "Taxable"
             };
 
@@ -882,8 +882,8 @@ namespace VelreLor.AccountingServices.Services.JC
                 Job = string.Empty,
                 CostCode = string.Empty,
                 Extra = string.Empty,
-                Status = (short)1,
-                AccumulateAs = (short)1,
+                Status = 1,
+                AccumulateAs = 1,
                 ExemptStatus = "Taxable"
             };
 
@@ -944,13 +944,13 @@ namespace VelreLor.AccountingServices.Services.JC
             // First, check that user has given the correct length for cost code based on the Custom Description and formatting
             string errMessage = string.Empty;
 
-            if (!_custDesc.Value.IsValidEntry((int)CustomDescriptions.CostCodeFormat, 0, costCode, ref errMessage))
+            if (!_custDesc.Value.IsValidEntry(CustomDescriptions.CostCodeFormat, 0, costCode, ref errMessage))
             {
                 throw new DataException(errMessage);
             }
 
-            costCode = _formatter.UnformatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, costCode);
-            costCode = _formatter.FormatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, costCode);
+            costCode = _formatter.UnformatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, costCode);
+            costCode = _formatter.FormatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, costCode);
 
             // Pass the cost code along to the format service to get the count,
             // which are the number of sections of the cost code, e.g. 1000-19010, 2 sections.
@@ -980,7 +980,7 @@ namespace VelreLor.AccountingServices.Services.JC
                 if ((nIndex <= nGroupLevlCount && _CheckForAllZeros(subSection)) || (nIndex > nGroupLevlCount && !_CheckForAllZeros(subSection)))
                 {
                     // need to get the name
-                    var costCodeGroup = _custDesc.Value.GetSectionDescription((int)CustomDescriptions.CostCodeFormat, nGroupLevlCount, null);
+                    var costCodeGroup = _custDesc.Value.GetSectionDescription(CustomDescriptions.CostCodeFormat, nGroupLevlCount, null);
                     if (string.IsNullOrWhiteSpace(costCodeGroup))
                     {
                         throw new DataException(CostCodeCustDesc + " '" + costCode + "' is not valid. The " + CostCodeCustDesc + " must include a lower section.");
@@ -1213,7 +1213,7 @@ namespace VelreLor.AccountingServices.Services.JC
             {
                 // The task name comes from the custom description for cost codes and matches the
                 // name used in the access error.
-                return this._custDesc.Value.ReplaceCustomDescriptions("JC > Setup [" + (int)CustomDescriptions.CostCodeFormat + "PI]");
+                return this._custDesc.Value.ReplaceCustomDescriptions("JC > Setup [" + CustomDescriptions.CostCodeFormat + "PI]");
             }
             else
             {
@@ -1266,7 +1266,7 @@ namespace VelreLor.AccountingServices.Services.JC
 
                 // Each group code is formatted so it matches the key form used in the standard
                 // table.
-                strGroup = _formatter.FormatText((int)CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, strGroup);
+                strGroup = _formatter.FormatText(CustomDescriptions.CostCodeFormat, (int)CustomDescriptions.CustomDescFormatNumber.Base, strGroup);
                 lstGroupCostCodes.Add(strGroup);
 
                 nNumOfGroupsRemaining++;

@@ -854,7 +854,7 @@ namespace VelreLor.AccountingServices.Services.JC
             tranSeq = tranSeq + 1;
             jct.Sequence = tranSeq;
             // Activity and price types are mapped through the repository, not cast directly.
-            jct.TransactionType = (JCTransactionTypes)_jcTransactionRepository.ConvertTranType((short) chgMgmtActivity.ActivityType);
+            jct.TransactionType = _jcTransactionRepository.ConvertTranType((short) chgMgmtActivity.ActivityType);
             jct.Job = chgMgmtActivity.Job.Trim();
             jct.Extra = chgMgmtActivity.Extra.Trim();
             jct.CostCode = chgMgmtActivity.CostCode.Trim();
@@ -862,7 +862,7 @@ namespace VelreLor.AccountingServices.Services.JC
             jct.Description = chgMgmtActivity.Description.Trim();
             jct.Contract = chgMgmtActivity.Contract?.Trim();
             jct.ContractItem = chgMgmtActivity.ContractItem?.Trim();
-            jct.AmountType = (JCAmountTypes)_jcTransactionRepository.ConvertAmountType((short)chgMgmtActivity.ContractPriceType);
+            jct.AmountType = _jcTransactionRepository.ConvertAmountType((short)chgMgmtActivity.ContractPriceType);
             jct.Units = chgMgmtActivity.Units;
             jct.UnitCost = chgMgmtActivity.UnitCost;
             jct.Amount = chgMgmtActivity.Amount;

@@ -118,7 +118,7 @@ namespace VelreLor.AccountingServices.Services.PJ
                         FieldReportParentContext = fieldReportParentContext
                     });
             }
-            PJFObservationList<PJFREquipmentFull> pjEquipmentListAndCount = (PJFObservationList<PJFREquipmentFull>)new PJFEquipmentListAndCount();
+            PJFObservationList<PJFREquipmentFull> pjEquipmentListAndCount = new PJFEquipmentListAndCount();
             pjEquipmentListAndCount.List = pjFrEquipmentList;
             pjEquipmentListAndCount.TotalRowCount = getEntities.TotalRowCount;
             return pjEquipmentListAndCount;

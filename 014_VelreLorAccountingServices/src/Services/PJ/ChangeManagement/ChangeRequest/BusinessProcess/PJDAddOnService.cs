@@ -120,7 +120,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         public IList<PJDAddOn> GetPrefillList(double jobIndex)
         {
             // The cast throws if the repository returns any IList other than List<PJDAddOn>.
-            return (List<PJDAddOn>)_pjdAddOnRepository.GetPrefillList(jobIndex);
+            return _pjdAddOnRepository.GetPrefillList(jobIndex);
         }
 
         /// <summary>

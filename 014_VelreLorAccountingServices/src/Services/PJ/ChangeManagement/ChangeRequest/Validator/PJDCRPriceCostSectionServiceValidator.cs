@@ -280,7 +280,7 @@ namespace VelreLor.AccountingServices.Services.PJ.ChangeManagement.ChangeRequest
         {
             // The status sent in the request must be one of these listed values. Any other short
             // value is reported.
-            if (!new[] { (short)ChangeRequestStatus.NotIssued, ChangeRequestStatus.Submitted, ChangeRequestStatus.Reviewed, ChangeRequestStatus.Priced, ChangeRequestStatus.Approved,
+            if (!new[] { ChangeRequestStatus.NotIssued, ChangeRequestStatus.Submitted, ChangeRequestStatus.Reviewed, ChangeRequestStatus.Priced, ChangeRequestStatus.Approved,
                         ChangeRequestStatus.ApprovedNotReleased, ChangeRequestStatus.ApprovedReleased, ChangeRequestStatus.Denied, ChangeRequestStatus.Voided}.Contains(request.CR_Status))
             {
                 ReportValidationError(
