@@ -38,10 +38,10 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
 	    {
 		    // The cast throws InvalidCastException if the repository returns a record of another
 		    // type.
-		    APM_MASTER__AP_CONTROLS_VIEW tmp = _repository.GetSettings();
+		    APM_MASTER__AP_CONTROLS_VIEW controls = _repository.GetSettings();
 		    APTaxUsage Taxusage = new APTaxUsage()
                 {
-                    TaxUsage_String = tmp.Tax_Usage,
+                    TaxUsage_String = controls.Tax_Usage,
                 };
 
             // The enum is derived from the stored text first, because UsingTaxes is computed from

@@ -31,19 +31,19 @@ namespace VelreLor.AccountingServices.Services.ApplicationSettings
         public JCUsageSettings GetExtendedSettings()
         {
             // Read once, so every field of the summary comes from the same record.
-            JCM_MASTER__JC_COST_CONTROLS_VIEW tmp = _repository.GetSettings();
+            JCM_MASTER__JC_COST_CONTROLS_VIEW controls = _repository.GetSettings();
             // Each .Value throws InvalidOperationException if that nullable tracking flag is null
             // in the stored record.
             JCUsageSettings usage = new JCUsageSettings()
             {
-                TrackingExtras_String = tmp.Track_Extras,
-                CategoryUsage_String = tmp.Category_Usage,
-                TrackingLaborUnits = tmp.Track_Labor_Units.Value,
-                TrackingMaterialUnits = tmp.TrackMaterialUnits.Value,
-                TrackingEquipmentUnits = tmp.TrackEquipmentUnits.Value,
-                TrackingOtherUnits = tmp.TrackOtherUnits.Value,
-                TrackingOverheadUnits = tmp.TrackOverheadUnits.Value,
-                TrackingSubcontractUnits = tmp.TrackSubcontractUnits.Value
+                TrackingExtras_String = controls.Track_Extras,
+                CategoryUsage_String = controls.Category_Usage,
+                TrackingLaborUnits = controls.Track_Labor_Units.Value,
+                TrackingMaterialUnits = controls.TrackMaterialUnits.Value,
+                TrackingEquipmentUnits = controls.TrackEquipmentUnits.Value,
+                TrackingOtherUnits = controls.TrackOtherUnits.Value,
+                TrackingOverheadUnits = controls.TrackOverheadUnits.Value,
+                TrackingSubcontractUnits = controls.TrackSubcontractUnits.Value
             };
             return usage;
         }
