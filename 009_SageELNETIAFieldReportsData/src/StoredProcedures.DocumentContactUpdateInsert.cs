@@ -99,37 +99,36 @@ namespace Sage.ELNETIA.FieldReportsData
             // are kept in inputMapping instead. A Hashtable accepts null values, so a null DCID or
             // DOSTMP is passed on as null. A repeated key would throw ArgumentException.
             Hashtable parameters = new Hashtable();
-            // The casts match each column's declared type in the attribute, and they change no
-            // values. DSEQ stays UInt32, and DCTYPE and DDTYPE stay Int16, so the types sent agree
-            // with those declared.
-            parameters.Add("DID", (System.Double)__paramDID);
-            parameters.Add("DCTYPE", (System.Int16)__paramDCTYPE);
-            parameters.Add("DSEQ", (System.UInt32)__paramDSEQ);
-            parameters.Add("DCID", (System.String)__paramDCID);
-            parameters.Add("DDJOB", (System.Double)__paramDDJOB);
-            parameters.Add("DDTYPE", (System.Int16)__paramDDTYPE);
-            parameters.Add("DDTID", (System.Double)__paramDDTID);
-            parameters.Add("DDRID", (System.Double)__paramDDRID);
-            parameters.Add("DDSID", (System.Double)__paramDDSID);
-            parameters.Add("DDMID", (System.Double)__paramDDMID);
-            parameters.Add("DDMIID", (System.Double)__paramDDMIID);
-            parameters.Add("DDMAID", (System.Double)__paramDDMAID);
-            parameters.Add("DDDRID", (System.Double)__paramDDDRID);
-            parameters.Add("DDCID", (System.Double)__paramDDCID);
-            parameters.Add("DDCEID", (System.Double)__paramDDCEID);
-            parameters.Add("DDCEDID", (System.Double)__paramDDCEDID);
-            parameters.Add("DDCOID", (System.Double)__paramDDCOID);
-            parameters.Add("DDCCID", (System.Double)__paramDDCCID);
-            parameters.Add("DDCCDID", (System.Double)__paramDDCCDID);
-            parameters.Add("DDFRID", (System.Double)__paramDDFRID);
-            parameters.Add("DDFEQID", (System.Double)__paramDDFEQID);
-            parameters.Add("DDFEVID", (System.Double)__paramDDFEVID);
-            parameters.Add("DDFEXID", (System.Double)__paramDDFEXID);
-            parameters.Add("DDFRLID", (System.Double)__paramDDFRLID);
-            parameters.Add("DDFRMID", (System.Double)__paramDDFRMID);
-            parameters.Add("DDFSBID", (System.Double)__paramDDFSBID);
-            parameters.Add("DDFRVID", (System.Double)__paramDDFRVID);
-            parameters.Add("DOSTMP", (System.String)__paramDOSTMP);
+            // Each parameter has its column's declared type in the attribute: DSEQ is UInt32, and
+            // DCTYPE and DDTYPE are Int16, so the types sent agree with those declared.
+            parameters.Add("DID", __paramDID);
+            parameters.Add("DCTYPE", __paramDCTYPE);
+            parameters.Add("DSEQ", __paramDSEQ);
+            parameters.Add("DCID", __paramDCID);
+            parameters.Add("DDJOB", __paramDDJOB);
+            parameters.Add("DDTYPE", __paramDDTYPE);
+            parameters.Add("DDTID", __paramDDTID);
+            parameters.Add("DDRID", __paramDDRID);
+            parameters.Add("DDSID", __paramDDSID);
+            parameters.Add("DDMID", __paramDDMID);
+            parameters.Add("DDMIID", __paramDDMIID);
+            parameters.Add("DDMAID", __paramDDMAID);
+            parameters.Add("DDDRID", __paramDDDRID);
+            parameters.Add("DDCID", __paramDDCID);
+            parameters.Add("DDCEID", __paramDDCEID);
+            parameters.Add("DDCEDID", __paramDDCEDID);
+            parameters.Add("DDCOID", __paramDDCOID);
+            parameters.Add("DDCCID", __paramDDCCID);
+            parameters.Add("DDCCDID", __paramDDCCDID);
+            parameters.Add("DDFRID", __paramDDFRID);
+            parameters.Add("DDFEQID", __paramDDFEQID);
+            parameters.Add("DDFEVID", __paramDDFEVID);
+            parameters.Add("DDFEXID", __paramDDFEXID);
+            parameters.Add("DDFRLID", __paramDDFRLID);
+            parameters.Add("DDFRMID", __paramDDFRMID);
+            parameters.Add("DDFSBID", __paramDDFSBID);
+            parameters.Add("DDFRVID", __paramDDFRVID);
+            parameters.Add("DOSTMP", __paramDOSTMP);
             // The stamp is taken as object so that null or DBNull can be passed through unchanged,
             // which lets a caller clear the column. Any other value goes through
             // Convert.ToDateTime, so a DateTime or a parseable string is accepted. A string it
@@ -137,7 +136,7 @@ namespace Sage.ELNETIA.FieldReportsData
             // InvalidCastException, both before the database is reached.
             parameters.Add("DDSTMP", (((__paramDDSTMP == null) || (__paramDDSTMP is System.DBNull)) ? __paramDDSTMP : System.Convert.ToDateTime(__paramDDSTMP)));
             parameters.Add("DTSTMP", (((__paramDTSTMP == null) || (__paramDTSTMP is System.DBNull)) ? __paramDTSTMP : System.Convert.ToDateTime(__paramDTSTMP)));
-            parameters.Add("DDFWAID", (System.Double)__paramDDFWAID);
+            parameters.Add("DDFWAID", __paramDDFWAID);
             // Keys here are the method's own parameter names, which the filter text refers to, and
             // the originals used for matching appear only in this table. Hashtable.Add throws
             // ArgumentException on a repeated key, so each name may appear only once.
@@ -282,42 +281,42 @@ namespace Sage.ELNETIA.FieldReportsData
             // The column values for the new row, keyed by column name. DRWID appears here even
             // though the update never sets it, so it is written only when a row is created.
             Hashtable parameters = new Hashtable();
-            parameters.Add("DID", (System.Double)__paramDID);
-            parameters.Add("DCTYPE", (System.Int16)__paramDCTYPE);
-            parameters.Add("DSEQ", (System.UInt32)__paramDSEQ);
-            parameters.Add("DCID", (System.String)__paramDCID);
-            parameters.Add("DDJOB", (System.Double)__paramDDJOB);
-            parameters.Add("DDTYPE", (System.Int16)__paramDDTYPE);
-            parameters.Add("DDTID", (System.Double)__paramDDTID);
-            parameters.Add("DDRID", (System.Double)__paramDDRID);
-            parameters.Add("DDSID", (System.Double)__paramDDSID);
-            parameters.Add("DDMID", (System.Double)__paramDDMID);
-            parameters.Add("DDMIID", (System.Double)__paramDDMIID);
-            parameters.Add("DDMAID", (System.Double)__paramDDMAID);
-            parameters.Add("DDDRID", (System.Double)__paramDDDRID);
-            parameters.Add("DDCID", (System.Double)__paramDDCID);
-            parameters.Add("DDCEID", (System.Double)__paramDDCEID);
-            parameters.Add("DDCEDID", (System.Double)__paramDDCEDID);
-            parameters.Add("DDCOID", (System.Double)__paramDDCOID);
-            parameters.Add("DDCCID", (System.Double)__paramDDCCID);
-            parameters.Add("DDCCDID", (System.Double)__paramDDCCDID);
-            parameters.Add("DDFRID", (System.Double)__paramDDFRID);
-            parameters.Add("DDFEQID", (System.Double)__paramDDFEQID);
-            parameters.Add("DDFEVID", (System.Double)__paramDDFEVID);
-            parameters.Add("DDFEXID", (System.Double)__paramDDFEXID);
-            parameters.Add("DDFRLID", (System.Double)__paramDDFRLID);
-            parameters.Add("DDFRMID", (System.Double)__paramDDFRMID);
-            parameters.Add("DDFSBID", (System.Double)__paramDDFSBID);
-            parameters.Add("DDFRVID", (System.Double)__paramDDFRVID);
-            parameters.Add("DOSTMP", (System.String)__paramDOSTMP);
+            parameters.Add("DID", __paramDID);
+            parameters.Add("DCTYPE", __paramDCTYPE);
+            parameters.Add("DSEQ", __paramDSEQ);
+            parameters.Add("DCID", __paramDCID);
+            parameters.Add("DDJOB", __paramDDJOB);
+            parameters.Add("DDTYPE", __paramDDTYPE);
+            parameters.Add("DDTID", __paramDDTID);
+            parameters.Add("DDRID", __paramDDRID);
+            parameters.Add("DDSID", __paramDDSID);
+            parameters.Add("DDMID", __paramDDMID);
+            parameters.Add("DDMIID", __paramDDMIID);
+            parameters.Add("DDMAID", __paramDDMAID);
+            parameters.Add("DDDRID", __paramDDDRID);
+            parameters.Add("DDCID", __paramDDCID);
+            parameters.Add("DDCEID", __paramDDCEID);
+            parameters.Add("DDCEDID", __paramDDCEDID);
+            parameters.Add("DDCOID", __paramDDCOID);
+            parameters.Add("DDCCID", __paramDDCCID);
+            parameters.Add("DDCCDID", __paramDDCCDID);
+            parameters.Add("DDFRID", __paramDDFRID);
+            parameters.Add("DDFEQID", __paramDDFEQID);
+            parameters.Add("DDFEVID", __paramDDFEVID);
+            parameters.Add("DDFEXID", __paramDDFEXID);
+            parameters.Add("DDFRLID", __paramDDFRLID);
+            parameters.Add("DDFRMID", __paramDDFRMID);
+            parameters.Add("DDFSBID", __paramDDFSBID);
+            parameters.Add("DDFRVID", __paramDDFRVID);
+            parameters.Add("DOSTMP", __paramDOSTMP);
             // A null or DBNull stamp passes through unchanged, and anything else must convert to
             // DateTime. The rule is the same as in the update, so a value accepted by one method
             // is accepted by the other.
             parameters.Add("DDSTMP", (((__paramDDSTMP == null) || (__paramDDSTMP is System.DBNull)) ? __paramDDSTMP : System.Convert.ToDateTime(__paramDDSTMP)));
             parameters.Add("DTSTMP", (((__paramDTSTMP == null) || (__paramDTSTMP is System.DBNull)) ? __paramDTSTMP : System.Convert.ToDateTime(__paramDTSTMP)));
             // DRWID is written on insert only, and the update leaves it as it is.
-            parameters.Add("DRWID", (System.String)__paramDRWID);
-            parameters.Add("DDFWAID", (System.Double)__paramDDFWAID);
+            parameters.Add("DRWID", __paramDRWID);
+            parameters.Add("DDFWAID", __paramDDFWAID);
             // Only new values appear here, since an insert has no originals to match against. The
             // keys must match the parameter names one for one.
             Hashtable inputMapping = new Hashtable();

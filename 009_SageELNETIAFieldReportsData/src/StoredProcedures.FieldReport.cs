@@ -117,7 +117,7 @@ namespace Sage.ELNETIA.FieldReportsData {
             Hashtable parameters = new Hashtable();
             // FRID is supplied by the caller rather than generated here, so the caller must choose
             // an id not already in the table.
-            parameters.Add("FRID", (Double)__paramFRID);
+            parameters.Add("FRID", __paramFRID);
             parameters.Add("FRJOB", __paramFRJOB);
             parameters.Add("FRFIN", __paramFRFIN);
             parameters.Add("FRDESC", __paramFRDESC);

@@ -502,58 +502,58 @@ resultTable = dbconnection.ExecuteScan("PJF_FIELDREPORTS_EQUIPMENT", " EQFRID = 
             // filter, never here, so an entry's id cannot be changed through this call. EQRWID is
             // neither written nor compared.
             global::System.Collections.Hashtable databaseColumnValues = new global::System.Collections.Hashtable();
-            databaseColumnValues.Add("EQFRID", (double) __paramEQFRID);
-            databaseColumnValues.Add("EQUIP", (string) __paramEQUIP);
-            databaseColumnValues.Add("EQDESC", (string) __paramEQDESC);
-            databaseColumnValues.Add("EQAHRS", (double) __paramEQAHRS);
-            databaseColumnValues.Add("EQIHRS", (double) __paramEQIHRS);
-            databaseColumnValues.Add("EQREAD", (double) __paramEQREAD);
-            databaseColumnValues.Add("EQRDUOM", (string) __paramEQRDUOM);
-            databaseColumnValues.Add("EQOR", (string) __paramEQOR);
-            databaseColumnValues.Add("EQCUST1", (string) __paramEQCUST1);
+            databaseColumnValues.Add("EQFRID", __paramEQFRID);
+            databaseColumnValues.Add("EQUIP", __paramEQUIP);
+            databaseColumnValues.Add("EQDESC", __paramEQDESC);
+            databaseColumnValues.Add("EQAHRS", __paramEQAHRS);
+            databaseColumnValues.Add("EQIHRS", __paramEQIHRS);
+            databaseColumnValues.Add("EQREAD", __paramEQREAD);
+            databaseColumnValues.Add("EQRDUOM", __paramEQRDUOM);
+            databaseColumnValues.Add("EQOR", __paramEQOR);
+            databaseColumnValues.Add("EQCUST1", __paramEQCUST1);
             // Null and DBNull pass through unchanged, so the column can be cleared. Any other
             // object is converted with Convert.ToDateTime, which throws when the value cannot be
             // read as a date. A string is parsed using the current culture.
             databaseColumnValues.Add("EQCUST2", (__paramEQCUST2 == null) || (__paramEQCUST2 is global::System.DBNull) ? __paramEQCUST2 : global::System.Convert.ToDateTime(__paramEQCUST2));
-            databaseColumnValues.Add("EQCUST3", (bool) __paramEQCUST3);
-            databaseColumnValues.Add("EQCUST4", (double) __paramEQCUST4);
-            databaseColumnValues.Add("EQSTMP", (string) __paramEQSTMP);
+            databaseColumnValues.Add("EQCUST3", __paramEQCUST3);
+            databaseColumnValues.Add("EQCUST4", __paramEQCUST4);
+            databaseColumnValues.Add("EQSTMP", __paramEQSTMP);
             databaseColumnValues.Add("EQDSTMP", (__paramEQDSTMP == null) || (__paramEQDSTMP is global::System.DBNull) ? __paramEQDSTMP : global::System.Convert.ToDateTime(__paramEQDSTMP));
             databaseColumnValues.Add("EQTSTMP", (__paramEQTSTMP == null) || (__paramEQTSTMP is global::System.DBNull) ? __paramEQTSTMP : global::System.Convert.ToDateTime(__paramEQTSTMP));
 
             global::System.Collections.Hashtable originalValues = new global::System.Collections.Hashtable();
             // This table holds both the new values and the Original_ values, keyed by the same
             // names as the method parameters. The filter string reads only the Original_ keys.
-            originalValues.Add("__paramOriginal_EQID", (double) __paramOriginal_EQID);
-            originalValues.Add("__paramEQFRID", (double) __paramEQFRID);
-            originalValues.Add("__paramOriginal_EQFRID", (double) __paramOriginal_EQFRID);
-            originalValues.Add("__paramEQUIP", (string) __paramEQUIP);
-            originalValues.Add("__paramOriginal_EQUIP", (string) __paramOriginal_EQUIP);
-            originalValues.Add("__paramEQDESC", (string) __paramEQDESC);
-            originalValues.Add("__paramOriginal_EQDESC", (string) __paramOriginal_EQDESC);
-            originalValues.Add("__paramEQAHRS", (double) __paramEQAHRS);
-            originalValues.Add("__paramOriginal_EQAHRS", (double) __paramOriginal_EQAHRS);
-            originalValues.Add("__paramEQIHRS", (double) __paramEQIHRS);
-            originalValues.Add("__paramOriginal_EQIHRS", (double) __paramOriginal_EQIHRS);
-            originalValues.Add("__paramEQREAD", (double) __paramEQREAD);
-            originalValues.Add("__paramOriginal_EQREAD", (double) __paramOriginal_EQREAD);
-            originalValues.Add("__paramEQRDUOM", (string) __paramEQRDUOM);
-            originalValues.Add("__paramOriginal_EQRDUOM", (string) __paramOriginal_EQRDUOM);
-            originalValues.Add("__paramEQOR", (string) __paramEQOR);
-            originalValues.Add("__paramOriginal_EQOR", (string) __paramOriginal_EQOR);
-            originalValues.Add("__paramEQCUST1", (string) __paramEQCUST1);
-            originalValues.Add("__paramOriginal_EQCUST1", (string) __paramOriginal_EQCUST1);
+            originalValues.Add("__paramOriginal_EQID", __paramOriginal_EQID);
+            originalValues.Add("__paramEQFRID", __paramEQFRID);
+            originalValues.Add("__paramOriginal_EQFRID", __paramOriginal_EQFRID);
+            originalValues.Add("__paramEQUIP", __paramEQUIP);
+            originalValues.Add("__paramOriginal_EQUIP", __paramOriginal_EQUIP);
+            originalValues.Add("__paramEQDESC", __paramEQDESC);
+            originalValues.Add("__paramOriginal_EQDESC", __paramOriginal_EQDESC);
+            originalValues.Add("__paramEQAHRS", __paramEQAHRS);
+            originalValues.Add("__paramOriginal_EQAHRS", __paramOriginal_EQAHRS);
+            originalValues.Add("__paramEQIHRS", __paramEQIHRS);
+            originalValues.Add("__paramOriginal_EQIHRS", __paramOriginal_EQIHRS);
+            originalValues.Add("__paramEQREAD", __paramEQREAD);
+            originalValues.Add("__paramOriginal_EQREAD", __paramOriginal_EQREAD);
+            originalValues.Add("__paramEQRDUOM", __paramEQRDUOM);
+            originalValues.Add("__paramOriginal_EQRDUOM", __paramOriginal_EQRDUOM);
+            originalValues.Add("__paramEQOR", __paramEQOR);
+            originalValues.Add("__paramOriginal_EQOR", __paramOriginal_EQOR);
+            originalValues.Add("__paramEQCUST1", __paramEQCUST1);
+            originalValues.Add("__paramOriginal_EQCUST1", __paramOriginal_EQCUST1);
             // The date originals are stored exactly as passed, without the DateTime conversion
             // applied to the new values above. They must already be in a form that compares equal
             // to the stored column.
             originalValues.Add("__paramEQCUST2", __paramEQCUST2);
             originalValues.Add("__paramOriginal_EQCUST2", __paramOriginal_EQCUST2);
-            originalValues.Add("__paramEQCUST3", (bool) __paramEQCUST3);
-            originalValues.Add("__paramOriginal_EQCUST3", (bool) __paramOriginal_EQCUST3);
-            originalValues.Add("__paramEQCUST4", (double) __paramEQCUST4);
-            originalValues.Add("__paramOriginal_EQCUST4", (double) __paramOriginal_EQCUST4);
-            originalValues.Add("__paramEQSTMP", (string) __paramEQSTMP);
-            originalValues.Add("__paramOriginal_EQSTMP", (string) __paramOriginal_EQSTMP);
+            originalValues.Add("__paramEQCUST3", __paramEQCUST3);
+            originalValues.Add("__paramOriginal_EQCUST3", __paramOriginal_EQCUST3);
+            originalValues.Add("__paramEQCUST4", __paramEQCUST4);
+            originalValues.Add("__paramOriginal_EQCUST4", __paramOriginal_EQCUST4);
+            originalValues.Add("__paramEQSTMP", __paramEQSTMP);
+            originalValues.Add("__paramOriginal_EQSTMP", __paramOriginal_EQSTMP);
             originalValues.Add("__paramEQDSTMP", __paramEQDSTMP);
             originalValues.Add("__paramOriginal_EQDSTMP", __paramOriginal_EQDSTMP);
             originalValues.Add("__paramEQTSTMP", __paramEQTSTMP);

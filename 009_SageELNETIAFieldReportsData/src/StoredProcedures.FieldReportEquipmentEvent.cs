@@ -32,27 +32,27 @@ namespace Sage.ELNETIA.FieldReportsData
 	        // tables must list every column in the call attribute, because a missing key leaves
 	        // that column out of the insert.
 	        Hashtable HostVarValues  = new Hashtable();
-	        HostVarValues.Add("EQID", (System.Double)__paramEQID);
-	        HostVarValues.Add("EQFRID", (System.Double)__paramEQFRID);
-	        HostVarValues.Add("EQUIP", (System.String)__paramEQUIP);
-	        HostVarValues.Add("EQDESC", (System.String)__paramEQDESC);
-	        HostVarValues.Add("EQAHRS", (System.Double)__paramEQAHRS);
-	        HostVarValues.Add("EQIHRS", (System.Double)__paramEQIHRS);
-	        HostVarValues.Add("EQREAD", (System.Double)__paramEQREAD);
-	        HostVarValues.Add("EQRDUOM", (System.String)__paramEQRDUOM);
-	        HostVarValues.Add("EQOR", (System.String)__paramEQOR);
-	        HostVarValues.Add("EQCUST1", (System.String)__paramEQCUST1);
+	        HostVarValues.Add("EQID", __paramEQID);
+	        HostVarValues.Add("EQFRID", __paramEQFRID);
+	        HostVarValues.Add("EQUIP", __paramEQUIP);
+	        HostVarValues.Add("EQDESC", __paramEQDESC);
+	        HostVarValues.Add("EQAHRS", __paramEQAHRS);
+	        HostVarValues.Add("EQIHRS", __paramEQIHRS);
+	        HostVarValues.Add("EQREAD", __paramEQREAD);
+	        HostVarValues.Add("EQRDUOM", __paramEQRDUOM);
+	        HostVarValues.Add("EQOR", __paramEQOR);
+	        HostVarValues.Add("EQCUST1", __paramEQCUST1);
 	        // Date parameters are typed as Object so that a caller can pass null or DBNull. Those
 	        // values go through unchanged, so the column can be stored empty. Any other value goes
 	        // through Convert.ToDateTime, so a parseable string is accepted too, and one that
 	        // cannot be parsed throws before the bridge is called.
 	        HostVarValues.Add("EQCUST2", __paramEQCUST2 == null || __paramEQCUST2 is System.DBNull? __paramEQCUST2 : Convert.ToDateTime(__paramEQCUST2));
-	        HostVarValues.Add("EQCUST3", (System.Boolean)__paramEQCUST3);
-	        HostVarValues.Add("EQCUST4", (System.Double)__paramEQCUST4);
-	        HostVarValues.Add("EQSTMP", (System.String)__paramEQSTMP);
+	        HostVarValues.Add("EQCUST3", __paramEQCUST3);
+	        HostVarValues.Add("EQCUST4", __paramEQCUST4);
+	        HostVarValues.Add("EQSTMP", __paramEQSTMP);
 	        HostVarValues.Add("EQDSTMP", __paramEQDSTMP == null || __paramEQDSTMP is System.DBNull? __paramEQDSTMP : Convert.ToDateTime(__paramEQDSTMP));
 	        HostVarValues.Add("EQTSTMP", __paramEQTSTMP == null || __paramEQTSTMP is System.DBNull? __paramEQTSTMP : Convert.ToDateTime(__paramEQTSTMP));
-	        HostVarValues.Add("EQRWID", (System.String)__paramEQRWID);
+	        HostVarValues.Add("EQRWID", __paramEQRWID);
 	
 	        Hashtable InputOnlySQLHostVariables  = new Hashtable();
 	        InputOnlySQLHostVariables.Add("__paramEQID", __paramEQID);

@@ -200,7 +200,7 @@ public partial class StoredProcedures
         // __aliasing maps column names to the new values to write. __params, built below, supplies
         // the names used in the filter text. The SET values come from this map, and the filter
         // reads the Original_ entries from __params.
-        __aliasing.Add("EXFRID", (double)__paramEXFRID);
+        __aliasing.Add("EXFRID", __paramEXFRID);
         __aliasing.Add("EXTYPE", __paramEXTYPE);
         __aliasing.Add("EXIDNUM", __paramEXIDNUM);
         __aliasing.Add("EXDESC", __paramEXDESC);
@@ -213,9 +213,8 @@ public partial class StoredProcedures
         // EXCUST3 is a plain bool here, so this column cannot be set to null through this method,
         // unlike the DateTime columns passed as object.
         __aliasing.Add("EXCUST3", __paramEXCUST3);
-        // EXCUST4 is already a double, so the cast leaves the value as it is. The Hashtable stores
-        // it boxed as a double.
-        __aliasing.Add("EXCUST4", (double)__paramEXCUST4);
+        // EXCUST4 is already a double, so the Hashtable stores it boxed as a double.
+        __aliasing.Add("EXCUST4", __paramEXCUST4);
         __aliasing.Add("EXSTMP", __paramEXSTMP);
         __aliasing.Add("EXDSTMP", __paramEXDSTMP == null || __paramEXDSTMP is System.DBNull ? __paramEXDSTMP : System.Convert.ToDateTime(__paramEXDSTMP));
         __aliasing.Add("EXTSTMP", __paramEXTSTMP == null || __paramEXTSTMP is System.DBNull ? __paramEXTSTMP : System.Convert.ToDateTime(__paramEXTSTMP));
@@ -311,15 +310,15 @@ public partial class StoredProcedures
         System.Collections.Hashtable __aliasing    = new System.Collections.Hashtable();
         // EXID is supplied by the caller, not generated here. A value already in use is passed to
         // the bridge as is.
-        __aliasing.Add("EXID", (double)__paramEXID);
-        __aliasing.Add("EXFRID", (double)__paramEXFRID);
+        __aliasing.Add("EXID", __paramEXID);
+        __aliasing.Add("EXFRID", __paramEXFRID);
         __aliasing.Add("EXTYPE", __paramEXTYPE);
         __aliasing.Add("EXIDNUM", __paramEXIDNUM);
         __aliasing.Add("EXDESC", __paramEXDESC);
         __aliasing.Add("EXCUST1", __paramEXCUST1);
         __aliasing.Add("EXCUST2", __paramEXCUST2 == null || __paramEXCUST2 is System.DBNull ? __paramEXCUST2 : System.Convert.ToDateTime(__paramEXCUST2));
         __aliasing.Add("EXCUST3", __paramEXCUST3);
-        __aliasing.Add("EXCUST4", (double)__paramEXCUST4);
+        __aliasing.Add("EXCUST4", __paramEXCUST4);
         __aliasing.Add("EXSTMP", __paramEXSTMP);
         __aliasing.Add("EXDSTMP", __paramEXDSTMP == null || __paramEXDSTMP is System.DBNull ? __paramEXDSTMP : System.Convert.ToDateTime(__paramEXDSTMP));
         __aliasing.Add("EXTSTMP", __paramEXTSTMP == null || __paramEXTSTMP is System.DBNull ? __paramEXTSTMP : System.Convert.ToDateTime(__paramEXTSTMP));

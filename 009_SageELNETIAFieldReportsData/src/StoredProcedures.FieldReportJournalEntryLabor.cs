@@ -148,18 +148,18 @@ namespace Sage.ELNETIA.FieldReportsData
 			if (dbconnection == null) throw new StoredProcedureException("Bad Connection");
 			recordsaffected = 0;
 			Hashtable paramhashtable = new Hashtable();
-			// The casts to double are on values already typed System.Double. They keep the boxed
-			// type in the hashtable fixed as Double, which the call attribute also declares.
-			paramhashtable.Add("LFRID",(double)__paramLFRID);
-			paramhashtable.Add("LREGHRS",(double)__paramLREGHRS);
-			paramhashtable.Add("LOVTHRS",(double)__paramLOVTHRS);
+			// The values are already typed System.Double, so the hashtable holds them boxed as
+			// Double, which the call attribute also declares.
+			paramhashtable.Add("LFRID",__paramLFRID);
+			paramhashtable.Add("LREGHRS",__paramLREGHRS);
+			paramhashtable.Add("LOVTHRS",__paramLOVTHRS);
 			paramhashtable.Add("LCUST1",__paramLCUST1);
 			// Null and DBNull pass through unchanged, so a date column can be cleared. Any other
 			// value goes through Convert.ToDateTime, so a string such as "2020-01-31" is parsed,
 			// and a value that cannot convert throws before the database is touched.
 			paramhashtable.Add("LCUST2",(__paramLCUST2==null|| __paramLCUST2 is System.DBNull) ? __paramLCUST2 : Convert.ToDateTime(__paramLCUST2));
 			paramhashtable.Add("LCUST3",__paramLCUST3);
-			paramhashtable.Add("LCUST4",(double)__paramLCUST4);
+			paramhashtable.Add("LCUST4",__paramLCUST4);
 			paramhashtable.Add("LSTAMP",__paramLSTAMP);
 			// This uses the same null rule as LCUST2: null or DBNull is kept as is, and anything
 			// else must convert to DateTime.
@@ -236,15 +236,15 @@ namespace Sage.ELNETIA.FieldReportsData
 			recordsaffected = 0;
 			Hashtable paramhashtable = new Hashtable();
 			// The hashtable key is the bare column name that the bridge writes to.
-			paramhashtable.Add("LID",(double)__paramLID);
-			paramhashtable.Add("LFRID",(double)__paramLFRID);
-			paramhashtable.Add("LREGHRS",(double)__paramLREGHRS);
-			paramhashtable.Add("LOVTHRS",(double)__paramLOVTHRS);
+			paramhashtable.Add("LID",__paramLID);
+			paramhashtable.Add("LFRID",__paramLFRID);
+			paramhashtable.Add("LREGHRS",__paramLREGHRS);
+			paramhashtable.Add("LOVTHRS",__paramLOVTHRS);
 			paramhashtable.Add("LCUST1",__paramLCUST1);
 			// Null or DBNull is stored as given, and any other value must convert to DateTime.
 			paramhashtable.Add("LCUST2",(__paramLCUST2==null|| __paramLCUST2 is System.DBNull) ? __paramLCUST2 : Convert.ToDateTime(__paramLCUST2));
 			paramhashtable.Add("LCUST3",__paramLCUST3);
-			paramhashtable.Add("LCUST4",(double)__paramLCUST4);
+			paramhashtable.Add("LCUST4",__paramLCUST4);
 			paramhashtable.Add("LSTAMP",__paramLSTAMP);
 			paramhashtable.Add("LDSTAMP",(__paramLDSTAMP==null|| __paramLDSTAMP is System.DBNull) ? __paramLDSTAMP : Convert.ToDateTime(__paramLDSTAMP));
 			paramhashtable.Add("LTSTAMP",(__paramLTSTAMP==null|| __paramLTSTAMP is System.DBNull) ? __paramLTSTAMP : Convert.ToDateTime(__paramLTSTAMP));

@@ -347,7 +347,7 @@ namespace Sage.ELNETIA.FieldReportsData {
 			Hashtable data__ = new Hashtable();
 			// data__ holds the values written to the row. Its keys are the real column names,
 			// while parameters uses the "__param" names referenced in the filter text.
-			data__.Add("SFRID", ((double)(__paramSFRID)));
+			data__.Add("SFRID", __paramSFRID);
 			data__.Add("STRADE", __paramSTRADE);
 			data__.Add("SCUST1", __paramSCUST1);
 			// Null and DBNull pass through unchanged so the column can be cleared. Any other value
@@ -356,7 +356,7 @@ namespace Sage.ELNETIA.FieldReportsData {
 			data__.Add("SCUST2", (((__paramSCUST2 == null) 
 						|| (__paramSCUST2 is System.DBNull)) ? __paramSCUST2 : System.Convert.ToDateTime(__paramSCUST2)));
 			data__.Add("SCUST3", __paramSCUST3);
-			data__.Add("SCUST4", ((double)(__paramSCUST4)));
+			data__.Add("SCUST4", __paramSCUST4);
 			data__.Add("SSTAMP", __paramSSTAMP);
 			// SDSTAMP and STSTAMP follow the same rule as SCUST2: null or DBNull is kept, anything
 			// else must convert to DateTime or the call throws.
@@ -447,8 +447,8 @@ namespace Sage.ELNETIA.FieldReportsData {
       recordsaffected = 0;
       Hashtable data__ = new Hashtable();
       // On insert the caller supplies SUBID; this routine does not generate it.
-      data__.Add("SUBID", ((double)(__paramSUBID)));
-      data__.Add("SFRID", ((double)(__paramSFRID)));
+      data__.Add("SUBID", __paramSUBID);
+      data__.Add("SFRID", __paramSFRID);
       data__.Add("STRADE", __paramSTRADE);
       data__.Add("SCUST1", __paramSCUST1);
       // Same null and DBNull pass-through as the update, so an unset date stays null instead of
@@ -456,7 +456,7 @@ namespace Sage.ELNETIA.FieldReportsData {
       data__.Add("SCUST2", (((__paramSCUST2 == null)
               || (__paramSCUST2 is System.DBNull)) ? __paramSCUST2 : System.Convert.ToDateTime(__paramSCUST2)));
       data__.Add("SCUST3", __paramSCUST3);
-      data__.Add("SCUST4", ((double)(__paramSCUST4)));
+      data__.Add("SCUST4", __paramSCUST4);
       data__.Add("SSTAMP", __paramSSTAMP);
       data__.Add("SDSTAMP", (((__paramSDSTAMP == null)
               || (__paramSDSTAMP is System.DBNull)) ? __paramSDSTAMP : System.Convert.ToDateTime(__paramSDSTAMP)));

@@ -240,11 +240,11 @@ new string[] {@"SHWID",@"SHSUBID",@"SHWCLS",@"SHHDCNT",@"SHHRSWD",@"SHSTMP",@"SH
               // This table holds the new column values to write. SHWID is left out, so an update
               // never changes a row's key; the original SHWID appears only in the filter.
               System.Collections.Hashtable hash = new Hashtable();
-              hash.Add(@"SHSUBID", (double) __paramSHSUBID);
+              hash.Add(@"SHSUBID", __paramSHSUBID);
               hash.Add(@"SHWCLS", __paramSHWCLS);
               // SHHDCNT is a ushort, so the value written is always between 0 and 65535.
               hash.Add(@"SHHDCNT", __paramSHHDCNT);
-              hash.Add(@"SHHRSWD", (double) __paramSHHRSWD);
+              hash.Add(@"SHHRSWD", __paramSHHRSWD);
               hash.Add(@"SHSTMP", __paramSHSTMP);
               // Null and DBNull pass through untouched, so a missing date stays missing instead of
               // becoming a default DateTime. Any other value goes through Convert.ToDateTime,
@@ -315,11 +315,11 @@ Sage.Data.ELNETIA.QueryType.Update, dt, out recordsaffected);
               // For an insert the caller supplies SHWID itself; the shown code does not generate a
               // key. SHRWID is written here but is not among the columns read back.
               System.Collections.Hashtable hash = new Hashtable();
-              hash.Add(@"SHWID", (double) __paramSHWID);
-              hash.Add(@"SHSUBID", (double) __paramSHSUBID);
+              hash.Add(@"SHWID", __paramSHWID);
+              hash.Add(@"SHSUBID", __paramSHSUBID);
               hash.Add(@"SHWCLS", __paramSHWCLS);
               hash.Add(@"SHHDCNT", __paramSHHDCNT);
-              hash.Add(@"SHHRSWD", (double) __paramSHHRSWD);
+              hash.Add(@"SHHRSWD", __paramSHHRSWD);
               hash.Add(@"SHSTMP", __paramSHSTMP);
               // Null and DBNull are stored as given; other values must convert to a DateTime or
               // the insert throws before it reaches the bridge.

@@ -159,16 +159,16 @@ namespace Sage.ELNETIA.FieldReportsData
             // KeyList holds the new values that are written to the row. WTID is deliberately left
             // out, so an update never changes a row's id. The id appears only through
             // __paramOriginal_WTID in the filter, which is how the row is found.
-            KeyList.Add("WTFRID", (System.Double)__paramWTFRID);
+            KeyList.Add("WTFRID", __paramWTFRID);
             KeyList.Add("WTFRTIM", __paramWTFRTIM);
             KeyList.Add("WTTOTIM", __paramWTTOTIM);
             KeyList.Add("WTWTHR", __paramWTWTHR);
-            KeyList.Add("WTPRCPT", (System.Double)__paramWTPRCPT);
+            KeyList.Add("WTPRCPT", __paramWTPRCPT);
             KeyList.Add("WTPRUOM", __paramWTPRUOM);
             KeyList.Add("WTHMDTY", __paramWTHMDTY);
             KeyList.Add("WTWIND", __paramWTWIND);
             KeyList.Add("WTSKY", __paramWTSKY);
-            KeyList.Add("WTTMP", (System.Double)__paramWTTMP);
+            KeyList.Add("WTTMP", __paramWTTMP);
             KeyList.Add("WTTMUOM", __paramWTTMUOM);
             KeyList.Add("WTGDCDN", __paramWTGDCDN);
             KeyList.Add("WTCUST1", __paramWTCUST1);
@@ -177,7 +177,7 @@ namespace Sage.ELNETIA.FieldReportsData
             // parsed as a date. The same rule applies to WTDSTMP and WTTSTMP below.
             KeyList.Add("WTCUST2", ((__paramWTCUST2 == null) || __paramWTCUST2 is System.DBNull) ? __paramWTCUST2 : System.Convert.ToDateTime(__paramWTCUST2));
             KeyList.Add("WTCUST3", __paramWTCUST3);
-            KeyList.Add("WTCUST4", (System.Double)__paramWTCUST4);
+            KeyList.Add("WTCUST4", __paramWTCUST4);
             KeyList.Add("WTSTMP", __paramWTSTMP);
             KeyList.Add("WTDSTMP", ((__paramWTDSTMP == null) || __paramWTDSTMP is System.DBNull) ? __paramWTDSTMP : System.Convert.ToDateTime(__paramWTDSTMP));
             KeyList.Add("WTTSTMP", ((__paramWTTSTMP == null) || __paramWTTSTMP is System.DBNull) ? __paramWTTSTMP : System.Convert.ToDateTime(__paramWTTSTMP));
@@ -274,23 +274,23 @@ namespace Sage.ELNETIA.FieldReportsData
             Hashtable KeyList = new Hashtable();
             // On insert, WTID is part of the written values, unlike in the update. A duplicate id
             // fails or misbehaves according to the table's own rules.
-            KeyList.Add("WTID", (System.Double)__paramWTID);
-            KeyList.Add("WTFRID", (System.Double)__paramWTFRID);
+            KeyList.Add("WTID", __paramWTID);
+            KeyList.Add("WTFRID", __paramWTFRID);
             KeyList.Add("WTFRTIM", __paramWTFRTIM);
             KeyList.Add("WTTOTIM", __paramWTTOTIM);
             KeyList.Add("WTWTHR", __paramWTWTHR);
-            KeyList.Add("WTPRCPT", (System.Double)__paramWTPRCPT);
+            KeyList.Add("WTPRCPT", __paramWTPRCPT);
             KeyList.Add("WTPRUOM", __paramWTPRUOM);
             KeyList.Add("WTHMDTY", __paramWTHMDTY);
             KeyList.Add("WTWIND", __paramWTWIND);
             KeyList.Add("WTSKY", __paramWTSKY);
-            KeyList.Add("WTTMP", (System.Double)__paramWTTMP);
+            KeyList.Add("WTTMP", __paramWTTMP);
             KeyList.Add("WTTMUOM", __paramWTTMUOM);
             KeyList.Add("WTGDCDN", __paramWTGDCDN);
             KeyList.Add("WTCUST1", __paramWTCUST1);
             KeyList.Add("WTCUST2", ((__paramWTCUST2 == null) || __paramWTCUST2 is System.DBNull) ? __paramWTCUST2 : System.Convert.ToDateTime(__paramWTCUST2));
             KeyList.Add("WTCUST3", __paramWTCUST3);
-            KeyList.Add("WTCUST4", (System.Double)__paramWTCUST4);
+            KeyList.Add("WTCUST4", __paramWTCUST4);
             KeyList.Add("WTSTMP", __paramWTSTMP);
             KeyList.Add("WTDSTMP", ((__paramWTDSTMP == null) || __paramWTDSTMP is System.DBNull) ? __paramWTDSTMP : System.Convert.ToDateTime(__paramWTDSTMP));
             KeyList.Add("WTTSTMP", ((__paramWTTSTMP == null) || __paramWTTSTMP is System.DBNull) ? __paramWTTSTMP : System.Convert.ToDateTime(__paramWTTSTMP));

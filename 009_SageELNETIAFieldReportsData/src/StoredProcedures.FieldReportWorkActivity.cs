@@ -35,7 +35,7 @@ namespace Sage.ELNETIA.FieldReportsData
 			// A new Hashtable object is created to hold the parameters
 			Hashtable paramCollection =  new Hashtable();
 			// Add the parameters to the Hashtable object
-			paramCollection.Add("WRFRID",(double)__paramWRFRID);
+			paramCollection.Add("WRFRID",__paramWRFRID);
 			// Date arguments are typed object so a caller can pass null or DBNull for an empty
 			// date. Those pass through unchanged. Anything else goes through Convert.ToDateTime,
 			// so a string or value that cannot be converted throws here, before any database work.
@@ -47,13 +47,13 @@ namespace Sage.ELNETIA.FieldReportsData
 			paramCollection.Add("WREXTRA",__paramWREXTRA);
 			paramCollection.Add("WRCC",__paramWRCC);
 			paramCollection.Add("WRCAT",__paramWRCAT);
-			paramCollection.Add("WRPCTCP",(double)__paramWRPCTCP);
-			paramCollection.Add("WRPRUNT",(double)__paramWRPRUNT);
+			paramCollection.Add("WRPCTCP",__paramWRPCTCP);
+			paramCollection.Add("WRPRUNT",__paramWRPRUNT);
 			paramCollection.Add("WRCUST1",__paramWRCUST1);
 			paramCollection.Add("WRCUST2",__paramWRCUST2 == null || __paramWRCUST2 is DBNull ? __paramWRCUST2 : Convert.ToDateTime(__paramWRCUST2));
 			// WRCUST3 is a bool and is stored boxed, with no conversion.
 			paramCollection.Add("WRCUST3",__paramWRCUST3);
-			paramCollection.Add("WRCUST4",(double)__paramWRCUST4);
+			paramCollection.Add("WRCUST4",__paramWRCUST4);
 			paramCollection.Add("WRSTMP",__paramWRSTMP);
 			paramCollection.Add("WRDSTMP",__paramWRDSTMP == null || __paramWRDSTMP is DBNull ? __paramWRDSTMP : Convert.ToDateTime(__paramWRDSTMP));
 			paramCollection.Add("WRTSTMP",__paramWRTSTMP == null || __paramWRTSTMP is DBNull ? __paramWRTSTMP : Convert.ToDateTime(__paramWRTSTMP));
@@ -166,8 +166,8 @@ namespace Sage.ELNETIA.FieldReportsData
 			// A new Hashtable object is created to hold the parameters
 			Hashtable paramCollection =  new Hashtable();
 			// Add the parameters to the Hashtable object
-			paramCollection.Add("WRID",(double)__paramWRID);
-			paramCollection.Add("WRFRID",(double)__paramWRFRID);
+			paramCollection.Add("WRID",__paramWRID);
+			paramCollection.Add("WRFRID",__paramWRFRID);
 			// Same date handling as the update: null and DBNull pass through, and any other value
 			// must convert to DateTime or an exception is thrown before the insert runs.
 			paramCollection.Add("WRSTDT",__paramWRSTDT == null || __paramWRSTDT is DBNull ? __paramWRSTDT : Convert.ToDateTime(__paramWRSTDT));
@@ -176,12 +176,12 @@ namespace Sage.ELNETIA.FieldReportsData
 			paramCollection.Add("WREXTRA",__paramWREXTRA);
 			paramCollection.Add("WRCC",__paramWRCC);
 			paramCollection.Add("WRCAT",__paramWRCAT);
-			paramCollection.Add("WRPCTCP",(double)__paramWRPCTCP);
-			paramCollection.Add("WRPRUNT",(double)__paramWRPRUNT);
+			paramCollection.Add("WRPCTCP",__paramWRPCTCP);
+			paramCollection.Add("WRPRUNT",__paramWRPRUNT);
 			paramCollection.Add("WRCUST1",__paramWRCUST1);
 			paramCollection.Add("WRCUST2",__paramWRCUST2 == null || __paramWRCUST2 is DBNull ? __paramWRCUST2 : Convert.ToDateTime(__paramWRCUST2));
 			paramCollection.Add("WRCUST3",__paramWRCUST3);
-			paramCollection.Add("WRCUST4",(double)__paramWRCUST4);
+			paramCollection.Add("WRCUST4",__paramWRCUST4);
 			paramCollection.Add("WRSTMP",__paramWRSTMP);
 			paramCollection.Add("WRDSTMP",__paramWRDSTMP == null || __paramWRDSTMP is DBNull ? __paramWRDSTMP : Convert.ToDateTime(__paramWRDSTMP));
 			paramCollection.Add("WRTSTMP",__paramWRTSTMP == null || __paramWRTSTMP is DBNull ? __paramWRTSTMP : Convert.ToDateTime(__paramWRTSTMP));

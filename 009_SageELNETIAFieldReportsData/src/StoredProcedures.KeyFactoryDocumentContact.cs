@@ -34,7 +34,7 @@ namespace Sage.ELNETIA.FieldReportsData
             recordsaffected = 0;
             System.Collections.Hashtable updateHash = new System.Collections.Hashtable();
             updateHash.Add("KFNAME", __paramKFNAME);
-            updateHash.Add("KFID", (double)__paramKFID);
+            updateHash.Add("KFID", __paramKFID);
             updateHash.Add("KFOSTMP", __paramKFOSTMP);
             updateHash.Add("KFDSTMP", ((__paramKFDSTMP != null) && !(__paramKFDSTMP is System.DBNull))?Convert.ToDateTime(__paramKFDSTMP):__paramKFDSTMP);
             updateHash.Add("KFTSTMP", ((__paramKFTSTMP != null) && !(__paramKFTSTMP is System.DBNull))?Convert.ToDateTime(__paramKFTSTMP):__paramKFTSTMP);
@@ -81,7 +81,7 @@ namespace Sage.ELNETIA.FieldReportsData
             recordsaffected = 0;
             System.Collections.Hashtable updateHash = new System.Collections.Hashtable();
             updateHash.Add("KFNAME", __paramKFNAME);
-            updateHash.Add("KFID", (double)__paramKFID);
+            updateHash.Add("KFID", __paramKFID);
             updateHash.Add("KFOSTMP", __paramKFOSTMP);
             updateHash.Add("KFDSTMP", ((__paramKFDSTMP != null) && !(__paramKFDSTMP is System.DBNull))?Convert.ToDateTime(__paramKFDSTMP):__paramKFDSTMP);
             updateHash.Add("KFTSTMP", ((__paramKFTSTMP != null) && !(__paramKFTSTMP is System.DBNull))?Convert.ToDateTime(__paramKFTSTMP):__paramKFTSTMP);

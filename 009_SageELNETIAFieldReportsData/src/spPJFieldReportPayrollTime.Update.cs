@@ -36,25 +36,25 @@ namespace Sage.ELNETIA.FieldReportsData
 			// values written to the row, so every key must match a column of
 			// PJF_FIELDREPORTS_PAYROLL_TIME.
 			Hashtable __queryallparams = new Hashtable();
-			__queryallparams.Add("PRID",(double)(((double)(__paramPRID))));
-			__queryallparams.Add("PRFRID",(double)(((double)(__paramPRFRID))));
-			__queryallparams.Add("PREMPID",(string)(((string)(__paramPREMPID))));
+			__queryallparams.Add("PRID",__paramPRID);
+			__queryallparams.Add("PRFRID",__paramPRFRID);
+			__queryallparams.Add("PREMPID",__paramPREMPID);
 			// A null or DBNull date passes through unchanged, so the column can be written as
 			// empty. Any other value goes through Convert.ToDateTime, which throws FormatException
 			// for a string it cannot parse and InvalidCastException for a type it cannot convert.
 			__queryallparams.Add("PRTDATE",(__paramPRTDATE == null || __paramPRTDATE is DBNull) ? __paramPRTDATE : Convert.ToDateTime(__paramPRTDATE));
-			__queryallparams.Add("PRTPID",(string)(((string)(__paramPRTPID))));
-			__queryallparams.Add("PRUNITS",(double)(((double)(__paramPRUNITS))));
-			__queryallparams.Add("PREXTRA",(string)(((string)(__paramPREXTRA))));
-			__queryallparams.Add("PRCC",(string)(((string)(__paramPRCC))));
-			__queryallparams.Add("PRCAT",(string)(((string)(__paramPRCAT))));
-			__queryallparams.Add("PRTOBAT",(string)(((string)(__paramPRTOBAT))));
-			__queryallparams.Add("PRSENT",(bool)(((bool)(__paramPRSENT))));
-			__queryallparams.Add("PRCUST1",(string)(((string)(__paramPRCUST1))));
+			__queryallparams.Add("PRTPID",__paramPRTPID);
+			__queryallparams.Add("PRUNITS",__paramPRUNITS);
+			__queryallparams.Add("PREXTRA",__paramPREXTRA);
+			__queryallparams.Add("PRCC",__paramPRCC);
+			__queryallparams.Add("PRCAT",__paramPRCAT);
+			__queryallparams.Add("PRTOBAT",__paramPRTOBAT);
+			__queryallparams.Add("PRSENT",__paramPRSENT);
+			__queryallparams.Add("PRCUST1",__paramPRCUST1);
 			__queryallparams.Add("PRCUST2",(__paramPRCUST2 == null || __paramPRCUST2 is DBNull) ? __paramPRCUST2 : Convert.ToDateTime(__paramPRCUST2));
-			__queryallparams.Add("PRCUST3",(bool)(((bool)(__paramPRCUST3))));
-			__queryallparams.Add("PRCUST4",(double)(((double)(__paramPRCUST4))));
-			__queryallparams.Add("PRSTMP",(string)(((string)(__paramPRSTMP))));
+			__queryallparams.Add("PRCUST3",__paramPRCUST3);
+			__queryallparams.Add("PRCUST4",__paramPRCUST4);
+			__queryallparams.Add("PRSTMP",__paramPRSTMP);
 			__queryallparams.Add("PRDSTMP",(__paramPRDSTMP == null || __paramPRDSTMP is DBNull) ? __paramPRDSTMP : Convert.ToDateTime(__paramPRDSTMP));
 			__queryallparams.Add("PRTSTMP",(__paramPRTSTMP == null || __paramPRTSTMP is DBNull) ? __paramPRTSTMP : Convert.ToDateTime(__paramPRTSTMP));
 
@@ -131,27 +131,27 @@ namespace Sage.ELNETIA.FieldReportsData
 			recordsaffected = 0;
 
 			Hashtable __queryallparams = new Hashtable();
-			__queryallparams.Add("PRID",(double)(((double)(__paramPRID))));
-			__queryallparams.Add("PRFRID",(double)(((double)(__paramPRFRID))));
-			__queryallparams.Add("PREMPID",(string)(((string)(__paramPREMPID))));
+			__queryallparams.Add("PRID",__paramPRID);
+			__queryallparams.Add("PRFRID",__paramPRFRID);
+			__queryallparams.Add("PREMPID",__paramPREMPID);
 			// Dates follow the same rule as in the update. Null and DBNull are kept as they are,
 			// and other values are converted with Convert.ToDateTime.
 			__queryallparams.Add("PRTDATE",(__paramPRTDATE == null || __paramPRTDATE is DBNull) ? __paramPRTDATE : Convert.ToDateTime(__paramPRTDATE));
-			__queryallparams.Add("PRTPID",(string)(((string)(__paramPRTPID))));
-			__queryallparams.Add("PRUNITS",(double)(((double)(__paramPRUNITS))));
-			__queryallparams.Add("PREXTRA",(string)(((string)(__paramPREXTRA))));
-			__queryallparams.Add("PRCC",(string)(((string)(__paramPRCC))));
-			__queryallparams.Add("PRCAT",(string)(((string)(__paramPRCAT))));
-			__queryallparams.Add("PRTOBAT",(string)(((string)(__paramPRTOBAT))));
-			__queryallparams.Add("PRSENT",(bool)(((bool)(__paramPRSENT))));
-			__queryallparams.Add("PRCUST1",(string)(((string)(__paramPRCUST1))));
+			__queryallparams.Add("PRTPID",__paramPRTPID);
+			__queryallparams.Add("PRUNITS",__paramPRUNITS);
+			__queryallparams.Add("PREXTRA",__paramPREXTRA);
+			__queryallparams.Add("PRCC",__paramPRCC);
+			__queryallparams.Add("PRCAT",__paramPRCAT);
+			__queryallparams.Add("PRTOBAT",__paramPRTOBAT);
+			__queryallparams.Add("PRSENT",__paramPRSENT);
+			__queryallparams.Add("PRCUST1",__paramPRCUST1);
 			__queryallparams.Add("PRCUST2",(__paramPRCUST2 == null || __paramPRCUST2 is DBNull) ? __paramPRCUST2 : Convert.ToDateTime(__paramPRCUST2));
-			__queryallparams.Add("PRCUST3",(bool)(((bool)(__paramPRCUST3))));
-			__queryallparams.Add("PRCUST4",(double)(((double)(__paramPRCUST4))));
-			__queryallparams.Add("PRSTMP",(string)(((string)(__paramPRSTMP))));
+			__queryallparams.Add("PRCUST3",__paramPRCUST3);
+			__queryallparams.Add("PRCUST4",__paramPRCUST4);
+			__queryallparams.Add("PRSTMP",__paramPRSTMP);
 			__queryallparams.Add("PRDSTMP",(__paramPRDSTMP == null || __paramPRDSTMP is DBNull) ? __paramPRDSTMP : Convert.ToDateTime(__paramPRDSTMP));
 			__queryallparams.Add("PRTSTMP",(__paramPRTSTMP == null || __paramPRTSTMP is DBNull) ? __paramPRTSTMP : Convert.ToDateTime(__paramPRTSTMP));
-			__queryallparams.Add("PRRWID",(string)(((string)(__paramPRRWID))));
+			__queryallparams.Add("PRRWID",__paramPRRWID);
 
 			Hashtable __queryreplaceparams = new Hashtable();
 			__queryreplaceparams.Add("__paramPRID",__paramPRID);
