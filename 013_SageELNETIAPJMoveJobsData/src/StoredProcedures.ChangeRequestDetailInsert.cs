@@ -32,13 +32,12 @@ namespace Sage.ELNETIA.PJMoveJobsData
                 // ArgumentException on a duplicate key, so each column name may appear only once.
                 // Null values are allowed, so null strings are stored as null.
                 System.Collections.Hashtable dataTableColumnsMappings = new System.Collections.Hashtable();
-                // The casts to double change nothing, because the argument is already a double.
-                // The value is still boxed as System.Double to match the Double type declared for
-                // this column.
-                dataTableColumnsMappings.Add("CDID", ((double)(__paramCDID)));
-                dataTableColumnsMappings.Add("CDCEID", ((double)(__paramCDCEID)));
-                dataTableColumnsMappings.Add("CDSEQ", ((double)(__paramCDSEQ)));
-                dataTableColumnsMappings.Add("CDJOBID", ((double)(__paramCDJOBID)));
+                // The argument is already a double, so the value is boxed as System.Double to
+                // match the Double type declared for this column.
+                dataTableColumnsMappings.Add("CDID", __paramCDID);
+                dataTableColumnsMappings.Add("CDCEID", __paramCDCEID);
+                dataTableColumnsMappings.Add("CDSEQ", __paramCDSEQ);
+                dataTableColumnsMappings.Add("CDJOBID", __paramCDJOBID);
                 dataTableColumnsMappings.Add("CDCN", __paramCDCN);
                 dataTableColumnsMappings.Add("CDCNI", __paramCDCNI);
                 dataTableColumnsMappings.Add("CDUPCI", __paramCDUPCI);
@@ -62,58 +61,58 @@ namespace Sage.ELNETIA.PJMoveJobsData
                             || __paramCDDT is System.DBNull)
                             ? __paramCDDT
                             : System.Convert.ToDateTime(__paramCDDT))));
-                dataTableColumnsMappings.Add("CDQT", ((double)(__paramCDQT)));
+                dataTableColumnsMappings.Add("CDQT", __paramCDQT);
                 dataTableColumnsMappings.Add("CDUOM", __paramCDUOM);
-                dataTableColumnsMappings.Add("CDPU", ((double)(__paramCDPU)));
+                dataTableColumnsMappings.Add("CDPU", __paramCDPU);
                 dataTableColumnsMappings.Add("CDPUDS", __paramCDPUDS);
                 dataTableColumnsMappings.Add("CDLCAT", __paramCDLCAT);
-                dataTableColumnsMappings.Add("CDLQT", ((double)(__paramCDLQT)));
+                dataTableColumnsMappings.Add("CDLQT", __paramCDLQT);
                 dataTableColumnsMappings.Add("CDLUOM", __paramCDLUOM);
-                dataTableColumnsMappings.Add("CDLPPU", ((double)(__paramCDLPPU)));
-                dataTableColumnsMappings.Add("CDLPAMT", ((double)(__paramCDLPAMT)));
-                dataTableColumnsMappings.Add("CDLCPU", ((double)(__paramCDLCPU)));
-                dataTableColumnsMappings.Add("CDLCAMT", ((double)(__paramCDLCAMT)));
+                dataTableColumnsMappings.Add("CDLPPU", __paramCDLPPU);
+                dataTableColumnsMappings.Add("CDLPAMT", __paramCDLPAMT);
+                dataTableColumnsMappings.Add("CDLCPU", __paramCDLCPU);
+                dataTableColumnsMappings.Add("CDLCAMT", __paramCDLCAMT);
                 dataTableColumnsMappings.Add("CDMCAT", __paramCDMCAT);
-                dataTableColumnsMappings.Add("CDMQT", ((double)(__paramCDMQT)));
+                dataTableColumnsMappings.Add("CDMQT", __paramCDMQT);
                 dataTableColumnsMappings.Add("CDMUOM", __paramCDMUOM);
-                dataTableColumnsMappings.Add("CDMPPU", ((double)(__paramCDMPPU)));
-                dataTableColumnsMappings.Add("CDMPAMT", ((double)(__paramCDMPAMT)));
-                dataTableColumnsMappings.Add("CDMCPU", ((double)(__paramCDMCPU)));
-                dataTableColumnsMappings.Add("CDMCAMT", ((double)(__paramCDMCAMT)));
+                dataTableColumnsMappings.Add("CDMPPU", __paramCDMPPU);
+                dataTableColumnsMappings.Add("CDMPAMT", __paramCDMPAMT);
+                dataTableColumnsMappings.Add("CDMCPU", __paramCDMCPU);
+                dataTableColumnsMappings.Add("CDMCAMT", __paramCDMCAMT);
                 dataTableColumnsMappings.Add("CDECAT", __paramCDECAT);
-                dataTableColumnsMappings.Add("CDEQT", ((double)(__paramCDEQT)));
+                dataTableColumnsMappings.Add("CDEQT", __paramCDEQT);
                 dataTableColumnsMappings.Add("CDEUOM", __paramCDEUOM);
-                dataTableColumnsMappings.Add("CDEPPU", ((double)(__paramCDEPPU)));
-                dataTableColumnsMappings.Add("CDEPAMT", ((double)(__paramCDEPAMT)));
-                dataTableColumnsMappings.Add("CDECPU", ((double)(__paramCDECPU)));
-                dataTableColumnsMappings.Add("CDECAMT", ((double)(__paramCDECAMT)));
+                dataTableColumnsMappings.Add("CDEPPU", __paramCDEPPU);
+                dataTableColumnsMappings.Add("CDEPAMT", __paramCDEPAMT);
+                dataTableColumnsMappings.Add("CDECPU", __paramCDECPU);
+                dataTableColumnsMappings.Add("CDECAMT", __paramCDECAMT);
                 dataTableColumnsMappings.Add("CDSCAT", __paramCDSCAT);
-                dataTableColumnsMappings.Add("CDSQT", ((double)(__paramCDSQT)));
+                dataTableColumnsMappings.Add("CDSQT", __paramCDSQT);
                 dataTableColumnsMappings.Add("CDSUOM", __paramCDSUOM);
-                dataTableColumnsMappings.Add("CDSPPU", ((double)(__paramCDSPPU)));
-                dataTableColumnsMappings.Add("CDSPAMT", ((double)(__paramCDSPAMT)));
-                dataTableColumnsMappings.Add("CDSCPU", ((double)(__paramCDSCPU)));
-                dataTableColumnsMappings.Add("CDSCAMT", ((double)(__paramCDSCAMT)));
+                dataTableColumnsMappings.Add("CDSPPU", __paramCDSPPU);
+                dataTableColumnsMappings.Add("CDSPAMT", __paramCDSPAMT);
+                dataTableColumnsMappings.Add("CDSCPU", __paramCDSCPU);
+                dataTableColumnsMappings.Add("CDSCAMT", __paramCDSCAMT);
                 dataTableColumnsMappings.Add("CDOTCAT", __paramCDOTCAT);
-                dataTableColumnsMappings.Add("CDOTQT", ((double)(__paramCDOTQT)));
+                dataTableColumnsMappings.Add("CDOTQT", __paramCDOTQT);
                 dataTableColumnsMappings.Add("CDOTUOM", __paramCDOTUOM);
-                dataTableColumnsMappings.Add("CDOTPPU", ((double)(__paramCDOTPPU)));
-                dataTableColumnsMappings.Add("CDOTPAM", ((double)(__paramCDOTPAM)));
-                dataTableColumnsMappings.Add("CDOTCPU", ((double)(__paramCDOTCPU)));
-                dataTableColumnsMappings.Add("CDOTCAM", ((double)(__paramCDOTCAM)));
+                dataTableColumnsMappings.Add("CDOTPPU", __paramCDOTPPU);
+                dataTableColumnsMappings.Add("CDOTPAM", __paramCDOTPAM);
+                dataTableColumnsMappings.Add("CDOTCPU", __paramCDOTCPU);
+                dataTableColumnsMappings.Add("CDOTCAM", __paramCDOTCAM);
                 dataTableColumnsMappings.Add("CDOVCAT", __paramCDOVCAT);
-                dataTableColumnsMappings.Add("CDOVQT", ((double)(__paramCDOVQT)));
+                dataTableColumnsMappings.Add("CDOVQT", __paramCDOVQT);
                 dataTableColumnsMappings.Add("CDOVUOM", __paramCDOVUOM);
-                dataTableColumnsMappings.Add("CDOVPPU", ((double)(__paramCDOVPPU)));
-                dataTableColumnsMappings.Add("CDOVPAM", ((double)(__paramCDOVPAM)));
-                dataTableColumnsMappings.Add("CDOVCPU", ((double)(__paramCDOVCPU)));
-                dataTableColumnsMappings.Add("CDOVCAM", ((double)(__paramCDOVCAM)));
-                dataTableColumnsMappings.Add("CDTAMT", ((double)(__paramCDTAMT)));
-                dataTableColumnsMappings.Add("CDTCST", ((double)(__paramCDTCST)));
-                dataTableColumnsMappings.Add("CDUPRC", ((double)(__paramCDUPRC)));
-                dataTableColumnsMappings.Add("CDAMT", ((double)(__paramCDAMT)));
-                dataTableColumnsMappings.Add("CDUCST", ((double)(__paramCDUCST)));
-                dataTableColumnsMappings.Add("CDCSTAM", ((double)(__paramCDCSTAM)));
+                dataTableColumnsMappings.Add("CDOVPPU", __paramCDOVPPU);
+                dataTableColumnsMappings.Add("CDOVPAM", __paramCDOVPAM);
+                dataTableColumnsMappings.Add("CDOVCPU", __paramCDOVCPU);
+                dataTableColumnsMappings.Add("CDOVCAM", __paramCDOVCAM);
+                dataTableColumnsMappings.Add("CDTAMT", __paramCDTAMT);
+                dataTableColumnsMappings.Add("CDTCST", __paramCDTCST);
+                dataTableColumnsMappings.Add("CDUPRC", __paramCDUPRC);
+                dataTableColumnsMappings.Add("CDAMT", __paramCDAMT);
+                dataTableColumnsMappings.Add("CDUCST", __paramCDUCST);
+                dataTableColumnsMappings.Add("CDCSTAM", __paramCDCSTAM);
                 // This quote date follows the rule described at CDDT: null or DBNull pass through
                 // unchanged, and anything else must convert to a DateTime or the call fails here.
                 dataTableColumnsMappings.Add("CDQRDT", ((((__paramCDQRDT == null) 
@@ -132,7 +131,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
                             || __paramCDQDT is System.DBNull)
                             ? __paramCDQDT
                             : System.Convert.ToDateTime(__paramCDQDT))));
-                dataTableColumnsMappings.Add("CDQAMT", ((double)(__paramCDQAMT)));
+                dataTableColumnsMappings.Add("CDQAMT", __paramCDQAMT);
                 // This quote date follows the same rule as CDDT.
                 dataTableColumnsMappings.Add("CDQRCDT", ((((__paramCDQRCDT == null) 
                             || __paramCDQRCDT is System.DBNull)
@@ -152,7 +151,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
                             : System.Convert.ToDateTime(__paramCDMDT))));
                 dataTableColumnsMappings.Add("CDMTXT", __paramCDMTXT);
                 dataTableColumnsMappings.Add("CDMLST", __paramCDMLST);
-                dataTableColumnsMappings.Add("CDMAMT", ((double)(__paramCDMAMT)));
+                dataTableColumnsMappings.Add("CDMAMT", __paramCDMAMT);
                 // These update flags are boxed as Boolean, and each one must line up with a
                 // Boolean entry of the same name in the call attribute.
                 dataTableColumnsMappings.Add("CDUA", __paramCDUA);
@@ -172,9 +171,9 @@ namespace Sage.ELNETIA.PJMoveJobsData
                 // These two stay as Int16 to match their declared type.
                 dataTableColumnsMappings.Add("CDLSST", __paramCDLSST);
                 dataTableColumnsMappings.Add("CDELSST", __paramCDELSST);
-                // The same no-op double cast applies here, boxed as Double for the declared type.
-                dataTableColumnsMappings.Add("CDCCOID", ((double)(__paramCDCCOID)));
-                dataTableColumnsMappings.Add("CDCCODI", ((double)(__paramCDCCODI)));
+                // These are doubles, boxed as Double for the declared type.
+                dataTableColumnsMappings.Add("CDCCOID", __paramCDCCOID);
+                dataTableColumnsMappings.Add("CDCCODI", __paramCDCCODI);
                 dataTableColumnsMappings.Add("CDPHITM", __paramCDPHITM);
                 dataTableColumnsMappings.Add("CDOPSTP", __paramCDOPSTP);
                 // The date stamp and the time stamp are separate DateTime columns, and each

@@ -80,27 +80,26 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             // no count.
             recordsaffected = 0;
             System.Collections.Hashtable __sqlParm = new System.Collections.Hashtable();
-            // The casts to double do not change the values; these entries are keyed by column name
-            // and give the values the insert writes.
-            __sqlParm.Add("CETID", ((double)(__paramCETID)));
-            __sqlParm.Add("CETTEST", ((double)(__paramCETTEST)));
-            __sqlParm.Add("CETTPCE", ((double)(__paramCETTPCE)));
-            __sqlParm.Add("CETTLE", ((double)(__paramCETTLE)));
-            __sqlParm.Add("CETTME", ((double)(__paramCETTME)));
-            __sqlParm.Add("CETTSE", ((double)(__paramCETTSE)));
-            __sqlParm.Add("CETTEE", ((double)(__paramCETTEE)));
-            __sqlParm.Add("CETTOE", ((double)(__paramCETTOE)));
-            __sqlParm.Add("CETTOTE", ((double)(__paramCETTOTE)));
-            __sqlParm.Add("CETSE", ((double)(__paramCETSE)));
-            __sqlParm.Add("CETTLP", ((double)(__paramCETTLP)));
-            __sqlParm.Add("CETTMP", ((double)(__paramCETTMP)));
-            __sqlParm.Add("CETTSP", ((double)(__paramCETTSP)));
-            __sqlParm.Add("CETTEP", ((double)(__paramCETTEP)));
-            __sqlParm.Add("CETTOP", ((double)(__paramCETTOP)));
-            __sqlParm.Add("CETTOTP", ((double)(__paramCETTOTP)));
-            __sqlParm.Add("CETSP", ((double)(__paramCETSP)));
-            __sqlParm.Add("CETTAC", ((double)(__paramCETTAC)));
-            __sqlParm.Add("CETTAP", ((double)(__paramCETTAP)));
+            // These entries are keyed by column name and give the values the insert writes.
+            __sqlParm.Add("CETID", __paramCETID);
+            __sqlParm.Add("CETTEST", __paramCETTEST);
+            __sqlParm.Add("CETTPCE", __paramCETTPCE);
+            __sqlParm.Add("CETTLE", __paramCETTLE);
+            __sqlParm.Add("CETTME", __paramCETTME);
+            __sqlParm.Add("CETTSE", __paramCETTSE);
+            __sqlParm.Add("CETTEE", __paramCETTEE);
+            __sqlParm.Add("CETTOE", __paramCETTOE);
+            __sqlParm.Add("CETTOTE", __paramCETTOTE);
+            __sqlParm.Add("CETSE", __paramCETSE);
+            __sqlParm.Add("CETTLP", __paramCETTLP);
+            __sqlParm.Add("CETTMP", __paramCETTMP);
+            __sqlParm.Add("CETTSP", __paramCETTSP);
+            __sqlParm.Add("CETTEP", __paramCETTEP);
+            __sqlParm.Add("CETTOP", __paramCETTOP);
+            __sqlParm.Add("CETTOTP", __paramCETTOTP);
+            __sqlParm.Add("CETSP", __paramCETSP);
+            __sqlParm.Add("CETTAC", __paramCETTAC);
+            __sqlParm.Add("CETTAP", __paramCETTAP);
             __sqlParm.Add("CETOSTP", __paramCETOSTP);
             // Null and DBNull are passed through unchanged so the column can be written empty. Any
             // other value goes through Convert.ToDateTime, which throws for a string it cannot

@@ -93,23 +93,23 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			System.Collections.Hashtable inputColumns = new System.Collections.Hashtable();
 			// Keys are the table's column names exactly as listed in the INSERT of the procedure
 			// attribute. Hashtable.Add throws on a duplicate key, so each column may appear only
-			// once. The (double) casts leave the value unchanged and only box it as a Double,
-			// matching the System.Double types in the attribute. The short and bool parameters are
-			// boxed as Int16 and Boolean, matching the Int16 and Boolean types declared there.
-			inputColumns.Add("CEID", (double)__paramCEID);
+			// once. The double parameters box as Double, matching the System.Double types in the
+			// attribute. The short and bool parameters are boxed as Int16 and Boolean, matching the
+			// Int16 and Boolean types declared there.
+			inputColumns.Add("CEID", __paramCEID);
 			// Short values are added without a cast so they box as Int16, the type the procedure
 			// declares for these status-like columns. Changing the parameter type would change the
 			// boxed type the bridge receives.
 			inputColumns.Add("CETYPE", __paramCETYPE);
-			inputColumns.Add("CEJOBID", (double)__paramCEJOBID);
+			inputColumns.Add("CEJOBID", __paramCEJOBID);
 			inputColumns.Add("CECNT", __paramCECNT);
 			inputColumns.Add("CECNI", __paramCECNI);
 			inputColumns.Add("CEJOB", __paramCEJOB);
 			inputColumns.Add("CEEXTRA", __paramCEEXTRA);
-			inputColumns.Add("CECOID", (double)__paramCECOID);
+			inputColumns.Add("CECOID", __paramCECOID);
 			inputColumns.Add("CENUM", __paramCENUM);
 			inputColumns.Add("CESORTN", __paramCESORTN);
-			inputColumns.Add("CESEQ", (double)__paramCESEQ);
+			inputColumns.Add("CESEQ", __paramCESEQ);
 			inputColumns.Add("CEDESC", __paramCEDESC);
 			// Null and DBNull are passed through unchanged so an absent date stays absent instead
 			// of becoming a default DateTime. Any other value goes through Convert.ToDateTime. A
@@ -120,7 +120,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			inputColumns.Add("CEDATE", __paramCEDATE == null || __paramCEDATE is System.DBNull ? __paramCEDATE : System.Convert.ToDateTime(__paramCEDATE));
 			inputColumns.Add("CESRC", __paramCESRC);
 			inputColumns.Add("CESRCNM", __paramCESRCNM);
-			inputColumns.Add("CERFIID", (double)__paramCERFIID);
+			inputColumns.Add("CERFIID", __paramCERFIID);
 			inputColumns.Add("CESCDIM", __paramCESCDIM);
 			inputColumns.Add("CESCOPE", __paramCESCOPE);
 			inputColumns.Add("CESVDT", __paramCESVDT == null || __paramCESVDT is System.DBNull ? __paramCESVDT : System.Convert.ToDateTime(__paramCESVDT));
@@ -129,13 +129,13 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			inputColumns.Add("CETST", __paramCETST);
 			inputColumns.Add("CEPTST", __paramCEPTST);
 			inputColumns.Add("CEPRMET", __paramCEPRMET);
-			inputColumns.Add("CETOTES", (double)__paramCETOTES);
-			inputColumns.Add("CETOTPR", (double)__paramCETOTPR);
-			inputColumns.Add("CENIPR", (double)__paramCENIPR);
-			inputColumns.Add("CEP1PR", (double)__paramCEP1PR);
-			inputColumns.Add("CEP2PR", (double)__paramCEP2PR);
-			inputColumns.Add("CEP3PR", (double)__paramCEP3PR);
-			inputColumns.Add("CEAPPR", (double)__paramCEAPPR);
+			inputColumns.Add("CETOTES", __paramCETOTES);
+			inputColumns.Add("CETOTPR", __paramCETOTPR);
+			inputColumns.Add("CENIPR", __paramCENIPR);
+			inputColumns.Add("CEP1PR", __paramCEP1PR);
+			inputColumns.Add("CEP2PR", __paramCEP2PR);
+			inputColumns.Add("CEP3PR", __paramCEP3PR);
+			inputColumns.Add("CEAPPR", __paramCEAPPR);
 			inputColumns.Add("CEDUEDT", __paramCEDUEDT == null || __paramCEDUEDT is System.DBNull ? __paramCEDUEDT : System.Convert.ToDateTime(__paramCEDUEDT));
 			inputColumns.Add("CEURGEN", __paramCEURGEN);
 			inputColumns.Add("CESTDT", __paramCESTDT == null || __paramCESTDT is System.DBNull ? __paramCESTDT : System.Convert.ToDateTime(__paramCESTDT));
@@ -152,7 +152,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			inputColumns.Add("CEMDT", __paramCEMDT == null || __paramCEMDT is System.DBNull ? __paramCEMDT : System.Convert.ToDateTime(__paramCEMDT));
 			inputColumns.Add("CEMTXT", __paramCEMTXT);
 			inputColumns.Add("CEMLST", __paramCEMLST);
-			inputColumns.Add("CEMAMT", (double)__paramCEMAMT);
+			inputColumns.Add("CEMAMT", __paramCEMAMT);
 			inputColumns.Add("CECC", __paramCECC);
 			inputColumns.Add("CEEPATH", __paramCEEPATH);
 			inputColumns.Add("CEOPSTP", __paramCEOPSTP);

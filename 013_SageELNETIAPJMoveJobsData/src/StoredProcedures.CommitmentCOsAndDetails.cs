@@ -227,12 +227,12 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 			//	Insert parameters - take the actual table.column destination names
 			//	and map them to our sproc parameters
 			//
-			columnMappings.Add("CCID", (System.Object)(double)__paramCCID);
+			columnMappings.Add("CCID", __paramCCID);
 			// Numeric columns are boxed as double even when the parameter is already double, so
 			// every amount and id reaches the bridge as a boxed System.Double.
-			columnMappings.Add("CCJOB", (System.Object)(double)__paramCCJOB);
+			columnMappings.Add("CCJOB", __paramCCJOB);
 			columnMappings.Add("CCJOBID", __paramCCJOBID);
-			columnMappings.Add("CCCIND", (System.Object)(double)__paramCCCIND);
+			columnMappings.Add("CCCIND", __paramCCCIND);
 			columnMappings.Add("CCC", __paramCCC);
 			columnMappings.Add("CCCVEND", __paramCCCVEND);
 			columnMappings.Add("CCDESC", __paramCCDESC);
@@ -250,17 +250,17 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 			columnMappings.Add("CCMTEXT", __paramCCMTEXT);
 			// Int16 and Boolean columns are boxed without conversion and keep their declared
 			// types.
-			columnMappings.Add("CCSTAT", (System.Object)__paramCCSTAT);
-			columnMappings.Add("CCREACT", (System.Object)__paramCCREACT);
-			columnMappings.Add("CCRCOMM", (System.Object)__paramCCRCOMM);
-			columnMappings.Add("CCTOTAL", (System.Object)(double)__paramCCTOTAL);
+			columnMappings.Add("CCSTAT", __paramCCSTAT);
+			columnMappings.Add("CCREACT", __paramCCREACT);
+			columnMappings.Add("CCRCOMM", __paramCCRCOMM);
+			columnMappings.Add("CCTOTAL", __paramCCTOTAL);
 			columnMappings.Add("CCRCOMD", ((__paramCCRCOMD == null) || (__paramCCRCOMD is System.DBNull)) ? __paramCCRCOMD : (System.Object)System.Convert.ToDateTime(__paramCCRCOMD));
 			columnMappings.Add("CCRCOMT", ((__paramCCRCOMT == null) || (__paramCCRCOMT is System.DBNull)) ? __paramCCRCOMT : (System.Object)System.Convert.ToDateTime(__paramCCRCOMT));
-			columnMappings.Add("CCNIAMT", (System.Object)(double)__paramCCNIAMT);
-			columnMappings.Add("CCPAMT", (System.Object)(double)__paramCCPAMT);
-			columnMappings.Add("CCAAMT", (System.Object)(double)__paramCCAAMT);
-			columnMappings.Add("CCPSTAT", (System.Object)__paramCCPSTAT);
-			columnMappings.Add("CCASTAT", (System.Object)__paramCCASTAT);
+			columnMappings.Add("CCNIAMT", __paramCCNIAMT);
+			columnMappings.Add("CCPAMT", __paramCCPAMT);
+			columnMappings.Add("CCAAMT", __paramCCAAMT);
+			columnMappings.Add("CCPSTAT", __paramCCPSTAT);
+			columnMappings.Add("CCASTAT", __paramCCASTAT);
 			// CCOSTP, CCDSTP and CCTSTP are the same three columns the delete filter matches on
 			// together with CCID. A record inserted here can only be removed by passing back these
 			// exact values.

@@ -63,8 +63,8 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             // insert.
             recordsaffected = 0;
             Hashtable __parameters = new Hashtable();
-            __parameters.Add("JCLJID", ((double)(__paramJCLJID)));
-            __parameters.Add("JCLID", ((double)(__paramJCLID)));
+            __parameters.Add("JCLJID", __paramJCLJID);
+            __parameters.Add("JCLID", __paramJCLID);
             __parameters.Add("JCLCNID", __paramJCLCNID);
             __parameters.Add("JCLTITL", __paramJCLTITL);
             __parameters.Add("JCLROLE", __paramJCLROLE);
@@ -253,7 +253,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             recordsaffected = 0;
             Hashtable __parameters = new Hashtable();
             __parameters.Add("KFNAME", __paramKFNAME);
-            __parameters.Add("KFID", ((double)(__paramKFID)));
+            __parameters.Add("KFID", __paramKFID);
             __parameters.Add("KFOSTMP", __paramKFOSTMP);
             // The same rule applies here: a null or DBNull stamp passes through, and anything else
             // must convert to DateTime or the call throws before anything is written.
@@ -296,7 +296,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             recordsaffected = 0;
             Hashtable __parameters = new Hashtable();
             __parameters.Add("KFNAME", __paramKFNAME);
-            __parameters.Add("KFID", ((double)(__paramKFID)));
+            __parameters.Add("KFID", __paramKFID);
             __parameters.Add("KFOSTMP", __paramKFOSTMP);
             // The new stamps are converted in the same way. The Original_ stamps go only into the
             // native map and are not converted.

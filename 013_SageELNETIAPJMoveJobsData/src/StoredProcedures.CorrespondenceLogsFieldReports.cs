@@ -86,45 +86,45 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             // written to the row; ___params is keyed by parameter name, as the other routines use
             // it.
             Hashtable columnParams = new Hashtable();
-            // The casts only restate each parameter's own type. They keep each boxed value in the
-            // exact type the column expects: double, short or string.
-            columnParams.Add("CID", (double)(__paramCID));
-            columnParams.Add("CJOB", (double)(__paramCJOB));
+            // Each value is boxed in its parameter's own type, the exact type the column expects:
+            // double, short or string.
+            columnParams.Add("CID", __paramCID);
+            columnParams.Add("CJOB", __paramCJOB);
             // A date argument that is null or DBNull goes through unchanged, so the column
             // receives no date. Any other value is converted with Convert.ToDateTime, so a string
             // such as "2/3/2010" parses under the current culture. A value that cannot convert
             // throws here, before anything is written.
             columnParams.Add("CDATE", __paramCDATE == null || __paramCDATE is System.DBNull ? __paramCDATE : Convert.ToDateTime(__paramCDATE));
             columnParams.Add("CTIME", __paramCTIME == null || __paramCTIME is System.DBNull ? __paramCTIME : Convert.ToDateTime(__paramCTIME));
-            columnParams.Add("CFILE", (string)(__paramCFILE));
-            columnParams.Add("CFROM", (string)(__paramCFROM));
-            columnParams.Add("CTO", (string)(__paramCTO));
-            columnParams.Add("CCC", (string)(__paramCCC));
-            columnParams.Add("CSUBJ", (string)(__paramCSUBJ));
-            columnParams.Add("CSTATUS", (string)(__paramCSTATUS));
+            columnParams.Add("CFILE", __paramCFILE);
+            columnParams.Add("CFROM", __paramCFROM);
+            columnParams.Add("CTO", __paramCTO);
+            columnParams.Add("CCC", __paramCCC);
+            columnParams.Add("CSUBJ", __paramCSUBJ);
+            columnParams.Add("CSTATUS", __paramCSTATUS);
             columnParams.Add("CDUEBY", __paramCDUEBY == null || __paramCDUEBY is System.DBNull ? __paramCDUEBY : Convert.ToDateTime(__paramCDUEBY));
-            columnParams.Add("CURGEN", (string)(__paramCURGEN));
+            columnParams.Add("CURGEN", __paramCURGEN);
             columnParams.Add("CCOMPLE", __paramCCOMPLE == null || __paramCCOMPLE is System.DBNull ? __paramCCOMPLE : Convert.ToDateTime(__paramCCOMPLE));
-            columnParams.Add("CRESOL", (string)(__paramCRESOL));
-            columnParams.Add("CCORTYP", (string)(__paramCCORTYP));
-            columnParams.Add("CSNTVIA", (string)(__paramCSNTVIA));
-            columnParams.Add("CCOMM", (string)(__paramCCOMM));
-            columnParams.Add("CSS", (string)(__paramCSS));
-            columnParams.Add("CSRC", (short)(__paramCSRC));
-            columnParams.Add("CTOS", (string)(__paramCTOS));
-            columnParams.Add("CCCS", (string)(__paramCCCS));
-            columnParams.Add("CSUBJS", (string)(__paramCSUBJS));
-            columnParams.Add("CRESOLS", (string)(__paramCRESOLS));
-            columnParams.Add("CCOMMS", (string)(__paramCCOMMS));
-            columnParams.Add("COPSTP", (string)(__paramCOPSTP));
+            columnParams.Add("CRESOL", __paramCRESOL);
+            columnParams.Add("CCORTYP", __paramCCORTYP);
+            columnParams.Add("CSNTVIA", __paramCSNTVIA);
+            columnParams.Add("CCOMM", __paramCCOMM);
+            columnParams.Add("CSS", __paramCSS);
+            columnParams.Add("CSRC", __paramCSRC);
+            columnParams.Add("CTOS", __paramCTOS);
+            columnParams.Add("CCCS", __paramCCCS);
+            columnParams.Add("CSUBJS", __paramCSUBJS);
+            columnParams.Add("CRESOLS", __paramCRESOLS);
+            columnParams.Add("CCOMMS", __paramCCOMMS);
+            columnParams.Add("COPSTP", __paramCOPSTP);
             // The stamp date and time follow the same null rule as the other dates. A delete later
             // matches on these stamps, so a row inserted with null stamps may never compare equal
             // in a delete filter.
             columnParams.Add("CDTSTP", __paramCDTSTP == null || __paramCDTSTP is System.DBNull ? __paramCDTSTP : Convert.ToDateTime(__paramCDTSTP));
             columnParams.Add("CTMSTP", __paramCTMSTP == null || __paramCTMSTP is System.DBNull ? __paramCTMSTP : Convert.ToDateTime(__paramCTMSTP));
-            columnParams.Add("CRWID", (string)(__paramCRWID));
-            columnParams.Add("__NOTES__", (string)(__param__NOTES__));
-            columnParams.Add("__LINKS__", (string)(__param__LINKS__));
+            columnParams.Add("CRWID", __paramCRWID);
+            columnParams.Add("__NOTES__", __param__NOTES__);
+            columnParams.Add("__LINKS__", __param__LINKS__);
             // The same arguments are added again under their parameter names. The bridge receives
             // both maps.
             Hashtable ___params = new Hashtable();

@@ -38,43 +38,43 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			Hashtable htImputableParameters = new Hashtable();
 			// Keys here must match the column names in the insert's column list. Hashtable.Add
 			// throws on a duplicate key, so each column may appear only once.
-			htImputableParameters.Add("FRID", (double)__paramFRID);
-			htImputableParameters.Add("FRJOB", (string)__paramFRJOB);
-			htImputableParameters.Add("FRFIN", (bool)__paramFRFIN);
-			htImputableParameters.Add("FRDESC", (string)__paramFRDESC);
+			htImputableParameters.Add("FRID", __paramFRID);
+			htImputableParameters.Add("FRJOB", __paramFRJOB);
+			htImputableParameters.Add("FRFIN", __paramFRFIN);
+			htImputableParameters.Add("FRDESC", __paramFRDESC);
 			// Null and DBNull pass through unchanged so a missing date reaches the bridge as-is.
 			// Any other value goes through Convert.ToDateTime, which throws for a value it cannot
 			// convert (for example, a string that is not a date), before anything is sent.
 			htImputableParameters.Add("FRDATE", __paramFRDATE == null || __paramFRDATE is System.DBNull ? __paramFRDATE : Convert.ToDateTime(__paramFRDATE));
-			htImputableParameters.Add("FRTYPE", (string)__paramFRTYPE);
-			htImputableParameters.Add("FRNUM", (string)__paramFRNUM);
-			htImputableParameters.Add("FRLOG", (bool)__paramFRLOG);
-			htImputableParameters.Add("FRCRBY", (string)__paramFRCRBY);
+			htImputableParameters.Add("FRTYPE", __paramFRTYPE);
+			htImputableParameters.Add("FRNUM", __paramFRNUM);
+			htImputableParameters.Add("FRLOG", __paramFRLOG);
+			htImputableParameters.Add("FRCRBY", __paramFRCRBY);
 			htImputableParameters.Add("FRCRDTE", __paramFRCRDTE == null || __paramFRCRDTE is System.DBNull ? __paramFRCRDTE : Convert.ToDateTime(__paramFRCRDTE));
 			htImputableParameters.Add("FRCRTME", __paramFRCRTME == null || __paramFRCRTME is System.DBNull ? __paramFRCRTME : Convert.ToDateTime(__paramFRCRTME));
-			htImputableParameters.Add("FRSTMP", (string)__paramFRSTMP);
+			htImputableParameters.Add("FRSTMP", __paramFRSTMP);
 			htImputableParameters.Add("FRDSTMP", __paramFRDSTMP == null || __paramFRDSTMP is System.DBNull ? __paramFRDSTMP : Convert.ToDateTime(__paramFRDSTMP));
 			htImputableParameters.Add("FRTSTMP", __paramFRTSTMP == null || __paramFRTSTMP is System.DBNull ? __paramFRTSTMP : Convert.ToDateTime(__paramFRTSTMP));
-			htImputableParameters.Add("FRRWID", (string)__paramFRRWID);
+			htImputableParameters.Add("FRRWID", __paramFRRWID);
 			Hashtable virtualsqlqueryparameters = new Hashtable();
 			// Keys here carry the "__param" prefix of the method's parameter names and must stay
 			// distinct from one another.
-			virtualsqlqueryparameters.Add("__paramFRID", (double)__paramFRID);
-			virtualsqlqueryparameters.Add("__paramFRJOB", (string)__paramFRJOB);
-			virtualsqlqueryparameters.Add("__paramFRFIN", (bool)__paramFRFIN);
-			virtualsqlqueryparameters.Add("__paramFRDESC", (string)__paramFRDESC);
+			virtualsqlqueryparameters.Add("__paramFRID", __paramFRID);
+			virtualsqlqueryparameters.Add("__paramFRJOB", __paramFRJOB);
+			virtualsqlqueryparameters.Add("__paramFRFIN", __paramFRFIN);
+			virtualsqlqueryparameters.Add("__paramFRDESC", __paramFRDESC);
 			// Unlike the column-keyed map above, the date is stored without conversion.
 			virtualsqlqueryparameters.Add("__paramFRDATE", __paramFRDATE);
-			virtualsqlqueryparameters.Add("__paramFRTYPE", (string)__paramFRTYPE);
-			virtualsqlqueryparameters.Add("__paramFRNUM", (string)__paramFRNUM);
-			virtualsqlqueryparameters.Add("__paramFRLOG", (bool)__paramFRLOG);
-			virtualsqlqueryparameters.Add("__paramFRCRBY", (string)__paramFRCRBY);
+			virtualsqlqueryparameters.Add("__paramFRTYPE", __paramFRTYPE);
+			virtualsqlqueryparameters.Add("__paramFRNUM", __paramFRNUM);
+			virtualsqlqueryparameters.Add("__paramFRLOG", __paramFRLOG);
+			virtualsqlqueryparameters.Add("__paramFRCRBY", __paramFRCRBY);
 			virtualsqlqueryparameters.Add("__paramFRCRDTE", __paramFRCRDTE);
 			virtualsqlqueryparameters.Add("__paramFRCRTME", __paramFRCRTME);
-			virtualsqlqueryparameters.Add("__paramFRSTMP", (string)__paramFRSTMP);
+			virtualsqlqueryparameters.Add("__paramFRSTMP", __paramFRSTMP);
 			virtualsqlqueryparameters.Add("__paramFRDSTMP", __paramFRDSTMP);
 			virtualsqlqueryparameters.Add("__paramFRTSTMP", __paramFRTSTMP);
-			virtualsqlqueryparameters.Add("__paramFRRWID", (string)__paramFRRWID);
+			virtualsqlqueryparameters.Add("__paramFRRWID", __paramFRRWID);
 			// Make the call to execute ExecuteNonQuery (like INSERT, UPDATE, DELETE).
 			DataTable resultsTable = new DataTable();
 			// The bridge gets two maps for the same insert. The column-keyed map holds the typed
@@ -218,22 +218,22 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			Hashtable imputableParameters = new Hashtable();
 			// Every key must appear by the same name in the filter string of the call below,
 			// because the filter refers to values by these names.
-			imputableParameters.Add("__paramOriginal_EQID", (double)__paramOriginal_EQID);
-			imputableParameters.Add("__paramOriginal_EQFRID", (double)__paramOriginal_EQFRID);
-			imputableParameters.Add("__paramOriginal_EQUIP", (string)__paramOriginal_EQUIP);
-			imputableParameters.Add("__paramOriginal_EQDESC", (string)__paramOriginal_EQDESC);
-			imputableParameters.Add("__paramOriginal_EQAHRS", (double)__paramOriginal_EQAHRS);
-			imputableParameters.Add("__paramOriginal_EQIHRS", (double)__paramOriginal_EQIHRS);
-			imputableParameters.Add("__paramOriginal_EQREAD", (double)__paramOriginal_EQREAD);
-			imputableParameters.Add("__paramOriginal_EQRDUOM", (string)__paramOriginal_EQRDUOM);
-			imputableParameters.Add("__paramOriginal_EQOR", (string)__paramOriginal_EQOR);
-			imputableParameters.Add("__paramOriginal_EQCUST1", (string)__paramOriginal_EQCUST1);
+			imputableParameters.Add("__paramOriginal_EQID", __paramOriginal_EQID);
+			imputableParameters.Add("__paramOriginal_EQFRID", __paramOriginal_EQFRID);
+			imputableParameters.Add("__paramOriginal_EQUIP", __paramOriginal_EQUIP);
+			imputableParameters.Add("__paramOriginal_EQDESC", __paramOriginal_EQDESC);
+			imputableParameters.Add("__paramOriginal_EQAHRS", __paramOriginal_EQAHRS);
+			imputableParameters.Add("__paramOriginal_EQIHRS", __paramOriginal_EQIHRS);
+			imputableParameters.Add("__paramOriginal_EQREAD", __paramOriginal_EQREAD);
+			imputableParameters.Add("__paramOriginal_EQRDUOM", __paramOriginal_EQRDUOM);
+			imputableParameters.Add("__paramOriginal_EQOR", __paramOriginal_EQOR);
+			imputableParameters.Add("__paramOriginal_EQCUST1", __paramOriginal_EQCUST1);
 			// Dates are passed as given with no conversion, so the stored stamp value must compare
 			// equal to what the caller supplies.
 			imputableParameters.Add("__paramOriginal_EQCUST2", __paramOriginal_EQCUST2);
-			imputableParameters.Add("__paramOriginal_EQCUST3", (bool)__paramOriginal_EQCUST3);
-			imputableParameters.Add("__paramOriginal_EQCUST4", (double)__paramOriginal_EQCUST4);
-			imputableParameters.Add("__paramOriginal_EQSTMP", (string)__paramOriginal_EQSTMP);
+			imputableParameters.Add("__paramOriginal_EQCUST3", __paramOriginal_EQCUST3);
+			imputableParameters.Add("__paramOriginal_EQCUST4", __paramOriginal_EQCUST4);
+			imputableParameters.Add("__paramOriginal_EQSTMP", __paramOriginal_EQSTMP);
 			imputableParameters.Add("__paramOriginal_EQDSTMP", __paramOriginal_EQDSTMP);
 			imputableParameters.Add("__paramOriginal_EQTSTMP", __paramOriginal_EQTSTMP);
 			// The bridge call overwrites this through its own out parameter.
@@ -263,49 +263,49 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			Hashtable htImputableParameters = new Hashtable();
 			// The keys must equal the column names in the insert's column list, and each may be
 			// added only once.
-			htImputableParameters.Add("EQID", (double)__paramEQID);
-			htImputableParameters.Add("EQFRID", (double)__paramEQFRID);
-			htImputableParameters.Add("EQUIP", (string)__paramEQUIP);
-			htImputableParameters.Add("EQDESC", (string)__paramEQDESC);
-			htImputableParameters.Add("EQAHRS", (double)__paramEQAHRS);
-			htImputableParameters.Add("EQIHRS", (double)__paramEQIHRS);
-			htImputableParameters.Add("EQREAD", (double)__paramEQREAD);
-			htImputableParameters.Add("EQRDUOM", (string)__paramEQRDUOM);
-			htImputableParameters.Add("EQOR", (string)__paramEQOR);
-			htImputableParameters.Add("EQCUST1", (string)__paramEQCUST1);
+			htImputableParameters.Add("EQID", __paramEQID);
+			htImputableParameters.Add("EQFRID", __paramEQFRID);
+			htImputableParameters.Add("EQUIP", __paramEQUIP);
+			htImputableParameters.Add("EQDESC", __paramEQDESC);
+			htImputableParameters.Add("EQAHRS", __paramEQAHRS);
+			htImputableParameters.Add("EQIHRS", __paramEQIHRS);
+			htImputableParameters.Add("EQREAD", __paramEQREAD);
+			htImputableParameters.Add("EQRDUOM", __paramEQRDUOM);
+			htImputableParameters.Add("EQOR", __paramEQOR);
+			htImputableParameters.Add("EQCUST1", __paramEQCUST1);
 			// Null or DBNull leaves the date unset. Any other value must convert to a DateTime or
 			// the call throws before reaching the bridge.
 			htImputableParameters.Add("EQCUST2", __paramEQCUST2 == null || __paramEQCUST2 is System.DBNull ? __paramEQCUST2 : Convert.ToDateTime(__paramEQCUST2));
-			htImputableParameters.Add("EQCUST3", (bool)__paramEQCUST3);
-			htImputableParameters.Add("EQCUST4", (double)__paramEQCUST4);
-			htImputableParameters.Add("EQSTMP", (string)__paramEQSTMP);
+			htImputableParameters.Add("EQCUST3", __paramEQCUST3);
+			htImputableParameters.Add("EQCUST4", __paramEQCUST4);
+			htImputableParameters.Add("EQSTMP", __paramEQSTMP);
 			htImputableParameters.Add("EQDSTMP", __paramEQDSTMP == null || __paramEQDSTMP is System.DBNull ? __paramEQDSTMP : Convert.ToDateTime(__paramEQDSTMP));
 			htImputableParameters.Add("EQTSTMP", __paramEQTSTMP == null || __paramEQTSTMP is System.DBNull ? __paramEQTSTMP : Convert.ToDateTime(__paramEQTSTMP));
-			htImputableParameters.Add("EQRWID", (string)__paramEQRWID);
-			htImputableParameters.Add("__NOTES__", (string)__param__NOTES__);
-			htImputableParameters.Add("__LINKS__", (string)__param__LINKS__);
+			htImputableParameters.Add("EQRWID", __paramEQRWID);
+			htImputableParameters.Add("__NOTES__", __param__NOTES__);
+			htImputableParameters.Add("__LINKS__", __param__LINKS__);
 			Hashtable virtualsqlqueryparameters = new Hashtable();
 			// This map mirrors the one above under "__param" names, keeping dates in the form the
 			// caller gave them.
-			virtualsqlqueryparameters.Add("__paramEQID", (double)__paramEQID);
-			virtualsqlqueryparameters.Add("__paramEQFRID", (double)__paramEQFRID);
-			virtualsqlqueryparameters.Add("__paramEQUIP", (string)__paramEQUIP);
-			virtualsqlqueryparameters.Add("__paramEQDESC", (string)__paramEQDESC);
-			virtualsqlqueryparameters.Add("__paramEQAHRS", (double)__paramEQAHRS);
-			virtualsqlqueryparameters.Add("__paramEQIHRS", (double)__paramEQIHRS);
-			virtualsqlqueryparameters.Add("__paramEQREAD", (double)__paramEQREAD);
-			virtualsqlqueryparameters.Add("__paramEQRDUOM", (string)__paramEQRDUOM);
-			virtualsqlqueryparameters.Add("__paramEQOR", (string)__paramEQOR);
-			virtualsqlqueryparameters.Add("__paramEQCUST1", (string)__paramEQCUST1);
+			virtualsqlqueryparameters.Add("__paramEQID", __paramEQID);
+			virtualsqlqueryparameters.Add("__paramEQFRID", __paramEQFRID);
+			virtualsqlqueryparameters.Add("__paramEQUIP", __paramEQUIP);
+			virtualsqlqueryparameters.Add("__paramEQDESC", __paramEQDESC);
+			virtualsqlqueryparameters.Add("__paramEQAHRS", __paramEQAHRS);
+			virtualsqlqueryparameters.Add("__paramEQIHRS", __paramEQIHRS);
+			virtualsqlqueryparameters.Add("__paramEQREAD", __paramEQREAD);
+			virtualsqlqueryparameters.Add("__paramEQRDUOM", __paramEQRDUOM);
+			virtualsqlqueryparameters.Add("__paramEQOR", __paramEQOR);
+			virtualsqlqueryparameters.Add("__paramEQCUST1", __paramEQCUST1);
 			virtualsqlqueryparameters.Add("__paramEQCUST2", __paramEQCUST2);
-			virtualsqlqueryparameters.Add("__paramEQCUST3", (bool)__paramEQCUST3);
-			virtualsqlqueryparameters.Add("__paramEQCUST4", (double)__paramEQCUST4);
-			virtualsqlqueryparameters.Add("__paramEQSTMP", (string)__paramEQSTMP);
+			virtualsqlqueryparameters.Add("__paramEQCUST3", __paramEQCUST3);
+			virtualsqlqueryparameters.Add("__paramEQCUST4", __paramEQCUST4);
+			virtualsqlqueryparameters.Add("__paramEQSTMP", __paramEQSTMP);
 			virtualsqlqueryparameters.Add("__paramEQDSTMP", __paramEQDSTMP);
 			virtualsqlqueryparameters.Add("__paramEQTSTMP", __paramEQTSTMP);
-			virtualsqlqueryparameters.Add("__paramEQRWID", (string)__paramEQRWID);
-			virtualsqlqueryparameters.Add("__param__NOTES__", (string)__param__NOTES__);
-			virtualsqlqueryparameters.Add("__param__LINKS__", (string)__param__LINKS__);
+			virtualsqlqueryparameters.Add("__paramEQRWID", __paramEQRWID);
+			virtualsqlqueryparameters.Add("__param__NOTES__", __param__NOTES__);
+			virtualsqlqueryparameters.Add("__param__LINKS__", __param__LINKS__);
 			// Make the call to execute ExecuteNonQuery (like INSERT, UPDATE, DELETE).
 			DataTable resultsTable = new DataTable();
 			// Column-keyed values are the ones inserted. Note that __NOTES__ and __LINKS__ are

@@ -65,8 +65,8 @@ public partial class StoredProcedures
 		// The __default table below holds the same values under their parameter names. Both are
 		// handed to the bridge, __default first and then this one, so the argument order in the
 		// call matters.
-		__inputXRef.Add("EVID", (double)__paramEVID);
-		__inputXRef.Add("EVFRID", (double)__paramEVFRID);
+		__inputXRef.Add("EVID", __paramEVID);
+		__inputXRef.Add("EVFRID", __paramEVFRID);
 		__inputXRef.Add("EVTYPE", __paramEVTYPE);
 		__inputXRef.Add("EVFRTME", __paramEVFRTME);
 		__inputXRef.Add("EVTOTME", __paramEVTOTME);
@@ -79,7 +79,7 @@ public partial class StoredProcedures
 		// is written.
 		__inputXRef.Add("EVCUST2", __paramEVCUST2 == null || __paramEVCUST2 is DBNull ? __paramEVCUST2 : Convert.ToDateTime(__paramEVCUST2));
 		__inputXRef.Add("EVCUST3", __paramEVCUST3);
-		__inputXRef.Add("EVCUST4", (double)__paramEVCUST4);
+		__inputXRef.Add("EVCUST4", __paramEVCUST4);
 		__inputXRef.Add("EVSTMP", __paramEVSTMP);
 		// This stamp follows the same rule as EVCUST2: empty values are kept, and anything else
 		// must convert to a DateTime.
@@ -232,8 +232,8 @@ public partial class StoredProcedures
 		Hashtable __inputXRef = new Hashtable();
 		// This table is keyed by column name and carries the row values. The parameter-keyed copy
 		// below goes to the bridge ahead of it.
-		__inputXRef.Add("EXID", (double)__paramEXID);
-		__inputXRef.Add("EXFRID", (double)__paramEXFRID);
+		__inputXRef.Add("EXID", __paramEXID);
+		__inputXRef.Add("EXFRID", __paramEXFRID);
 		__inputXRef.Add("EXTYPE", __paramEXTYPE);
 		__inputXRef.Add("EXIDNUM", __paramEXIDNUM);
 		__inputXRef.Add("EXDESC", __paramEXDESC);
@@ -242,7 +242,7 @@ public partial class StoredProcedures
 		// Convert.ToDateTime or the insert fails before reaching the bridge.
 		__inputXRef.Add("EXCUST2", __paramEXCUST2 == null || __paramEXCUST2 is DBNull ? __paramEXCUST2 : Convert.ToDateTime(__paramEXCUST2));
 		__inputXRef.Add("EXCUST3", __paramEXCUST3);
-		__inputXRef.Add("EXCUST4", (double)__paramEXCUST4);
+		__inputXRef.Add("EXCUST4", __paramEXCUST4);
 		__inputXRef.Add("EXSTMP", __paramEXSTMP);
 		// Both stamps use the same null-passing conversion as EXCUST2.
 		__inputXRef.Add("EXDSTMP", __paramEXDSTMP == null || __paramEXDSTMP is DBNull ? __paramEXDSTMP : Convert.ToDateTime(__paramEXDSTMP));

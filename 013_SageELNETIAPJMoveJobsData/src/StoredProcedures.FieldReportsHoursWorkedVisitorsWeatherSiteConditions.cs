@@ -52,13 +52,13 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// then overwrites it through its own out parameter.
 			recordsaffected = 0;
 			System.Collections.Hashtable __hshValues = new System.Collections.Hashtable();
-			__hshValues.Add("SHWID", (double)(__paramSHWID));
-			__hshValues.Add("SHSUBID", (double)(__paramSHSUBID));
+			__hshValues.Add("SHWID", __paramSHWID);
+			__hshValues.Add("SHSUBID", __paramSHSUBID);
 			__hshValues.Add("SHWCLS", __paramSHWCLS);
 			// SHHDCNT is a UInt16, so the head count cannot be negative and tops out at 65535. It
 			// is stored as passed, without a cast.
 			__hshValues.Add("SHHDCNT", __paramSHHDCNT);
-			__hshValues.Add("SHHRSWD", (double)(__paramSHHRSWD));
+			__hshValues.Add("SHHRSWD", __paramSHHRSWD);
 			__hshValues.Add("SHSTMP", __paramSHSTMP);
 			// Null and DBNull pass through unchanged so an empty date reaches the bridge as it was
 			// given. Any other value goes through Convert.ToDateTime, which throws if the value
@@ -194,8 +194,8 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			}
 			recordsaffected = 0;
 			System.Collections.Hashtable __hshValues = new System.Collections.Hashtable();
-			__hshValues.Add("VSID", (double)(__paramVSID));
-			__hshValues.Add("VSFRID", (double)(__paramVSFRID));
+			__hshValues.Add("VSID", __paramVSID);
+			__hshValues.Add("VSFRID", __paramVSFRID);
 			__hshValues.Add("VSARTIM", __paramVSARTIM);
 			__hshValues.Add("VSDTTIM", __paramVSDTTIM);
 			__hshValues.Add("VSNAMES", __paramVSNAMES);
@@ -204,7 +204,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// date. Only non-null values are converted.
 			__hshValues.Add("VSCUST2", ((((__paramVSCUST2 == null)) || (((__paramVSCUST2).GetType() == typeof(System.DBNull))))) ? (__paramVSCUST2) : System.Convert.ToDateTime(__paramVSCUST2));
 			__hshValues.Add("VSCUST3", __paramVSCUST3);
-			__hshValues.Add("VSCUST4", (double)(__paramVSCUST4));
+			__hshValues.Add("VSCUST4", __paramVSCUST4);
 			__hshValues.Add("VSSTMP", __paramVSSTMP);
 			// VSDSTMP and VSTSTMP are handled the same way: null or DBNull pass through, and
 			// anything else must convert to a DateTime or the insert throws before the bridge is

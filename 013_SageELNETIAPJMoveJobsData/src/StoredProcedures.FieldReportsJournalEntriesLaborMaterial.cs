@@ -71,8 +71,8 @@ public partial class StoredProcedures
         // This table is keyed by column name and holds the values actually written. The table
         // below is keyed by procedure parameter name. The INSERT call receives both.
         Hashtable paramList = new Hashtable();
-        paramList.Add("JID", (double)__paramJID);
-        paramList.Add("JFRID", (double)__paramJFRID);
+        paramList.Add("JID", __paramJID);
+        paramList.Add("JFRID", __paramJFRID);
         paramList.Add("JDESC", __paramJDESC);
         paramList.Add("JCAT", __paramJCAT);
         paramList.Add("JTIME", __paramJTIME);
@@ -82,7 +82,7 @@ public partial class StoredProcedures
         // as a date.
         paramList.Add("JCUST2", (__paramJCUST2 != null && (! (__paramJCUST2 is System.DBNull))) ? (System.Convert.ToDateTime(__paramJCUST2)) : (__paramJCUST2));
         paramList.Add("JCUST3", __paramJCUST3);
-        paramList.Add("JCUST4", (double)__paramJCUST4);
+        paramList.Add("JCUST4", __paramJCUST4);
         paramList.Add("JSTAMP", __paramJSTAMP);
         // Same null, DBNull and date-conversion rule as JCUST2.
         paramList.Add("JDSTAMP", (__paramJDSTAMP != null && (! (__paramJDSTAMP is System.DBNull))) ? (System.Convert.ToDateTime(__paramJDSTAMP)) : (__paramJDSTAMP));
@@ -247,19 +247,18 @@ public partial class StoredProcedures
 
         recordsaffected = 0;
 
-        // Column-keyed values for the new row. The doubles are already double, so the casts leave
-        // values unchanged.
+        // Column-keyed values for the new row, stored as passed.
         Hashtable paramList = new Hashtable();
-        paramList.Add("LID", (double)__paramLID);
-        paramList.Add("LFRID", (double)__paramLFRID);
-        paramList.Add("LREGHRS", (double)__paramLREGHRS);
-        paramList.Add("LOVTHRS", (double)__paramLOVTHRS);
+        paramList.Add("LID", __paramLID);
+        paramList.Add("LFRID", __paramLFRID);
+        paramList.Add("LREGHRS", __paramLREGHRS);
+        paramList.Add("LOVTHRS", __paramLOVTHRS);
         paramList.Add("LCUST1", __paramLCUST1);
         // Null and DBNull pass through unchanged. Other objects are converted with
         // Convert.ToDateTime, which may throw.
         paramList.Add("LCUST2", (__paramLCUST2 != null && (! (__paramLCUST2 is System.DBNull))) ? (System.Convert.ToDateTime(__paramLCUST2)) : (__paramLCUST2));
         paramList.Add("LCUST3", __paramLCUST3);
-        paramList.Add("LCUST4", (double)__paramLCUST4);
+        paramList.Add("LCUST4", __paramLCUST4);
         paramList.Add("LSTAMP", __paramLSTAMP);
         // Same conversion rule applies to both stamp dates.
         paramList.Add("LDSTAMP", (__paramLDSTAMP != null && (! (__paramLDSTAMP is System.DBNull))) ? (System.Convert.ToDateTime(__paramLDSTAMP)) : (__paramLDSTAMP));

@@ -66,31 +66,31 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			
 			// convert parameters to hashtable
 			Hashtable nameToValueHT = new Hashtable();
-			nameToValueHT.Add("PRID", ((double)__paramPRID));
-			nameToValueHT.Add("PRFRID", ((double)__paramPRFRID));
-			nameToValueHT.Add("PREMPID", ((string)__paramPREMPID));
+			nameToValueHT.Add("PRID", __paramPRID);
+			nameToValueHT.Add("PRFRID", __paramPRFRID);
+			nameToValueHT.Add("PREMPID", __paramPREMPID);
 			// Null and DBNull pass through unchanged for an empty date. Other values must convert
 			// to DateTime, otherwise the insert throws here before the bridge is called.
 			nameToValueHT.Add("PRTDATE", ((__paramPRTDATE == null || __paramPRTDATE is DBNull) ? __paramPRTDATE : System.Convert.ToDateTime(__paramPRTDATE)));
-			nameToValueHT.Add("PRTPID", ((string)__paramPRTPID));
-			nameToValueHT.Add("PRUNITS", ((double)__paramPRUNITS));
-			nameToValueHT.Add("PREXTRA", ((string)__paramPREXTRA));
-			nameToValueHT.Add("PRCC", ((string)__paramPRCC));
-			nameToValueHT.Add("PRCAT", ((string)__paramPRCAT));
-			nameToValueHT.Add("PRTOBAT", ((string)__paramPRTOBAT));
+			nameToValueHT.Add("PRTPID", __paramPRTPID);
+			nameToValueHT.Add("PRUNITS", __paramPRUNITS);
+			nameToValueHT.Add("PREXTRA", __paramPREXTRA);
+			nameToValueHT.Add("PRCC", __paramPRCC);
+			nameToValueHT.Add("PRCAT", __paramPRCAT);
+			nameToValueHT.Add("PRTOBAT", __paramPRTOBAT);
 			// The bool fields PRSENT and PRCUST3 are value types, so they can never be null and
 			// always write true or false.
-			nameToValueHT.Add("PRSENT", ((bool)__paramPRSENT));
-			nameToValueHT.Add("PRCUST1", ((string)__paramPRCUST1));
+			nameToValueHT.Add("PRSENT", __paramPRSENT);
+			nameToValueHT.Add("PRCUST1", __paramPRCUST1);
 			nameToValueHT.Add("PRCUST2", ((__paramPRCUST2 == null || __paramPRCUST2 is DBNull) ? __paramPRCUST2 : System.Convert.ToDateTime(__paramPRCUST2)));
-			nameToValueHT.Add("PRCUST3", ((bool)__paramPRCUST3));
-			nameToValueHT.Add("PRCUST4", ((double)__paramPRCUST4));
-			nameToValueHT.Add("PRSTMP", ((string)__paramPRSTMP));
+			nameToValueHT.Add("PRCUST3", __paramPRCUST3);
+			nameToValueHT.Add("PRCUST4", __paramPRCUST4);
+			nameToValueHT.Add("PRSTMP", __paramPRSTMP);
 			nameToValueHT.Add("PRDSTMP", ((__paramPRDSTMP == null || __paramPRDSTMP is DBNull) ? __paramPRDSTMP : System.Convert.ToDateTime(__paramPRDSTMP)));
 			nameToValueHT.Add("PRTSTMP", ((__paramPRTSTMP == null || __paramPRTSTMP is DBNull) ? __paramPRTSTMP : System.Convert.ToDateTime(__paramPRTSTMP)));
-			nameToValueHT.Add("PRRWID", ((string)__paramPRRWID));
-			nameToValueHT.Add("__NOTES__", ((string)__param__NOTES__));
-			nameToValueHT.Add("__LINKS__", ((string)__param__LINKS__));
+			nameToValueHT.Add("PRRWID", __paramPRRWID);
+			nameToValueHT.Add("__NOTES__", __param__NOTES__);
+			nameToValueHT.Add("__LINKS__", __param__LINKS__);
 
 			// convert parameters to hashtable
 			Hashtable origParamToValueHT = new Hashtable();

@@ -220,24 +220,24 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 			recordsaffected = 0;
 			// Keyed by column name. These are the values written into the new row.
 			Hashtable insertParameters = new Hashtable();
-			insertParameters.Add("SUBID", (double)__paramSUBID);
-			insertParameters.Add("SFRID", (double)__paramSFRID);
-			insertParameters.Add("STRADE", (string)__paramSTRADE);
-			insertParameters.Add("SCUST1", (string)__paramSCUST1);
+			insertParameters.Add("SUBID", __paramSUBID);
+			insertParameters.Add("SFRID", __paramSFRID);
+			insertParameters.Add("STRADE", __paramSTRADE);
+			insertParameters.Add("SCUST1", __paramSCUST1);
 			// Null and DBNull pass through unchanged so the column can be left empty. Any other
 			// value goes through Convert.ToDateTime. A DateTime passes as is, a string is parsed,
 			// and a value that cannot be converted throws before anything is written.
 			insertParameters.Add("SCUST2", __paramSCUST2 == null || __paramSCUST2 is System.DBNull ? __paramSCUST2 : System.Convert.ToDateTime(__paramSCUST2));
-			insertParameters.Add("SCUST3", (bool)__paramSCUST3);
-			insertParameters.Add("SCUST4", (double)__paramSCUST4);
-			insertParameters.Add("SSTAMP", (string)__paramSSTAMP);
+			insertParameters.Add("SCUST3", __paramSCUST3);
+			insertParameters.Add("SCUST4", __paramSCUST4);
+			insertParameters.Add("SSTAMP", __paramSSTAMP);
 			// The same null-or-convert rule applies to both stamp dates. They are the values a
 			// later delete must match.
 			insertParameters.Add("SDSTAMP", __paramSDSTAMP == null || __paramSDSTAMP is System.DBNull ? __paramSDSTAMP : System.Convert.ToDateTime(__paramSDSTAMP));
 			insertParameters.Add("STSTAMP", __paramSTSTAMP == null || __paramSTSTAMP is System.DBNull ? __paramSTSTAMP : System.Convert.ToDateTime(__paramSTSTAMP));
-			insertParameters.Add("SRWID", (string)__paramSRWID);
-			insertParameters.Add("__NOTES__", (string)__param__NOTES__);
-			insertParameters.Add("__LINKS__", (string)__param__LINKS__);
+			insertParameters.Add("SRWID", __paramSRWID);
+			insertParameters.Add("__NOTES__", __param__NOTES__);
+			insertParameters.Add("__LINKS__", __param__LINKS__);
 			// Keyed by the __param names rather than column names. This is the same set of values
 			// under the names the bridge uses for parameters, so both tables must list every
 			// column.
@@ -324,30 +324,30 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 			}
 			recordsaffected = 0;
 			Hashtable insertParameters = new Hashtable();
-			insertParameters.Add("MTID", (double)__paramMTID);
-			insertParameters.Add("MTFRID", (double)__paramMTFRID);
-			insertParameters.Add("MTTNUM", (string)__paramMTTNUM);
+			insertParameters.Add("MTID", __paramMTID);
+			insertParameters.Add("MTFRID", __paramMTFRID);
+			insertParameters.Add("MTTNUM", __paramMTTNUM);
 			// MTRDDTM is declared as a string here, not a date, so it is stored as given without
 			// conversion.
-			insertParameters.Add("MTRDDTM", (string)__paramMTRDDTM);
-			insertParameters.Add("MTQTY", (double)__paramMTQTY);
-			insertParameters.Add("MTQTUOM", (string)__paramMTQTUOM);
-			insertParameters.Add("MTDESC", (string)__paramMTDESC);
-			insertParameters.Add("MTPO", (string)__paramMTPO);
-			insertParameters.Add("MTCUST1", (string)__paramMTCUST1);
+			insertParameters.Add("MTRDDTM", __paramMTRDDTM);
+			insertParameters.Add("MTQTY", __paramMTQTY);
+			insertParameters.Add("MTQTUOM", __paramMTQTUOM);
+			insertParameters.Add("MTDESC", __paramMTDESC);
+			insertParameters.Add("MTPO", __paramMTPO);
+			insertParameters.Add("MTCUST1", __paramMTCUST1);
 			// Null and DBNull are kept. Other values are converted with Convert.ToDateTime, which
 			// throws on input it cannot convert, so a bad custom date stops the insert.
 			insertParameters.Add("MTCUST2", __paramMTCUST2 == null || __paramMTCUST2 is System.DBNull ? __paramMTCUST2 : System.Convert.ToDateTime(__paramMTCUST2));
-			insertParameters.Add("MTCUST3", (bool)__paramMTCUST3);
-			insertParameters.Add("MTCUST4", (double)__paramMTCUST4);
-			insertParameters.Add("MTSTMP", (string)__paramMTSTMP);
+			insertParameters.Add("MTCUST3", __paramMTCUST3);
+			insertParameters.Add("MTCUST4", __paramMTCUST4);
+			insertParameters.Add("MTSTMP", __paramMTSTMP);
 			// Both stamp dates follow the same rule. A later delete must pass these same values to
 			// match the row.
 			insertParameters.Add("MTDSTMP", __paramMTDSTMP == null || __paramMTDSTMP is System.DBNull ? __paramMTDSTMP : System.Convert.ToDateTime(__paramMTDSTMP));
 			insertParameters.Add("MTTSTMP", __paramMTTSTMP == null || __paramMTTSTMP is System.DBNull ? __paramMTTSTMP : System.Convert.ToDateTime(__paramMTTSTMP));
-			insertParameters.Add("MTRWID", (string)__paramMTRWID);
-			insertParameters.Add("__NOTES__", (string)__param__NOTES__);
-			insertParameters.Add("__LINKS__", (string)__param__LINKS__);
+			insertParameters.Add("MTRWID", __paramMTRWID);
+			insertParameters.Add("__NOTES__", __param__NOTES__);
+			insertParameters.Add("__LINKS__", __param__LINKS__);
 			// Mirrors insertParameters under the __param names. When a column is added, both
 			// tables and the attributes above need the new entry.
 			Hashtable nonSQLParameters = new Hashtable();

@@ -66,29 +66,29 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// convert parameters to hashtable
 			Hashtable nameToValueHT = new Hashtable();
 			// Keys in this table are bare column names, the values written for the new row.
-			nameToValueHT.Add("WRID", ((double)__paramWRID));
-			nameToValueHT.Add("WRFRID", ((double)__paramWRFRID));
+			nameToValueHT.Add("WRID", __paramWRID);
+			nameToValueHT.Add("WRFRID", __paramWRFRID);
 			// Date parameters are typed object so that null or DBNull can pass through unchanged
 			// for an empty date. Any other value goes through Convert.ToDateTime, which throws on
 			// a string that does not parse.
 			nameToValueHT.Add("WRSTDT", ((__paramWRSTDT == null || __paramWRSTDT is DBNull) ? __paramWRSTDT : System.Convert.ToDateTime(__paramWRSTDT)));
 			nameToValueHT.Add("WRENDDT", ((__paramWRENDDT == null || __paramWRENDDT is DBNull) ? __paramWRENDDT : System.Convert.ToDateTime(__paramWRENDDT)));
-			nameToValueHT.Add("WRDESC", ((string)__paramWRDESC));
-			nameToValueHT.Add("WREXTRA", ((string)__paramWREXTRA));
-			nameToValueHT.Add("WRCC", ((string)__paramWRCC));
-			nameToValueHT.Add("WRCAT", ((string)__paramWRCAT));
-			nameToValueHT.Add("WRPCTCP", ((double)__paramWRPCTCP));
-			nameToValueHT.Add("WRPRUNT", ((double)__paramWRPRUNT));
-			nameToValueHT.Add("WRCUST1", ((string)__paramWRCUST1));
+			nameToValueHT.Add("WRDESC", __paramWRDESC);
+			nameToValueHT.Add("WREXTRA", __paramWREXTRA);
+			nameToValueHT.Add("WRCC", __paramWRCC);
+			nameToValueHT.Add("WRCAT", __paramWRCAT);
+			nameToValueHT.Add("WRPCTCP", __paramWRPCTCP);
+			nameToValueHT.Add("WRPRUNT", __paramWRPRUNT);
+			nameToValueHT.Add("WRCUST1", __paramWRCUST1);
 			nameToValueHT.Add("WRCUST2", ((__paramWRCUST2 == null || __paramWRCUST2 is DBNull) ? __paramWRCUST2 : System.Convert.ToDateTime(__paramWRCUST2)));
-			nameToValueHT.Add("WRCUST3", ((bool)__paramWRCUST3));
-			nameToValueHT.Add("WRCUST4", ((double)__paramWRCUST4));
-			nameToValueHT.Add("WRSTMP", ((string)__paramWRSTMP));
+			nameToValueHT.Add("WRCUST3", __paramWRCUST3);
+			nameToValueHT.Add("WRCUST4", __paramWRCUST4);
+			nameToValueHT.Add("WRSTMP", __paramWRSTMP);
 			nameToValueHT.Add("WRDSTMP", ((__paramWRDSTMP == null || __paramWRDSTMP is DBNull) ? __paramWRDSTMP : System.Convert.ToDateTime(__paramWRDSTMP)));
 			nameToValueHT.Add("WRTSTMP", ((__paramWRTSTMP == null || __paramWRTSTMP is DBNull) ? __paramWRTSTMP : System.Convert.ToDateTime(__paramWRTSTMP)));
-			nameToValueHT.Add("WRRWID", ((string)__paramWRRWID));
-			nameToValueHT.Add("__NOTES__", ((string)__param__NOTES__));
-			nameToValueHT.Add("__LINKS__", ((string)__param__LINKS__));
+			nameToValueHT.Add("WRRWID", __paramWRRWID);
+			nameToValueHT.Add("__NOTES__", __param__NOTES__);
+			nameToValueHT.Add("__LINKS__", __param__LINKS__);
 			
 			// convert parameters to hashtable
 			Hashtable origParamToValueHT = new Hashtable();

@@ -54,7 +54,7 @@ namespace Sage.ELNETIA.PJMoveJobsData {
 			// The column map supplies the values written by the insert; the separate parameter
 			// table below carries the same values under the parameter names from the procedure
 			// signature.
-			SetclauseKeyNameValuePairs.Add("JSID", (double)(__paramJSID));
+			SetclauseKeyNameValuePairs.Add("JSID", __paramJSID);
 			SetclauseKeyNameValuePairs.Add("JSVALUE", __paramJSVALUE);
 			SetclauseKeyNameValuePairs.Add("JSDESC", __paramJSDESC);
 			SetclauseKeyNameValuePairs.Add("JSOSTMP", __paramJSOSTMP);

@@ -378,7 +378,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// is added once, because Hashtable.Add throws on a duplicate key. JID is included, so
 			// the update can also change the record's id.
 			Hashtable insertUpdateParameters = new Hashtable();
-			insertUpdateParameters.Add("JID", (double)__paramJID);
+			insertUpdateParameters.Add("JID", __paramJID);
 			insertUpdateParameters.Add("JNUM", __paramJNUM);
 			insertUpdateParameters.Add("JDESC", __paramJDESC);
 			insertUpdateParameters.Add("JNAME", __paramJNAME);

@@ -171,9 +171,9 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             // This table is keyed by column name and holds the values written to the new row. Its
             // keys must match the column list in the insert query above.
             Hashtable ht0 = new Hashtable();
-            ht0.Add("MRJOB", (double) __paramMRJOB);
+            ht0.Add("MRJOB", __paramMRJOB);
             ht0.Add("MRTYPE", __paramMRTYPE);
-            ht0.Add("MRMID", (double) __paramMRMID);
+            ht0.Add("MRMID", __paramMRMID);
             ht0.Add("MROPSTP", __paramMROPSTP);
             // Null and DBNull pass through unchanged so the column can be stored empty. Any other
             // value goes through Convert.ToDateTime, which throws if it cannot be read as a date,

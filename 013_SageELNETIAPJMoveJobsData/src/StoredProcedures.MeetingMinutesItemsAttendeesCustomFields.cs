@@ -84,10 +84,10 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             // the INSERT. MIRWID, __NOTES__ and __LINKS__ are written here but are not part of the
             // delete filter.
             Hashtable paramsIn = new Hashtable();
-            paramsIn.Add("MIMID", ((double)(__paramMIMID)));
+            paramsIn.Add("MIMID", __paramMIMID);
             paramsIn.Add("MISEQ", __paramMISEQ);
-            paramsIn.Add("MIID", ((double)(__paramMIID)));
-            paramsIn.Add("MIJOB", ((double)(__paramMIJOB)));
+            paramsIn.Add("MIID", __paramMIID);
+            paramsIn.Add("MIJOB", __paramMIJOB);
             paramsIn.Add("MINUM", __paramMINUM);
             paramsIn.Add("MITOPIC", __paramMITOPIC);
             paramsIn.Add("MISPEC", __paramMISPEC);
@@ -276,9 +276,9 @@ namespace Sage.ELNETIA.PJMoveJobsData {
             }
             recordsaffected = 0;
             Hashtable paramsIn = new Hashtable();
-            paramsIn.Add("MAID", ((double)(__paramMAID)));
-            paramsIn.Add("MASEQ", ((double)(__paramMASEQ)));
-            paramsIn.Add("MAJOB", ((double)(__paramMAJOB)));
+            paramsIn.Add("MAID", __paramMAID);
+            paramsIn.Add("MASEQ", __paramMASEQ);
+            paramsIn.Add("MAJOB", __paramMAJOB);
             paramsIn.Add("MARGATT", __paramMARGATT);
             paramsIn.Add("MAATTD", __paramMAATTD);
             paramsIn.Add("MACMMNT", __paramMACMMNT);

@@ -67,9 +67,9 @@ recordsaffected = 0;
 // Column name to value for the new row. The keys are bare column names, unlike the
 // parameter-prefixed keys in originalValues.
 Hashtable newValues = new Hashtable();
-newValues.Add("SSTNUM", (System.Double)__paramSSTNUM);
+newValues.Add("SSTNUM", __paramSSTNUM);
 newValues.Add("SSTSS", __paramSSTSS);
-newValues.Add("SSTNOCL", (System.UInt32)__paramSSTNOCL);
+newValues.Add("SSTNOCL", __paramSSTNOCL);
 newValues.Add("SSTCMPL", __paramSSTCMPL);
 newValues.Add("SSOSTMP", __paramSSOSTMP);
 // Null and DBNull pass through unchanged so the column can be left empty. Any other value goes

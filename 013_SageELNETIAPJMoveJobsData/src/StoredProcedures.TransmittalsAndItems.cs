@@ -82,106 +82,106 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// these keys.
 			Hashtable columnPosition= new Hashtable
 				();
-			columnPosition.Add("TID", (double)__paramTID);
-			columnPosition.Add("TJOB", (double)__paramTJOB);
-			columnPosition.Add("TNUM", (string)__paramTNUM);
+			columnPosition.Add("TID", __paramTID);
+			columnPosition.Add("TJOB", __paramTJOB);
+			columnPosition.Add("TNUM", __paramTNUM);
 			// A null or DBNull date is passed through unchanged so that the column can be written
 			// as empty. Any other object goes through Convert.ToDateTime, which throws if it
 			// cannot be read as a date, for example a string that is not a date.
 			columnPosition.Add("TTDATE", (__paramTTDATE == null || __paramTTDATE is System.DBNull) ? __paramTTDATE : System.Convert.ToDateTime(__paramTTDATE));
-			columnPosition.Add("TURGEN", (string)__paramTURGEN);
-			columnPosition.Add("TSUB", (string)__paramTSUB);
-			columnPosition.Add("TATTACH", (bool)__paramTATTACH);
-			columnPosition.Add("TCOVER", (bool)__paramTCOVER);
-			columnPosition.Add("TVIA", (string)__paramTVIA);
-			columnPosition.Add("TSHOP", (bool)__paramTSHOP);
-			columnPosition.Add("TPRINT", (bool)__paramTPRINT);
-			columnPosition.Add("TPLANS", (bool)__paramTPLANS);
-			columnPosition.Add("TSAMPLE", (bool)__paramTSAMPLE);
-			columnPosition.Add("TSPEC", (bool)__paramTSPEC);
-			columnPosition.Add("TLETTER", (bool)__paramTLETTER);
-			columnPosition.Add("TCO", (bool)__paramTCO);
-			columnPosition.Add("TOTHR", (bool)__paramTOTHR);
-			columnPosition.Add("TOTHER", (string)__paramTOTHER);
-			columnPosition.Add("TFORAPP", (bool)__paramTFORAPP);
-			columnPosition.Add("TAPPAS", (bool)__paramTAPPAS);
-			columnPosition.Add("TRESUB", (bool)__paramTRESUB);
-			columnPosition.Add("TCOPIES", (byte)__paramTCOPIES);
-			columnPosition.Add("TFORUSE", (bool)__paramTFORUSE);
-			columnPosition.Add("TAPPNOT", (bool)__paramTAPPNOT);
-			columnPosition.Add("TASREQ", (bool)__paramTASREQ);
-			columnPosition.Add("TRET", (bool)__paramTRET);
-			columnPosition.Add("TSUBMIT", (bool)__paramTSUBMIT);
-			columnPosition.Add("TCDIST", (byte)__paramTCDIST);
-			columnPosition.Add("TREVCOM", (bool)__paramTREVCOM);
-			columnPosition.Add("TPRRET", (bool)__paramTPRRET);
-			columnPosition.Add("TRETN", (bool)__paramTRETN);
-			columnPosition.Add("TRETPNT", (byte)__paramTRETPNT);
-			columnPosition.Add("TFBIDS", (bool)__paramTFBIDS);
+			columnPosition.Add("TURGEN", __paramTURGEN);
+			columnPosition.Add("TSUB", __paramTSUB);
+			columnPosition.Add("TATTACH", __paramTATTACH);
+			columnPosition.Add("TCOVER", __paramTCOVER);
+			columnPosition.Add("TVIA", __paramTVIA);
+			columnPosition.Add("TSHOP", __paramTSHOP);
+			columnPosition.Add("TPRINT", __paramTPRINT);
+			columnPosition.Add("TPLANS", __paramTPLANS);
+			columnPosition.Add("TSAMPLE", __paramTSAMPLE);
+			columnPosition.Add("TSPEC", __paramTSPEC);
+			columnPosition.Add("TLETTER", __paramTLETTER);
+			columnPosition.Add("TCO", __paramTCO);
+			columnPosition.Add("TOTHR", __paramTOTHR);
+			columnPosition.Add("TOTHER", __paramTOTHER);
+			columnPosition.Add("TFORAPP", __paramTFORAPP);
+			columnPosition.Add("TAPPAS", __paramTAPPAS);
+			columnPosition.Add("TRESUB", __paramTRESUB);
+			columnPosition.Add("TCOPIES", __paramTCOPIES);
+			columnPosition.Add("TFORUSE", __paramTFORUSE);
+			columnPosition.Add("TAPPNOT", __paramTAPPNOT);
+			columnPosition.Add("TASREQ", __paramTASREQ);
+			columnPosition.Add("TRET", __paramTRET);
+			columnPosition.Add("TSUBMIT", __paramTSUBMIT);
+			columnPosition.Add("TCDIST", __paramTCDIST);
+			columnPosition.Add("TREVCOM", __paramTREVCOM);
+			columnPosition.Add("TPRRET", __paramTPRRET);
+			columnPosition.Add("TRETN", __paramTRETN);
+			columnPosition.Add("TRETPNT", __paramTRETPNT);
+			columnPosition.Add("TFBIDS", __paramTFBIDS);
 			columnPosition.Add("TBIDDUE", (__paramTBIDDUE == null || __paramTBIDDUE is System.DBNull) ? __paramTBIDDUE : System.Convert.ToDateTime(__paramTBIDDUE));
-			columnPosition.Add("TOTHRD", (bool)__paramTOTHRD);
-			columnPosition.Add("TOTHRES", (string)__paramTOTHRES);
-			columnPosition.Add("TREMARK", (string)__paramTREMARK);
-			columnPosition.Add("TTO", (string)__paramTTO);
-			columnPosition.Add("TCC", (string)__paramTCC);
-			columnPosition.Add("TOPSTP", (string)__paramTOPSTP);
+			columnPosition.Add("TOTHRD", __paramTOTHRD);
+			columnPosition.Add("TOTHRES", __paramTOTHRES);
+			columnPosition.Add("TREMARK", __paramTREMARK);
+			columnPosition.Add("TTO", __paramTTO);
+			columnPosition.Add("TCC", __paramTCC);
+			columnPosition.Add("TOPSTP", __paramTOPSTP);
 			columnPosition.Add("TDTSTP", (__paramTDTSTP == null || __paramTDTSTP is System.DBNull) ? __paramTDTSTP : System.Convert.ToDateTime(__paramTDTSTP));
 			columnPosition.Add("TTMSTP", (__paramTTMSTP == null || __paramTTMSTP is System.DBNull) ? __paramTTMSTP : System.Convert.ToDateTime(__paramTTMSTP));
-			columnPosition.Add("TRWID", (string)__paramTRWID);
-			columnPosition.Add("__NOTES__", (string) __param__NOTES__);
-			columnPosition.Add("__LINKS__", (string) __param__LINKS__);
+			columnPosition.Add("TRWID", __paramTRWID);
+			columnPosition.Add("__NOTES__", __param__NOTES__);
+			columnPosition.Add("__LINKS__", __param__LINKS__);
 
 			// Named parameters keyed with the __param prefix, mirroring the method arguments. A
 			// key may appear only once, since Hashtable.Add throws on a duplicate.
 			Hashtable parameters=new Hashtable();
-			parameters.Add("__paramTID", (double)__paramTID);
-			parameters.Add("__paramTJOB", (double)__paramTJOB);
-			parameters.Add("__paramTNUM", (string)__paramTNUM);
+			parameters.Add("__paramTID", __paramTID);
+			parameters.Add("__paramTJOB", __paramTJOB);
+			parameters.Add("__paramTNUM", __paramTNUM);
 			// In the parameter table the raw date object is passed, not the converted one. Only
 			// the column values see the Convert.ToDateTime result, so the two tables can hold
 			// different types for the same field.
 			parameters.Add("__paramTTDATE", __paramTTDATE);
-			parameters.Add("__paramTURGEN", (string)__paramTURGEN);
-			parameters.Add("__paramTSUB", (string)__paramTSUB);
-			parameters.Add("__paramTATTACH", (bool)__paramTATTACH);
-			parameters.Add("__paramTCOVER", (bool)__paramTCOVER);
-			parameters.Add("__paramTVIA", (string)__paramTVIA);
-			parameters.Add("__paramTSHOP", (bool)__paramTSHOP);
-			parameters.Add("__paramTPRINT", (bool)__paramTPRINT);
-			parameters.Add("__paramTPLANS", (bool)__paramTPLANS);
-			parameters.Add("__paramTSAMPLE", (bool)__paramTSAMPLE);
-			parameters.Add("__paramTSPEC", (bool)__paramTSPEC);
-			parameters.Add("__paramTLETTER", (bool)__paramTLETTER);
-			parameters.Add("__paramTCO", (bool)__paramTCO);
-			parameters.Add("__paramTOTHR", (bool)__paramTOTHR);
-			parameters.Add("__paramTOTHER", (string)__paramTOTHER);
-			parameters.Add("__paramTFORAPP", (bool)__paramTFORAPP);
-			parameters.Add("__paramTAPPAS", (bool)__paramTAPPAS);
-			parameters.Add("__paramTRESUB", (bool)__paramTRESUB);
-			parameters.Add("__paramTCOPIES", (byte)__paramTCOPIES);
-			parameters.Add("__paramTFORUSE", (bool)__paramTFORUSE);
-			parameters.Add("__paramTAPPNOT", (bool)__paramTAPPNOT);
-			parameters.Add("__paramTASREQ", (bool)__paramTASREQ);
-			parameters.Add("__paramTRET", (bool)__paramTRET);
-			parameters.Add("__paramTSUBMIT", (bool)__paramTSUBMIT);
-			parameters.Add("__paramTCDIST", (byte)__paramTCDIST);
-			parameters.Add("__paramTREVCOM", (bool)__paramTREVCOM);
-			parameters.Add("__paramTPRRET", (bool)__paramTPRRET);
-			parameters.Add("__paramTRETN", (bool)__paramTRETN);
-			parameters.Add("__paramTRETPNT", (byte)__paramTRETPNT);
-			parameters.Add("__paramTFBIDS", (bool)__paramTFBIDS);
+			parameters.Add("__paramTURGEN", __paramTURGEN);
+			parameters.Add("__paramTSUB", __paramTSUB);
+			parameters.Add("__paramTATTACH", __paramTATTACH);
+			parameters.Add("__paramTCOVER", __paramTCOVER);
+			parameters.Add("__paramTVIA", __paramTVIA);
+			parameters.Add("__paramTSHOP", __paramTSHOP);
+			parameters.Add("__paramTPRINT", __paramTPRINT);
+			parameters.Add("__paramTPLANS", __paramTPLANS);
+			parameters.Add("__paramTSAMPLE", __paramTSAMPLE);
+			parameters.Add("__paramTSPEC", __paramTSPEC);
+			parameters.Add("__paramTLETTER", __paramTLETTER);
+			parameters.Add("__paramTCO", __paramTCO);
+			parameters.Add("__paramTOTHR", __paramTOTHR);
+			parameters.Add("__paramTOTHER", __paramTOTHER);
+			parameters.Add("__paramTFORAPP", __paramTFORAPP);
+			parameters.Add("__paramTAPPAS", __paramTAPPAS);
+			parameters.Add("__paramTRESUB", __paramTRESUB);
+			parameters.Add("__paramTCOPIES", __paramTCOPIES);
+			parameters.Add("__paramTFORUSE", __paramTFORUSE);
+			parameters.Add("__paramTAPPNOT", __paramTAPPNOT);
+			parameters.Add("__paramTASREQ", __paramTASREQ);
+			parameters.Add("__paramTRET", __paramTRET);
+			parameters.Add("__paramTSUBMIT", __paramTSUBMIT);
+			parameters.Add("__paramTCDIST", __paramTCDIST);
+			parameters.Add("__paramTREVCOM", __paramTREVCOM);
+			parameters.Add("__paramTPRRET", __paramTPRRET);
+			parameters.Add("__paramTRETN", __paramTRETN);
+			parameters.Add("__paramTRETPNT", __paramTRETPNT);
+			parameters.Add("__paramTFBIDS", __paramTFBIDS);
 			parameters.Add("__paramTBIDDUE", __paramTBIDDUE);
-			parameters.Add("__paramTOTHRD", (bool)__paramTOTHRD);
-			parameters.Add("__paramTOTHRES", (string)__paramTOTHRES);
-			parameters.Add("__paramTREMARK", (string)__paramTREMARK);
-			parameters.Add("__paramTTO", (string)__paramTTO);
-			parameters.Add("__paramTCC", (string)__paramTCC);
-			parameters.Add("__paramTOPSTP", (string)__paramTOPSTP);
+			parameters.Add("__paramTOTHRD", __paramTOTHRD);
+			parameters.Add("__paramTOTHRES", __paramTOTHRES);
+			parameters.Add("__paramTREMARK", __paramTREMARK);
+			parameters.Add("__paramTTO", __paramTTO);
+			parameters.Add("__paramTCC", __paramTCC);
+			parameters.Add("__paramTOPSTP", __paramTOPSTP);
 			parameters.Add("__paramTDTSTP", __paramTDTSTP);
 			parameters.Add("__paramTTMSTP", __paramTTMSTP);
-			parameters.Add("__paramTRWID", (string)__paramTRWID);
-			parameters.Add("__param__NOTES__", (string) __param__NOTES__);
-			parameters.Add("__param__LINKS__", (string) __param__LINKS__);
+			parameters.Add("__paramTRWID", __paramTRWID);
+			parameters.Add("__param__NOTES__", __param__NOTES__);
+			parameters.Add("__param__LINKS__", __param__LINKS__);
 
 			System.Data.DataTable results=new DataTable();
 
@@ -228,7 +228,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			Hashtable tableAlias= new Hashtable();
 
 			Hashtable parameters=new Hashtable();
-			parameters.Add("__paramtransmittalID", (double)__paramtransmittalID);
+			parameters.Add("__paramtransmittalID", __paramtransmittalID);
 
 			Hashtable columnPosition= new Hashtable();
 
@@ -348,17 +348,17 @@ namespace Sage.ELNETIA.PJMoveJobsData
 			// Every Original_ value is passed to the bridge, but the filter reads only TIID,
 			// TITMNUM and the three stamps. The rest are carried for the call signature and have
 			// no effect on which row is removed.
-			parameters.Add("__paramOriginal_TIID", (double)__paramOriginal_TIID);
-			parameters.Add("__paramOriginal_TITMNUM", (double)__paramOriginal_TITMNUM);
-			parameters.Add("__paramOriginal_TDOCTPE", (short)__paramOriginal_TDOCTPE);
-			parameters.Add("__paramOriginal_TICOPY", (byte)__paramOriginal_TICOPY);
+			parameters.Add("__paramOriginal_TIID", __paramOriginal_TIID);
+			parameters.Add("__paramOriginal_TITMNUM", __paramOriginal_TITMNUM);
+			parameters.Add("__paramOriginal_TDOCTPE", __paramOriginal_TDOCTPE);
+			parameters.Add("__paramOriginal_TICOPY", __paramOriginal_TICOPY);
 			parameters.Add("__paramOriginal_TIDATE", __paramOriginal_TIDATE);
-			parameters.Add("__paramOriginal_TITMID", (string)__paramOriginal_TITMID);
-			parameters.Add("__paramOriginal_TIDESC", (string)__paramOriginal_TIDESC);
-			parameters.Add("__paramOriginal_TIPRINT", (bool)__paramOriginal_TIPRINT);
-			parameters.Add("__paramOriginal_TIDOCID", (double)__paramOriginal_TIDOCID);
-			parameters.Add("__paramOriginal_TITUDOC", (string)__paramOriginal_TITUDOC);
-			parameters.Add("__paramOriginal_TIOPSTP", (string)__paramOriginal_TIOPSTP);
+			parameters.Add("__paramOriginal_TITMID", __paramOriginal_TITMID);
+			parameters.Add("__paramOriginal_TIDESC", __paramOriginal_TIDESC);
+			parameters.Add("__paramOriginal_TIPRINT", __paramOriginal_TIPRINT);
+			parameters.Add("__paramOriginal_TIDOCID", __paramOriginal_TIDOCID);
+			parameters.Add("__paramOriginal_TITUDOC", __paramOriginal_TITUDOC);
+			parameters.Add("__paramOriginal_TIOPSTP", __paramOriginal_TIOPSTP);
 			// The date stamps go through as given, null or DBNull included. Comparing against a
 			// null stamp makes the filter match no row, so a row whose stamps are null cannot be
 			// removed through this routine.
@@ -424,42 +424,42 @@ namespace Sage.ELNETIA.PJMoveJobsData
 
 			Hashtable columnPosition= new Hashtable
 				();
-			columnPosition.Add("TIID", (double)__paramTIID);
-			columnPosition.Add("TITMNUM", (double)__paramTITMNUM);
-			columnPosition.Add("TDOCTPE", (short)__paramTDOCTPE);
-			columnPosition.Add("TICOPY", (byte)__paramTICOPY);
+			columnPosition.Add("TIID", __paramTIID);
+			columnPosition.Add("TITMNUM", __paramTITMNUM);
+			columnPosition.Add("TDOCTPE", __paramTDOCTPE);
+			columnPosition.Add("TICOPY", __paramTICOPY);
 			// The same null and DBNull pass-through applies to TIDATE, TIDTSTP and TITMSTP. A
 			// non-date value throws here, before the bridge is called.
 			columnPosition.Add("TIDATE", (__paramTIDATE == null || __paramTIDATE is System.DBNull) ? __paramTIDATE : System.Convert.ToDateTime(__paramTIDATE));
-			columnPosition.Add("TITMID", (string)__paramTITMID);
-			columnPosition.Add("TIDESC", (string)__paramTIDESC);
-			columnPosition.Add("TIPRINT", (bool)__paramTIPRINT);
-			columnPosition.Add("TIDOCID", (double)__paramTIDOCID);
-			columnPosition.Add("TITUDOC", (string)__paramTITUDOC);
-			columnPosition.Add("TIOPSTP", (string)__paramTIOPSTP);
+			columnPosition.Add("TITMID", __paramTITMID);
+			columnPosition.Add("TIDESC", __paramTIDESC);
+			columnPosition.Add("TIPRINT", __paramTIPRINT);
+			columnPosition.Add("TIDOCID", __paramTIDOCID);
+			columnPosition.Add("TITUDOC", __paramTITUDOC);
+			columnPosition.Add("TIOPSTP", __paramTIOPSTP);
 			columnPosition.Add("TIDTSTP", (__paramTIDTSTP == null || __paramTIDTSTP is System.DBNull) ? __paramTIDTSTP : System.Convert.ToDateTime(__paramTIDTSTP));
 			columnPosition.Add("TITMSTP", (__paramTITMSTP == null || __paramTITMSTP is System.DBNull) ? __paramTITMSTP : System.Convert.ToDateTime(__paramTITMSTP));
-			columnPosition.Add("TIRWID", (string)__paramTIRWID);
-			columnPosition.Add("__NOTES__", (string) __param__NOTES__);
-			columnPosition.Add("__LINKS__", (string) __param__LINKS__);
+			columnPosition.Add("TIRWID", __paramTIRWID);
+			columnPosition.Add("__NOTES__", __param__NOTES__);
+			columnPosition.Add("__LINKS__", __param__LINKS__);
 
 			Hashtable parameters=new Hashtable();
-			parameters.Add("__paramTIID", (double)__paramTIID);
-			parameters.Add("__paramTITMNUM", (double)__paramTITMNUM);
-			parameters.Add("__paramTDOCTPE", (short)__paramTDOCTPE);
-			parameters.Add("__paramTICOPY", (byte)__paramTICOPY);
+			parameters.Add("__paramTIID", __paramTIID);
+			parameters.Add("__paramTITMNUM", __paramTITMNUM);
+			parameters.Add("__paramTDOCTPE", __paramTDOCTPE);
+			parameters.Add("__paramTICOPY", __paramTICOPY);
 			parameters.Add("__paramTIDATE", __paramTIDATE);
-			parameters.Add("__paramTITMID", (string)__paramTITMID);
-			parameters.Add("__paramTIDESC", (string)__paramTIDESC);
-			parameters.Add("__paramTIPRINT", (bool)__paramTIPRINT);
-			parameters.Add("__paramTIDOCID", (double)__paramTIDOCID);
-			parameters.Add("__paramTITUDOC", (string)__paramTITUDOC);
-			parameters.Add("__paramTIOPSTP", (string)__paramTIOPSTP);
+			parameters.Add("__paramTITMID", __paramTITMID);
+			parameters.Add("__paramTIDESC", __paramTIDESC);
+			parameters.Add("__paramTIPRINT", __paramTIPRINT);
+			parameters.Add("__paramTIDOCID", __paramTIDOCID);
+			parameters.Add("__paramTITUDOC", __paramTITUDOC);
+			parameters.Add("__paramTIOPSTP", __paramTIOPSTP);
 			parameters.Add("__paramTIDTSTP", __paramTIDTSTP);
 			parameters.Add("__paramTITMSTP", __paramTITMSTP);
-			parameters.Add("__paramTIRWID", (string)__paramTIRWID);
-			parameters.Add("__param__NOTES__", (string) __param__NOTES__);
-			parameters.Add("__param__LINKS__", (string) __param__LINKS__);
+			parameters.Add("__paramTIRWID", __paramTIRWID);
+			parameters.Add("__param__NOTES__", __param__NOTES__);
+			parameters.Add("__param__LINKS__", __param__LINKS__);
 
 			System.Data.DataTable results=new DataTable();
 
