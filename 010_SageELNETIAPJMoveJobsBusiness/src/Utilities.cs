@@ -552,7 +552,7 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 			// The folder comes from that connection's FileLocations for this type, joined with the
 			// fixed file name from the dictionary. An alternate DATAPTH therefore changes where
 			// existence is checked.
-			string filePath = Path.Combine(new FileLocationServices(folderConnection).GetDataFileLocation(fileType.ToString()), (string)pjFilesToCreateDict[fileType.ToString()]);
+			string filePath = Path.Combine(new FileLocationServices(folderConnection).GetDataFileLocation(fileType.ToString()), pjFilesToCreateDict[fileType.ToString()]);
 			return filePath;
 		}
 
@@ -743,16 +743,16 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 				if (AreABFilesAccessible(ws, ref pjFileOpener, bRequired_PJM_PJD_ABM_SBM_Files, false))
 				{
 					pjFileOpener.SetExclusiveSharedFileMode(true);
-					pjFileOpener.AddDataFileToFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJM.ToString()]);
-					pjFileOpener.AddDataFileToFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJD.ToString()]);
+					pjFileOpener.AddDataFileToFileList(pjFilesToCreateDict[FileTypeToCreate.PJM.ToString()]);
+					pjFileOpener.AddDataFileToFileList(pjFilesToCreateDict[FileTypeToCreate.PJD.ToString()]);
 
 					if (bRequired_PJM_PJD_ABM_SBM_Files)
 					{
 						if (pjFileOpener.EnsureFileListAccessibility())
 						{
 							// Remove all the files from FileList to refresh for next time
-							pjFileOpener.RemoveDataFileFromFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJM.ToString()]);
-							pjFileOpener.RemoveDataFileFromFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJD.ToString()]);
+							pjFileOpener.RemoveDataFileFromFileList(pjFilesToCreateDict[FileTypeToCreate.PJM.ToString()]);
+							pjFileOpener.RemoveDataFileFromFileList(pjFilesToCreateDict[FileTypeToCreate.PJD.ToString()]);
 						}
 						else
 						{
@@ -760,9 +760,9 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 						}
 					}
 
-					pjFileOpener.AddDataFileToFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJC.ToString()]);
-					pjFileOpener.AddDataFileToFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJF.ToString()]);
-					pjFileOpener.AddDataFileToFileList((string)pjFilesToCreateDict[FileTypeToCreate.PJL.ToString()]);
+					pjFileOpener.AddDataFileToFileList(pjFilesToCreateDict[FileTypeToCreate.PJC.ToString()]);
+					pjFileOpener.AddDataFileToFileList(pjFilesToCreateDict[FileTypeToCreate.PJF.ToString()]);
+					pjFileOpener.AddDataFileToFileList(pjFilesToCreateDict[FileTypeToCreate.PJL.ToString()]);
 					
 					// A false here falls through to the final return false.
 					if (pjFileOpener.EnsureOptionalFileListAccessibility())
