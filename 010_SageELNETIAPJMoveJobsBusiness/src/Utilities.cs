@@ -537,14 +537,12 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 		private static bool FileExistInDestination(PJJobsMoveData pjMoveData, string fileName)
 		{
 			ArgumentValidator.ValidateNonNullReference(pjMoveData, "Parameter : pjMoveData", "FileExistInDestination");
-			FileInfo fileInfo = new FileInfo(Path.Combine(pjMoveData.DestinationFolderPath, fileName));
-			return fileInfo.Exists;
+			return new FileInfo(Path.Combine(pjMoveData.DestinationFolderPath, fileName)).Exists;
 		}
 
 		private static bool FileExist(IConnectionInfo folderConnection, FileTypeToCreate fileType)
 		{
-			FileInfo fileInfo = new FileInfo(FileLocation(folderConnection, fileType));
-			return fileInfo.Exists;
+			return new FileInfo(FileLocation(folderConnection, fileType)).Exists;
 		}
 
 		private static string FileLocation(IConnectionInfo folderConnection, FileTypeToCreate fileType)
@@ -552,8 +550,7 @@ namespace Sage.ELNETIA.PJMoveJobsBusiness
 			// The folder comes from that connection's FileLocations for this type, joined with the
 			// fixed file name from the dictionary. An alternate DATAPTH therefore changes where
 			// existence is checked.
-			string filePath = Path.Combine(new FileLocationServices(folderConnection).GetDataFileLocation(fileType.ToString()), pjFilesToCreateDict[fileType.ToString()]);
-			return filePath;
+			return Path.Combine(new FileLocationServices(folderConnection).GetDataFileLocation(fileType.ToString()), pjFilesToCreateDict[fileType.ToString()]);
 		}
 
 		private static void ValidateWorkingSet(WorkingSet ws)
