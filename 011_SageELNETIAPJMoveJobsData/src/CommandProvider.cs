@@ -75,18 +75,17 @@ namespace Sage.ELNETIA.PJMoveJobsData
         /// <returns>Returns the specified command as a string.</returns>
         public string Command(string commandName)
         {
-            string strCommandName = commandName;
             string strCommandString = "";
             // Check to see if the commandName string is in the format of a delete command format.
             // This allows for a single switch statement and single point of maintenance, so that all
             // delete commands for a single table are available in the same commandProvider method.
-            if (strCommandName.Contains("_DELETE_BY_"))
+            if (commandName.Contains("_DELETE_BY_"))
             {
                 StringBuilder sb = new StringBuilder();
                 // The base name is the part before "_DELETE_BY_" and the count is the part after
                 // it. For example, "JobContactListForJob_DELETE_BY_3" splits into
                 // "JobContactListForJob" and "3".
-                string[] command = strCommandName.Split(new string[] { "_DELETE_BY_" }, StringSplitOptions.None);
+                string[] command = commandName.Split(new string[] { "_DELETE_BY_" }, StringSplitOptions.None);
                 // This looks up the single-key delete for the base name, keeps only the text
                 // before its first '=', trims it and splits it on spaces. It therefore relies on
                 // every "_DELETE" case having the form "... WHERE COLUMN = value" or "... Where
@@ -135,7 +134,7 @@ namespace Sage.ELNETIA.PJMoveJobsData
             }
             else
             {
-                strCommandString = SwitchOnCommandName(strCommandName);
+                strCommandString = SwitchOnCommandName(commandName);
             }
             return strCommandString;
         }
