@@ -399,7 +399,7 @@ namespace Sage.ELNETIA.EstimatingInterface
 
                             progDlg.Progress = 90;
 
-                            // BQ 000111513122: GC is required hopes the de-allocate any memory that
+                            // GC is required hopes the de-allocate any memory that
                             //      was allocated by crio connectors which aren't automatically getting 
                             //      de-allocated - when they finally do get the chance.
                             System.GC.Collect();

@@ -110,7 +110,7 @@ namespace VelreLor.AccountingServices.Services.JC
             using (var transactionScope = _pervasiveTransactionFactory.CreateTransaction())
             {
 
-                // Per D01753 - have the agent determine the contract price type.  make sure it's consistent (
+                // Have the agent determine the contract price type.  make sure it's consistent (
                 //  don't mix zero amount (apct) or individual (apit) contract price types within a batch).
                 //
                 // Note: the dictionary IsApct value below doesn't necessarily follow the 0=apct 1=apit convention
@@ -144,7 +144,7 @@ namespace VelreLor.AccountingServices.Services.JC
                         cm.Contract = cm.Contract?.Trim();
                         cm.ContractItem = cm.ContractItem?.Trim();
 
-                        // Match UI behavior for contract price type determination per D01441
+                        // Match UI behavior for contract price type determination
                         short pt = (Int16)cm.ContractPriceType;
                         var blnApprovedScheduleValeChange = false;
                         _jcTransactionService.PreValidateApprovedSchedValueForContract(activityNum, ref job,
