@@ -944,8 +944,7 @@ namespace VelreLor.JC.Extra
 		{
 			get
 			{
-				bool retVal = false;
- 		 		return retVal;
+				return false;
 			}
 		}
 
