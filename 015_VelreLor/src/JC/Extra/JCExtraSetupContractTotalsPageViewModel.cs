@@ -81,10 +81,7 @@ namespace VelreLor.JC.Extra
             {
                 if (prop.PropertyName == "Model")
                 {
-                    foreach (var field in new[] { nameof(OriginalContractAmount), nameof(PotentialContractChangs), nameof(SubmittedContractChangs), nameof(VerbalOkayContrctChngs), nameof(JTDAprvdContractChgs), nameof(RevisedContractAmount), nameof(YTDAprvdContractChgs), nameof(QTDAprvdContractChgs), nameof(MTDAprvdContractChgs), nameof(LMAprvdContractChgs), nameof(NMAprvdContractChgs) })
-                    {
-                        ClearError(field);
-                    }
+                    ClearErrors();
                     RaisePropertyChangedForAllProperties();
                 }
             };
