@@ -8,6 +8,7 @@ using Sage.AOF;
 using Sage.Data.AOF;
 using Sage.Data.ELNETIA;
 using Sage.Data.ELNETIA.Provider;
+using Sage.ELNETIA.FieldReportsData;
 using Xunit;
 
 namespace FieldReportsData.Tests
@@ -198,6 +199,27 @@ namespace FieldReportsData.Tests
         {
             ArgumentException error = Assert.Throws<ArgumentException>(() => _accessor.GetDataTable("ELNETIA_FR_DbCommands", "AllHeaders", Values()));
             Assert.Contains("has no command", error.Message);
+        }
+
+        [Fact]
+        public void DistinctKeepsTheRowsInTheirOrder()
+        {
+            DataSet set = new DataSet();
+            DataTable activities = set.Tables.Add("PJF_FIELDREPORTS_WORK_ACTIVITIES");
+            activities.Columns.Add("WRDESC", typeof(string));
+            string[] names = { "pour", "frame", "roof", "frame", "wire", "paint", "trim", "clean" };
+            foreach (string name in names)
+            {
+                activities.Rows.Add(name);
+            }
+
+            DataSet distinct = (DataSet)LiveCode("Distinct", "ApplyDistinct", set);
+            Assert.Equal(names.Distinct(), distinct.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["WRDESC"]));
+        }
+
+        private static object LiveCode(string type, string method, params object[] args)
+        {
+            return typeof(StoredProcedures).Assembly.GetType("Sage.LiveCode.CodeSpace." + type).GetMethod(method).Invoke(null, args);
         }
 
         private static void Insert(DataBridge bridge, string table, params object[] pairs)

@@ -201,6 +201,27 @@ namespace PJMoveJobsData.Tests
             Assert.Equal(1, _accessor.GetDataTable(Provider, "JobCustomLogTable3", Values()).Rows.Count);
             Assert.Throws<ApplicationException>(() => new CommandProvider().Command("JobCustomLogTable4"));
         }
+
+        [Fact]
+        public void DistinctKeepsTheRowsInTheirOrder()
+        {
+            DataSet set = new DataSet();
+            DataTable jobs = set.Tables.Add("PJM_MASTER_JOB");
+            jobs.Columns.Add("JNUM", typeof(string));
+            string[] numbers = { "J-500", "J-100", "J-300", "J-100", "J-900", "J-200", "J-700", "J-400" };
+            foreach (string number in numbers)
+            {
+                jobs.Rows.Add(number);
+            }
+
+            DataSet distinct = (DataSet)LiveCode("Distinct", "ApplyDistinct", set);
+            Assert.Equal(numbers.Distinct(), distinct.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["JNUM"]));
+        }
+
+        private static object LiveCode(string type, string method, params object[] args)
+        {
+            return typeof(StoredProcedures).Assembly.GetType("Sage.LiveCode.CodeSpace." + type).GetMethod(method).Invoke(null, args);
+        }
     }
 
     /// <summary>Reads the store in another application domain (a later run).</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Collections.Specialized;
 
 namespace Sage.LiveCode.CodeSpace
 {
@@ -20,7 +21,7 @@ namespace Sage.LiveCode.CodeSpace
 			try {
 				DataTable sourceTable = dataSet.Tables[0];
 
-				Hashtable dataTableValuesMap = new Hashtable();
+				OrderedDictionary dataTableValuesMap = new OrderedDictionary();
 
 				foreach (DataRow row in sourceTable.Rows) {
 					object[] valuesArray = row.ItemArray;   // Get all the values in the row
@@ -45,8 +46,7 @@ namespace Sage.LiveCode.CodeSpace
 				// table name.
 				resultTable = sourceTable.Clone();
 
-				// Hashtable enumeration order is unspecified, so the output rows need not follow
-				// the source order.
+				// The kept rows come out in the order they were first seen in the source.
 				foreach (DataRow row in dataTableValuesMap.Values) {
 					resultTable.Rows.Add(row.ItemArray);
 				}

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Collections.Specialized;
 
 namespace Sage.LiveCode.CodeSpace
 {
@@ -29,7 +30,7 @@ namespace Sage.LiveCode.CodeSpace
 				DataTable dataTable = dataSet.Tables[0];
 
 
-				Hashtable rowHash = new Hashtable();
+				OrderedDictionary rowHash = new OrderedDictionary();
 				object[] itemArray;
 				string hashkey;
 
@@ -58,8 +59,7 @@ namespace Sage.LiveCode.CodeSpace
 				// above.
 				distinctTable = dataTable.Clone();
 
-				// Hashtable order is unspecified, so the distinct rows may not keep the input
-				// order.
+				// The distinct rows keep the input order of their first occurrence.
 				foreach ( DataRow dataRow in rowHash.Values )
 				{
 					distinctTable.Rows.Add( dataRow.ItemArray );
