@@ -218,6 +218,23 @@ namespace PJMoveJobsData.Tests
             Assert.Equal(numbers.Distinct(), distinct.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["JNUM"]));
         }
 
+        [Fact]
+        public void MinAndMaxSkipAnEmptyEndDate()
+        {
+            foreach (string aggregate in new[] { "MIN", "MAX" })
+            {
+                DataSet set = new DataSet();
+                DataTable activities = set.Tables.Add("PJF_FIELDREPORTS_WORK_ACTIVITIES");
+                activities.Columns.Add("WRENDDT", typeof(DateTime));
+                activities.Rows.Add(new DateTime(2024, 3, 2));
+                activities.Rows.Add(DBNull.Value);
+                activities.Rows.Add(new DateTime(2024, 3, 1));
+
+                LiveCode("Aggregates", aggregate, set, "WRENDDT");
+                Assert.Equal(new DateTime(2024, 3, aggregate == "MIN" ? 1 : 2), set.Tables[0].Rows[0][aggregate + "_RESULTS"]);
+            }
+        }
+
         private static object LiveCode(string type, string method, params object[] args)
         {
             return typeof(StoredProcedures).Assembly.GetType("Sage.LiveCode.CodeSpace." + type).GetMethod(method).Invoke(null, args);

@@ -176,7 +176,8 @@ namespace Sage.LiveCode.CodeSpace
 			// the others. The smallest value ends up first.
 			ArrayList tmpList = new ArrayList();
 			foreach (DataRow dRow in dt.Rows)
-				tmpList.Add(dRow[selectField]);
+				if (!dRow.IsNull(selectField))
+					tmpList.Add(dRow[selectField]);
 
 			tmpList.Sort();
 
@@ -205,7 +206,8 @@ namespace Sage.LiveCode.CodeSpace
 
 			ArrayList tmpList = new ArrayList();
 			foreach (DataRow dRow in dt.Rows)
-				tmpList.Add(dRow[selectField]);
+				if (!dRow.IsNull(selectField))
+					tmpList.Add(dRow[selectField]);
 
 			tmpList.Sort();
 

@@ -151,10 +151,13 @@ namespace Sage.LiveCode.CodeSpace
             ArrayList list = new ArrayList();
             foreach (DataRow currRow in dataTable.Rows)
             {
-                list.Add(currRow[selectField]);
+                if (!currRow.IsNull(selectField))
+                {
+                    list.Add(currRow[selectField]);
+                }
             }
             // ArrayList.Sort compares the boxed cell values, so all cells must be mutually
-            // comparable. A DBNull mixed with numbers makes the sort throw.
+            // comparable. Null cells are left out, as AVG and SUM leave them.
             list.Sort();
 
             if (list.Count != 0)
@@ -194,7 +197,10 @@ namespace Sage.LiveCode.CodeSpace
             ArrayList list = new ArrayList();
             foreach (DataRow currRow in dataTable.Rows)
             {
-                list.Add(currRow[selectField]);
+                if (!currRow.IsNull(selectField))
+                {
+                    list.Add(currRow[selectField]);
+                }
             }
             list.Sort();
 
