@@ -90,13 +90,14 @@ namespace Sage.Business.ELNETIA.ProjectManagement
                     }
                     catch (COMException ce)
                     {
-                        // Only the record-locked HRESULT becomes an error for the caller. Any
-                        // other COM error in this branch is swallowed without a trace.
+                        // The record-locked HRESULT becomes the in-use error for the caller. Any
+                        // other COM error in this branch is rethrown as it is.
                         if (ce.ErrorCode == RECORD_IS_LOCKED_HRESULT)
                         {
                             PJBusinessResources resMan = new PJBusinessResources();
                             throw new DataException(resMan.GetString("PJJobInUseTryAgainLaterError"));
                         }
+                        throw;
                     }
                 }
                 else

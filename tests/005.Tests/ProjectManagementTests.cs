@@ -133,6 +133,15 @@ namespace ProjectManagement.Tests
         }
 
         [Fact]
+        public void AModifiedRowWhoseJobIsNotOnFileFailsInsteadOfPassingAsSaved()
+        {
+            AddJob("500", "Kept");
+            TaskSession workingSet = Run("GetPJJob", "500");
+            JobRow(workingSet)["JNUM"] = "501";
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => Run("UpdatePJJob", "500", workingSet));
+        }
+
+        [Fact]
         public void WithSecurityInForceAClerkIsDeniedAJobOfTheManagersRole()
         {
             TaskSession added = Run("GetPJJob", "ABC");
