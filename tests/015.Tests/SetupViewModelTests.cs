@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Sage.Business.Security;
 using Sage.Logging;
+using Unity;
 using VelreLor.AccountingCore.Entities;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.JC.Category;
@@ -138,6 +140,28 @@ namespace Tests015
 
                 Assert.True(vm.DeleteRecordAsync().Result, vm.Message);
                 Assert.Null(company.Get<IJCJobService>().GetAsync("200").Result);
+            }
+        }
+
+        [Fact]
+        public void Job_security_role_entered_again_after_an_unknown_one_clears_the_error()
+        {
+            using (var company = new Company())
+            {
+                company.Security();
+                company.Container.RegisterType<ISecuritySetup, SecuritySetup>();
+                var vm = new JCJobSetupViewModel(company.Container) { View = new AnsweringView(true) };
+                vm.InitializeModel();
+                vm.InitializeViewModelAsync().Wait();
+                var general = vm.PageViews.OfType<JCJobSetupGeneralPageViewModel>().Single();
+                vm.LoadJobByKeyAsync("200").Wait();
+                Assert.True(general.ValidateSecurityRoleAsync("Clerk").Result, vm.Message);
+
+                Assert.False(general.ValidateSecurityRoleAsync("Nobody").Result);
+                Assert.True(general.ValidateSecurityRoleAsync("clerk").Result);
+
+                Assert.Null(general[nameof(general.SecurityRole)]);
+                Assert.Equal("Clerk", general.SecurityRole);
             }
         }
 

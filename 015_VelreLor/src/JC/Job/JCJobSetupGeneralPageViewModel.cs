@@ -1432,16 +1432,15 @@ namespace VelreLor.JC.Job
 
                 if (role != null)
                 {
-                    // SecurityID is written, the error cleared and notifications raised only when
-                    // the matched role's Guid differs from the current one. Re-entering the
-                    // current role just returns true.
+                    // Any match clears an earlier SecurityRole error, also when it re-enters the
+                    // current role.
+                    ClearError(nameof(SecurityRole)); // Clear SecurityRole error if this is the case since SecurityRole and SecurityID are the same thing from the user's POV and one would require the other to be in sync
+
+                    // SecurityID is written and notifications raised only when the matched role's
+                    // Guid differs from the current one.
                     if (_setupViewModel.Model.SecurityID != role.Guid)
                     {
                         _setupViewModel.Model.SecurityID = role.Guid;
-                        // The SecurityRole error is cleared only when a new ID is written. A
-                        // matching entry that leaves SecurityID unchanged returns true without
-                        // clearing an earlier error.
-                        ClearError(nameof(SecurityRole)); // Clear SecurityRole error if this is the case since SecurityRole and SecurityID are the same thing from the user's POV and one would require the other to be in sync
                         RaisePropertyChanged(nameof(SecurityRole));
                         RaisePropertyChanged(nameof(SecurityID));
                     }
