@@ -1,9 +1,15 @@
 using System.IO;
 using Sage.Logging;
+using Unity;
 using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Interfaces.ServiceInterfaces;
+using VelreLor.AccountingServices.Interfaces.Service.Common;
+using VelreLor.AccountingServices.Interfaces.Service.GL;
 using VelreLor.AccountingServices.Interfaces.Service.JC;
 using VelreLor.JC.Category;
+using VelreLor.JC.Job;
 using VelreLor.JCSetup.Properties;
+using VelreLor.JCSetup.Setup;
 using VelreLor.JCSetup.Setup.QuickAdd.ViewModel;
 using Xunit;
 
@@ -48,6 +54,44 @@ namespace Tests015
                 Assert.Empty(view.Closed);
                 Assert.Equal("Phase A", company.Get<IExtraService>().GetAsync(key).Result.Description);
             }
+        }
+
+        [Fact]
+        public void F4_search_built_over_a_service_container_lists_the_jobs_on_file()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var search = new F4SharedSearch(new SearchServices(company.Container), new JCJobSetupViewModel(company.Container));
+
+                Assert.Equal("Main Street", search.FetchJobListAsync().Result["100"]["Description"]);
+            }
+        }
+
+        /// <summary>The services of the F4 lists, taken from the session's container.</summary>
+        private sealed class SearchServices : IF4SharedSearchServiceContainer
+        {
+            private readonly IUnityContainer _container;
+
+            public SearchServices(IUnityContainer container)
+            {
+                _container = container;
+                ConfigurationContainer = (UnityContainer)container;
+            }
+
+            public UnityContainer ConfigurationContainer { get; set; }
+            public bool AuditActivity => _container.Resolve<bool>("auditActive");
+            public ICostCodeService CostCodeService => _container.Resolve<ICostCodeService>();
+            public IJCJobService JobService => _container.Resolve<IJCJobService>();
+            public IExtraService ExtraService => _container.Resolve<IExtraService>();
+            public ICategoryService CategoryService => _container.Resolve<ICategoryService>();
+            public IGLService GLService => _container.Resolve<IGLService>();
+            public ICustomDescriptionService CustomDescriptionService => _container.Resolve<ICustomDescriptionService>();
+            public IFormattingThreadSafeService FormattingThreadSafeService => _container.Resolve<IFormattingThreadSafeService>();
+            public IJCMasterService JCMasterService => _container.Resolve<IJCMasterService>();
+            public IStandardCategoryService StandardCategoryService => _container.Resolve<IStandardCategoryService>();
+            public IStandardCostCodeService StandardCostCodeService => _container.Resolve<IStandardCostCodeService>();
+            public bool UsingJobRLS => _container.Resolve<bool>("usingJobRLS");
         }
     }
 }

@@ -51,6 +51,20 @@ namespace VelreLor.JCSetup.Setup
         {
             if (f4SearchServiceContainer == null) throw new ArgumentNullException(nameof(f4SearchServiceContainer));
             _jcViewModel = jcViewModel ?? throw new ArgumentNullException(nameof(jcViewModel));
+            _container = f4SearchServiceContainer.ConfigurationContainer;
+            _usingJobRLS = f4SearchServiceContainer.UsingJobRLS;
+            _jobService = f4SearchServiceContainer.JobService;
+            _categoryService = f4SearchServiceContainer.CategoryService;
+            _extraService = f4SearchServiceContainer.ExtraService;
+            _formattingThreadSafeService = f4SearchServiceContainer.FormattingThreadSafeService;
+            _customDescriptionService = f4SearchServiceContainer.CustomDescriptionService;
+            _costCodeService = f4SearchServiceContainer.CostCodeService;
+            _standardCategoryService = f4SearchServiceContainer.StandardCategoryService;
+            _glService = f4SearchServiceContainer.GLService;
+            _glBaseAccountService = _container.Resolve<IGLBaseAccountService>();
+            _glAccountService = _container.Resolve<IGLAccountService>();
+            _jcMasterService = f4SearchServiceContainer.JCMasterService;
+            _standardCostCodeService = f4SearchServiceContainer.StandardCostCodeService;
         }
 
         /// <summary>
