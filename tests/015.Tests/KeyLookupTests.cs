@@ -57,6 +57,24 @@ namespace Tests015
         }
 
         [Fact]
+        public void Quick_add_of_a_cost_code_already_on_file_does_not_close_as_added()
+        {
+            using (var company = new Company())
+            {
+                company.Get<IJCJobService>().AddAsync(new JobAllFields { Job = "100", Description = "Main Street", Status = 1 }).Wait();
+                var key = new JCJobCostCodeKey { Job = "100", Extra = "", CostCode = "20" };
+                company.Get<ICostCodeService>().Add(new JCJobCostCode { PrimaryKey = key, Job = "100", Extra = "", CostCode = "20", Description = "Site" });
+                var view = new AnsweringView(true);
+                var vm = new QuickAddCostCodeViewModel(company.Container, key) { Description = "Again", View = view };
+
+                vm.SaveCommandAsync.ExecuteAsync(null).Wait();
+
+                Assert.Empty(view.Closed);
+                Assert.Equal("Site", company.Get<ICostCodeService>().GetAsync(key).Result.Description);
+            }
+        }
+
+        [Fact]
         public void F4_search_built_over_a_service_container_lists_the_jobs_on_file()
         {
             using (var company = new Company())

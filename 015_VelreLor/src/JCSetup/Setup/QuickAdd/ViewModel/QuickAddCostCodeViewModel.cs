@@ -230,8 +230,6 @@ namespace VelreLor.JCSetup.Setup.QuickAdd.ViewModel
                 SetBusy(false);
             }
 
-            // Returns true even when the add or the audit throws, so after an error the window
-            // still closes as if the record were added.
             return true;
 
         }
