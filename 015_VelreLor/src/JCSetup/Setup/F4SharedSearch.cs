@@ -744,7 +744,7 @@ namespace VelreLor.JCSetup.Setup
                 var message = string.Format(CultureInfo.InvariantCulture, Resources.IDS_COSTCODE_SEARCH_FAILED, costCode, formattedCostCode);
                 if (_jcViewModel.OnShowConfirmationDialog(Resources.IDS_COSTCODE_SEARCH_FAILED_TITLE, message))
                 {
-                    var costCodeKey = new JCJobCostCodeKey { CostCode = formattedCostCode, Job = key.Job };
+                    var costCodeKey = new JCJobCostCodeKey { CostCode = formattedCostCode, Job = key.Job, Extra = key.Extra };
                     var qaCostCodeVm = new QuickAddCostCodeViewModel(_container, costCodeKey);
                     var setupWindow = new SetupQuickAddWindow(qaCostCodeVm);
 
