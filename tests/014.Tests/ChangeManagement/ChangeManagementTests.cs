@@ -251,6 +251,23 @@ namespace Tests014
         }
 
         [Fact]
+        public void Owner_change_order_is_updated_with_its_own_number_and_another_order_cannot_take_that_number()
+        {
+            using (var company = new Company())
+            {
+                IUnityContainer services = CMCompany.Seed(company);
+                IPJDChangeOrderFullService changeOrders = services.Resolve<IPJDChangeOrderFullService>();
+                double index = changeOrders.Save(new PJDChangeOrderSaveDTO { Job = "J-100", JobIndex = 1, Number = "CO-7", Description = "Owner CO", Date = new DateTime(2026, 12, 5), Status = "0" });
+
+                changeOrders.Save(new PJDChangeOrderSaveDTO { ChangeOrderIndex = index, Job = "J-100", JobIndex = 1, Number = "CO-7", Description = "Owner CO changed", Date = new DateTime(2026, 12, 5), Status = "0" });
+
+                Assert.Equal("Owner CO changed", changeOrders.GetByCOIndex(index).Description);
+                Assert.Throws<ValidationException>(() => changeOrders.Save(new PJDChangeOrderSaveDTO { Job = "J-100", JobIndex = 1, Number = "CO-7", Description = "Second", Date = new DateTime(2026, 12, 5), Status = "0" }));
+                Assert.Single(company.Rows("PJD_DOCUMENT_CHANGE_ORDER"));
+            }
+        }
+
+        [Fact]
         public void Owner_change_order_stores_its_From_and_To_contacts_under_their_usages()
         {
             using (var company = new Company())

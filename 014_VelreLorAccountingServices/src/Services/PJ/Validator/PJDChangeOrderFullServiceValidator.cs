@@ -134,8 +134,15 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
                 return;
             }
 
+            // An update that keeps the order's own number is not checked against itself.
+            var existingCO = GetChangeOrder(dto.ChangeOrderIndex);
+            if (existingCO != null && string.Equals(existingCO.Number, dto.Number))
+            {
+                return;
+            }
+
             // Uniqueness is scoped to the job, not global.
-            if (pjChangeOrderRepository.NumberDoesExist(dto.Number, dto.JobIndex))
+            if (pjChangeOrderRepository.NumberDoesExist(dto.JobIndex, dto.Number))
             {
                 throw new ValidationException(string.Format(CultureInfo.InvariantCulture,
                         Properties.ValidationMessages.PJDCONumberIsAlreadyUsed, 652,
