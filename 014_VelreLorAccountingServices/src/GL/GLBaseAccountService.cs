@@ -312,8 +312,8 @@ namespace VelreLor.AccountingServices.GL
                 cleanKeyValue = _formattingService.GetUnformattedText(TABLE_NAME, KEY_FIELD_NAME, key) ?? String.Empty;
             }
 
-            // Missing/bad key or no length found 
-            if (String.IsNullOrEmpty(cleanKeyValue) || expectedKeyLength < 0)
+            // Missing/bad key, no length found or a key of another length
+            if (String.IsNullOrEmpty(cleanKeyValue) || expectedKeyLength < 0 || cleanKeyValue.Length != expectedKeyLength)
             {
                 return new Tuple<bool, string>(false, cleanKeyValue);
             }

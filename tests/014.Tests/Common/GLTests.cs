@@ -147,6 +147,19 @@ namespace Tests014.Common
         }
 
         [Fact]
+        public void A_base_account_key_of_too_many_or_too_few_digits_is_refused()
+        {
+            using (Company company = GLCompany())
+            {
+                var accounts = company.Get<IGLBaseAccountService>();
+
+                Assert.Equal("Too many digits entered. The correct format is XXXX.", Assert.Throws<ArgumentException>(() => accounts.Add(new GLBaseAccountModel { PrimaryKey = "10000", Title = "Cash" })).Message);
+                Assert.Equal("Insufficient digits entered. The correct format is XXXX.", Assert.Throws<ArgumentException>(() => accounts.Add(new GLBaseAccountModel { PrimaryKey = "100", Title = "Cash" })).Message);
+                Assert.Empty(company.Rows("GLM_MASTER_BASE_ACCOUNT"));
+            }
+        }
+
+        [Fact]
         public void A_base_account_added_changed_and_removed_is_audited()
         {
             using (Company company = GLCompany())
