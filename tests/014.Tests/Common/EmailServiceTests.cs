@@ -10,8 +10,11 @@ using MimeKit;
 using Sage.SQL.Common;
 using Shared.Tests;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingCore.Entities;
+using VelreLor.AccountingCore.Models;
 using VelreLor.AccountingServices.Common;
 using VelreLor.AccountingServices.Interfaces.Service.Common;
+using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Services;
 using Xunit;
 
@@ -64,6 +67,31 @@ namespace Tests014.Common
                 attachment.Content.DecodeTo(contents);
                 Assert.Equal("note.txt", attachment.FileName);
                 Assert.Equal("Site note", Encoding.UTF8.GetString(contents.ToArray()));
+            }
+        }
+
+        [Fact]
+        public void An_RFI_mail_is_prefilled_with_its_company_contact_s_address_and_its_person_contact_s_own_address()
+        {
+            using (var company = new Company())
+            {
+                const string acme = "A1B2C3D4-0000-0000-0000-000000000009", pat = "A1B2C3D4-0000-0000-0000-000000000008";
+                PJCompany.Seed(company);
+                PJCompany.Add(company, "ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, acme, "Acme", (short)1);
+                PJCompany.Add(company, "ABM_MASTER_COMPANY", new[] { "CCTID", "CNAME", "CEMAIL" }, acme, "Acme", "office@acme.com");
+                PJCompany.Add(company, "ABM_MASTER_CONTACT", new[] { "CTID", "CTNAME", "CTTYPE" }, pat, "Pat", (short)2);
+                PJCompany.Add(company, "ABM_MASTER_PERSON", new[] { "PCTID", "PNAME", "PEMAIL" }, pat, "Pat", "pat@acme.com");
+                double rfi = company.Get<IPJRFIFullService>().Save(new PJRFISave
+                {
+                    PJRFI = new PJRFI { Job_Index = 1, Number = "1", Subject = "Door hardware", Date = new DateTime(2026, 12, 1) },
+                    ToContact = new PJContact { ABContact = new ABContact { Contact_ID = acme, PrimaryKey = new ABContactKey { Contact_ID = acme } } },
+                    CCContacts = new[] { new PJContact { ABContact = new ABContact { Contact_ID = pat, PrimaryKey = new ABContactKey { Contact_ID = pat } } } },
+                }, true).PJRFI.RFI_Index;
+
+                EmailDTO mail = company.Get<IEmailService>().GetEmailPrefill(new PrefillEmailDTO { EntityType = "RFI", EntityId = rfi });
+
+                Assert.Equal(new[] { "office@acme.com" }, mail.To);
+                Assert.Equal(new[] { "pat@acme.com" }, mail.Cc);
             }
         }
 

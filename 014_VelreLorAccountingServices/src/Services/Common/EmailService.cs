@@ -15,6 +15,7 @@ using VelreLor.AccountingServices.Interfaces.Service.PJ;
 using VelreLor.AccountingServices.Interfaces.Service.Common.Validator;
 using VelreLor.AccountingServices.Interfaces.Services;
 using VelreLor.AccountingCore.Entities;
+using VelreLor.AcctgInfrastructure.Constants;
 using Sage.Security;
 
 namespace VelreLor.AccountingServices.Services.Common
@@ -268,7 +269,7 @@ namespace VelreLor.AccountingServices.Services.Common
                 if (fullContactEntity != null)
                 {
                     //Get Email Address.Return null if company/person type does not have any email address.
-                    if (pjContact.ABContact.Type == (int)PJContactType.Person)
+                    if (pjContact.ABContact.Type == (short)ABConstants.ContactTypeEnum.Company)
                     {
                         if (!string.IsNullOrEmpty(fullContactEntity.ABCompany?.Email_Address))
                         {
