@@ -63,8 +63,8 @@ namespace VelreLor.AccountingCore.Repositories
             return Where(c => c.Job_Index.Equals(jobIndex)).OrderBy(c => c.Number_Sort_Key, StringComparer.Ordinal).Select(c => c.Number).LastOrDefault() ?? string.Empty;
         }
 
-        /// <summary>True when another change order of the job (the job index and number of the given one) has the number.</summary>
-        public bool NumberDoesExist(object jobIndex, object number)
+        /// <summary>True when a change order of the job (the number and job index of the given one) has the number.</summary>
+        public bool NumberDoesExist(object number, object jobIndex)
         {
             return Where(c => PervasiveTable.SameValue(c.Job_Index, jobIndex) && PervasiveTable.SameValue(c.Number, number)).Any();
         }

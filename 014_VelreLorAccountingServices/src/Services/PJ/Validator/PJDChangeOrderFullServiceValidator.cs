@@ -142,7 +142,7 @@ namespace VelreLor.AccountingServices.Services.PJ.Validator
             }
 
             // Uniqueness is scoped to the job, not global.
-            if (pjChangeOrderRepository.NumberDoesExist(dto.JobIndex, dto.Number))
+            if (pjChangeOrderRepository.NumberDoesExist(dto.Number, dto.JobIndex))
             {
                 throw new ValidationException(string.Format(CultureInfo.InvariantCulture,
                         Properties.ValidationMessages.PJDCONumberIsAlreadyUsed, 652,
