@@ -1,18 +1,25 @@
-using VelreLor.AccountingServices.GL.Model;
 using VelreLor.AccountingCore.DTO;
+using VelreLor.AccountingServices.GL.Model;
+using System.Collections.Generic;
 
 namespace VelreLor.AccountingServices.Interfaces.Service.GL
 {
     /// <summary>
-    /// An interface for the General Ledger Prefix Service.
-    /// Implements the IService interface. 
+    /// Prefix maintenance; unlike base accounts there is no GetAll.
     /// </summary>
-    public interface IGLPrefixService : IRetrieveAndUpdateService<GLPrefixModel>, IAddAndRemoveService<GLPrefixModel>
+    public interface IGLPrefixService
     {
-        /// <summary>
-        /// Returns the key field info for the section.
-        /// </summary>
-        /// <returns></returns>
+        IDictionary<string, string> GetAllList();
+        
+        GLPrefixModel Get(string key);
+
+        void Remove(string key);
+
+        bool Exists(string key);
+
         KeyFieldInfo GetKeyFieldInfo();
+        void Update(GLPrefixModel model);
+        void Add(GLPrefixModel model);
+        GLPrefixModel GetUpdated(GLPrefixModel model);
     }
 }

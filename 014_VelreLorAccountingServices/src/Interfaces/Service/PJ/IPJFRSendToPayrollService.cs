@@ -17,5 +17,10 @@ namespace VelreLor.AccountingServices.Interfaces.Service.PJ
         /// <param name="periodEndDate">Payroll period end date.</param>
         /// <returns>Returns all PJFRPayrollTime entries.</returns>
         IEnumerable<PJFRPayrollTimeFull> SendToPayroll(double fieldReportIndex, DateTime? periodBeginDate, DateTime periodEndDate);
+
+        /// <summary>
+        /// Setup run before the send transaction begins.
+        /// </summary>
+        void PreTransaction();
     }
 }
